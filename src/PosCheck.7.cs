@@ -1,0 +1,430 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraEditors;
+using Regent.Windows;
+using DevExpress.XtraGrid.Views.Grid;
+using Regent.Generic;
+using Regent.LocalBusiness;
+using System.Data;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using Torvoza.Common;
+using ReportManager;
+using PosIO;
+
+namespace Dorvitec.PosOne
+{
+    public partial class PosCheck : Regent.Windows.FormDialogRegent
+    {
+        private void PosCheck_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                if (ouTRFVqgYr != null)
+                {
+                    //储值付款
+                    this.LyxRL7EtBo = GenericObject.GetDataRowByDataTableSelect(ouTRFVqgYr.SaleDetail, ModelColumnName.SaleDetail.PaymentID + "='" + PaymentIDCode.CZFK + "'") != null;
+                }
+                InitPayment();
+
+                this.LoadCaptionsProperty(this.Name);
+                this.SetGridViewCaptions(JtxEWqfTSG);
+
+                InitGrid();
+                // These columns are indexed without a null check, so each must exist. A missing
+                // one throws, and the catch then skips the rest of the load.
+                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PaymentID].OptionsColumn.AllowEdit = false;
+                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PaymentName].OptionsColumn.AllowEdit = false;
+                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PaymentNameEx].OptionsColumn.AllowEdit = false;
+
+                this.JtxEWqfTSG.Columns[ModelColumnName.CustomStock.CustomStockID].Visible = false;
+                this.JtxEWqfTSG.Columns[ModelColumnName.Customer.CustomerID].Visible = false;
+                this.JtxEWqfTSG.Columns[ModelColumnName.CustomStock.ContractNo].Visible = false;
+                this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsDeposit].Visible = false;
+                this.JtxEWqfTSG.Columns[ModelColumnName.SaleExpress.ExpressInfoID].Visible = false;
+                this.JtxEWqfTSG.Columns[ModelColumnName.SaleExpress.ExpressAmount].Visible = false;
+                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.RelationCustomerName].Visible = false;
+
+                if (this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.RelationCustomerID] != null) this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.RelationCustomerID].Visible = false;
+                if (this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsIntegralPay] != null) this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsIntegralPay].Visible = false;
+                if (this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsPaymentVoucher] != null) this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsPaymentVoucher].Visible = false;
+                if (this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.CashPayment] != null) this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.CashPayment].Visible = false;
+                if (this.JtxEWqfTSG.Columns["CheckID"] != null) this.JtxEWqfTSG.Columns["CheckID"].Visible = false;
+
+                // Hides every column not named here, including any made visible earlier. A new
+                // visible column must be added to this list.
+                foreach (DevExpress.XtraGrid.Columns.GridColumn gridColumn in this.JtxEWqfTSG.Columns)
+                {
+                    if (gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentID && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentName && gridColumn.FieldName != ModelColumnName.SaleDetail.AccDiscount && gridColumn.FieldName != ModelColumnName.SaleDetail.PayValue && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentNameEx) gridColumn.Visible = false;
+                }
+
+                this.k0IRbRV7W6 = QTtRQaAA44.GetOptions("SOA2");
+
+                bool OffLine = Regent.Generic.GenericObject.IsOffline;
+
+                // 现金优惠
+                bool iscashDiscount = false;
+                bool.TryParse(_RegentGeneric.GetOptions("PABC"), out iscashDiscount);
+                bool isdebit = (QTtRQaAA44.GetOptions("TM05").Trim() == "1");
+
+                // Only a non-zero amount changes WEkRGNrNQD; otherwise it keeps its designer
+                // state.
+                if (this.emBRCOop1a != 0)
+                {
+                    this.WEkRGNrNQD.Enabled = !OffLine && !this.dQLRR6OWQS;
+                    this.WEkRGNrNQD.Visible = !this.dQLRR6OWQS;
+                }
+
+                //银行卡刷卡 
+                this.sWGEvC3nVW.Visible = (!OffLine && this.LojRx9D6Yh && !this.dQLRR6OWQS);
+
+                if (this.sWGEvC3nVW.Visible)
+                {
+                    int isStored = 0;
+                    string paymentID = string.Empty;
+                    if (gpoRYNxcAm != null)
+                    {
+                        foreach (System.Data.DataRow row in gpoRYNxcAm.Rows)
+                        {
+                            paymentID = row["PaymentID"].ToString().Trim();
+                            isStored = Torvoza.Core.ConvertService.ConvertToInt(Regent.LocalBusiness.SPromoEx.GetPropValue(paymentID, "isstored"));
+                            // Stops at the first payment flagged as stored value, so a single such
+                            // payment hides the card button. A null or empty table leaves it
+                            // visible.
+                            if (isStored == 1)
+                            {
+                                break;
+                            }
+                        }
+                    }
+                    if (isStored == 1)
+                        this.sWGEvC3nVW.Visible = false;
+                }
+
+                // 是否显示券付款
+                this.xxTERqJPV0.Visible = Regent.Common.Utility.IsUserVipIntetral(PMORmVSI1J);
+
+                if (this.ouTRFVqgYr != null && (this.ouTRFVqgYr.IsReturnByBill || this.ouTRFVqgYr.IsChangeByBill))
+                {
+                    this.WEkRGNrNQD.Enabled = false;
+                    this.xxTERqJPV0.Enabled = false;
+                }
+
+                // 插件对于退货整单积分问题
+                var pluginManager = new PluginManager.PluginManager();
+                var reduceIntegral = (IReduceIntegral)pluginManager.GetPluginFunction(typeof(IReduceIntegral).Name);
+                if (reduceIntegral != null)
+                {
+                    // The plugin can only keep or remove the voucher button's enabled state. It
+                    // never re-enables a button disabled above.
+                    xxTERqJPV0.Enabled = xxTERqJPV0.Enabled && reduceIntegral.CanReduceIntegral(null);
+                }
+
+                //判断该单是否有会员支付，如果有，则清除，不让再显示会员支付
+                if (this.LyxRL7EtBo == true && this.ouTRFVqgYr != null && this.ouTRFVqgYr.CheckID == "")
+                {
+                    // Removes member-discount rows only when a stored-value payment exists and
+                    // CheckID is exactly empty; a null CheckID does not match. Select returns a
+                    // detached array, so removing rows does not disturb the loop.
+                    System.Data.DataRow[] drs = dt.Select(ModelColumnName.SaleDetail.PaymentID + "='HYZK'");
+                    for (int i = drs.Length - 1; i >= 0; i--)
+                    {
+                        dt.Rows.Remove(drs[i]);
+                    }
+                }
+                this.ugGEXyfT3s.Enabled = !(GetOptionValue("DisableModifyPayment") == "1");
+                DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit rieb = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+                // InitGridGuide casts this editor to RepositoryItemButtonEdit, so it must be
+                // attached before InitGridGuide runs. Another editor type would throw there.
+                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit = rieb;
+                rieb.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(PayValueButtonEdit_ButtonClick);
+                rieb.Buttons[0].Shortcut = new DevExpress.Utils.KeyShortcut(Keys.F4);
+
+                decimal accDiscount = Regent.Generic.GenericObject.ConvertToDecimal(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.SaleDetail.AccDiscount));
+                // Only applies when the focused row already has a positive PayValue. A zero or
+                // empty row keeps emBRCOop1a unchanged.
+                if (Regent.Generic.GenericObject.ConvertToDecimal(this.JtxEWqfTSG.GetFocusedRowCellValue("PayValue")) > 0)
+                {
+                    // 有现金优惠
+                    if (accDiscount > 0)
+                    {
+                        // Cash discount: the amount becomes W3yRMZtc2w times the rate, e.g. 200 ×
+                        // 0.95 = 190. vmDRITs6qx records which payment the discount belongs to.
+                        this.emBRCOop1a = this.W3yRMZtc2w * accDiscount;
+                        this.ugGEXyfT3s.Text = this.emBRCOop1a.ToString();
+                        this.vmDRITs6qx = Regent.Generic.GenericObject.ConvertToString(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.SaleDetail.PaymentID));
+                        this.JtxEWqfTSG.SetRowCellValue(this.JtxEWqfTSG.FocusedRowHandle, "PayValue", this.emBRCOop1a);
+                    }
+                    else if (Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CashPayment)))
+                    {
+                        this.JtxEWqfTSG.SetRowCellValue(this.JtxEWqfTSG.FocusedRowHandle, "PayValue", this.emBRCOop1a);
+                    }
+                }
+
+                this.SetCloseAccountButtonAbility();
+                InitGridGuide();
+
+                if (((DevExpress.XtraGrid.Views.Base.BaseView)this.JtxEWqfTSG).RowCount == 0)
+                {
+                    this.HpbRZ26CUv.Enabled = false;
+                }
+
+                // Runs after all the enabling above, so this flag overrides it and locks the whole
+                // dialog read-only.
+                if (this.prcRjsHRno)
+                {
+                    this.WEkRGNrNQD.Enabled = false;
+                    this.xxTERqJPV0.Enabled = false;
+                    this.sWGEvC3nVW.Enabled = false;
+                    this.HpbRZ26CUv.Enabled = false;
+                    this.JtxEWqfTSG.OptionsBehavior.Editable = false;
+                }
+                string cashDrawerType;
+                cashDrawerType = _RegentGeneric.GetOptions(CodeOption.CashDrawerType);
+                // An empty or unrecognised drawer type leaves these controls as they were.
+                if (cashDrawerType.Length > 0)
+                {
+                    if (cashDrawerType == "0")
+                    {
+                        this.sc7E7nIptX.Visible = false;
+                        this.NgbEJPpi3A.Properties.ReadOnly = false;
+                        this.kD7EftuEbF.Visible = true;
+                    }
+                    else if (cashDrawerType == "1")
+                    {
+                        this.sc7E7nIptX.Visible = true;
+                        this.NgbEJPpi3A.Properties.ReadOnly = true;
+                        this.kD7EftuEbF.Visible = false;
+                    }
+                    else if (cashDrawerType == CodeOption.XIRE)
+                    {
+                        this.sc7E7nIptX.Visible = true;
+                        this.NgbEJPpi3A.Properties.ReadOnly = false;
+                        this.kD7EftuEbF.Visible = true;
+                    }
+                }
+
+                string deviceType = ((object)Regent.Generic.GenericObject.GetRegeditValue("DeviceType", "0")).ToString().Trim();//读取客户显示器类型
+                if (deviceType != "" && deviceType != "0")
+                {
+                    if (deviceType == CodeOption.BCEL) { pG0RfUJQEE = new PosIO.BS_D808(); }
+                    else if (deviceType == "1") { pG0RfUJQEE = new PosIO.ZT314(); }
+                    else if (deviceType == CodeOption.XIRE) { pG0RfUJQEE = new PosIO.PDVFD8C(); }
+                    else if (deviceType == CodeOption.SQI) { pG0RfUJQEE = new PosIO.PD1800(); }
+                    string comPort = ((object)Regent.Generic.GenericObject.GetRegeditValue("DisplayPort", "0")).ToString().Trim();//读取客户显示器端口号
+                    // A blank port falls back to COM1, e.g. "3" gives "COM3".
+                    if (comPort == "") { comPort = "1"; }
+                    pG0RfUJQEE.CommPort = "COM" + comPort.Trim();
+                    // The display shows the amount after any cash discount above.
+                    pG0RfUJQEE.Amount = this.emBRCOop1a.ToString().Trim();
+                    pG0RfUJQEE.Init();
+                }
+
+                this.JtxEWqfTSG.FocusedColumn = this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue];
+
+                // Special prices load only in single-store mode. Elsewhere CJ1RgEO9Y6 stays as it
+                // was, and IsResetRetailPrice returns false while it is null. ShopDate is parsed
+                // with the current culture.
+                if (Regent.Generic.GlobalRegent.VersionMode == Generic.VersionMode.Single)
+                {
+                    // 支付方式特价
+                    this.CJ1RgEO9Y6 = Regent.LocalBusiness.SPromoEx18.GetSPromoExSpType18(DateTime.Parse(Generic.GlobalRegent.GlobalRegentObject.ShopDate), Generic.GlobalRegent.GlobalRegentObject.ShopID).Tables[0];
+                    this.SetGrid();
+                }
+
+                // Runs after the cash drawer block, so this option alone decides kD7EftuEbF's
+                // visibility.
+                this.kD7EftuEbF.Visible = !(GetOptionValue(CodeOption.DisableCashDrawer) == "1");
+
+                // && binds tighter than ||, so this reads as NotModifyPayPriceByReturnBill == "1"
+                // OR (ModifyByPlanC == "1" AND IsPlanC()). A bill return under either rule locks
+                // the amounts and clears cash; the handler is called with null sender and args, so
+                // it must not use them.
+                if (this.ouTRFVqgYr != null && this.ouTRFVqgYr.IsReturnByBill && (_RegentGeneric.GetOptions(CodeOption.NotModifyPayPriceByReturnBill) == "1" || _RegentGeneric.GetOptions(CodeOption.ModifyByPlanC) == "1" && IsPlanC()))
+                {
+                    this.ugGEXyfT3s.Properties.ReadOnly = true;
+                    this.JtxEWqfTSG.OptionsBehavior.Editable = false;
+                    btnClearCash_Click(null, null);
+                }
+                //和权限同步一下，如果不允许修改，则此按钮无效
+                if (this.s09R5jYhdi)
+                {
+                    // This assignment replaces any existing row filter. It must stay before the
+                    // filter below, which appends to whatever is already set.
+                    this.dt.DefaultView.RowFilter = "PaymentID<>'CASH'";
+                    this.xxTERqJPV0.Visible = false;
+                }
+
+                if (HXWRcV4Wwe)
+                {
+                    // Joins with " and " only when a filter exists. With both flags set, the
+                    // result is "PaymentID<>'CASH' and  CashPayment <>1".
+                    this.dt.DefaultView.RowFilter = (String.IsNullOrWhiteSpace(this.dt.DefaultView.RowFilter) ? "" : this.dt.DefaultView.RowFilter + " and ") + " CashPayment <>1";
+                }
+
+                #region 门店会员积分自营部虚拟门店积分二级维护
+                if (this.s09R5jYhdi
+                    && Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, ModelColumnName.Shop.IsVirtualShop) == "1"
+                    )
+                {
+                    this.ugGEXyfT3s.Enabled = false;
+                    this.oNMRzZUuMZ.Visible = false;
+                    this.G2WEjGcKop.Visible = false;
+                    this.fMjEFOutC3.Visible = false;
+                    this.IwUEKDntkL.Visible = false;
+                    this.vVaEb6EIvF.Visible = false;
+                    this.GNsEa5xFQH.Visible = false;
+                    this.sSfET1xrEf.Visible = false;
+                    this.WEkRGNrNQD.Visible = false;
+                    // The virtual-shop layout hides the extra controls and shrinks the dialog,
+                    // moving M3MR9yW7ho up to fit.
+                    this.Height = 170;
+                    this.M3MR9yW7ho.Location = new System.Drawing.Point(2, 92);
+                }
+                #endregion
+
+                //如果启用了支付插件，则调用Load事件
+                var pluginObject = new PluginManager.PluginManager().GetPluginFunction(typeof(IPaymentPlugin).Name);
+                // Runs last so the plugin sees, and may change, the finished form.
+                if (pluginObject != null)
+                {
+                    var payment = (IPaymentPlugin)pluginObject;
+                    Dictionary<string, object> pluginParameters = new Dictionary<string, object>();
+                    pluginParameters[ModelColumnName.SaleDetail.PayValue] = this.emBRCOop1a;
+                    pluginParameters["saleInfo"] = this.ouTRFVqgYr;
+                    payment.PaymentFormLoad(this, null);
+                }
+            }
+            catch (Exception ex)
+            {
+                // Errors with this source show as a plain information box; all others go through
+                // ExceptionManager with the full details.
+                if (ex.Source == "英大快销")
+                {
+                    MessageBox.Show(ex.Message, ex.Source, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    Regent.Common.ExceptionManager.ShowMessage(ex.Message, this.Text, ex.ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// 是否重置零售价
+        /// </summary>
+        /// <param name="paymentID"></param>
+        /// <returns></returns>
+        public bool IsResetRetailPrice(string paymentID)
+        {
+            bool res = false;
+
+            if (CJ1RgEO9Y6 != null)
+            {
+                if (CJ1RgEO9Y6.Rows.Count > 0)
+                {
+                    // True only for an 'official' row of this payment with spType 6 and zero or
+                    // null Points. Quotes are doubled for the Select filter, and null is treated
+                    // as empty.
+                    if (GenericObject.GetDataRowByDataTableSelect(CJ1RgEO9Y6, "spid='official' and (PaymentID='" + (paymentID ?? string.Empty).Replace("'", "''") + "') and spType=6 and isnull(Points,0)=0 ") != null)
+                    {
+                        res = true;
+                    }
+                }
+            }
+
+            return res;
+        }
+
+        #region Private
+
+        /// <summary>
+        /// Init Grid Guide
+        /// </summary>
+        private void InitGridGuide()
+        {
+            // Leaves the editor untouched when the column or its editor is missing.
+            if (this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue] == null ||
+                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit == null) return;
+
+            RepositoryItemButtonEdit rieb = (RepositoryItemButtonEdit)this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit;
+
+            // Branch order sets priority: integral pay, then voucher, then deposit, then cash. A
+            // row matching several flags takes the first.
+            if (Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.Payment.IsIntegralPay)))
+            {
+                if (!Regent.Generic.GenericObject.IsOffline && this.RehRWvBVyW.IsExistTCheckVipAmount() && !this.DUWRaEpQfX && Torvoza.Common.GlobalObject.IsHaveStoreValue)
+                {
+                    rieb.Buttons[0].Visible = true;
+                    // HideTextEditor leaves only the button, so integral amounts cannot be typed
+                    // in.
+                    rieb.TextEditStyle = TextEditStyles.HideTextEditor;
+                }
+                else
+                {
+                    rieb.Buttons[0].Visible = false;
+                    rieb.TextEditStyle = TextEditStyles.HideTextEditor;
+                }
+            }
+            else if (Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.Payment.IsPaymentVoucher)))
+            {
+                // On a bill return with option OT7 set to "1", voucher amounts get the button and
+                // may also be typed.
+                if (this.ouTRFVqgYr != null && this.ouTRFVqgYr.IsReturnByBill && _RegentGeneric.GetOptions("OT7") == "1")
+                {
+                    rieb.Buttons[0].Visible = true;
+                    rieb.TextEditStyle = TextEditStyles.Standard;
+                }
+                else
+                {
+                    rieb.Buttons[0].Visible = false;
+                    rieb.TextEditStyle = TextEditStyles.HideTextEditor;
+                }
+            }
+            else if (IsDeposit(Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.Payment.IsDeposit))))
+            {
+                rieb.Buttons[0].Visible = false;
+                if (!this.dQLRR6OWQS)
+                    rieb.TextEditStyle = TextEditStyles.HideTextEditor;
+                else
+                    rieb.TextEditStyle = TextEditStyles.Standard;
+            }
+            else if (IsCashPayment())
+            {
+                // The cash button shows for a positive amount, or for head-office and official
+                // shops even at zero.
+                if (this.emBRCOop1a > 0 || Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, CodeOption.IsHeadOffice) == "1" || Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, CodeOption.IsOfficial) == "1")
+                    rieb.Buttons[0].Visible = true;
+                else
+                    rieb.Buttons[0].Visible = false;
+
+                rieb.TextEditStyle = TextEditStyles.HideTextEditor;
+            }
+            else
+            {
+                rieb.Buttons[0].Visible = false;
+                rieb.TextEditStyle = TextEditStyles.Standard;
+            }
+
+            // Rows already tied to a check are locked regardless of the branch above.
+            if (this.HdcECN9ZeH.Visible && Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CheckID)))
+            {
+                rieb.Buttons[0].Visible = false;
+                rieb.TextEditStyle = TextEditStyles.HideTextEditor;
+            }
+
+            // 更改界面
+            object plugin = new PluginManager.PluginManager().GetPluginFunction(typeof(IPaymentPlugin).Name);
+            // The plugin runs last and may override any edit setting made here.
+            if (plugin != null)
+            {
+                IPaymentPlugin payment = (IPaymentPlugin)plugin;
+                payment.SetAmountEditAble(JtxEWqfTSG, null);
+            }
+        }
+        #endregion
+    }
+}
