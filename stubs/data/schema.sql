@@ -1,0 +1,9 @@
+-- 替身库的表结构（代替总部服务器与本地数据库）。
+create table Shop (ShopID text primary key, ShopName text, ShopDate text, UserShift text);
+create table Users (UserID text primary key, UserName text, Password text, ShopID text);
+create table UserModuleRight (UserID text, ModuleID text, primary key (UserID, ModuleID));
+create table Language (LanguageID text, Key text, Text text, primary key (LanguageID, Key));
+create table Color (ColorID text primary key, ColorName text);
+create table Size (SizeID text primary key, SizeName text);
+create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
+create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);

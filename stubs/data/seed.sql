@@ -1,0 +1,19 @@
+-- 替身库的种子数据：一家小店。
+insert into Shop values ('S001', '中心店', '2026-12-13', '1');
+insert into Shop values ('S002', '东门店', '2026-12-13', '1');
+insert into Users values ('0001', '张敏', '123', 'S001');
+insert into Users values ('0002', '李强', '456', 'S001');
+insert into UserModuleRight values ('0001', 'PosCheckSelect');
+insert into Color values ('01', '黑色');
+insert into Color values ('02', '白色');
+insert into Color values ('03', '红色');
+insert into Size values ('S', 'S');
+insert into Size values ('M', 'M');
+insert into Size values ('L', 'L');
+insert into Goods values ('G1001', '棉质T恤', 99.00, '件', 'G1001.png');
+insert into Goods values ('G1002', '牛仔裤', 259.00, '条', 'G1002.png');
+insert into Goods values ('G1003', '针织开衫', 188.50, '件', 'G1003.png');
+insert into Barcode values ('6901001010001', 'G1001', '01', 'M');
+insert into Barcode values ('6901001020001', 'G1001', '02', 'L');
+insert into Barcode values ('6901002010001', 'G1002', '01', 'M');
+insert into Barcode values ('6901003030001', 'G1003', '03', 'S');
