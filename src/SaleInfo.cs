@@ -10,14 +10,12 @@ namespace Dorvitec.PosOne
     {
         public bool IsHighToLow
         {
-            get { return true; }
-            set { }
+            get; set;
         }
 
         public bool IsReturnChangedGoods
         {
-            get { return true; }
-            set { }
+            get; set;
         }
 
 
@@ -53,8 +51,7 @@ namespace Dorvitec.PosOne
         //优惠活动
         public bool IsPromo
         {
-            set { }
-            get { return true; }
+            set; get;
         }
 
         //已收定金
@@ -66,15 +63,15 @@ namespace Dorvitec.PosOne
         private bool isReturnByBill;
         public bool IsReturnByBill
         {
-            get { return true; }
-            set { }
+            get { return isReturnByBill; }
+            set { isReturnByBill = value; }
         }
 
         private bool isChangeByBill;
         public bool IsChangeByBill
         {
-            get { return true; }
-            set { }
+            get { return isChangeByBill; }
+            set { isChangeByBill = value; }
         }
 
         /// <summary>

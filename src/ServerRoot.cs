@@ -42,7 +42,24 @@ namespace Dorvitec.PosOne
 
         private static bool DoExitWindows(int c)
         {
-            return true;
+            // 先为本进程的令牌启用关机特权（TOKEN_ADJUST_PRIVILEGES | TOKEN_QUERY = 0x28，SE_PRIVILEGE_ENABLED = 2），再退出 Windows。
+            IntPtr token = IntPtr.Zero;
+            if (!OpenProcessToken(GetCurrentProcess(), 0x28, ref token))
+            {
+                return false;
+            }
+            TokenPrivileges privileges = new TokenPrivileges();
+            privileges.PrivilegeCount = 1;
+            privileges.Attributes = 2;
+            if (!LookupPrivilegeValue(null, "SeShutdownPrivilege", ref privileges.Luid))
+            {
+                return false;
+            }
+            if (!AdjustTokenPrivileges(token, false, ref privileges, 0, IntPtr.Zero, IntPtr.Zero))
+            {
+                return false;
+            }
+            return ExitWindowsEx(c, 0);
         }
 
 

@@ -53,11 +53,11 @@ namespace StandIn
         }
 
         /// <summary>
-        /// schema.sql、seed.sql 与 procedures/ 所在目录（随 Stubs.dll 复制到 data/）。
+        /// schema.sql、seed.sql 与 procedures/ 所在目录（随 Stubs.dll 复制到程序目录的 data/）。
         /// </summary>
         public static string DataFolder
         {
-            get { return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Store).Assembly.Location), "data"); }
+            get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"); }
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace StandIn
 
         public static SqliteConnection Open()
         {
-            SqliteConnection cn = new SqliteConnection("Data Source=" + path + ";Version=3;");
+            SqliteConnection cn = new SqliteConnection("Data Source=" + Path + ";Version=3;");
             cn.Open();
             return cn;
         }
