@@ -157,6 +157,20 @@ namespace Dorvitec.PosOne
             }
         }
 
+        /// <summary>
+        /// 功能按钮：放在主窗口底部的按钮区。
+        /// </summary>
+        private Button AddButton(string name, string text, EventHandler click)
+        {
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.Size = new Size(100, 30);
+            button.Click += click;
+            this.panelButtons.Controls.Add(button);
+            return button;
+        }
+
         private void InitializeComponent()
         {
             this.labelShop = new Label();
@@ -213,6 +227,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Location = new Point(12, 408);
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
+            // 各功能按钮（每个功能一行）
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
