@@ -9,7 +9,7 @@ create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric,
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
 -- 考勤、消息 (attendance, messages)
 -- 门店人员（营业员）：CustID 为所属门店，Valid='1' 为在职。
-create table SalesMan (SalesManID text, SalesManName text, CustID text, Department text, Valid text, primary key (SalesManID, CustID));
+create table SalesMan (SalesManID text, SalesManName text, CustID text, Department text, Valid text, Fingerprint text, primary key (SalesManID, CustID));
 -- 考勤记录：一条记录为一名人员某天某类签到（OnDutyTime）与签退（OffDutyTime）；签退后 IsCloseCheck='1'。
 create table CheckWork (RecordID integer primary key autoincrement, ShopID text, EmployeeID text, CheckType text, WorkDate text, OnDutyTime text, OffDutyTime text, Machine text, OperatorID text, IsCloseCheck text default '0');
 -- 发出的短信。

@@ -18,8 +18,8 @@ insert into Barcode values ('6901001020001', 'G1001', '02', 'L');
 insert into Barcode values ('6901002010001', 'G1002', '01', 'M');
 insert into Barcode values ('6901003030001', 'G1003', '03', 'S');
 -- 考勤、消息 (attendance, messages)
-insert into SalesMan values ('Y001', '王芳', 'S001', '销售部', '1');
-insert into SalesMan values ('Y002', '陈静', 'S001', '销售部', '1');
-insert into SalesMan values ('Y003', '刘洋', 'S002', '销售部', '1');
-insert into SalesMan values ('Y009', '赵磊', 'S001', '销售部', '0');
+insert into SalesMan values ('Y001', '王芳', 'S001', '销售部', '1', null);
+insert into SalesMan values ('Y002', '陈静', 'S001', '销售部', '1', null);
+insert into SalesMan values ('Y003', '刘洋', 'S002', '销售部', '1', null);
+insert into SalesMan values ('Y009', '赵磊', 'S001', '销售部', '0', null);
 insert into Options values ('TheControlEmployeeWOrCBCheckWork', '否');
