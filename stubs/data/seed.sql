@@ -22,4 +22,4 @@ insert into SalesMan values ('Y001', '王芳', 'S001', '销售部', '1', null);
 insert into SalesMan values ('Y002', '陈静', 'S001', '销售部', '1', null);
 insert into SalesMan values ('Y003', '刘洋', 'S002', '销售部', '1', null);
 insert into SalesMan values ('Y009', '赵磊', 'S001', '销售部', '0', null);
-insert into Options values ('TheControlEmployeeWOrCBCheckWork', '否');
+insert into SystemOption values ('TheControlEmployeeWOrCBCheckWork', '否');
