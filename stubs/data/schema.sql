@@ -14,5 +14,3 @@ create table SalesMan (SalesManID text, SalesManName text, CustID text, Departme
 create table CheckWork (RecordID integer primary key autoincrement, ShopID text, EmployeeID text, CheckType text, WorkDate text, OnDutyTime text, OffDutyTime text, Machine text, OperatorID text, IsCloseCheck text default '0');
 -- 发出的短信。
 create table SmsMessage (MessageID integer primary key autoincrement, Mobile text, Content text, UserID text, VipID text, VipName text, SendType text, OperatorID text, SendTime text);
--- 系统选项（GetOptions 读取；与收银分支的同名表相同）。
-create table SystemOption (OptionID text primary key, OptionValue text);
