@@ -26,7 +26,6 @@ using RegentLibrary.Animation;
 using Newtonsoft.Json;
 using Torvoza.SuperDog.Common;
 using ReportManager;
-using Torvoza.Eip.BusinessCommon;
 using Torvoza.Eip.Interfaces;
 using Torvoza.Eip.AccessRightManager;
 using DevExpress.XtraEditors;
@@ -66,7 +65,41 @@ namespace Dorvitec.PosOne
         /// <returns></returns>
         public static string Business2(DataTable dt, DataTable dt1, string sCustomerId, string sRemark, string sUserId, string sVipId, string cheng, DataTable dt2, string sClassName, DataTable dtVipPayment, string machineID, DateTime posBalaceDate, string manual_ID, string newManual_ID, decimal counteractIntegral, System.Data.DataTable _DtMarket)
         {
-            return null;
+            // 旧式调用：表头由参数组成，商场信息随扩展数据集保存。
+            DataTable head = NewCheckHead();
+            DataRow drCheck = head.NewRow();
+            drCheck["CustomerID"] = sCustomerId;
+            drCheck["Remark"] = sRemark;
+            drCheck["UserID"] = sUserId;
+            drCheck["VipID"] = sVipId;
+            drCheck["ChangeAmount"] = GenericObject.ConvertToDecimal(cheng);
+            drCheck["ClassName"] = sClassName;
+            drCheck["MachineID"] = machineID;
+            drCheck["CheckDate"] = posBalaceDate.ToString("yyyy-MM-dd");
+            drCheck["ManualID"] = string.IsNullOrEmpty(newManual_ID) ? manual_ID : newManual_ID;
+            drCheck["CounteractIntegral"] = counteractIntegral;
+            head.Rows.Add(drCheck);
+            DataSet dsEx = new DataSet();
+            if (_DtMarket != null)
+            {
+                DataTable market = _DtMarket.Copy();
+                market.TableName = "Market";
+                dsEx.Tables.Add(market);
+            }
+            return Business2(dt, dt1, drCheck, dt2, dtVipPayment, null, null, null, null, null, null, 1, dsEx);
+        }
+
+        /// <summary>
+        /// 小票表头的列（ShopCheck 的列），供调用者填写 drCheck。
+        /// </summary>
+        public static DataTable NewCheckHead()
+        {
+            DataTable head = new DataTable("ShopCheck");
+            foreach (string name in new string[] { "CheckID", "ShopID", "MachineID", "CheckDate", "UserID", "UserShift", "CustomerID", "VipID", "ManualID", "SaleStatusID", "Remark", "ClassName" })
+                head.Columns.Add(name, typeof(string));
+            foreach (string name in new string[] { "TotalAmount", "ChangeAmount", "DiscountAmount", "CounteractIntegral" })
+                head.Columns.Add(name, typeof(decimal));
+            return head;
         }
 
         /// <summary>
@@ -97,9 +130,194 @@ namespace Dorvitec.PosOne
             return Business2(dtCheckDetail, dtPayment, drCheck, dtTokenCoil, dtVipPayment, dtCheckScale, dtDepositCardUse, dtPromoList, dtLabel, dtCheckBandCard, null, 1, dsEx);
         }
 
+        /// <summary>
+        /// 保存一笔销售：表头、明细、付款、会员付款、用券、营业员分成、储值卡、促销、标签、银行卡、收货人与扩展表，
+        /// 在一个事务中写入。返回小票号；失败时返回 null，原因在 ReturnMessage，库中不留下任何一行。
+        /// 表头缺的门店、机器、营业日期、收银员、班次取自会话；应收金额缺时为明细金额合计。
+        /// 付款行的金额为收款，找零（ChangeAmount）从可找零的付款方式中扣去后保存；付款合计须等于应收金额。
+        /// </summary>
         public static string Business2(DataTable dtCheckDetail, DataTable dtPayment, DataRow drCheck, DataTable dtTokenCoil, DataTable dtVipPayment, DataTable dtCheckScale, DataTable dtDepositCardUse, DataTable dtPromoList, DataTable dtLabel, DataTable dtCheckBandCard, DataTable dtReceiverInfo, int paymentStatusID, DataSet dsEx)
         {
-            return null;
+            ReturnMessage = "";
+            GlobalRegent global = GlobalRegent.GlobalRegentObject;
+            if (dtCheckDetail == null || dtCheckDetail.Rows.Count == 0)
+            {
+                ReturnMessage = "没有销售明细，不能保存。";
+                return null;
+            }
+            string shopID = Text(drCheck, "ShopID", global == null ? "" : global.ShopID);
+            string machineID = Text(drCheck, "MachineID", global == null ? "" : global.Machine);
+            string checkDate = Text(drCheck, "CheckDate", global == null ? DateTime.Today.ToString("yyyy-MM-dd") : global.ShopDate);
+            decimal totalCount = 0, detailAmount = 0;
+            foreach (DataRow row in dtCheckDetail.Rows)
+            {
+                totalCount += Number(row, "Count", "Quantity");
+                detailAmount += Number(row, "Amount");
+            }
+            decimal totalAmount = Has(drCheck, "TotalAmount") ? GenericObject.ConvertToDecimal(drCheck["TotalAmount"]) : detailAmount;
+            decimal change = Has(drCheck, "ChangeAmount") ? GenericObject.ConvertToDecimal(drCheck["ChangeAmount"]) : 0;
+
+            // 付款行：去掉金额为 0 的行，找零从可找零的付款方式扣去。
+            List<object[]> payments = new List<object[]>();
+            decimal paid = 0;
+            if (dtPayment != null)
+            {
+                foreach (DataRow row in dtPayment.Rows)
+                {
+                    decimal amount = Number(row, "Amount", "PayAmount", "PaymentMoney");
+                    if (amount == 0)
+                        continue;
+                    payments.Add(new object[] { Text(row, "PayWayID", Text(row, "PaymentID", "")), Text(row, "PayWayName", Text(row, "PaymentName", "")), amount, Text(row, "CardNo", "") });
+                    paid += amount;
+                }
+            }
+            decimal changeLeft = change;
+            foreach (object[] payment in payments)
+            {
+                if (changeLeft <= 0)
+                    break;
+                if (GenericObject.ConvertToInt(StandIn.Store.Scalar("select FisChange from PayWay where PayWayID=@p0", payment[0])) == 1)
+                {
+                    decimal taken = Math.Min(changeLeft, (decimal)payment[2]);
+                    payment[2] = (decimal)payment[2] - taken;
+                    changeLeft -= taken;
+                }
+            }
+            if (changeLeft > 0)
+            {
+                ReturnMessage = "找零 " + change.ToString("0.00") + " 超出可找零的付款金额。";
+                return null;
+            }
+            if (Math.Abs(paid - change - totalAmount) >= 0.005m)
+            {
+                ReturnMessage = string.Format("付款合计 {0:0.00} 与应收金额 {1:0.00} 不符。", paid - change, totalAmount);
+                return null;
+            }
+
+            string checkID = Text(drCheck, "CheckID", "");
+            try
+            {
+                StandIn.Store.InTransaction(cn =>
+                {
+                    if (checkID == "")
+                    {
+                        // 小票号：门店 + 机器 + 营业日期 + 四位流水。
+                        string prefix = shopID + machineID + checkDate.Replace("-", "");
+                        long serial = Convert.ToInt64(StandIn.Store.Command(cn, "select count(*) from ShopCheck where CheckID like @p0", new object[] { prefix + "%" }).ExecuteScalar()) + 1;
+                        checkID = prefix + serial.ToString("0000");
+                    }
+                    StandIn.Store.Command(cn, "insert into ShopCheck (CheckID, ShopID, MachineID, CheckDate, OperDate, UserID, UserShift, CustomerID, VipID, ManualID, SaleStatusID, PaymentStatusID, TotalCount, TotalAmount, PayAmount, ChangeAmount, DiscountAmount, CounteractIntegral, ClassName, Remark)"
+                        + " values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19)",
+                        new object[] { checkID, shopID, machineID, checkDate, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                            Text(drCheck, "UserID", global == null ? "" : global.UserID), Text(drCheck, "UserShift", global == null ? "" : global.UserShift),
+                            Text(drCheck, "CustomerID", ""), Text(drCheck, "VipID", ""), Text(drCheck, "ManualID", ""), Text(drCheck, "SaleStatusID", "0"), paymentStatusID,
+                            totalCount, totalAmount, paid - change, change, Has(drCheck, "DiscountAmount") ? GenericObject.ConvertToDecimal(drCheck["DiscountAmount"]) : 0m,
+                            Has(drCheck, "CounteractIntegral") ? GenericObject.ConvertToDecimal(drCheck["CounteractIntegral"]) : 0m, Text(drCheck, "ClassName", ""), Text(drCheck, "Remark", "") }).ExecuteNonQuery();
+                    int rowNo = 0;
+                    foreach (DataRow row in dtCheckDetail.Rows)
+                    {
+                        StandIn.Store.Command(cn, "insert into ShopCheckDetail (CheckID, RowNo, GoodsID, GoodsName, ColorID, SizeID, Barcode, Count, RetailPrice, Price, Amount, SalesManID) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
+                            new object[] { checkID, ++rowNo, Text(row, "GoodsID", Text(row, "Goods", "")), Text(row, "GoodsName", ""), Text(row, "ColorID", ""), Text(row, "SizeID", ""), Text(row, "Barcode", ""),
+                                Number(row, "Count", "Quantity"), Number(row, "RetailPrice"), Number(row, "Price"), Number(row, "Amount"), Text(row, "SalesManID", "") }).ExecuteNonQuery();
+                    }
+                    rowNo = 0;
+                    foreach (object[] payment in payments)
+                    {
+                        StandIn.Store.Command(cn, "insert into ShopCheckPayment (CheckID, RowNo, PayWayID, PayWayName, Amount, CardNo) values (@p0, @p1, @p2, @p3, @p4, @p5)",
+                            new object[] { checkID, ++rowNo, payment[0], payment[1], payment[2], payment[3] }).ExecuteNonQuery();
+                    }
+                    SaveRows(cn, checkID, dtVipPayment, "insert into ShopCheckVipPayment (CheckID, RowNo, CardNo, PayWayID, Amount) values (@p0, @p1, @p2, @p3, @p4)",
+                        row => new object[] { Text(row, "CardNo", Text(row, "VipID", "")), Text(row, "PayWayID", Text(row, "PaymentID", "")), Number(row, "Amount", "PayAmount") });
+                    SaveRows(cn, checkID, dtTokenCoil, "insert into ShopCheckTokenCoil (CheckID, RowNo, TokenID, Amount) values (@p0, @p1, @p2, @p3)",
+                        row => new object[] { Text(row, "TokenID", Text(row, "TokenCoilId", "")), Number(row, "Amount", "AMOUNT") });
+                    SaveRows(cn, checkID, dtCheckScale, "insert into ShopCheckScale (CheckID, RowNo, SalesManID, UserID, UserName, PayAmount) values (@p0, @p1, @p2, @p3, @p4, @p5)",
+                        row => new object[] { Text(row, "SalesManID", ""), Text(row, "UserID", ""), Text(row, "UserName", ""), Number(row, "PayAmount") });
+                    SaveRows(cn, checkID, dtDepositCardUse, "insert into ShopCheckDepositCard (CheckID, RowNo, CardNo, Amount) values (@p0, @p1, @p2, @p3)",
+                        row => new object[] { Text(row, "CardNo", ""), Number(row, "Amount", "UsedAmount") });
+                    SaveRows(cn, checkID, dtPromoList, "insert into ShopCheckPromo (CheckID, RowNo, PromoID, Amount) values (@p0, @p1, @p2, @p3)",
+                        row => new object[] { Text(row, "PromoID", ""), Number(row, "Amount") });
+                    SaveRows(cn, checkID, dtCheckBandCard, "insert into ShopCheckBankCard (CheckID, RowNo, CardNo, TradeNo, Amount) values (@p0, @p1, @p2, @p3, @p4)",
+                        row => new object[] { Text(row, "CardNo", ""), Text(row, "TradeNo", ""), Number(row, "Amount", "PayAmount") });
+                    if (dtReceiverInfo != null && dtReceiverInfo.Rows.Count > 0)
+                    {
+                        DataRow row = dtReceiverInfo.Rows[0];
+                        StandIn.Store.Command(cn, "insert into ShopCheckReceiver (CheckID, ReceiverName, Mobile, Address) values (@p0, @p1, @p2, @p3)",
+                            new object[] { checkID, Text(row, "ReceiverName", ""), Text(row, "Mobile", ""), Text(row, "Address", "") }).ExecuteNonQuery();
+                    }
+                    SaveExtra(cn, checkID, dtLabel);
+                    if (dsEx != null)
+                    {
+                        foreach (DataTable table in dsEx.Tables)
+                        {
+                            if (table.Columns.Contains("FIELD1"))
+                                SaveRows(cn, checkID, table, "insert into ShopCheckMarket (CheckID, RowNo, Field1, Field2, Field3) values (@p0, @p1, @p2, @p3, @p4)",
+                                    row => new object[] { Text(row, "FIELD1", ""), Text(row, "FIELD2", ""), Text(row, "FIELD3", "") });
+                            else
+                                SaveExtra(cn, checkID, table);
+                        }
+                    }
+                });
+            }
+            catch (Exception ex)
+            {
+                ReturnMessage = "保存销售失败：" + ex.Message;
+                return null;
+            }
+            return checkID;
+        }
+
+        private static bool Has(DataRow row, string column)
+        {
+            return row != null && row.Table.Columns.Contains(column) && row[column] != DBNull.Value;
+        }
+
+        /// <summary>
+        /// 行中第一个存在的列的文字；都没有时为 fallback。
+        /// </summary>
+        private static string Text(DataRow row, string column, string fallback)
+        {
+            return Has(row, column) && GenericObject.ConvertToString(row[column]) != "" ? GenericObject.ConvertToString(row[column]) : fallback;
+        }
+
+        /// <summary>
+        /// 行中第一个存在的列的数值；都没有时为 0。
+        /// </summary>
+        private static decimal Number(DataRow row, params string[] columns)
+        {
+            foreach (string column in columns)
+            {
+                if (Has(row, column))
+                    return GenericObject.ConvertToDecimal(row[column]);
+            }
+            return 0;
+        }
+
+        private static void SaveRows(Mono.Data.Sqlite.SqliteConnection cn, string checkID, DataTable table, string sql, Func<DataRow, object[]> values)
+        {
+            if (table == null)
+                return;
+            int rowNo = 0;
+            foreach (DataRow row in table.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                    continue;
+                List<object> all = new List<object> { checkID, ++rowNo };
+                all.AddRange(values(row));
+                StandIn.Store.Command(cn, sql, all.ToArray()).ExecuteNonQuery();
+            }
+        }
+
+        private static void SaveExtra(Mono.Data.Sqlite.SqliteConnection cn, string checkID, DataTable table)
+        {
+            if (table == null)
+                return;
+            SaveRows(cn, checkID, table, "insert into ShopCheckExtra (CheckID, TableName, RowNo, Content) values (@p0, @p2, @p1, @p3)", row =>
+            {
+                List<string> content = new List<string>();
+                foreach (DataColumn column in table.Columns)
+                    content.Add(column.ColumnName + "=" + GenericObject.ConvertToString(row[column]));
+                return new object[] { table.TableName, string.Join(";", content.ToArray()) };
+            });
         }
 
         /// <summary>

@@ -7,3 +7,54 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 收银 (checkout)
+-- 系统选项：OptionID 选项编号，OptionValue 值（WebServiceRegentGeneric.GetOptions 读它）。
+create table SystemOption (OptionID text primary key, OptionValue text);
+-- 付款方式：PayWayID 编号，PayWayName 名称，Sorter 排序（大者在前），FisCash 是现金，FisChange 可找零，
+-- FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，Display 在收银界面显示。
+create table PayWay (PayWayID text primary key, PayWayName text, Sorter integer, FisCash integer, FisChange integer,
+  FRelationName text, FRelationSign text, RegisterGUID integer, Display integer);
+-- 销售状态：IsReturn=1 表示退货类状态（Utility.IsReturnSaleStatus）。
+create table SaleStatus (SaleStatusID text primary key, SaleStatusName text, IsReturn integer);
+-- 小票（一笔销售的表头），由 ShopSales.Business2 在一个事务中写入：
+--   CheckID 小票号（门店+机器+营业日期+流水），ShopID 门店，MachineID 机器，CheckDate 营业日期 yyyy-MM-dd，
+--   OperDate 保存时刻 yyyy-MM-dd HH:mm:ss，UserID 收银员，UserShift 班次，CustomerID 客户，VipID 会员卡，
+--   ManualID 手工单号，SaleStatusID 销售状态，PaymentStatusID 付款状态（1 已付），TotalCount 数量合计，
+--   TotalAmount 应收金额，PayAmount 实收（付款合计），ChangeAmount 找零，DiscountAmount 折让，
+--   CounteractIntegral 抵充积分，ClassName 班组，Remark 备注。
+create table ShopCheck (CheckID text primary key, ShopID text, MachineID text, CheckDate text, OperDate text, UserID text,
+  UserShift text, CustomerID text, VipID text, ManualID text, SaleStatusID text, PaymentStatusID integer, TotalCount numeric,
+  TotalAmount numeric, PayAmount numeric, ChangeAmount numeric, DiscountAmount numeric, CounteractIntegral numeric,
+  ClassName text, Remark text);
+-- 小票明细：RowNo 行号，GoodsID 商品，GoodsName 名称，ColorID/SizeID 颜色尺码，Barcode 条码，Count 数量（退货为负），
+--   RetailPrice 零售价，Price 成交价，Amount 金额，SalesManID 营业员。
+create table ShopCheckDetail (CheckID text, RowNo integer, GoodsID text, GoodsName text, ColorID text, SizeID text, Barcode text,
+  Count numeric, RetailPrice numeric, Price numeric, Amount numeric, SalesManID text, primary key (CheckID, RowNo));
+-- 小票付款：每种付款方式一行（金额为 0 的不存）。PayWayID/PayWayName 付款方式，Amount 付款金额（现金含找零前的收款），
+--   CardNo 卡号/券号/交易号（有时）。
+create table ShopCheckPayment (CheckID text, RowNo integer, PayWayID text, PayWayName text, Amount numeric, CardNo text,
+  primary key (CheckID, RowNo));
+-- 会员储值卡付款：CardNo 卡号，PayWayID 付款方式，Amount 金额。
+create table ShopCheckVipPayment (CheckID text, RowNo integer, CardNo text, PayWayID text, Amount numeric, primary key (CheckID, RowNo));
+-- 用券（代币券/抵用券）：TokenID 券号，Amount 金额。
+create table ShopCheckTokenCoil (CheckID text, RowNo integer, TokenID text, Amount numeric, primary key (CheckID, RowNo));
+-- 营业员分成（PosCheckScale 的表）：SalesManID 营业员，UserID/UserName 营业员编号姓名，PayAmount 分得金额。
+create table ShopCheckScale (CheckID text, RowNo integer, SalesManID text, UserID text, UserName text, PayAmount numeric,
+  primary key (CheckID, RowNo));
+-- 储值卡（定金卡）使用：CardNo 卡号，Amount 金额。
+create table ShopCheckDepositCard (CheckID text, RowNo integer, CardNo text, Amount numeric, primary key (CheckID, RowNo));
+-- 参与的促销：PromoID 促销编号，Amount 优惠金额。
+create table ShopCheckPromo (CheckID text, RowNo integer, PromoID text, Amount numeric, primary key (CheckID, RowNo));
+-- 银行卡刷卡：CardNo 卡号，TradeNo 交易参考号，Amount 金额。
+create table ShopCheckBankCard (CheckID text, RowNo integer, CardNo text, TradeNo text, Amount numeric, primary key (CheckID, RowNo));
+-- 商场信息（PosMarket 的表）：Field1..Field3 商场小票号等。
+create table ShopCheckMarket (CheckID text, RowNo integer, Field1 text, Field2 text, Field3 text, primary key (CheckID, RowNo));
+-- 收货人：ReceiverName 姓名，Mobile 电话，Address 地址。
+create table ShopCheckReceiver (CheckID text primary key, ReceiverName text, Mobile text, Address text);
+-- 其它附表（标签、扩展数据集）：TableName 原表名，RowNo 行号，Content 该行各列 "列=值" 以 ; 连接。
+create table ShopCheckExtra (CheckID text, TableName text, RowNo integer, Content text, primary key (CheckID, TableName, RowNo));
+-- 微信消息模板与已推送的消息（ShopSales.SendSmsMsgByAddIntegral）；会员积分与等级（会员部分可另行补全）。
+create table WxMsgTemplate (MsgID text primary key, MsgType text, Content text);
+create table WxMessage (MsgID text, MsgType text, Content text, SendTime text);
+create table VipIntegral (VipID text primary key, Integral numeric);
+create table VipLevel (VipLevelID integer primary key, VipLevelName text, MinIntegral numeric);

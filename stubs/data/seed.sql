@@ -17,3 +17,17 @@ insert into Barcode values ('6901001010001', 'G1001', '01', 'M');
 insert into Barcode values ('6901001020001', 'G1001', '02', 'L');
 insert into Barcode values ('6901002010001', 'G1002', '01', 'M');
 insert into Barcode values ('6901003030001', 'G1003', '03', 'S');
+-- 收银 (checkout)
+insert into SystemOption values ('PriceDigit', '2');
+insert into SystemOption values ('DiscountDigit', '2');
+insert into SystemOption values ('MinDiscount', '0.5');
+insert into SystemOption values ('CardReaderPort', 'COM1');
+insert into SystemOption values ('ShowVipCardNo', '1');
+insert into PayWay values ('0', '现金', 100, 1, 1, null, null, 0, 1);
+insert into PayWay values ('01', '银行卡', 90, 0, 0, null, null, 0, 1);
+insert into PayWay values ('11', '会员储值卡', 80, 0, 0, '储值卡', 'V', 0, 1);
+insert into PayWay values ('12', '代币券', 70, 0, 0, null, null, 0, 1);
+insert into PayWay values ('13', '支付宝', 60, 0, 0, null, null, 0, 1);
+insert into SaleStatus values ('0', '销售', 0);
+insert into SaleStatus values ('1', '退货', 1);
+insert into SaleStatus values ('2', '换货', 1);
