@@ -1,4 +1,4 @@
-// 替身：总部业务模块 Web 服务的代理。每个方法都在替身库上执行 SQL；各区域的方法在 WebServiceRegentModule.*.cs。
+// 替身：总部业务 Web 服务（模块）的代理。每个方法都在替身库上执行 SQL；各区域的方法在 WebServiceRegentModule.*.cs。
 namespace Regent.Generic
 {
     public partial class WebServiceRegentModule
