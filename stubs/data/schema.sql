@@ -65,3 +65,5 @@ create table SalesMan (SalesManID text, SalesManName text, CustID text, Departme
 create table CheckWork (RecordID integer primary key autoincrement, ShopID text, EmployeeID text, CheckType text, WorkDate text, OnDutyTime text, OffDutyTime text, Machine text, OperatorID text, IsCloseCheck text default '0');
 -- 发出的短信。
 create table SmsMessage (MessageID integer primary key autoincrement, Mobile text, Content text, UserID text, VipID text, VipName text, SendType text, OperatorID text, SendTime text);
+-- 小票的补打记录（WebServiceRegentGeneric.BillPrint / GetBillPrintQuantity）。
+create table BillPrint (ShopID text, CheckID text, UserID text, PrintTime text);
