@@ -67,3 +67,5 @@ create table CheckWork (RecordID integer primary key autoincrement, ShopID text,
 create table SmsMessage (MessageID integer primary key autoincrement, Mobile text, Content text, UserID text, VipID text, VipName text, SendType text, OperatorID text, SendTime text);
 -- 小票的补打记录（WebServiceRegentGeneric.BillPrint / GetBillPrintQuantity）。
 create table BillPrint (ShopID text, CheckID text, UserID text, PrintTime text);
+-- 总部的小票表名（按小票打印用）：收银保存的小票，SalesCheck 为小票号。
+create view Shop_SalesCheck as select CheckID, ShopID, CheckID as SalesCheck, ManualID, OperDate, UserID, VipID, TotalAmount from ShopCheck;

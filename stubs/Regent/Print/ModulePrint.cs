@@ -60,7 +60,9 @@ namespace Regent.Print
                     text.AppendLine(line.ToString());
                 }
             }
-            string file = Path.Combine(StandIn.Store.Folder("print"), reportName + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".txt");
+            string name = Path.Combine(StandIn.Store.Folder("print"), reportName + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+            string file = name + ".txt";
+            for (int i = 2; File.Exists(file); i++) file = name + "_" + i + ".txt";
             File.WriteAllText(file, text.ToString(), Encoding.UTF8);
             return file;
         }
