@@ -47,5 +47,11 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Contains("NOSUCH", Ui.Find<Label>(main, "labelMessage").Text);
             }
         }
+
+        [Fact]
+        public void LicenceServiceCannotBeReachedSoTheWrapperGivesNoInstance()
+        {
+            Assert.Null(Torvoza.Pos.CheckDogServerWrap.Instance);
+        }
     }
 }
