@@ -7,3 +7,15 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 界面与用户（ui）：系统日志、系统选项、历史密码。
+create table SysLog (UserID text, Module text, Action text, Detail text, Remark text, LogTime text);
+create table Options (OptionName text primary key, OptionValue text);
+create table PasswordHistory (UserID text, Password text, ChangedAt text);
+-- 界面与用户（ui）：字典（Dictionary.cs）用到的售货员、付款方式、固定字典项、商品的长度/颜色/尺码。
+create table SalesMan (SalesManID text primary key, SalesManName text, CustID text, Valid text);
+create table PayWay (ClassID text primary key, ClassName text, Display integer);
+create table DictItem (DictName text, ItemKey text, ItemValue text, primary key (DictName, ItemKey));
+create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid text);
+create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
+create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
+create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;

@@ -17,3 +17,13 @@ insert into Barcode values ('6901001010001', 'G1001', '01', 'M');
 insert into Barcode values ('6901001020001', 'G1001', '02', 'L');
 insert into Barcode values ('6901002010001', 'G1002', '01', 'M');
 insert into Barcode values ('6901003030001', 'G1003', '03', 'S');
+-- 界面与用户（ui）：售货员、付款方式、裤长、会员等级。
+insert into SalesMan values ('SM01', '王芳', 'S001', '1');
+insert into SalesMan values ('SM02', '赵磊', 'S001', '1');
+insert into PayWay values ('01', '现金', 1);
+insert into PayWay values ('02', '银行卡', 1);
+insert into PayWay values ('03', '会员卡', 1);
+insert into GoodsLong values (30, '30', 'G1002', '1');
+insert into GoodsLong values (32, '32', 'G1002', '1');
+insert into VipValueClass values ('1', '普通会员', '1');
+insert into VipValueClass values ('2', '金卡会员', '1');
