@@ -7,6 +7,16 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 界面与用户（ui）：系统日志、历史密码（系统选项在收银的 SystemOption 表）。
+create table SysLog (UserID text, Module text, Action text, Detail text, Remark text, LogTime text);
+create table PasswordHistory (UserID text, Password text, ChangedAt text);
+-- 界面与用户（ui）：字典（Dictionary.cs）用到的售货员、固定字典项（付款方式在收银的 PayWay 表）、商品的长度/颜色/尺码。
+create table SalesMan (SalesManID text primary key, SalesManName text, CustID text, Valid text);
+create table DictItem (DictName text, ItemKey text, ItemValue text, primary key (DictName, ItemKey));
+create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid text);
+create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
+create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
+create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
 -- 收银 (checkout)
 -- 系统选项：OptionID 选项编号，OptionValue 值（WebServiceRegentGeneric.GetOptions 读它）。
 create table SystemOption (OptionID text primary key, OptionValue text);
@@ -59,8 +69,8 @@ create table WxMessage (MsgID text, MsgType text, Content text, SendTime text);
 create table VipIntegral (VipID text primary key, Integral numeric);
 create table VipLevel (VipLevelID integer primary key, VipLevelName text, MinIntegral numeric);
 -- 考勤、消息 (attendance, messages)
--- 门店人员（营业员）：CustID 为所属门店，Valid='1' 为在职。
-create table SalesMan (SalesManID text, SalesManName text, CustID text, Department text, Valid text, Fingerprint text, primary key (SalesManID, CustID));
+-- 门店人员（营业员，表 SalesMan 见上）的指纹。
+create table SalesManFingerprint (SalesManID text primary key, Fingerprint text);
 -- 考勤记录：一条记录为一名人员某天某类签到（OnDutyTime）与签退（OffDutyTime）；签退后 IsCloseCheck='1'。
 create table CheckWork (RecordID integer primary key autoincrement, ShopID text, EmployeeID text, CheckType text, WorkDate text, OnDutyTime text, OffDutyTime text, Machine text, OperatorID text, IsCloseCheck text default '0');
 -- 发出的短信。

@@ -17,6 +17,13 @@ insert into Barcode values ('6901001010001', 'G1001', '01', 'M');
 insert into Barcode values ('6901001020001', 'G1001', '02', 'L');
 insert into Barcode values ('6901002010001', 'G1002', '01', 'M');
 insert into Barcode values ('6901003030001', 'G1003', '03', 'S');
+-- 界面与用户（ui）：售货员、裤长、会员等级。
+insert into SalesMan values ('SM01', '王芳', 'S001', '1');
+insert into SalesMan values ('SM02', '赵磊', 'S001', '1');
+insert into GoodsLong values (30, '30', 'G1002', '1');
+insert into GoodsLong values (32, '32', 'G1002', '1');
+insert into VipValueClass values ('1', '普通会员', '1');
+insert into VipValueClass values ('2', '金卡会员', '1');
 -- 收银 (checkout)
 insert into SystemOption values ('PriceDigit', '2');
 insert into SystemOption values ('DiscountDigit', '2');
@@ -32,8 +39,6 @@ insert into SaleStatus values ('0', '销售', 0);
 insert into SaleStatus values ('1', '退货', 1);
 insert into SaleStatus values ('2', '换货', 1);
 -- 考勤、消息 (attendance, messages)
-insert into SalesMan values ('Y001', '王芳', 'S001', '销售部', '1', null);
-insert into SalesMan values ('Y002', '陈静', 'S001', '销售部', '1', null);
-insert into SalesMan values ('Y003', '刘洋', 'S002', '销售部', '1', null);
-insert into SalesMan values ('Y009', '赵磊', 'S001', '销售部', '0', null);
+insert into SalesMan values ('SM03', '刘洋', 'S002', '1');
+insert into SalesMan values ('SM09', '陈静', 'S001', '0');
 insert into SystemOption values ('TheControlEmployeeWOrCBCheckWork', '否');
