@@ -158,6 +158,17 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 考勤：人员签到、签退；考勤查询由考勤窗口打开。
+        /// </summary>
+        private void buttonCheckWork_Click(object sender, EventArgs e)
+        {
+            using (PosCheckWork form = new PosCheckWork(this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -228,6 +239,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonCheckWork", "考勤", new EventHandler(this.buttonCheckWork_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

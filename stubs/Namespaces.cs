@@ -16,3 +16,4 @@ namespace RegentLibrary.Animation { internal class NamespaceMarker { } }
 namespace ReportManager { internal class NamespaceMarker { } }
 namespace QuabeNia { internal class NamespaceMarker { } }
 namespace DevExpress.XtraEditors { internal class NamespaceMarker { } }
+namespace Torvoza.WeiXin.Agent { internal class NamespaceMarker { } }

@@ -43,6 +43,46 @@ namespace Dorvitec.PosOne.Tests
             return texts;
         }
 
+        /// <summary>
+        /// 执行 trigger；其间打开的 T 窗口（模态）出现后交给 act，然后关闭。返回是否出现过。
+        /// </summary>
+        public static bool OnOpen<T>(Action trigger, Action<T> act) where T : Form
+        {
+            bool seen = false;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in new List<Form>(OpenForms()))
+                {
+                    T found = form as T;
+                    if (found != null && found.Visible && !seen)
+                    {
+                        seen = true;
+                        try
+                        {
+                            act(found);
+                        }
+                        finally
+                        {
+                            found.Close();
+                        }
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                trigger();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
         private static IEnumerable<Form> OpenForms()
         {
             foreach (Form form in Application.OpenForms)

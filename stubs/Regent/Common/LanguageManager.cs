@@ -54,6 +54,14 @@ namespace Regent.Common
         {
             return Find(LanguageID, key) ?? key;
         }
+
+        /// <summary>
+        /// 一节中一项的文字：先找 "节.项"，再找项本身，都没有时给回默认文字（默认文字为空时给回项名）。
+        /// </summary>
+        public static string GetLanguage(string section, string name, string defaultText)
+        {
+            return Find(LanguageID, section + "." + name) ?? Find(LanguageID, name) ?? (string.IsNullOrEmpty(defaultText) ? name : defaultText);
+        }
     }
 
     /// <summary>

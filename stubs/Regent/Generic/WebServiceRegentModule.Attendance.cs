@@ -89,13 +89,13 @@ namespace Regent.Generic
         /// </summary>
         public DataTable CheckWorkGetCheckWorkData(string shopID, string reportType, DateTime startDate, DateTime endDate)
         {
-            const string from = " from CheckWork w left join SalesMan m on m.SalesManID=w.EmployeeID and m.CustID=w.ShopID left join Shop s on s.ShopID=w.ShopID"
+            const string from = " from CheckWork w left join SalesMan m on m.SalesManID=w.EmployeeID left join Shop s on s.ShopID=w.ShopID left join Shop o on o.ShopID=m.CustID"
                 + " where w.ShopID=@p0 and w.WorkDate between @p1 and @p2";
             string sql;
             switch (reportType)
             {
                 case "":
-                    sql = "select w.ShopID as DF13VZHID, s.ShopName as DF01, w.EmployeeID as DF13NO, m.Department as DF05, w.CheckType as DF13NO1,"
+                    sql = "select w.ShopID as DF13VZHID, s.ShopName as DF01, w.EmployeeID as DF13NO, o.ShopName as DF05, w.CheckType as DF13NO1,"
                         + " w.OnDutyTime as DF13EntTTT, w.OffDutyTime as DF13Out, w.Machine as PC" + from + " order by w.RecordID";
                     break;
                 case "简易":
