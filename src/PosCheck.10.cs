@@ -66,7 +66,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 全局
         /// </summary>
-        private GlobalDorvitec global = null;
+        private GlobalRegent global = null;
 
         public event EventHandler<ObjectEventArgs> RecalPrice = null;
 

@@ -34,25 +34,25 @@ namespace Dorvitec.PosOne
         {
             #region
             // The check runs only when the cashier has changed the text.
-            if (!ugGEXyfT3s.IsModified) return;
+            if (!ugPaid.IsModified) return;
             // An empty amount shows a message and refocuses the box, but does not cancel
             // validation.
-            if (ugGEXyfT3s.Text == "")
+            if (ugPaid.Text == "")
             {
                 Common.Utility.ShowMessage("实收金额不能为空.", "");
-                ugGEXyfT3s.Focus();
+                ugPaid.Focus();
             }
             else
             {
                 // A leading minus skips both the check and the spread.
-                if (ugGEXyfT3s.Text.IndexOf('-') == 0)
+                if (ugPaid.Text.IndexOf('-') == 0)
                 {
                     return;
                 }
                 //如果金额有异常,强制改回原价销售
-                if (ouTRFVqgYr == null) return;
+                if (sale == null) return;
                 decimal dec实际让价百分比 = RehRWvBVyW.GetUserDiscount(GlobalRegent.GlobalRegentObject.UserID);
-                DataTable dt = ouTRFVqgYr.SaleDetail.Copy();
+                DataTable dt = sale.SaleDetail.Copy();
                 // The expression column is added to a copy, so the bound SaleDetail table is
                 // unchanged. The copy is only used for totals.
                 dt.Columns.Add("折扣", typeof(decimal), "折后价/销售价");
@@ -62,7 +62,7 @@ namespace Dorvitec.PosOne
                 // total, divided by the 销售价 total. For example, 95 entered against 100 and 100
                 // gives 0.05. When the 销售价 total is zero, the check is skipped and the spread
                 // runs.
-                if (decTotlaDiscount != 0 && Math.Abs((decimal.Parse(ugGEXyfT3s.Text) - decTotalSale) / decTotlaDiscount) < dec实际让价百分比)
+                if (decTotlaDiscount != 0 && Math.Abs((decimal.Parse(ugPaid.Text) - decTotalSale) / decTotlaDiscount) < dec实际让价百分比)
                 {
                     Common.Utility.ShowMessage("忽略尾数金额超出权限,该笔销售将不调整价格.", "");
                     e.Cancel = true;
@@ -70,16 +70,16 @@ namespace Dorvitec.PosOne
                 else
                 {
                     decimal decTotalPrice = GenericObject.ConvertToDecimal(dt.Compute("SUM(SaleValue)", "1=1"));
-                    DataRow[] dr = ouTRFVqgYr.SaleDetail.Select("1=1");
+                    DataRow[] dr = sale.SaleDetail.Select("1=1");
 
                     // The entered amount is replaced by the rounded amount before the difference
                     // is taken, so the spread uses the rounded figure.
-                    ugGEXyfT3s.Text = GetPosSaleAmountCarryModeByChannelOptions(GenericObject.ConvertToDecimal(ugGEXyfT3s.Text)).ToString();
-                    decimal decDiffrentAmount = decimal.Parse(ugGEXyfT3s.Text) - decTotalSale;
+                    ugPaid.Text = GetPosSaleAmountCarryModeByChannelOptions(GenericObject.ConvertToDecimal(ugPaid.Text)).ToString();
+                    decimal decDiffrentAmount = decimal.Parse(ugPaid.Text) - decTotalSale;
                     decimal decSum = 0;
                     // This snapshot is taken before any line is changed, so a rejected price can
                     // restore every line.
-                    DataTable dtOriSaleDetail = ouTRFVqgYr.SaleDetail.Copy();
+                    DataTable dtOriSaleDetail = sale.SaleDetail.Copy();
                     for (int i = 0; i < dr.Length; i++)
                     {
                         if (i != dr.Length - 1)
@@ -107,8 +107,8 @@ namespace Dorvitec.PosOne
                             {
                                 // Clear and Merge put back the snapshot, so lines already changed
                                 // earlier in this loop are reverted as well.
-                                ouTRFVqgYr.SaleDetail.Clear();
-                                ouTRFVqgYr.SaleDetail.Merge(dtOriSaleDetail);
+                                sale.SaleDetail.Clear();
+                                sale.SaleDetail.Merge(dtOriSaleDetail);
                                 Common.Utility.ShowMessage(this.GetCaption("让价超过权限"), "");
                                 e.Cancel = true;
                                 return;
@@ -120,17 +120,17 @@ namespace Dorvitec.PosOne
                         balanceP = Math.Round(balanceP, 4);//这里要与十进制识别,因为Myswl存储Double时会保留4位小数,这里的价格要与后台保持一至
                         dr[i]["商品毛利"] = balanceP;
                     }
-                    this.fMjEFOutC3.Text = ugGEXyfT3s.Text;
-                    this.vVaEb6EIvF.Text = "找零:";
-                    emBRCOop1a = GenericObject.ConvertToDecimal(ugGEXyfT3s.Text);
-                    W3yRMZtc2w = emBRCOop1a;
-                    YFQRBTSE9a.Clear();
+                    this.ugTotal.Text = ugPaid.Text;
+                    this.ugChange.Text = "找零:";
+                    paidAmount = GenericObject.ConvertToDecimal(ugPaid.Text);
+                    oldAmount = paidAmount;
+                    vipPayModeData.Clear();
                     NumR28awdZ.Clear();
 
                     // These counters restart because the payment lines are rebuilt below.
                     Jp0RugNcgo = 0;
                     jM2RiPeJPo = 0;
-                    DataTable dtSaleDetail = this.QiaEQixaA5.DataSource as DataTable;
+                    DataTable dtSaleDetail = this.dgvList.DataSource as DataTable;
 
                     // All payment lines are cleared and the whole amount is placed on the first
                     // payment line.
@@ -141,10 +141,10 @@ namespace Dorvitec.PosOne
                     }
                     if (dtSaleDetail.Rows.Count > 0)
                     {
-                        dtSaleDetail.Rows[0]["SaleValue"] = emBRCOop1a;
+                        dtSaleDetail.Rows[0]["SaleValue"] = paidAmount;
                     }
 
-                    f55RyunKl7 = true;
+                    changeAmount = true;
                 }
             }
             #endregion
@@ -158,7 +158,7 @@ namespace Dorvitec.PosOne
         public decimal GetPosSaleAmountCarryModeByChannelOptions(decimal price)
         {
             string temp = "";
-            temp = Torvoza.Eip.BusinessCommon.GetChannelOption("POS找零模式", SmKR4vreeD.ShopID);
+            temp = Torvoza.Eip.BusinessCommon.GetChannelOption("POS找零模式", global.ShopID);
             decimal decPosPayValue = 0;
             switch (temp)
             {
@@ -195,9 +195,9 @@ namespace Dorvitec.PosOne
             // Enter moves to the SaleValue cell of the first payment line.
             if (e.KeyCode == Keys.Return)
             {
-                JtxEWqfTSG.Focus();
-                JtxEWqfTSG.FocusedRowHandle = 0;
-                JtxEWqfTSG.FocusedColumn = JtxEWqfTSG.Columns["SaleValue"];
+                gridView1.Focus();
+                gridView1.FocusedRowHandle = 0;
+                gridView1.FocusedColumn = gridView1.Columns["SaleValue"];
             }
             #endregion
         }
@@ -239,8 +239,8 @@ namespace Dorvitec.PosOne
             try
             {
                 // Pending grid edits are committed so the Alipay row's SaleValue is current.
-                JtxEWqfTSG.PostEditor();
-                DataTable dtSaleDetail = (DataTable)QiaEQixaA5.DataSource;
+                gridView1.PostEditor();
+                DataTable dtSaleDetail = (DataTable)dgvList.DataSource;
                 DataRow rowAlipay = GenericObject.GetDataRowByDataTableSelect(dtSaleDetail, "PosPayCode='" + PosPay.Alipay + "'");
                 if (rowAlipay == null)
                 {
@@ -283,19 +283,19 @@ namespace Dorvitec.PosOne
 
                 EZcRVlWfKg.TotalFee = decTotalFee;
                 EZcRVlWfKg.ProductCode = "BARCODE_PAY_CODE";
-                string shopName = Torvoza.Eip.BusinessCommon.GetCustomerName(SmKR4vreeD.ShopID);
+                string shopName = Torvoza.Eip.BusinessCommon.GetCustomerName(global.ShopID);
                 EZcRVlWfKg.Subject = String.Format("销售收入-{0}", shopName);
                 // A new GUID gives each attempt its own merchant order number. The query and
                 // t7vvN7VvjQ both use this same number.
                 EZcRVlWfKg.OutTradeNo = System.Guid.NewGuid().ToString();
-                EZcRVlWfKg.OperatorId = SmKR4vreeD.UserID;
+                EZcRVlWfKg.OperatorId = global.UserID;
                 EZcRVlWfKg.Body = shopName;
                 // Partner data is loaded once and kept in GlobalRegent, so later payments skip
                 // this lookup.
                 if (String.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
                 {
                     string strChannelID = "";
-                    DataTable dtPayConfig = Torvoza.Com.Agent.Common.SelectTableDataByID("支付宝接口信息", "", "ShopID", HVyvZlwg6T);
+                    DataTable dtPayConfig = Torvoza.Com.Agent.Common.SelectTableDataByID("支付宝接口信息", "", "ShopID", ToCustomerID);
                     if (GenericObject.IsHasRow(dtPayConfig))
                     {
                         strChannelID = GenericObject.ConvertToString(dtPayConfig.Rows[0]["PartnerID"]);

@@ -37,8 +37,8 @@ namespace Dorvitec.PosOne
             DevExpress.Utils.WaitDialogForm dialogForm = null;
             try
             {
-                this.JtxEWqfTSG.PostEditor();
-                DataTable dt_Table = (DataTable)this.QiaEQixaA5.DataSource;
+                this.gridView1.PostEditor();
+                DataTable dt_Table = (DataTable)this.dgvList.DataSource;
                 DataRow dataRow = GenericObject.GetDataRowByDataTableSelect(dt_Table, GenericObject.ConstFly[0]);
                 if (dataRow == null)
                 {
@@ -61,19 +61,19 @@ namespace Dorvitec.PosOne
                 dialogForm.Refresh();
                 this.AajR06aJpt = new AlipayAcquireRefundRequest();
                 this.AajR06aJpt.RefundAmount = Math.Abs(payCash);
-                this.AajR06aJpt.OperatorId = SmKR4vreeD.UserID;
+                this.AajR06aJpt.OperatorId = global.UserID;
                 DataTable dt_Sale = Torvoza.Com.Agent.Common.SelectTableDataByID(GenericObject.ConstFly[1],
-                    "", "CheckID", this.ouTRFVqgYr.CheckID);
+                    "", "CheckID", this.sale.CheckID);
                 string tradeNo = "";
                 if (GenericObject.IsHasRow(dt_Sale))
                     tradeNo = GenericObject.ConvertToString(dt_Sale.Rows[0]["TradeNo"]);
                 this.AajR06aJpt.OutTradeNo = tradeNo;
-                this.AajR06aJpt.OutRequestNo = this.ouTRFVqgYr.CheckID + DateTime.Now.ToString("yyyyMMddHHmmss");
+                this.AajR06aJpt.OutRequestNo = this.sale.CheckID + DateTime.Now.ToString("yyyyMMddHHmmss");
                 if (string.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
                 {
                     string taobaoPartner = "";
                     DataTable dt_1 = Torvoza.Com.Agent.Common.SelectTableDataByID(GenericObject.ConstFly[2], "",
-                        "CUSTOMERID", this.SmKR4vreeD.ShopID);
+                        "CUSTOMERID", this.global.ShopID);
                     if (GenericObject.IsHasRow(dt_1))
                     {
                         taobaoPartner = GenericObject.ConvertToString(dt_1.Rows[0]["TaobaoCode"]);
@@ -127,7 +127,7 @@ namespace Dorvitec.PosOne
         {
             AlipayAcquireCancelRequest request = new AlipayAcquireCancelRequest();
             request.OutTradeNo = tradeNo;
-            request.OperatorId = SmKR4vreeD.UserID;
+            request.OperatorId = global.UserID;
             request.Partner = GlobalRegent.TaobaoPartner;
             request.MD5Key = GlobalRegent.TaobaoMD5Key;
             try
@@ -152,8 +152,8 @@ namespace Dorvitec.PosOne
             DevExpress.Utils.WaitDialogForm dialogForm = null;
             try
             {
-                this.JtxEWqfTSG.PostEditor();
-                DataTable dt_Table = (DataTable)this.QiaEQixaA5.DataSource;
+                this.gridView1.PostEditor();
+                DataTable dt_Table = (DataTable)this.dgvList.DataSource;
                 DataRow dataRow = GenericObject.GetDataRowByDataTableSelect(dt_Table, GenericObject.ConstFly[3]);
                 if (dataRow == null)
                 {
@@ -187,19 +187,19 @@ namespace Dorvitec.PosOne
                 builder.scene = "bar_code";//条码支付场景,声波支付场景:wave_code
                 builder.auth_code = inputTabaoBarcodeForm.Barcode;//买家的支付宝收钱码
                 builder.total_amount = payCash.ToString();//订单总金额，单位：元，精确到小数点后两位，取值范围：[0.01,100000000] 
-                string customerName = BusinessCommon.GetCustomerName(this.SmKR4vreeD.ShopID);
+                string customerName = BusinessCommon.GetCustomerName(this.global.ShopID);
                 builder.subject = string.Format("收{0}铺货款", customerName);
                 builder.out_trade_no = System.Guid.NewGuid().ToString();
-                builder.operator_id = SmKR4vreeD.UserID;
+                builder.operator_id = global.UserID;
                 builder.body = customerName;
-                builder.store_id = SmKR4vreeD.ShopID;
-                builder.terminal_id = SmKR4vreeD.Machine;
+                builder.store_id = global.ShopID;
+                builder.terminal_id = global.Machine;
 
                 if (string.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
                 {
                     string taobaoPartner = "";
                     DataTable dt_1 = Torvoza.Com.Agent.Common.SelectTableDataByID(GenericObject.ConstFly[2],
-                        "", "CUSTOMERID", this.HVyvZlwg6T);
+                        "", "CUSTOMERID", this.ToCustomerID);
                     if (GenericObject.IsHasRow(dt_1))
                     {
                         taobaoPartner = GenericObject.ConvertToString(dt_1.Rows[0]["TaobaoCode"]);

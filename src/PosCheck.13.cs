@@ -18,7 +18,7 @@ namespace Dorvitec.PosOne
             // Direct refund is offered only when the dialog's check object exists and the focused
             // row's sale type is between 200 and 250 inclusive; any other or unreadable value
             // returns false.
-            if (ouTRFVqgYr != null && Regent.Generic.GenericObject.ConvertToInt(JtxEWqfTSG.GetFocusedRowCellValue(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(26380))) >= 200 && Regent.Generic.GenericObject.ConvertToInt(JtxEWqfTSG.GetFocusedRowCellValue(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(26380))) <= 250)
+            if (sale != null && Regent.Generic.GenericObject.ConvertToInt(gridView1.GetFocusedRowCellValue(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(26380))) >= 200 && Regent.Generic.GenericObject.ConvertToInt(gridView1.GetFocusedRowCellValue(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(26380))) <= 250)
             {
                 return true;
             }
@@ -39,8 +39,8 @@ namespace Dorvitec.PosOne
             {
                 // Commit any pending grid edit first, so the selection read from the data source
                 // includes the latest click.
-                JtxEWqfTSG.PostEditor();
-                DataTable dtList = (DataTable)QiaEQixaA5.DataSource;
+                gridView1.PostEditor();
+                DataTable dtList = (DataTable)dgvList.DataSource;
                 // No selected row means nothing to refund, and this counts as success so the
                 // caller carries on.
                 DataRow drData = GenericObject.GetDataRowByDataTableSelect(dtList, xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34678));
@@ -65,7 +65,7 @@ namespace Dorvitec.PosOne
 
                 // The original payment record for this check must exist; without it there is
                 // nothing to refund against.
-                DataTable dtwx = Torvoza.Com.Agent.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35294), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(2080), this.ouTRFVqgYr.CheckID);
+                DataTable dtwx = Torvoza.Com.Agent.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35294), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(2080), this.sale.CheckID);
                 if (GenericObject.IsHasRow(dtwx) == false)
                 {
                     Utility.ShowMessage(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35326), "");
@@ -90,7 +90,7 @@ namespace Dorvitec.PosOne
                 // again.
                 if (GlobalRegent.DtWeiXinPartner == null)
                 {
-                    DataTable dt = Torvoza.Com.Agent.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34816), "", "ISHOPID", this.SmKR4vreeD.ShopID);
+                    DataTable dt = Torvoza.Com.Agent.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34816), "", "ISHOPID", this.global.ShopID);
 
                     if (GenericObject.IsHasRow(dt) == true)
                     {
@@ -162,7 +162,7 @@ namespace Dorvitec.PosOne
                 drFK["VTRADENO"] = System.Guid.NewGuid().ToString().Replace("-", "");
                 drFK["DINVOICEDATE"] = _RegentGeneric.GetServerDate();
                 drFK["VINVOICENO"] = dtwx.Rows[0]["VINVOICENO"];
-                drFK["ISHOPID"] = this.SmKR4vreeD.ShopID;
+                drFK["ISHOPID"] = this.global.ShopID;
                 DataTable dt1 = null;
                 try
                 {

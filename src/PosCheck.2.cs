@@ -35,25 +35,25 @@ namespace Dorvitec.PosOne
     {
         public PosCheck(string slblAmount, string CustomerID, string LanguageID,decimal discountAmount, bool isReturnTolin, string vip, GlobalRegent global,SaleInfo saleInfo,string ShopID)
         {
-            uYOv9nDlc0();
+            InitializeComponent();
             this.WaJRK3pX06 = ShopID;
-            this.ouTRFVqgYr = saleInfo;
-            this.SmKR4vreeD = global;
-            QTtRQaAA44 = new WebServiceRegentGeneric();
-            LojRx9D6Yh = isReturnTolin;
-            UmPROQSPNd = vip.Trim()!="";
-            PMORmVSI1J = vip;
-            HVyvZlwg6T = CustomerID;
+            this.sale = saleInfo;
+            this.global = global;
+            web = new WebServiceRegentGeneric();
+            isReturnTot = isReturnTolin;
+            this.vip = vip.Trim()!="";
+            vipCode = vip;
+            ToCustomerID = CustomerID;
             this.Language = LanguageID;
             // The channel carry mode is applied first and getcarryamount second; getcarryamount
             // may zero the amount, so swapping them would let a return's zero be re-rounded.
             slblAmount = GetPosSaleAmountCarryModeByChannelOptions(GenericObject.ConvertToDecimal(slblAmount)).ToString();
             slblAmount=getcarryamount(GenericObject.ConvertToDecimal(slblAmount)).ToString();
-            this.ugGEXyfT3s.Text =slblAmount;
-            this.fMjEFOutC3.Text = slblAmount;
-            this.vVaEb6EIvF.Text = _RegentGeneric["LBL_CURRENCY_REBACK_T20110921094158"];
-            emBRCOop1a = GenericObject.ConvertToDecimal(this.ugGEXyfT3s.Text);
-            W3yRMZtc2w = emBRCOop1a;
+            this.ugPaid.Text =slblAmount;
+            this.ugTotal.Text = slblAmount;
+            this.ugChange.Text = _RegentGeneric["LBL_CURRENCY_REBACK_T20110921094158"];
+            paidAmount = GenericObject.ConvertToDecimal(this.ugPaid.Text);
+            oldAmount = paidAmount;
             if (saleInfo != null && saleInfo.DepositPay != null && saleInfo.DepositPay.Rows.Count > 0)
             {
                 decimal depositamount = GenericObject.ConvertToDecimal(saleInfo.DepositPay.Compute("Sum(Amount)", ""));
@@ -65,23 +65,23 @@ namespace Dorvitec.PosOne
                 }
             }
            
-            this.sSfET1xrEf.Text = discountAmount.ToString();
-            e3ovGXO8w0 = LanguageID;
-            this.HpbRZ26CUv.Focus();
-            this.filldata(emBRCOop1a.ToString());
-            this.QiaEQixaA5.Select();
-            this.JtxEWqfTSG.FocusedRowHandle = 0;
-            this.JtxEWqfTSG.FocusedColumn = this.JtxEWqfTSG.Columns["Amount"];
+            this.lblDiscountAmount.Text = discountAmount.ToString();
+            LangID = LanguageID;
+            this.btnCurrency.Focus();
+            this.filldata(paidAmount.ToString());
+            this.dgvList.Select();
+            this.gridView1.FocusedRowHandle = 0;
+            this.gridView1.FocusedColumn = this.gridView1.Columns["Amount"];
             if (Convert.ToDecimal(slblAmount) <= 0)
             {
-                this.sSfET1xrEf.Visible = false;
-                this.GNsEa5xFQH.Visible = false;
+                this.lblDiscountAmount.Visible = false;
+                this.lbDiscAmt.Visible = false;
             }
             if (saleInfo != null && saleInfo.PromoExchangeIntegral > 0)
             {
-                this.s25EIvYe16.Visible = true;
-                this.hvpEMr1wpI.Visible = true;
-                this.hvpEMr1wpI.Text = GenericObject.ConvertToString(saleInfo.PromoExchangeIntegral);
+                this.label11.Visible = true;
+                this.ugIntegral.Visible = true;
+                this.ugIntegral.Text = GenericObject.ConvertToString(saleInfo.PromoExchangeIntegral);
             }
            
         }
@@ -92,12 +92,12 @@ namespace Dorvitec.PosOne
             (string e)
         {
             decimal depositamount = 0;
-            if (ouTRFVqgYr != null && ouTRFVqgYr.DepositPay != null && ouTRFVqgYr.DepositPay.Rows.Count > 0)
+            if (sale != null && sale.DepositPay != null && sale.DepositPay.Rows.Count > 0)
             {
                 // Here the deposit is the unused remainder (Amount minus UsedAmount), whereas the
                 // constructor shows the gross Amount sum; filldata runs later and overwrites that
                 // label.
-                depositamount = GenericObject.ConvertToDecimal(ouTRFVqgYr.DepositPay.Compute("Sum(Amount)", ""))- GenericObject.ConvertToDecimal(ouTRFVqgYr.DepositPay.Compute("Sum(UsedAmount)", ""));
+                depositamount = GenericObject.ConvertToDecimal(sale.DepositPay.Compute("Sum(Amount)", ""))- GenericObject.ConvertToDecimal(sale.DepositPay.Compute("Sum(UsedAmount)", ""));
                 if (depositamount > 0)
                 {
                     this.iX3E5WLKxo.Text = GenericObject.ConvertToString(depositamount);
@@ -105,7 +105,7 @@ namespace Dorvitec.PosOne
                     this.HdcECN9ZeH.Visible = true;
                 }
             }
-            dt = AcWvhEKxL9.GetDictPaywayDt();
+            dt = dictionary.GetDictPaywayDt();
             // The Amount column is added to the pay way table and set to 0 on every row, so the
             // Sum(Amount) calls used elsewhere have a value on every row.
             dt.Columns.Add("Amount", typeof(decimal));
@@ -123,7 +123,7 @@ namespace Dorvitec.PosOne
             {
                 IPosCheckDataGridBind posCheckDataGridBind;
                 posCheckDataGridBind = (IPosCheckDataGridBind)objDataGridBind;
-                posCheckDataGridBind.DataGridBind(ouTRFVqgYr, dt, JtxEWqfTSG, GenericObject.ConvertToDecimal(e), depositamount,null);
+                posCheckDataGridBind.DataGridBind(sale, dt, gridView1, GenericObject.ConvertToDecimal(e), depositamount,null);
             }
             else
             {
@@ -143,9 +143,9 @@ namespace Dorvitec.PosOne
                         }
                         else
                         {
-                            if (ouTRFVqgYr != null && ouTRFVqgYr.DepositPay != null && ouTRFVqgYr.DepositPay.Rows.Count > 0)
+                            if (sale != null && sale.DepositPay != null && sale.DepositPay.Rows.Count > 0)
                             {
-                                foreach (DataRow drdeposit in ouTRFVqgYr.DepositPay.Rows)
+                                foreach (DataRow drdeposit in sale.DepositPay.Rows)
                                 {
                                     DataRow drdepositpay = GenericObject.GetDataRowByDataTableSelect(dt, string.Format("PayWayID='{0}'",drdeposit["PayWayID"]));
                                     if (drdepositpay != null)
@@ -165,7 +165,7 @@ namespace Dorvitec.PosOne
                     {
                         // A bill return leaves the top row at 0 because the refund lines are
                         // filled from DtReturnPayment below.
-                        if (ouTRFVqgYr != null && ouTRFVqgYr.IsReturnByBill)
+                        if (sale != null && sale.IsReturnByBill)
                         { 
                             //不做修改
                         }
@@ -176,15 +176,15 @@ namespace Dorvitec.PosOne
                 DataTable dtpz = dv.Table;
                 // Only bill returns and high-to-low bill exchanges restrict the grid to the
                 // original bill's pay ways.
-                if (ouTRFVqgYr != null && (ouTRFVqgYr.IsReturnByBill || (ouTRFVqgYr.IsChangeByBill && ouTRFVqgYr.IsHighToLow)))
+                if (sale != null && (sale.IsReturnByBill || (sale.IsChangeByBill && sale.IsHighToLow)))
                 {
-                    if (ouTRFVqgYr.DtReturnPayment.Rows.Count > 0)
+                    if (sale.DtReturnPayment.Rows.Count > 0)
                     {
                         bool isvalid5 = _RegentGeneric.GetOptions(GlobalRegent.GlobalOptions.PosMoreZeroReplace ) == "2" || _RegentGeneric.GetOptions(GlobalRegent.GlobalOptions.WriteOffMoreZeroReplace ) == "2";
                         for (int i = 0; i < dtpz.Rows.Count; i++)
                         {
                             string payway = dtpz.Rows[i]["PayWayID"].ToString().Trim();
-                            DataRow[] drs = ouTRFVqgYr.DtReturnPayment.Select(string.Format("PayWayID='{0}'", payway));
+                            DataRow[] drs = sale.DtReturnPayment.Select(string.Format("PayWayID='{0}'", payway));
                             if (drs.Length <= 0)
                             {
                                 // Pay ways the original bill did not use are removed, and i is
@@ -207,7 +207,7 @@ namespace Dorvitec.PosOne
                             dtpz.Rows[0]["Amount"] = e;
                     }
                 }
-                QiaEQixaA5.DataSource = dtpz;
+                dgvList.DataSource = dtpz;
             }            
         }
 
@@ -217,7 +217,7 @@ namespace Dorvitec.PosOne
         /// <returns></returns>
         private bool isnotcash()
         {
-            DataTable dt = (DataTable)this.QiaEQixaA5.DataSource;
+            DataTable dt = (DataTable)this.dgvList.DataSource;
             bool allvalid = false;
             foreach (DataRow row in dt.Rows)
             {
@@ -239,7 +239,7 @@ namespace Dorvitec.PosOne
         /// <returns></returns>
         private bool isnotchange()
         {
-            DataTable dt = (DataTable)this.QiaEQixaA5.DataSource;
+            DataTable dt = (DataTable)this.dgvList.DataSource;
             bool allvalid = false;
             foreach (DataRow row in dt.Rows)
             {
@@ -258,9 +258,9 @@ namespace Dorvitec.PosOne
         {
 
 
-            if (ouTRFVqgYr == null || ouTRFVqgYr.DtReturnPayment == null)
+            if (sale == null || sale.DtReturnPayment == null)
                 return false;
-            DataTable dt = ouTRFVqgYr.DtReturnPayment;
+            DataTable dt = sale.DtReturnPayment;
 
             // Pay way ids 0, 02 and 03 are the ones this file treats as cash, both here and in
             // IsPayAmountEnough.
@@ -286,13 +286,13 @@ namespace Dorvitec.PosOne
             if (objPosPayRecalAmount != null)
             {
                 IPosPayRecalAmount posPayRecalAmount = (IPosPayRecalAmount)objPosPayRecalAmount;
-                posPayRecalAmount.RecalAmount(ouTRFVqgYr, dt, JtxEWqfTSG, total,null);
+                posPayRecalAmount.RecalAmount(sale, dt, gridView1, total,null);
             }
             else
             {
-                if (ouTRFVqgYr != null)
+                if (sale != null)
                 {
-                    if (ouTRFVqgYr.IsReturnByBill)
+                    if (sale.IsReturnByBill)
                     { //退单找零
                         if (HasCashReturnPayment())
                         {
@@ -302,15 +302,15 @@ namespace Dorvitec.PosOne
                             }
                         }
                     }
-                    else if (ouTRFVqgYr.IsChangeByBill)
+                    else if (sale.IsChangeByBill)
                     {
                         if (total < 0 && _RegentGeneric.GetOptions(GlobalRegent.GlobalOptions.HighChangeLowPosMoreZeroReplace ) != "2")
                             retAmount = 0;
                     }
                     else
                     {
-                        DataRow drHighToLow = GenericObject.GetDataRowByDataTableSelect(ouTRFVqgYr.SaleDetail, "Relationrowguid is null  and Relationbillcode<>''");
-                        DataRow drLowToHigh = GenericObject.GetDataRowByDataTableSelect(ouTRFVqgYr.SaleDetail, "Relationrowguid is not null  and isnull(Relationbillcode,'')=''");
+                        DataRow drHighToLow = GenericObject.GetDataRowByDataTableSelect(sale.SaleDetail, "Relationrowguid is null  and Relationbillcode<>''");
+                        DataRow drLowToHigh = GenericObject.GetDataRowByDataTableSelect(sale.SaleDetail, "Relationrowguid is not null  and isnull(Relationbillcode,'')=''");
                         if (drHighToLow != null && drLowToHigh != null)
                         {
                             if (total < 0 && _RegentGeneric.GetOptions(GlobalRegent.GlobalOptions.HighChangeLowPosMoreZeroReplace ) != "2")
@@ -321,7 +321,7 @@ namespace Dorvitec.PosOne
             }
             if (retAmount == 0)
             {
-                this.JtxEWqfTSG.OptionsBehavior.Editable = false;
+                this.gridView1.OptionsBehavior.Editable = false;
                 this.xxTERqJPV0.Enabled = false;
                 this.sWGEvC3nVW.Enabled = false;
                 this.WEkRGNrNQD.Enabled = false;
@@ -350,14 +350,14 @@ namespace Dorvitec.PosOne
         }
         private bool IsPayAmountEnough()
         {
-            DataTable dt = (DataTable)this.QiaEQixaA5.DataSource;
-            decimal LookingMoney = GenericObject.ConvertToDecimal(this.fMjEFOutC3.Text);
+            DataTable dt = (DataTable)this.dgvList.DataSource;
+            decimal LookingMoney = GenericObject.ConvertToDecimal(this.ugTotal.Text);
             decimal returnmoney = GenericObject.ConvertToDecimal(dt.Compute("Sum(Amount)", "PayWayID in('0','02','03')"));
             decimal returndeposit = GenericObject.ConvertToDecimal(dt.Compute("Sum(Amount)", "isnull(FRelationName,'')<>'' and isnull(FRelationSign,'')<>''"));
             // If the tender equals the amount due, the mix is accepted at once; otherwise change
             // is allowed only from an all-cash mix covered by cash, or from an all-changeable mix
             // covered by rows that carry both relation fields.
-            if (LookingMoney == emBRCOop1a)
+            if (LookingMoney == paidAmount)
             {
                 return true;
             }
@@ -384,7 +384,7 @@ namespace Dorvitec.PosOne
        
         private void compute111()
         {
-            DataTable dttemp = (DataTable)this.QiaEQixaA5.DataSource;
+            DataTable dttemp = (DataTable)this.dgvList.DataSource;
             // Clears both the current and original amounts on every pay way 11 row, and keeps the
             // rows.
             DataRow[] drc11 = dttemp.Select("PayWayID='11'");
@@ -399,7 +399,7 @@ namespace Dorvitec.PosOne
         private bool CheckReturnPayAmountExceeded()
         {
             bool flag = false;
-            DataTable dt = (DataTable)QiaEQixaA5.DataSource;
+            DataTable dt = (DataTable)dgvList.DataSource;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 string payway = dt.Rows[i]["PayWayID"].ToString().Trim();
@@ -409,7 +409,7 @@ namespace Dorvitec.PosOne
                 {
                     //原支付金额
                     decimal OldAmount = Convert.ToDecimal(dt.Rows[i]["Amount"]);
-                    DataRow[] drs = ouTRFVqgYr.DtReturnPayment.Select(string.Format("PayWayID='{0}'", payway));
+                    DataRow[] drs = sale.DtReturnPayment.Select(string.Format("PayWayID='{0}'", payway));
                     decimal OriginalAmount = 0;
                     if (drs.Length > 0)
                     {
@@ -442,20 +442,20 @@ namespace Dorvitec.PosOne
                 //脱网状态下不允许使用优惠卷            
                 return true;
             }
-            if (ouTRFVqgYr == null)
+            if (sale == null)
                 return true;
             //非零找零优惠券制券判断
             if (!GlobalRegent.GlobalRegentObject.RightListObject.IsHaveModuleRight(PromoDef.ModuleIDPromoCard))
             {
                 return true;
             }
-            DataRow[] drCoupon = ouTRFVqgYr.SaleDetail.Select(string.Format("ccode='{0}'",CouponCommonFunction.PromoCouponStyle));
+            DataRow[] drCoupon = sale.SaleDetail.Select(string.Format("ccode='{0}'",CouponCommonFunction.PromoCouponStyle));
             // For a member sale, the SMS goes to the member's id and mobile from the first lookup
             // row. If the lookup is empty, the VipID is blank, or no IBeforeCheck plugin is
             // installed, it passes.
-            if (UmPROQSPNd)
+            if (vip)
             {
-                DataTable dtCustomerVip = CustomerVip.Select(PMORmVSI1J, "VipID,VipMobile");
+                DataTable dtCustomerVip = CustomerVip.Select(vipCode, "VipID,VipMobile");
                 if (dtCustomerVip != null)
                 {
                     if (dtCustomerVip.Rows.Count > 0)

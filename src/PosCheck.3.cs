@@ -51,16 +51,16 @@ namespace Dorvitec.PosOne
             {
 
                 // 调用窗口内编辑状态下的单元格，更新最终dt的数据
-                JtxEWqfTSG.PostEditor();
+                gridView1.PostEditor();
                 // Posting the editor and committing the focused row come first, so that the sums
                 // below include the value still being typed in a grid cell.
-                JtxEWqfTSG.UpdateCurrentRow();
+                gridView1.UpdateCurrentRow();
                 // A zero payment on a sale that has exchange lines, at least one line with
                 // notpromoexorpromo = 0, and a negative SaleDetail total looks like a return left
                 // half done. Only an explicit Yes lets it continue.
-                if (emBRCOop1a == 0 && ouTRFVqgYr != null && GenericObject.GetDataRowByDataTableSelect(ouTRFVqgYr.SaleDetail, "isexchange = 1") != null &&
-                    GenericObject.GetDataRowByDataTableSelect(ouTRFVqgYr.SaleDetail, "notpromoexorpromo = 0") != null &&
-                    GenericObject.ConvertToDecimal(ouTRFVqgYr.SaleDetail.Compute("sum(Amount)", "")) < 0)
+                if (paidAmount == 0 && sale != null && GenericObject.GetDataRowByDataTableSelect(sale.SaleDetail, "isexchange = 1") != null &&
+                    GenericObject.GetDataRowByDataTableSelect(sale.SaleDetail, "notpromoexorpromo = 0") != null &&
+                    GenericObject.ConvertToDecimal(sale.SaleDetail.Compute("sum(Amount)", "")) < 0)
                 {
                     if (XtraMessageBox.Show("可能退货未完成，确认是否继续操作?", "温馨提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
                         return;
@@ -74,7 +74,7 @@ namespace Dorvitec.PosOne
                 bool isExists = false;
                 // The && binds tighter than ||. The same-voucher check runs for every return by
                 // bill, and for change by bill only when it is high to low.
-                if (ouTRFVqgYr != null && (ouTRFVqgYr.IsReturnByBill || ouTRFVqgYr.IsChangeByBill && ouTRFVqgYr.IsHighToLow))
+                if (sale != null && (sale.IsReturnByBill || sale.IsChangeByBill && sale.IsHighToLow))
                 {
                     isExists = CheckTheSameGoodConsumeMore();
                     if (isExists)
@@ -112,33 +112,33 @@ namespace Dorvitec.PosOne
                 decimal giftValue = 0;
                 decimal depositValue = 0;
                 int i;
-                for (i = 0; i < JtxEWqfTSG.RowCount; i++)
+                for (i = 0; i < gridView1.RowCount; i++)
                 {
-                    var counttype = JtxEWqfTSG.GetRowCellValue(i, "FlagYy");
+                    var counttype = gridView1.GetRowCellValue(i, "FlagYy");
                     if (!(GenericObject.ConvertToBoolean(counttype) == true))
                     {
-                        ipValue += GenericObject.ConvertToDecimal(JtxEWqfTSG.GetRowCellValue(i, "Amount"));
-                        if (GenericObject.ConvertToBoolean(JtxEWqfTSG.GetRowCellValue(i, "isreturn")))
+                        ipValue += GenericObject.ConvertToDecimal(gridView1.GetRowCellValue(i, "Amount"));
+                        if (GenericObject.ConvertToBoolean(gridView1.GetRowCellValue(i, "isreturn")))
                         {
-                            ipValue -= GenericObject.ConvertToDecimal(JtxEWqfTSG.GetRowCellValue(i, "backintegral"));
+                            ipValue -= GenericObject.ConvertToDecimal(gridView1.GetRowCellValue(i, "backintegral"));
                         }
 
                     }
                     else
                     {
-                        ipNotAbleValue += GenericObject.ConvertToDecimal(JtxEWqfTSG.GetRowCellValue(i, "Amount"));
+                        ipNotAbleValue += GenericObject.ConvertToDecimal(gridView1.GetRowCellValue(i, "Amount"));
                     }
-                    if (GenericObject.ConvertToBoolean(JtxEWqfTSG.GetRowCellValue(i, "isbackprice")) == true)
+                    if (GenericObject.ConvertToBoolean(gridView1.GetRowCellValue(i, "isbackprice")) == true)
                     {
-                        priceTagValue += GenericObject.ConvertToDecimal(JtxEWqfTSG.GetRowCellValue(i, "Amount"));
+                        priceTagValue += GenericObject.ConvertToDecimal(gridView1.GetRowCellValue(i, "Amount"));
                     }
-                    if (GenericObject.ConvertToBoolean(JtxEWqfTSG.GetRowCellValue(i, "isgift")) == true)
+                    if (GenericObject.ConvertToBoolean(gridView1.GetRowCellValue(i, "isgift")) == true)
                     {
-                        giftValue += GenericObject.ConvertToDecimal(JtxEWqfTSG.GetRowCellValue(i, "Amount"));
+                        giftValue += GenericObject.ConvertToDecimal(gridView1.GetRowCellValue(i, "Amount"));
                     }
-                    if (GenericObject.ConvertToBoolean(JtxEWqfTSG.GetRowCellValue(i, "isdeposit")) == true)
+                    if (GenericObject.ConvertToBoolean(gridView1.GetRowCellValue(i, "isdeposit")) == true)
                     {
-                        depositValue += GenericObject.ConvertToDecimal(JtxEWqfTSG.GetRowCellValue(i, "Amount"));
+                        depositValue += GenericObject.ConvertToDecimal(gridView1.GetRowCellValue(i, "Amount"));
                     }
                 }
                 decimal controlValue;
@@ -146,11 +146,11 @@ namespace Dorvitec.PosOne
                 // text does not parse as a decimal, the check is skipped. For example, gift 30
                 // against entered 100 gives a ratio of 0.3, which is refused when the limit is
                 // 0.25.
-                if (GenericObject.ConvertToDecimal(ugGEXyfT3s.Text) != 0)
+                if (GenericObject.ConvertToDecimal(ugPaid.Text) != 0)
                 {
                     if (decimal.TryParse(InputControlValue(CommonService.WebService.GetLanguageInfoString("Message", "gzybRzOVq6")), out controlValue))
                     {
-                        if (Math.Abs(giftValue) / Math.Abs(GenericObject.ConvertToDecimal(ugGEXyfT3s.Text)) > controlValue)
+                        if (Math.Abs(giftValue) / Math.Abs(GenericObject.ConvertToDecimal(ugPaid.Text)) > controlValue)
                         {
                             BusinessCommon.ShowMessage(CommonService.WebService.GetLanguageInfoString("Message", "gzybRzOVq6"), "");
                             return;
@@ -171,7 +171,7 @@ namespace Dorvitec.PosOne
                         }
                     }
                 }
-                if (GenericObject.ConvertToDecimal(ugGEXyfT3s.Text) != 0 && depositValue != 0)
+                if (GenericObject.ConvertToDecimal(ugPaid.Text) != 0 && depositValue != 0)
                 {
                     if (decimal.TryParse(InputControlValue(CommonService.WebService.GetLanguageInfoString("Message", "PosCheck-txt37")), out controlValue))
                     {
@@ -180,7 +180,7 @@ namespace Dorvitec.PosOne
                         // always enforced.
                         if (controlValue != 1 || GenericObject.ConvertToDecimal(dt.Compute("SUM(Amount)", "notpromoexorpromo <> 2")) == 0)
                         {
-                            if (Math.Abs(depositValue) / Math.Abs(GenericObject.ConvertToDecimal(ugGEXyfT3s.Text)) > controlValue)
+                            if (Math.Abs(depositValue) / Math.Abs(GenericObject.ConvertToDecimal(ugPaid.Text)) > controlValue)
                             {
                                 BusinessCommon.ShowMessage(CommonService.WebService.GetLanguageInfoString("Message", "1iVLIqMccL"), "");
                                 return;
@@ -192,12 +192,12 @@ namespace Dorvitec.PosOne
                 // On a return where a line was bought again, and either coupon-consume option is
                 // on, some related coupon table must hold a deleted row. IsFILTERROW keeps only
                 // the result of the last matching table, not any of them.
-                if (ouTRFVqgYr != null && (ouTRFVqgYr.IsReturnByBill || ouTRFVqgYr.IsChangeByBill && emBRCOop1a < 0))
+                if (sale != null && (sale.IsReturnByBill || sale.IsChangeByBill && paidAmount < 0))
                 {
                     dtFILTERROW = dt.Select("isagain = true");
                     if (dtFILTERROW.Length > 0 && (ChannelOptions.GetCustomerValue(GlobalRegent.GlobalRegentObject.ShopID, "Consume_IsNoBackByCoupon") == "1" || ChannelOptions.GetCustomerValue(GlobalRegent.GlobalRegentObject.ShopID, "UseConsumeMinusNoCoupon") == "1"))
                     {
-                        if (!GenericObject.IsHasRow(EGER8GgS7w))
+                        if (!GenericObject.IsHasRow(dsD))
                         {
                             bool IsFILTERROW = false;
                             foreach (DataRow row in dtFILTERROW)
@@ -209,14 +209,14 @@ namespace Dorvitec.PosOne
                             {
                                 // The cell is focused on the first offending barcode before the
                                 // message is shown. cmdQuickError then gets a chance to fill
-                                // EGER8GgS7w, and checkout goes on only if it now has rows.
-                                int rowIndex = this.JtxEWqfTSG.LocateByValue("Barcode", dtFILTERROW[0]["Barcode"]);
-                                this.JtxEWqfTSG.FocusedRowHandle = rowIndex;
-                                this.JtxEWqfTSG.FocusedColumn = this.JtxEWqfTSG.Columns["Amount"];
-                                this.JtxEWqfTSG.SelectCell(rowIndex, this.JtxEWqfTSG.Columns["Amount"]);
+                                // dsD, and checkout goes on only if it now has rows.
+                                int rowIndex = this.gridView1.LocateByValue("Barcode", dtFILTERROW[0]["Barcode"]);
+                                this.gridView1.FocusedRowHandle = rowIndex;
+                                this.gridView1.FocusedColumn = this.gridView1.Columns["Amount"];
+                                this.gridView1.SelectCell(rowIndex, this.gridView1.Columns["Amount"]);
                                 BusinessCommon.ShowMessage("该商品退货存在问题，请检查！", "");
                                 cmdQuickError(null, null);
-                                if (!GenericObject.IsHasRow(EGER8GgS7w)) return;
+                                if (!GenericObject.IsHasRow(dsD)) return;
                             }
 
                         }
@@ -231,10 +231,10 @@ namespace Dorvitec.PosOne
                     // An empty branch means the overpayment check is skipped for block returns
                     // when the option is on, or when the training-machine option is on and this is
                     // a training machine.
-                    if (ouTRFVqgYr != null && ouTRFVqgYr.IsReturnByBill && (_RegentGeneric.GetOptions("is_blockreturn_givenasif") == "1" || (IsTrainingMachine() && _RegentGeneric.GetOptions("blockreturn_givenasif_fortrainingmachine") == "1"))) { }
+                    if (sale != null && sale.IsReturnByBill && (_RegentGeneric.GetOptions("is_blockreturn_givenasif") == "1" || (IsTrainingMachine() && _RegentGeneric.GetOptions("blockreturn_givenasif_fortrainingmachine") == "1"))) { }
                     else
                     {
-                        if (emBRCOop1a > GenericObject.ConvertToDecimal(ipValue + ipNotAbleValue))
+                        if (paidAmount > GenericObject.ConvertToDecimal(ipValue + ipNotAbleValue))
                         {
                             XtraMessageBox.Show(base.GetCaption("付款金额大于付款金额合计，不能交易完成!"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
@@ -245,11 +245,11 @@ namespace Dorvitec.PosOne
                 // below the payment, and otherwise the whole non-point amount. For example, ip 80,
                 // notAble 30 and paid 90 gives 20. With ip 100, notAble 30 and paid 90, it gives
                 // 30.
-                if (ipValue + ipNotAbleValue - emBRCOop1a > 0)
+                if (ipValue + ipNotAbleValue - paidAmount > 0)
                 {
-                    if (ipValue == 0 || ipValue < emBRCOop1a)// 有反件商品或找零金额大于IP金额
+                    if (ipValue == 0 || ipValue < paidAmount)// 有反件商品或找零金额大于IP金额
                     {
-                        changeValue = ipValue + ipNotAbleValue - emBRCOop1a;
+                        changeValue = ipValue + ipNotAbleValue - paidAmount;
                     }
                     else
                     {
@@ -258,7 +258,7 @@ namespace Dorvitec.PosOne
                 }
                 // Unless public bonus points are enabled, a shortfall of 100 or more blocks
                 // checkout.
-                if (QTtRQaAA44.GetOptions("ispublicbonuspoints1") != "1" && changeValue >= 100)
+                if (web.GetOptions("ispublicbonuspoints1") != "1" && changeValue >= 100)
                 {
                     XtraMessageBox.Show(base.GetCaption("POSIntegral01") + "\n" + base.GetCaption("CBANKPOS12") + changeValue.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -272,7 +272,7 @@ namespace Dorvitec.PosOne
                 if (!GenericObject.IsOffline)
                 {
                     #region 联动商品
-                    if (PMORmVSI1J != "" && Tokdt != null && Tokdt.Rows.Count > 0 && ouTRFVqgYr != null)
+                    if (vipCode != "" && Tokdt != null && Tokdt.Rows.Count > 0 && sale != null)
                     {
                         // The DataTable.Compute and Select calls inside the mismatch check may
                         // need the tables to belong to a DataSet. A table that has none is
@@ -283,12 +283,12 @@ namespace Dorvitec.PosOne
                             DataSet fds = new DataSet();
                             fds.Tables.Add(Tokdt);
                         }
-                        if (ouTRFVqgYr.SaleDetail.DataSet == null)
+                        if (sale.SaleDetail.DataSet == null)
                         {
                             DataSet fds = new DataSet();
-                            fds.Tables.Add(ouTRFVqgYr.SaleDetail);
+                            fds.Tables.Add(sale.SaleDetail);
                         }
-                        DataTable dtMismatch = SPromoEx14.GetMismatchGoodsData(ouTRFVqgYr.SaleDetail, Tokdt);
+                        DataTable dtMismatch = SPromoEx14.GetMismatchGoodsData(sale.SaleDetail, Tokdt);
                         if (dtMismatch != null && dtMismatch.Rows.Count > 0)
                         {
                             FormGridViewer fgvMain = new FormGridViewer(dtMismatch);
@@ -317,20 +317,20 @@ namespace Dorvitec.PosOne
                 if (LyxRL7EtBo && !ImnRHVl04e)
                 {
                     ImnRHVl04e = true;
-                    if (PMORmVSI1J != "")
+                    if (vipCode != "")
                     {
-                        PrintByP2SkusPrior(ouTRFVqgYr.SaleDetail);
+                        PrintByP2SkusPrior(sale.SaleDetail);
                     }
                     if (_RegentGeneric.GetOptions("IsPrintTag") != "1")
                     {
                         if (oqARS2ljJ8)
-                            RecalculatePrice(ouTRFVqgYr.SaleDetail);
+                            RecalculatePrice(sale.SaleDetail);
                         else
-                            RecaIntegralWhenBack(ouTRFVqgYr.SaleDetail);
+                            RecaIntegralWhenBack(sale.SaleDetail);
                     }
                     originalIntegralTotal = 0;
                     changIntegraltotal = 0;
-                    RecalPriceWhenNotEnoughIntegral(ouTRFVqgYr.SaleDetail, ref originalIntegralTotal, ref changIntegraltotal);
+                    RecalPriceWhenNotEnoughIntegral(sale.SaleDetail, ref originalIntegralTotal, ref changIntegraltotal);
                     // When points fall short, a Yes converts the shortfall to money: it is added
                     // to the entered amount, then the credit flow restarts and the pending lists
                     // are cleared, returning for a new confirm. A No cancels the whole dialog.
@@ -338,15 +338,15 @@ namespace Dorvitec.PosOne
                     {
                         if (XtraMessageBox.Show(CommonService.WebService.GetLanguageInfoString("Message", "yGQGiBNQpM") + originalIntegralTotal.ToString() + CommonService.WebService.GetLanguageInfoString("Message", "i533wLPQIf") + changIntegraltotal.ToString() + CommonService.WebService.GetLanguageInfoString("Message", "SKMSpbKXbN"), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            this.ugGEXyfT3s.Text = (GenericObject.ConvertToDecimal(this.ugGEXyfT3s.Text) + changIntegraltotal).ToString();
-                            emBRCOop1a = GenericObject.ConvertToDecimal(this.ugGEXyfT3s.Text);
-                            W3yRMZtc2w = emBRCOop1a;
-                            fMjEFOutC3.Text = this.ugGEXyfT3s.Text;
-                            vVaEb6EIvF.Text = "0";
+                            this.ugPaid.Text = (GenericObject.ConvertToDecimal(this.ugPaid.Text) + changIntegraltotal).ToString();
+                            paidAmount = GenericObject.ConvertToDecimal(this.ugPaid.Text);
+                            oldAmount = paidAmount;
+                            ugTotal.Text = this.ugPaid.Text;
+                            ugChange.Text = "0";
                             tgPRlxr70O = string.Format(CommonService.WebService.GetLanguageInfoString("Message", "lTxfLkIopw"), originalIntegralTotal, changIntegraltotal);
-                            cmdCredit(emBRCOop1a.ToString());
+                            cmdCredit(paidAmount.ToString());
                             NumR28awdZ.Clear();
-                            YFQRBTSE9a.Clear();
+                            vipPayModeData.Clear();
                             Tokdt.Clear();
                             return;
                         }
@@ -361,7 +361,7 @@ namespace Dorvitec.PosOne
                 // If the payment minus CK3RrtEQp7 is still positive, that amount is taken once off
                 // the first non-return line large enough to absorb it. When no line can absorb it,
                 // checkout stops.
-                if (emBRCOop1a - CK3RrtEQp7 > 0 && !Checkhavebuyagain() && CheckDataInPresentationupdate() == false)//判断输入的金额+双节促销优惠金额是否比付款金额大，总金额有误时不让交易
+                if (paidAmount - CK3RrtEQp7 > 0 && !Checkhavebuyagain() && CheckDataInPresentationupdate() == false)//判断输入的金额+双节促销优惠金额是否比付款金额大，总金额有误时不让交易
                 {
                     bool issame = false;
                     foreach (DataRow dr in dt.Rows)
@@ -384,7 +384,7 @@ namespace Dorvitec.PosOne
                 if (obj != null)
                 {
                     IPosPayCheckData f = (IPosPayCheckData)obj;
-                    if (!GenericObject.ConvertToBoolean(f.CheckData(ouTRFVqgYr, dt, JtxEWqfTSG, emBRCOop1a, 0, null))) return;
+                    if (!GenericObject.ConvertToBoolean(f.CheckData(sale, dt, gridView1, paidAmount, 0, null))) return;
                 }
                 // The print data takes the split amounts now. The final detail and paid text are
                 // added only after payment succeeds.
@@ -392,12 +392,12 @@ namespace Dorvitec.PosOne
                 pri.SetChange(changeValue);
                 pri.SetNotAbleAmount(ipNotAbleValue);
                 pri.SetAbleAmount(ipValue);
-                pri.Amount = this.emBRCOop1a.ToString();
-                if (pG0RfUJQEE != null)
+                pri.Amount = this.paidAmount.ToString();
+                if (pio != null)
                 {
-                    pG0RfUJQEE.PayAmount = (ipValue + ipNotAbleValue).ToString();
-                    pG0RfUJQEE.GiveChange = changeValue.ToString();
-                    pG0RfUJQEE.Pay();
+                    pio.PayAmount = (ipValue + ipNotAbleValue).ToString();
+                    pio.GiveChange = changeValue.ToString();
+                    pio.Pay();
                 }
                 #region 积分抵现功能检查
                 if (!CheckIntegralCoupons())
@@ -415,7 +415,7 @@ namespace Dorvitec.PosOne
                 // The same return condition as above picks the refund path. The option
                 // ReturnPayWayFlagOption picks between the one-step and the standard routine on
                 // both paths.
-                if (ouTRFVqgYr != null && (ouTRFVqgYr.IsReturnByBill || (ouTRFVqgYr.IsChangeByBill && emBRCOop1a < 0)))
+                if (sale != null && (sale.IsReturnByBill || (sale.IsChangeByBill && paidAmount < 0)))
                 {
                     #region   退货支付
                     if (_RegentGeneric.GetOptions("ReturnPayWayFlagOption") == "1")
@@ -454,7 +454,7 @@ namespace Dorvitec.PosOne
                         // even when the plug-in refuses and the method returns.
                         AllowSaveTemp = false;
                         plug = (IPaymentPlugin)obj;
-                        if (!plug.Paymentplugin(JtxEWqfTSG, wxCRPr6yjC, ouTRFVqgYr, tf1R1yrZpH)) return;
+                        if (!plug.Paymentplugin(gridView1, wxCRPr6yjC, sale, tf1R1yrZpH)) return;
                         L4TRJtv1QB = Percent(priceTagValue);
                     }
                     #endregion
@@ -463,8 +463,8 @@ namespace Dorvitec.PosOne
                 // dt is taken again from the grid source, because payment may have replaced the
                 // bound table. The detail passed to printing is a copy, so the print thread never
                 // reads the live table.
-                dt = (DataTable)QiaEQixaA5.DataSource;
-                pri.PayAmount = fMjEFOutC3.Text;
+                dt = (DataTable)dgvList.DataSource;
+                pri.PayAmount = ugTotal.Text;
                 pri.SetDetail(dt.Copy());
                 // Printing runs on its own thread, so closing the dialog does not wait for the
                 // printer.
@@ -472,7 +472,7 @@ namespace Dorvitec.PosOne
                 warp.Start(pri);
                 cheng = changeValue.ToString();
 
-                if (emBRCOop1a == 0)
+                if (paidAmount == 0)
                 {
                     GenericObject.WriteTextLog("交易保存时付款金额计算之前的二维码支付金额：");
                 }
@@ -480,9 +480,9 @@ namespace Dorvitec.PosOne
                 {
                     // This only logs when the paid amount differs from ip total minus the
                     // shortfall. It never blocks the sale.
-                    if (emBRCOop1a != (ipValue + ipNotAbleValue - changeValue))
+                    if (paidAmount != (ipValue + ipNotAbleValue - changeValue))
                     {
-                        string str = "交易保存时付款金额计算之前的二维码支付金额：" + emBRCOop1a + "，ipValue:" + (ipValue + ipNotAbleValue) + ",Integral:" + changeValue;
+                        string str = "交易保存时付款金额计算之前的二维码支付金额：" + paidAmount + "，ipValue:" + (ipValue + ipNotAbleValue) + ",Integral:" + changeValue;
                         GenericObject.WriteTextLog(str);
                     }
                 }
@@ -522,15 +522,15 @@ namespace Dorvitec.PosOne
         private decimal Percent(decimal Amount)
         {
             decimal rt = 1;
-            if (ouTRFVqgYr != null && ouTRFVqgYr.IsChangeByBill)
+            if (sale != null && sale.IsChangeByBill)
             {
                 // Without the isbackprice column in the return payments, change by bill leaves the
                 // result at 1.
-                if (ouTRFVqgYr.DtReturnPayment.Columns.Contains("isbackprice"))
+                if (sale.DtReturnPayment.Columns.Contains("isbackprice"))
                 {
-                    Amount = GenericObject.ConvertToDecimal(ouTRFVqgYr.DtReturnPayment.Compute("SUM(Amount)", "notpromoexorpromo = 2"));
+                    Amount = GenericObject.ConvertToDecimal(sale.DtReturnPayment.Compute("SUM(Amount)", "notpromoexorpromo = 2"));
                     Amount += GenericObject.ConvertToDecimal(dt.Compute("sum(Amount)", "notpromoexorpromo = 2"));
-                    decimal tempRt = GenericObject.ConvertToDecimal(ouTRFVqgYr.DtReturnPayment.Compute("SUM(Amount)", ""));
+                    decimal tempRt = GenericObject.ConvertToDecimal(sale.DtReturnPayment.Compute("SUM(Amount)", ""));
                     tempRt += GenericObject.ConvertToDecimal(dt.Compute("sum(Amount)", ""));
                     if (tempRt != 0)
                     {
@@ -540,9 +540,9 @@ namespace Dorvitec.PosOne
             }
             else
             {
-                if (emBRCOop1a != 0)
+                if (paidAmount != 0)
                 {
-                    rt = (emBRCOop1a - Amount) / emBRCOop1a;
+                    rt = (paidAmount - Amount) / paidAmount;
                 }
                 else
                 {

@@ -22,7 +22,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         void HandleReturnByBill()
         {
-            if (ouTRFVqgYr == null || ouTRFVqgYr.IsReturnByBill == false)
+            if (sale == null || sale.IsReturnByBill == false)
                 return;
 
             // Refund rows that are already present are kept as they are, so running this again
@@ -30,25 +30,25 @@ namespace Dorvitec.PosOne
             if (dataTableVipPayment.IsHasRow() == true)
                 return;
 
-            DataTable dtPayments = (DataTable)QiaEQixaA5.DataSource;
+            DataTable dtPayments = (DataTable)dgvList.DataSource;
 
             // Only negative line totals are summed, so tRetailAmount is zero or negative and is
             // the amount to refund on this bill.
             decimal tRetailAmount = (dtPayments.Compute("sum(SUM_AMOUNT)", "SUM_AMOUNT<0")).ConvertToDecimal();
             if (tRetailAmount != 0)
             {
-                YFQRBTSE9a = Torvoza.Com.Agent.Common.SelectTableDataByID("POS_SubWayAndBankPay",
-                    "PayAmount", "CheckID", ouTRFVqgYr.CheckID);
+                vipPayModeData = Torvoza.Com.Agent.Common.SelectTableDataByID("POS_SubWayAndBankPay",
+                    "PayAmount", "CheckID", sale.CheckID);
 
                 DataTable dtPay = Torvoza.Com.Agent.Common.GetTableData("POS_SubWayAndBankPay",
                     "PayAmount",
-                    string.Format("CheckID='{0}' and PayAmount>0", ouTRFVqgYr.CheckID.ConvertToString().Replace("'", "''")), false);
+                    string.Format("CheckID='{0}' and PayAmount>0", sale.CheckID.ConvertToString().Replace("'", "''")), false);
 
                 foreach (DataRow dr in dtPay.Rows)
                 {
                     // Rows are matched on the PayAmount value alone, so when two payments share an
                     // amount only the first match is reduced.
-                    DataRow drEdit = YFQRBTSE9a.GetDataRowByDataTableSelect(string.Format("PayAmount='{0}'", dr["PayAmount"]));
+                    DataRow drEdit = vipPayModeData.GetDataRowByDataTableSelect(string.Format("PayAmount='{0}'", dr["PayAmount"]));
                     if (drEdit != null)
                         drEdit["RetailAmount"] = drEdit["RetailAmount"].ConvertToDecimal() -
                             Math.Abs(dr["RetailAmount"].ConvertToDecimal());
@@ -56,12 +56,12 @@ namespace Dorvitec.PosOne
                     // is dropped from the list.
                     if (drEdit != null && drEdit["RetailAmount"].ConvertToDecimal() == 0)
                     {
-                        YFQRBTSE9a.Rows.Remove(drEdit);
+                        vipPayModeData.Rows.Remove(drEdit);
                     }
                 }
                 // Renaming the column lets later code read the remaining refundable amount under
                 // the name PayAmount.
-                YFQRBTSE9a.Columns["RetailAmount"].ColumnName = "PayAmount";
+                vipPayModeData.Columns["RetailAmount"].ColumnName = "PayAmount";
                 // leave starts as the bill's negative total and each full refund adds back a
                 // positive amount, so it climbs toward zero; the loop stops as soon as it reaches
                 // exactly zero.
@@ -101,7 +101,7 @@ namespace Dorvitec.PosOne
             }
             else
             {
-                strValue = Torvoza.Eip.BusinessCommon.GetChannelOption(optionID, HVyvZlwg6T);
+                strValue = Torvoza.Eip.BusinessCommon.GetChannelOption(optionID, ToCustomerID);
             }
             return strValue;
         }
@@ -110,9 +110,9 @@ namespace Dorvitec.PosOne
         {
             bool bl = false;
             #region 刷卡操作
-            JtxEWqfTSG.PostEditor();
+            gridView1.PostEditor();
 
-            DataTable dt = (DataTable)QiaEQixaA5.DataSource;
+            DataTable dt = (DataTable)dgvList.DataSource;
 
             DataTable dtPayment = null;
             if (GlobalRegent.VersionMode == VersionMode.Bs)
@@ -150,10 +150,10 @@ namespace Dorvitec.PosOne
                 // A negative card amount on a change or return bill is a refund. It goes back
                 // through the shift found by IsTodayTotal=0, so both shift rows must exist or bl
                 // stays false.
-                if ((ouTRFVqgYr.IsChangeByBill || ouTRFVqgYr.IsReturnByBill) && bankPayAmount < 0)
+                if ((sale.IsChangeByBill || sale.IsReturnByBill) && bankPayAmount < 0)
                 {
                     DataTable dtCashier = Torvoza.Fgs.Agent.Generic.SelectTableDataByID("Sys_Cashier",
-                        "IsTodayTotal,CashierDate,CashierID,BeginTime", "DeskID", ouTRFVqgYr.CheckID);
+                        "IsTodayTotal,CashierDate,CashierID,BeginTime", "DeskID", sale.CheckID);
                     DataRow dr1 = dtCashier.GetDataRowByDataTableSelect("IsTodayTotal=0");
                     DataRow dr2 = dtCashier.GetDataRowByDataTableSelect("IsTodayTotal=1");
                     if (dr1 != null && dr2 != null)
@@ -179,7 +179,7 @@ namespace Dorvitec.PosOne
                 {
                     bl = readBankCard.Excute("SaleBankCard", bankPayAmount, GlobalRegent.GlobalRegentObject.UserID);
 
-                    EGER8GgS7w = readBankCard.ReturnInfo.OtherInfo;
+                    dsD = readBankCard.ReturnInfo.OtherInfo;
                 }
                 #endregion
 
@@ -203,9 +203,9 @@ namespace Dorvitec.PosOne
                         new PosIO.PosTranParameterObject();
 
                     #region 退货单现金退款处理
-                    if ((ouTRFVqgYr.IsChangeByBill || ouTRFVqgYr.IsReturnByBill) && bankPayAmount < 0)
+                    if ((sale.IsChangeByBill || sale.IsReturnByBill) && bankPayAmount < 0)
                     {
-                        DateTime dt1 = QTtRQaAA44.GetServerDate();
+                        DateTime dt1 = web.GetServerDate();
                         //结账收银日期原来的
                         if (c4MRnsbkxN.Tables["Posquery"].IsHasRow() == true &&
                         Convert.ToDateTime(c4MRnsbkxN.Tables["Posquery"].Rows[0]["CashierDate"]).Date !=
@@ -217,7 +217,7 @@ namespace Dorvitec.PosOne
                         // The terminal gets a positive refund amount, so the sign is flipped here.
                         parameterObject.AddData("Amount", -bankPayAmount);
                         DataTable dtCashier = Torvoza.Fgs.Agent.Generic.SelectTableDataByID("Sys_Cashier",
-                            "IsTodayTotal,CashierDate,CashierID,BeginTime", "DeskID", ouTRFVqgYr.CheckID);
+                            "IsTodayTotal,CashierDate,CashierID,BeginTime", "DeskID", sale.CheckID);
                         parameterObject.AddData("TransCode", "VipCardWord");
                         DataRow dr1 = dtCashier.GetDataRowByDataTableSelect("IsTodayTotal=0");
                         string fromcashierid = dr1["CashierID"].ConvertToString();
@@ -233,7 +233,7 @@ namespace Dorvitec.PosOne
                     pos.ParameterObject = parameterObject;
                     bl = pos.Tran();
 
-                    EGER8GgS7w = pos.ParameterObjectOut.TranDataOut;
+                    dsD = pos.ParameterObjectOut.TranDataOut;
 
                     if (!bl)
                     {
@@ -271,10 +271,10 @@ namespace Dorvitec.PosOne
 
                 // When token data is present, the payment line whose RetailID matches the first
                 // token is marked so that its coupon is not returned.
-                if (ouTRFVqgYr != null && ouTRFVqgYr.DsTokenCoil != null && ouTRFVqgYr.DsTokenCoil.Tables["Token"].IsHasRow() == true)
+                if (sale != null && sale.DsTokenCoil != null && sale.DsTokenCoil.Tables["Token"].IsHasRow() == true)
                 {
                     DataRow dr = dtPayment.GetDataRowByDataTableSelect(string.Format(
-                        "RetailID = '{0}'", ouTRFVqgYr.DsTokenCoil.Tables["Token"].Rows[0]["TokenID"]));
+                        "RetailID = '{0}'", sale.DsTokenCoil.Tables["Token"].Rows[0]["TokenID"]));
                     if (dr != null)
                     {
                         dr["IsReturnCoupon"] = 0;
@@ -339,8 +339,8 @@ namespace Dorvitec.PosOne
             {
                 // The list is cleared first so that reloading does not duplicate entries. Any
                 // failure is swallowed and can leave the list empty.
-                GmME3ZcHxO.Items.Clear();
-                AcWvhEKxL9.GetDictPayway(GmME3ZcHxO);
+                repositoryItemComboBox1.Items.Clear();
+                dictionary.GetDictPayway(repositoryItemComboBox1);
             }
             catch { }
         }

@@ -52,27 +52,27 @@ namespace Dorvitec.PosOne
                 Tokdt.Columns.Add("POSNO_1", typeof(DateTime));
                 // The grid is rebound because Tokdt now refers to a new table, not the one the
                 // grid showed.
-                IcbE2L1ihW.DataSource = Tokdt;
+                dataGridViewDorvitec1.DataSource = Tokdt;
             }
-            base.SetGridViewCaptions(xLeEuLfRan);
+            base.SetGridViewCaptions(gridView2);
         }
 
         private void cardPASSWORDINPUT_TextChanged(object sender, CellValueChangedEventArgs e)
         {
             // This handler runs on each payment-cell change and recomputes the amount due
-            // (emBRCOop1a), this row's capped value, the income row and the totals shown.
-            decimal percent = GenericObject.ConvertToDecimal(JtxEWqfTSG.GetRowCellValue(e.RowHandle, "DISRATE"));
+            // (paidAmount), this row's capped value, the income row and the totals shown.
+            decimal percent = GenericObject.ConvertToDecimal(gridView1.GetRowCellValue(e.RowHandle, "DISRATE"));
 
             decimal currPay = GenericObject.ConvertToDecimal(e.Value);
-            bool set = GenericObject.ConvertToBoolean(JtxEWqfTSG.GetRowCellValue(e.RowHandle, "SETAMOUNTTODISVAL"));
-            bool resetRetailPrice = IsResetRetailPrice(GenericObject.ConvertToString(JtxEWqfTSG.GetRowCellValue(e.RowHandle, "POSNO_2")));
+            bool set = GenericObject.ConvertToBoolean(gridView1.GetRowCellValue(e.RowHandle, "SETAMOUNTTODISVAL"));
+            bool resetRetailPrice = IsResetRetailPrice(GenericObject.ConvertToString(gridView1.GetRowCellValue(e.RowHandle, "POSNO_2")));
             if (set || resetRetailPrice)
             {
                 if (currPay != 0)
                 {
                     if (set)
                     {
-                        emBRCOop1a = Spuv7cjydh("SETAMOUNTTODISVAL");
+                        paidAmount = Spuv7cjydh("SETAMOUNTTODISVAL");
                     }
 
                     //当设置了需要自动凑数的时候
@@ -80,14 +80,14 @@ namespace Dorvitec.PosOne
                     {
                         // When both flags are set, this RESETRETAILPRICE result replaces the
                         // SETAMOUNTTODISVAL one, because it is assigned second.
-                        emBRCOop1a = Spuv7cjydh("RESETRETAILPRICE");
+                        paidAmount = Spuv7cjydh("RESETRETAILPRICE");
                     }
 
-                    ugGEXyfT3s.Text = emBRCOop1a.ToString();
+                    ugPaid.Text = paidAmount.ToString();
                 }
                 else //cell = 0, need to re-set after dataSource has bee changed
                 {
-                    // On a zero entry, the full amount W3yRMZtc2w is restored only if no
+                    // On a zero entry, the full amount oldAmount is restored only if no
                     // POSNO_9='A' row exists and no row still holds money.
                     var row = GenericObject.GetDataRowByDataTableSelect(dt, "POSNO_9='A'");
                     //A plan set
@@ -120,8 +120,8 @@ namespace Dorvitec.PosOne
 
                         if (!ifPayed && !ifPayedByResetMoney)
                         {
-                            emBRCOop1a = W3yRMZtc2w;
-                            ugGEXyfT3s.Text = emBRCOop1a.ToString();
+                            paidAmount = oldAmount;
+                            ugPaid.Text = paidAmount.ToString();
                             nICvgt94d6();
                         }
                     }
@@ -130,15 +130,15 @@ namespace Dorvitec.PosOne
             if (percent > 0 && currPay != 0)
             {
                 // Paying at least the discounted amount on this row clears every other row. For
-                // example, W3yRMZtc2w 200 at DISRATE 0.8 gives a threshold of 160.
-                if (currPay >= (W3yRMZtc2w * percent))
+                // example, oldAmount 200 at DISRATE 0.8 gives a threshold of 160.
+                if (currPay >= (oldAmount * percent))
                 {
-                    for (int i = 0; i < JtxEWqfTSG.RowCount; i++)
+                    for (int i = 0; i < gridView1.RowCount; i++)
                     {
                         //set ohter type income to = 0
                         if (i != e.RowHandle)
                         {
-                            DataRow r = JtxEWqfTSG.GetDataRow(i);
+                            DataRow r = gridView1.GetDataRow(i);
                             r[ReceiveFieldName.Money] = 0;
                             //a plan
                             if (GenericObject.ConvertToBoolean(r["SETAMOUNTTODISVAL"]) || IsResetRetailPrice(GenericObject.ConvertToString(r[ReceiveFieldName.PosNo2])))
@@ -147,41 +147,41 @@ namespace Dorvitec.PosOne
                             }
                         }
                     }
-                    vmDRITs6qx = GenericObject.ConvertToString(JtxEWqfTSG.GetRowCellValue(e.RowHandle, ReceiveFieldName.Id));
+                    vmDRITs6qx = GenericObject.ConvertToString(gridView1.GetRowCellValue(e.RowHandle, ReceiveFieldName.Id));
                     var propValue = SPromoEx.GetPropValue(vmDRITs6qx, "SETAMOUNTTODISVAL");
                     //the type has been set
                     if (propValue == "1")
                     {
                         decimal sum = Spuv7cjydh("SETAMOUNTTODISVAL");
                         // When the type has SETAMOUNTTODISVAL, the rate applies to that subtotal
-                        // rather than to W3yRMZtc2w.
-                        emBRCOop1a = sum * percent;
+                        // rather than to oldAmount.
+                        paidAmount = sum * percent;
                     }
                     else
                     {
-                        emBRCOop1a = W3yRMZtc2w * percent;
+                        paidAmount = oldAmount * percent;
                     }
 
 
                     var numbercount = SPromoEx.GetPropValue(vmDRITs6qx, "NUMBERCOUNT");
                     // The result is formatted to the NUMBERCOUNT decimals set for this payment
                     // type.
-                    emBRCOop1a = Utility.ForamtDecimal(emBRCOop1a, GenericObject.ConvertToInt(numbercount));
+                    paidAmount = Utility.ForamtDecimal(paidAmount, GenericObject.ConvertToInt(numbercount));
 
 
-                    ugGEXyfT3s.Text = emBRCOop1a.ToString();
-                    DataRow safeSum = JtxEWqfTSG.GetDataRow(e.RowHandle);
+                    ugPaid.Text = paidAmount.ToString();
+                    DataRow safeSum = gridView1.GetDataRow(e.RowHandle);
                     decimal curpayforSafeSum = GenericObject.ConvertToDecimal(e.Value);
                     //the last payment not only to set safe sum but also to limit the input
-                    if (curpayforSafeSum >= emBRCOop1a)
+                    if (curpayforSafeSum >= paidAmount)
                     {
-                        safeSum[ReceiveFieldName.Money] = emBRCOop1a;
+                        safeSum[ReceiveFieldName.Money] = paidAmount;
                     }
                 }
                 else
                 {
-                    emBRCOop1a = W3yRMZtc2w;
-                    ugGEXyfT3s.Text = emBRCOop1a.ToString();
+                    paidAmount = oldAmount;
+                    ugPaid.Text = paidAmount.ToString();
                 }
             }
             else if ((percent > 0 && currPay == 0) || (percent <= 0 && currPay != 0))
@@ -193,8 +193,8 @@ namespace Dorvitec.PosOne
                 }
                 if (r1 != null)
                 {
-                    emBRCOop1a = W3yRMZtc2w;
-                    ugGEXyfT3s.Text = emBRCOop1a.ToString();
+                    paidAmount = oldAmount;
+                    ugPaid.Text = paidAmount.ToString();
                 }
                 vmDRITs6qx = "";
                 bool ifPayed = false;
@@ -223,12 +223,12 @@ namespace Dorvitec.PosOne
                 // The full amount is restored only when nothing is paid and oliRwj2oEg is false.
                 if (!ifPayed && !ifPayedByResetMoney && !oliRwj2oEg)
                 {
-                    emBRCOop1a = W3yRMZtc2w;
-                    ugGEXyfT3s.Text = emBRCOop1a.ToString();
+                    paidAmount = oldAmount;
+                    ugPaid.Text = paidAmount.ToString();
                 }
             }
 
-            DataRow safeSum1 = JtxEWqfTSG.GetDataRow(e.RowHandle);
+            DataRow safeSum1 = gridView1.GetDataRow(e.RowHandle);
             if (safeSum1 != null)
             {
                 if (GenericObject.ConvertToBoolean(safeSum1["ISTOKEN"]))
@@ -253,16 +253,16 @@ namespace Dorvitec.PosOne
                     if (GenericObject.ConvertToDecimal(e.Value) != 0 || safeSum1[ReceiveFieldName.Money] != DBNull.Value)
                     {
                         int number = FindIncomeRowIndex(e.RowHandle);
-                        DataRow incomeNumber = JtxEWqfTSG.GetDataRow(number);
+                        DataRow incomeNumber = gridView1.GetDataRow(number);
                         if (incomeNumber != null)
                         {
-                            decimal hadPayed = GenericObject.ConvertToDecimal(((DataTable)QiaEQixaA5.DataSource).Compute("sum(" + ReceiveFieldName.Money + ")", ""));
+                            decimal hadPayed = GenericObject.ConvertToDecimal(((DataTable)dgvList.DataSource).Compute("sum(" + ReceiveFieldName.Money + ")", ""));
                             decimal hadPayedWithoutThisLine = hadPayed - GenericObject.ConvertToDecimal(incomeNumber[ReceiveFieldName.Money]);
-                            decimal imcomeCanGet = emBRCOop1a - hadPayedWithoutThisLine;
+                            decimal imcomeCanGet = paidAmount - hadPayedWithoutThisLine;
                             // For a negative amount due, only a negative remainder is kept. For a
                             // positive one, only a non-negative remainder is kept. Anything else
                             // becomes 0.
-                            if(emBRCOop1a < 0)
+                            if(paidAmount < 0)
                                 incomeNumber[ReceiveFieldName.Money] = imcomeCanGet < 0 ? imcomeCanGet : 0;
                             else
                                 incomeNumber[ReceiveFieldName.Money] = imcomeCanGet >= 0 ? imcomeCanGet : 0;
@@ -279,23 +279,23 @@ namespace Dorvitec.PosOne
 
         private void ShowPayMoney()
         {
-            decimal hadPayed = GenericObject.ConvertToDecimal(((DataTable)this.QiaEQixaA5.DataSource).Compute("sum(" + ReceiveFieldName.Money + ")", ""));
-            decimal payIncomed = GenericObject.ConvertToDecimal(((DataTable)this.QiaEQixaA5.DataSource).Compute("sum(" + ReceiveFieldName.IncomeMoney + ")", ""));
+            decimal hadPayed = GenericObject.ConvertToDecimal(((DataTable)this.dgvList.DataSource).Compute("sum(" + ReceiveFieldName.Money + ")", ""));
+            decimal payIncomed = GenericObject.ConvertToDecimal(((DataTable)this.dgvList.DataSource).Compute("sum(" + ReceiveFieldName.IncomeMoney + ")", ""));
             // This is the net amount taken. For example, 120 paid minus 20 income gives 100.
             decimal leftToPay = hadPayed - payIncomed;
-            fMjEFOutC3.Text = leftToPay.ToString();
+            ugTotal.Text = leftToPay.ToString();
 
-            decimal incomeLeft = emBRCOop1a - leftToPay;
+            decimal incomeLeft = paidAmount - leftToPay;
             // The balance shown never goes below 0. Any overpayment appears as income instead.
             if (incomeLeft < 0) incomeLeft = 0;
-            vVaEb6EIvF.Text = incomeLeft.ToString();
+            ugChange.Text = incomeLeft.ToString();
 
             // The customer display is found by form name and updated only while it is open.
             Form showForm = Application.OpenForms[typeof(Torvoza.Pos.PosShowForm).Name];
             if (showForm != null)
             {
                 Torvoza.Pos.PosShowForm statusPanel = showForm as Torvoza.Pos.PosShowForm;
-                if (statusPanel != null) statusPanel.ShowPayment(emBRCOop1a.ToString(), fMjEFOutC3.Text, (DataTable)QiaEQixaA5.DataSource);
+                if (statusPanel != null) statusPanel.ShowPayment(paidAmount.ToString(), ugTotal.Text, (DataTable)dgvList.DataSource);
             }
         }
 
@@ -311,7 +311,7 @@ namespace Dorvitec.PosOne
             // the table has exactly one row, and the caller checks the fetched row for null.
             DataRow incomeCanSaveIS = null;
             int tokenIndex = -1;
-            DataTable dt = (DataTable)QiaEQixaA5.DataSource;
+            DataTable dt = (DataTable)dgvList.DataSource;
             if (dt.Rows.Count == 1)
             {
                 tokenIndex = 0;
@@ -322,7 +322,7 @@ namespace Dorvitec.PosOne
                 {
                     break;
                 }
-                incomeCanSaveIS = JtxEWqfTSG.GetDataRow(i);
+                incomeCanSaveIS = gridView1.GetDataRow(i);
                 if (GenericObject.ConvertToBoolean(incomeCanSaveIS[ReceiveFieldName.IsToken]))
                 {
                     tokenIndex = i;
@@ -330,13 +330,13 @@ namespace Dorvitec.PosOne
                         return i;
                 }
             }
-            for (int i = rowHandle + 1; i < JtxEWqfTSG.RowCount; i++)
+            for (int i = rowHandle + 1; i < gridView1.RowCount; i++)
             {
-                if (!(i < JtxEWqfTSG.RowCount))
+                if (!(i < gridView1.RowCount))
                 {
                     break;
                 }
-                incomeCanSaveIS = JtxEWqfTSG.GetDataRow(i);
+                incomeCanSaveIS = gridView1.GetDataRow(i);
                 if (GenericObject.ConvertToBoolean(incomeCanSaveIS[ReceiveFieldName.IsToken]))
                 {
                     tokenIndex = i;
@@ -357,12 +357,12 @@ namespace Dorvitec.PosOne
             // This returns the surplus over the amount due not yet assigned as income, capped at
             // what this row paid. For example, 150 paid, 120 due and 0 assigned gives 30. If the
             // row paid 20, the result is 20.
-            decimal currRowpaied = GenericObject.ConvertToDecimal(JtxEWqfTSG.GetRowCellValue(rowHandle, ReceiveFieldName.Money));
-            decimal hasPayed = GenericObject.ConvertToDecimal(((DataTable)this.QiaEQixaA5.DataSource).Compute("sum(" + ReceiveFieldName.Money + ")", ""));
-            decimal useIncome = GenericObject.ConvertToDecimal(((DataTable)this.QiaEQixaA5.DataSource).Compute("sum(" + ReceiveFieldName.IncomeMoney + ")", "" +
-                ReceiveFieldName.IsToken + "='" + GenericObject.ConvertToString(JtxEWqfTSG.GetRowCellValue(rowHandle, ReceiveFieldName.PosNo2)) + "'"));
+            decimal currRowpaied = GenericObject.ConvertToDecimal(gridView1.GetRowCellValue(rowHandle, ReceiveFieldName.Money));
+            decimal hasPayed = GenericObject.ConvertToDecimal(((DataTable)this.dgvList.DataSource).Compute("sum(" + ReceiveFieldName.Money + ")", ""));
+            decimal useIncome = GenericObject.ConvertToDecimal(((DataTable)this.dgvList.DataSource).Compute("sum(" + ReceiveFieldName.IncomeMoney + ")", "" +
+                ReceiveFieldName.IsToken + "='" + GenericObject.ConvertToString(gridView1.GetRowCellValue(rowHandle, ReceiveFieldName.PosNo2)) + "'"));
             decimal hasOrCouldGetIncomeMoney = 0;
-            hasOrCouldGetIncomeMoney = hasPayed - emBRCOop1a - useIncome;
+            hasOrCouldGetIncomeMoney = hasPayed - paidAmount - useIncome;
             // A row with no positive payment can't take income.
             if (hasOrCouldGetIncomeMoney < 0 || currRowpaied <= 0)
             {

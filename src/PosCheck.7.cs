@@ -23,63 +23,63 @@ namespace Dorvitec.PosOne
         {
             try
             {
-                if (ouTRFVqgYr != null)
+                if (sale != null)
                 {
                     //储值付款
-                    this.LyxRL7EtBo = GenericObject.GetDataRowByDataTableSelect(ouTRFVqgYr.SaleDetail, ModelColumnName.SaleDetail.PaymentID + "='" + PaymentIDCode.CZFK + "'") != null;
+                    this.LyxRL7EtBo = GenericObject.GetDataRowByDataTableSelect(sale.SaleDetail, ModelColumnName.SaleDetail.PaymentID + "='" + PaymentIDCode.CZFK + "'") != null;
                 }
                 InitPayment();
 
                 this.LoadCaptionsProperty(this.Name);
-                this.SetGridViewCaptions(JtxEWqfTSG);
+                this.SetGridViewCaptions(gridView1);
 
                 InitGrid();
                 // These columns are indexed without a null check, so each must exist. A missing
                 // one throws, and the catch then skips the rest of the load.
-                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PaymentID].OptionsColumn.AllowEdit = false;
-                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PaymentName].OptionsColumn.AllowEdit = false;
-                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PaymentNameEx].OptionsColumn.AllowEdit = false;
+                this.gridView1.Columns[ModelColumnName.SaleDetail.PaymentID].OptionsColumn.AllowEdit = false;
+                this.gridView1.Columns[ModelColumnName.SaleDetail.PaymentName].OptionsColumn.AllowEdit = false;
+                this.gridView1.Columns[ModelColumnName.SaleDetail.PaymentNameEx].OptionsColumn.AllowEdit = false;
 
-                this.JtxEWqfTSG.Columns[ModelColumnName.CustomStock.CustomStockID].Visible = false;
-                this.JtxEWqfTSG.Columns[ModelColumnName.Customer.CustomerID].Visible = false;
-                this.JtxEWqfTSG.Columns[ModelColumnName.CustomStock.ContractNo].Visible = false;
-                this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsDeposit].Visible = false;
-                this.JtxEWqfTSG.Columns[ModelColumnName.SaleExpress.ExpressInfoID].Visible = false;
-                this.JtxEWqfTSG.Columns[ModelColumnName.SaleExpress.ExpressAmount].Visible = false;
-                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.RelationCustomerName].Visible = false;
+                this.gridView1.Columns[ModelColumnName.CustomStock.CustomStockID].Visible = false;
+                this.gridView1.Columns[ModelColumnName.Customer.CustomerID].Visible = false;
+                this.gridView1.Columns[ModelColumnName.CustomStock.ContractNo].Visible = false;
+                this.gridView1.Columns[ModelColumnName.Payment.IsDeposit].Visible = false;
+                this.gridView1.Columns[ModelColumnName.SaleExpress.ExpressInfoID].Visible = false;
+                this.gridView1.Columns[ModelColumnName.SaleExpress.ExpressAmount].Visible = false;
+                this.gridView1.Columns[ModelColumnName.SaleDetail.RelationCustomerName].Visible = false;
 
-                if (this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.RelationCustomerID] != null) this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.RelationCustomerID].Visible = false;
-                if (this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsIntegralPay] != null) this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsIntegralPay].Visible = false;
-                if (this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsPaymentVoucher] != null) this.JtxEWqfTSG.Columns[ModelColumnName.Payment.IsPaymentVoucher].Visible = false;
-                if (this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.CashPayment] != null) this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.CashPayment].Visible = false;
-                if (this.JtxEWqfTSG.Columns["CheckID"] != null) this.JtxEWqfTSG.Columns["CheckID"].Visible = false;
+                if (this.gridView1.Columns[ModelColumnName.SaleDetail.RelationCustomerID] != null) this.gridView1.Columns[ModelColumnName.SaleDetail.RelationCustomerID].Visible = false;
+                if (this.gridView1.Columns[ModelColumnName.Payment.IsIntegralPay] != null) this.gridView1.Columns[ModelColumnName.Payment.IsIntegralPay].Visible = false;
+                if (this.gridView1.Columns[ModelColumnName.Payment.IsPaymentVoucher] != null) this.gridView1.Columns[ModelColumnName.Payment.IsPaymentVoucher].Visible = false;
+                if (this.gridView1.Columns[ModelColumnName.SaleDetail.CashPayment] != null) this.gridView1.Columns[ModelColumnName.SaleDetail.CashPayment].Visible = false;
+                if (this.gridView1.Columns["CheckID"] != null) this.gridView1.Columns["CheckID"].Visible = false;
 
                 // Hides every column not named here, including any made visible earlier. A new
                 // visible column must be added to this list.
-                foreach (DevExpress.XtraGrid.Columns.GridColumn gridColumn in this.JtxEWqfTSG.Columns)
+                foreach (DevExpress.XtraGrid.Columns.GridColumn gridColumn in this.gridView1.Columns)
                 {
                     if (gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentID && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentName && gridColumn.FieldName != ModelColumnName.SaleDetail.AccDiscount && gridColumn.FieldName != ModelColumnName.SaleDetail.PayValue && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentNameEx) gridColumn.Visible = false;
                 }
 
-                this.k0IRbRV7W6 = QTtRQaAA44.GetOptions("SOA2");
+                this.k0IRbRV7W6 = web.GetOptions("SOA2");
 
                 bool OffLine = Regent.Generic.GenericObject.IsOffline;
 
                 // 现金优惠
                 bool iscashDiscount = false;
                 bool.TryParse(_RegentGeneric.GetOptions("PABC"), out iscashDiscount);
-                bool isdebit = (QTtRQaAA44.GetOptions("TM05").Trim() == "1");
+                bool isdebit = (web.GetOptions("TM05").Trim() == "1");
 
                 // Only a non-zero amount changes WEkRGNrNQD; otherwise it keeps its designer
                 // state.
-                if (this.emBRCOop1a != 0)
+                if (this.paidAmount != 0)
                 {
-                    this.WEkRGNrNQD.Enabled = !OffLine && !this.dQLRR6OWQS;
-                    this.WEkRGNrNQD.Visible = !this.dQLRR6OWQS;
+                    this.WEkRGNrNQD.Enabled = !OffLine && !this.hideWebpayment;
+                    this.WEkRGNrNQD.Visible = !this.hideWebpayment;
                 }
 
                 //银行卡刷卡 
-                this.sWGEvC3nVW.Visible = (!OffLine && this.LojRx9D6Yh && !this.dQLRR6OWQS);
+                this.sWGEvC3nVW.Visible = (!OffLine && this.isReturnTot && !this.hideWebpayment);
 
                 if (this.sWGEvC3nVW.Visible)
                 {
@@ -105,9 +105,9 @@ namespace Dorvitec.PosOne
                 }
 
                 // 是否显示券付款
-                this.xxTERqJPV0.Visible = Regent.Common.Utility.IsUserVipIntetral(PMORmVSI1J);
+                this.xxTERqJPV0.Visible = Regent.Common.Utility.IsUserVipIntetral(vipCode);
 
-                if (this.ouTRFVqgYr != null && (this.ouTRFVqgYr.IsReturnByBill || this.ouTRFVqgYr.IsChangeByBill))
+                if (this.sale != null && (this.sale.IsReturnByBill || this.sale.IsChangeByBill))
                 {
                     this.WEkRGNrNQD.Enabled = false;
                     this.xxTERqJPV0.Enabled = false;
@@ -124,7 +124,7 @@ namespace Dorvitec.PosOne
                 }
 
                 //判断该单是否有会员支付，如果有，则清除，不让再显示会员支付
-                if (this.LyxRL7EtBo == true && this.ouTRFVqgYr != null && this.ouTRFVqgYr.CheckID == "")
+                if (this.LyxRL7EtBo == true && this.sale != null && this.sale.CheckID == "")
                 {
                     // Removes member-discount rows only when a stored-value payment exists and
                     // CheckID is exactly empty; a null CheckID does not match. Select returns a
@@ -135,41 +135,41 @@ namespace Dorvitec.PosOne
                         dt.Rows.Remove(drs[i]);
                     }
                 }
-                this.ugGEXyfT3s.Enabled = !(GetOptionValue("DisableModifyPayment") == "1");
+                this.ugPaid.Enabled = !(GetOptionValue("DisableModifyPayment") == "1");
                 DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit rieb = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
                 // InitGridGuide casts this editor to RepositoryItemButtonEdit, so it must be
                 // attached before InitGridGuide runs. Another editor type would throw there.
-                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit = rieb;
+                this.gridView1.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit = rieb;
                 rieb.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(PayValueButtonEdit_ButtonClick);
                 rieb.Buttons[0].Shortcut = new DevExpress.Utils.KeyShortcut(Keys.F4);
 
-                decimal accDiscount = Regent.Generic.GenericObject.ConvertToDecimal(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.SaleDetail.AccDiscount));
+                decimal accDiscount = Regent.Generic.GenericObject.ConvertToDecimal(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.AccDiscount));
                 // Only applies when the focused row already has a positive PayValue. A zero or
-                // empty row keeps emBRCOop1a unchanged.
-                if (Regent.Generic.GenericObject.ConvertToDecimal(this.JtxEWqfTSG.GetFocusedRowCellValue("PayValue")) > 0)
+                // empty row keeps paidAmount unchanged.
+                if (Regent.Generic.GenericObject.ConvertToDecimal(this.gridView1.GetFocusedRowCellValue("PayValue")) > 0)
                 {
                     // 有现金优惠
                     if (accDiscount > 0)
                     {
-                        // Cash discount: the amount becomes W3yRMZtc2w times the rate, e.g. 200 ×
+                        // Cash discount: the amount becomes oldAmount times the rate, e.g. 200 ×
                         // 0.95 = 190. vmDRITs6qx records which payment the discount belongs to.
-                        this.emBRCOop1a = this.W3yRMZtc2w * accDiscount;
-                        this.ugGEXyfT3s.Text = this.emBRCOop1a.ToString();
-                        this.vmDRITs6qx = Regent.Generic.GenericObject.ConvertToString(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.SaleDetail.PaymentID));
-                        this.JtxEWqfTSG.SetRowCellValue(this.JtxEWqfTSG.FocusedRowHandle, "PayValue", this.emBRCOop1a);
+                        this.paidAmount = this.oldAmount * accDiscount;
+                        this.ugPaid.Text = this.paidAmount.ToString();
+                        this.vmDRITs6qx = Regent.Generic.GenericObject.ConvertToString(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.PaymentID));
+                        this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, "PayValue", this.paidAmount);
                     }
-                    else if (Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CashPayment)))
+                    else if (Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CashPayment)))
                     {
-                        this.JtxEWqfTSG.SetRowCellValue(this.JtxEWqfTSG.FocusedRowHandle, "PayValue", this.emBRCOop1a);
+                        this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, "PayValue", this.paidAmount);
                     }
                 }
 
                 this.SetCloseAccountButtonAbility();
                 InitGridGuide();
 
-                if (((DevExpress.XtraGrid.Views.Base.BaseView)this.JtxEWqfTSG).RowCount == 0)
+                if (((DevExpress.XtraGrid.Views.Base.BaseView)this.gridView1).RowCount == 0)
                 {
-                    this.HpbRZ26CUv.Enabled = false;
+                    this.btnCurrency.Enabled = false;
                 }
 
                 // Runs after all the enabling above, so this flag overrides it and locks the whole
@@ -179,8 +179,8 @@ namespace Dorvitec.PosOne
                     this.WEkRGNrNQD.Enabled = false;
                     this.xxTERqJPV0.Enabled = false;
                     this.sWGEvC3nVW.Enabled = false;
-                    this.HpbRZ26CUv.Enabled = false;
-                    this.JtxEWqfTSG.OptionsBehavior.Editable = false;
+                    this.btnCurrency.Enabled = false;
+                    this.gridView1.OptionsBehavior.Editable = false;
                 }
                 string cashDrawerType;
                 cashDrawerType = _RegentGeneric.GetOptions(CodeOption.CashDrawerType);
@@ -190,19 +190,19 @@ namespace Dorvitec.PosOne
                     if (cashDrawerType == "0")
                     {
                         this.sc7E7nIptX.Visible = false;
-                        this.NgbEJPpi3A.Properties.ReadOnly = false;
+                        this.textBoxDorvitec1.Properties.ReadOnly = false;
                         this.kD7EftuEbF.Visible = true;
                     }
                     else if (cashDrawerType == "1")
                     {
                         this.sc7E7nIptX.Visible = true;
-                        this.NgbEJPpi3A.Properties.ReadOnly = true;
+                        this.textBoxDorvitec1.Properties.ReadOnly = true;
                         this.kD7EftuEbF.Visible = false;
                     }
                     else if (cashDrawerType == CodeOption.XIRE)
                     {
                         this.sc7E7nIptX.Visible = true;
-                        this.NgbEJPpi3A.Properties.ReadOnly = false;
+                        this.textBoxDorvitec1.Properties.ReadOnly = false;
                         this.kD7EftuEbF.Visible = true;
                     }
                 }
@@ -210,20 +210,20 @@ namespace Dorvitec.PosOne
                 string deviceType = ((object)Regent.Generic.GenericObject.GetRegeditValue("DeviceType", "0")).ToString().Trim();//读取客户显示器类型
                 if (deviceType != "" && deviceType != "0")
                 {
-                    if (deviceType == CodeOption.BCEL) { pG0RfUJQEE = new PosIO.BS_D808(); }
-                    else if (deviceType == "1") { pG0RfUJQEE = new PosIO.ZT314(); }
-                    else if (deviceType == CodeOption.XIRE) { pG0RfUJQEE = new PosIO.PDVFD8C(); }
-                    else if (deviceType == CodeOption.SQI) { pG0RfUJQEE = new PosIO.PD1800(); }
+                    if (deviceType == CodeOption.BCEL) { pio = new PosIO.BS_D808(); }
+                    else if (deviceType == "1") { pio = new PosIO.ZT314(); }
+                    else if (deviceType == CodeOption.XIRE) { pio = new PosIO.PDVFD8C(); }
+                    else if (deviceType == CodeOption.SQI) { pio = new PosIO.PD1800(); }
                     string comPort = ((object)Regent.Generic.GenericObject.GetRegeditValue("DisplayPort", "0")).ToString().Trim();//读取客户显示器端口号
                     // A blank port falls back to COM1, e.g. "3" gives "COM3".
                     if (comPort == "") { comPort = "1"; }
-                    pG0RfUJQEE.CommPort = "COM" + comPort.Trim();
+                    pio.CommPort = "COM" + comPort.Trim();
                     // The display shows the amount after any cash discount above.
-                    pG0RfUJQEE.Amount = this.emBRCOop1a.ToString().Trim();
-                    pG0RfUJQEE.Init();
+                    pio.Amount = this.paidAmount.ToString().Trim();
+                    pio.Init();
                 }
 
-                this.JtxEWqfTSG.FocusedColumn = this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue];
+                this.gridView1.FocusedColumn = this.gridView1.Columns[ModelColumnName.SaleDetail.PayValue];
 
                 // Special prices load only in single-store mode. Elsewhere CJ1RgEO9Y6 stays as it
                 // was, and IsResetRetailPrice returns false while it is null. ShopDate is parsed
@@ -243,10 +243,10 @@ namespace Dorvitec.PosOne
                 // OR (ModifyByPlanC == "1" AND IsPlanC()). A bill return under either rule locks
                 // the amounts and clears cash; the handler is called with null sender and args, so
                 // it must not use them.
-                if (this.ouTRFVqgYr != null && this.ouTRFVqgYr.IsReturnByBill && (_RegentGeneric.GetOptions(CodeOption.NotModifyPayPriceByReturnBill) == "1" || _RegentGeneric.GetOptions(CodeOption.ModifyByPlanC) == "1" && IsPlanC()))
+                if (this.sale != null && this.sale.IsReturnByBill && (_RegentGeneric.GetOptions(CodeOption.NotModifyPayPriceByReturnBill) == "1" || _RegentGeneric.GetOptions(CodeOption.ModifyByPlanC) == "1" && IsPlanC()))
                 {
-                    this.ugGEXyfT3s.Properties.ReadOnly = true;
-                    this.JtxEWqfTSG.OptionsBehavior.Editable = false;
+                    this.ugPaid.Properties.ReadOnly = true;
+                    this.gridView1.OptionsBehavior.Editable = false;
                     btnClearCash_Click(null, null);
                 }
                 //和权限同步一下，如果不允许修改，则此按钮无效
@@ -270,14 +270,14 @@ namespace Dorvitec.PosOne
                     && Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, ModelColumnName.Shop.IsVirtualShop) == "1"
                     )
                 {
-                    this.ugGEXyfT3s.Enabled = false;
+                    this.ugPaid.Enabled = false;
                     this.oNMRzZUuMZ.Visible = false;
                     this.G2WEjGcKop.Visible = false;
-                    this.fMjEFOutC3.Visible = false;
+                    this.ugTotal.Visible = false;
                     this.IwUEKDntkL.Visible = false;
-                    this.vVaEb6EIvF.Visible = false;
-                    this.GNsEa5xFQH.Visible = false;
-                    this.sSfET1xrEf.Visible = false;
+                    this.ugChange.Visible = false;
+                    this.lbDiscAmt.Visible = false;
+                    this.lblDiscountAmount.Visible = false;
                     this.WEkRGNrNQD.Visible = false;
                     // The virtual-shop layout hides the extra controls and shrinks the dialog,
                     // moving M3MR9yW7ho up to fit.
@@ -293,8 +293,8 @@ namespace Dorvitec.PosOne
                 {
                     var payment = (IPaymentPlugin)pluginObject;
                     Dictionary<string, object> pluginParameters = new Dictionary<string, object>();
-                    pluginParameters[ModelColumnName.SaleDetail.PayValue] = this.emBRCOop1a;
-                    pluginParameters["saleInfo"] = this.ouTRFVqgYr;
+                    pluginParameters[ModelColumnName.SaleDetail.PayValue] = this.paidAmount;
+                    pluginParameters["saleInfo"] = this.sale;
                     payment.PaymentFormLoad(this, null);
                 }
             }
@@ -347,14 +347,14 @@ namespace Dorvitec.PosOne
         private void InitGridGuide()
         {
             // Leaves the editor untouched when the column or its editor is missing.
-            if (this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue] == null ||
-                this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit == null) return;
+            if (this.gridView1.Columns[ModelColumnName.SaleDetail.PayValue] == null ||
+                this.gridView1.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit == null) return;
 
-            RepositoryItemButtonEdit rieb = (RepositoryItemButtonEdit)this.JtxEWqfTSG.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit;
+            RepositoryItemButtonEdit rieb = (RepositoryItemButtonEdit)this.gridView1.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit;
 
             // Branch order sets priority: integral pay, then voucher, then deposit, then cash. A
             // row matching several flags takes the first.
-            if (Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.Payment.IsIntegralPay)))
+            if (Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.Payment.IsIntegralPay)))
             {
                 if (!Regent.Generic.GenericObject.IsOffline && this.RehRWvBVyW.IsExistTCheckVipAmount() && !this.DUWRaEpQfX && Torvoza.Common.GlobalObject.IsHaveStoreValue)
                 {
@@ -369,11 +369,11 @@ namespace Dorvitec.PosOne
                     rieb.TextEditStyle = TextEditStyles.HideTextEditor;
                 }
             }
-            else if (Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.Payment.IsPaymentVoucher)))
+            else if (Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.Payment.IsPaymentVoucher)))
             {
                 // On a bill return with option OT7 set to "1", voucher amounts get the button and
                 // may also be typed.
-                if (this.ouTRFVqgYr != null && this.ouTRFVqgYr.IsReturnByBill && _RegentGeneric.GetOptions("OT7") == "1")
+                if (this.sale != null && this.sale.IsReturnByBill && _RegentGeneric.GetOptions("OT7") == "1")
                 {
                     rieb.Buttons[0].Visible = true;
                     rieb.TextEditStyle = TextEditStyles.Standard;
@@ -384,10 +384,10 @@ namespace Dorvitec.PosOne
                     rieb.TextEditStyle = TextEditStyles.HideTextEditor;
                 }
             }
-            else if (IsDeposit(Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.Payment.IsDeposit))))
+            else if (IsDeposit(Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.Payment.IsDeposit))))
             {
                 rieb.Buttons[0].Visible = false;
-                if (!this.dQLRR6OWQS)
+                if (!this.hideWebpayment)
                     rieb.TextEditStyle = TextEditStyles.HideTextEditor;
                 else
                     rieb.TextEditStyle = TextEditStyles.Standard;
@@ -396,7 +396,7 @@ namespace Dorvitec.PosOne
             {
                 // The cash button shows for a positive amount, or for head-office and official
                 // shops even at zero.
-                if (this.emBRCOop1a > 0 || Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, CodeOption.IsHeadOffice) == "1" || Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, CodeOption.IsOfficial) == "1")
+                if (this.paidAmount > 0 || Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, CodeOption.IsHeadOffice) == "1" || Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, CodeOption.IsOfficial) == "1")
                     rieb.Buttons[0].Visible = true;
                 else
                     rieb.Buttons[0].Visible = false;
@@ -410,7 +410,7 @@ namespace Dorvitec.PosOne
             }
 
             // Rows already tied to a check are locked regardless of the branch above.
-            if (this.HdcECN9ZeH.Visible && Regent.Generic.GenericObject.ConvertToBoolean(this.JtxEWqfTSG.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CheckID)))
+            if (this.HdcECN9ZeH.Visible && Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CheckID)))
             {
                 rieb.Buttons[0].Visible = false;
                 rieb.TextEditStyle = TextEditStyles.HideTextEditor;
@@ -422,7 +422,7 @@ namespace Dorvitec.PosOne
             if (plugin != null)
             {
                 IPaymentPlugin payment = (IPaymentPlugin)plugin;
-                payment.SetAmountEditAble(JtxEWqfTSG, null);
+                payment.SetAmountEditAble(gridView1, null);
             }
         }
         #endregion

@@ -13,24 +13,24 @@ namespace Dorvitec.PosOne
         /// </summary>
         void PaymentForm(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            if (JtxEWqfTSG.GetFocusedRowCellValue(PaymentColumns.Enable).ConvertToBoolean())
+            if (gridView1.GetFocusedRowCellValue(PaymentColumns.Enable).ConvertToBoolean())
             {
-                // When ouTRFVqgYr is null, the dialog opens only if WaJRK3pX06 is empty.
-                if (ouTRFVqgYr == null && WaJRK3pX06 != "") return;
+                // When sale is null, the dialog opens only if WaJRK3pX06 is empty.
+                if (sale == null && WaJRK3pX06 != "") return;
 
-                var dPaymentMoney = JtxEWqfTSG.GetFocusedRowCellValue("PaymentMoney").ConvertToDecimal();
-                // The focused row is set to the amount due (emBRCOop1a) while the stored-value
+                var dPaymentMoney = gridView1.GetFocusedRowCellValue("PaymentMoney").ConvertToDecimal();
+                // The focused row is set to the amount due (paidAmount) while the stored-value
                 // dialog is open. The old amount is kept in dPaymentMoney so it can be restored if
                 // the dialog is cancelled.
-                JtxEWqfTSG.SetFocusedRowCellValue("PaymentMoney", emBRCOop1a);
+                gridView1.SetFocusedRowCellValue("PaymentMoney", paidAmount);
                 System.Windows.Forms.Form frmCardPayment = null;
                 PluginManager.PluginManager pluginManager = new PluginManager.PluginManager();
                 // A replacement module, if one is registered, takes the place of PosVipPayment. It
                 // must accept the same (string, string) constructor arguments.
-                var instance = pluginManager.GetInstanceByReplaceModule(typeof(Dorvitec.PosOne.PosVipPayment), new Type[] { typeof(string), typeof(string) }, new object[] { e3ovGXO8w0, emBRCOop1a.ToString() });
+                var instance = pluginManager.GetInstanceByReplaceModule(typeof(Dorvitec.PosOne.PosVipPayment), new Type[] { typeof(string), typeof(string) }, new object[] { LangID, paidAmount.ToString() });
                 if (instance == null)
                 {
-                    frmCardPayment = new PosVipPayment(e3ovGXO8w0, emBRCOop1a.ToString());
+                    frmCardPayment = new PosVipPayment(LangID, paidAmount.ToString());
                 }
                 else
                 {
@@ -43,41 +43,41 @@ namespace Dorvitec.PosOne
                 frmCardPayment.GetType().GetEvent("DiscountEvent").AddEventHandler(frmCardPayment, new EventHandler<Regent.Generic.ObjectEventArgs>(frmCardPayment_DiscountEvent));
 
                 var prop = frmCardPayment.GetType().GetProperty("VipTable");
-                frmCardPayment.GetType().GetProperty("VipTable").SetValue(frmCardPayment, YFQRBTSE9a, null);
-                // With no ouTRFVqgYr, the member lookup uses an empty RefNO.
-                frmCardPayment.GetType().GetProperty("DataTableCustomerVip").SetValue(frmCardPayment, Torvoza.Com.Agent.Common.SelectTableDataByID("Torvoza.Vip.Agent.CustomerVip,RegentVip", "SelectData", "RefNO", ouTRFVqgYr == null ? "" : ouTRFVqgYr.CheckID), null);
+                frmCardPayment.GetType().GetProperty("VipTable").SetValue(frmCardPayment, vipPayModeData, null);
+                // With no sale, the member lookup uses an empty RefNO.
+                frmCardPayment.GetType().GetProperty("DataTableCustomerVip").SetValue(frmCardPayment, Torvoza.Com.Agent.Common.SelectTableDataByID("Torvoza.Vip.Agent.CustomerVip,RegentVip", "SelectData", "RefNO", sale == null ? "" : sale.CheckID), null);
                 frmCardPayment.ShowDialog();
                 if (frmCardPayment.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
                     // The focused row handle is recorded before the returned amount is written
                     // into the row and PaymentInfo recalculates.
-                    yHxR6UBumk = JtxEWqfTSG.FocusedRowHandle;
-                    JtxEWqfTSG.SetFocusedRowCellValue(JtxEWqfTSG.Columns["PaymentMoney"], frmCardPayment.GetType().GetProperty("ReturnAmount").GetValue(frmCardPayment, null));
+                    yHxR6UBumk = gridView1.FocusedRowHandle;
+                    gridView1.SetFocusedRowCellValue(gridView1.Columns["PaymentMoney"], frmCardPayment.GetType().GetProperty("ReturnAmount").GetValue(frmCardPayment, null));
                     PaymentInfo();
-                    HpbRZ26CUv.Select();
+                    btnCurrency.Select();
                 }
                 else
                 {
-                    JtxEWqfTSG.SetFocusedRowCellValue(PaymentColumns.PaymentMoney, dPaymentMoney);
+                    gridView1.SetFocusedRowCellValue(PaymentColumns.PaymentMoney, dPaymentMoney);
                     // When the dialog asks for the input to be cleared, the amount due is reset
-                    // from W3yRMZtc2w as well as the row, and oliRwj2oEg is cleared. This matches
+                    // from oldAmount as well as the row, and oliRwj2oEg is cleared. This matches
                     // the non-deposit branch of the discount handler.
                     if ((bool)frmCardPayment.GetType().GetProperty("IsClearInput").GetValue(frmCardPayment, null))
                     {
                         ReverseInterface();
-                        emBRCOop1a = W3yRMZtc2w;
-                        ugGEXyfT3s.Text = emBRCOop1a.ToString();
+                        paidAmount = oldAmount;
+                        ugPaid.Text = paidAmount.ToString();
                         oliRwj2oEg = false;
                     }
                 }
             }
-            if (JtxEWqfTSG.GetFocusedRowCellValue(PaymentColumns.EnableBringBack).ConvertToBoolean())
+            if (gridView1.GetFocusedRowCellValue(PaymentColumns.EnableBringBack).ConvertToBoolean())
             {
-                if (ouTRFVqgYr != null)
+                if (sale != null)
                 {
-                    if (ouTRFVqgYr.IsReturnByBill == true)
+                    if (sale.IsReturnByBill == true)
                     {
-                        DataRow dr = GenericObject.GetDataRowByDataTableSelect(ouTRFVqgYr.DtReturnPayment, string.Format("and checkpaymentitemid = '{0}' ", JtxEWqfTSG.GetFocusedRowCellValue(PaymentColumns.PaymentItemID)));
+                        DataRow dr = GenericObject.GetDataRowByDataTableSelect(sale.DtReturnPayment, string.Format("and checkpaymentitemid = '{0}' ", gridView1.GetFocusedRowCellValue(PaymentColumns.PaymentItemID)));
                         if (dr != null)
                         {
                             string strMessage = string.Format("退单支付 {0} 退款将通过小票支付相同方式退回", dr["paymentitemname"]);
@@ -87,21 +87,21 @@ namespace Dorvitec.PosOne
                 }
             }
 
-            // The bank-card dialog only opens when ouTRFVqgYr exists and cardPayFlag allows it.
+            // The bank-card dialog only opens when sale exists and cardPayFlag allows it.
             // This check is independent of the Enable branch above, so both dialogs can open for
             // one key press.
-            if (ouTRFVqgYr != null && cardPayFlag())
+            if (sale != null && cardPayFlag())
             {
-                string strPaymentItemID = JtxEWqfTSG.GetFocusedRowCellValue(PaymentColumns.PaymentItemID).ConvertToString();
+                string strPaymentItemID = gridView1.GetFocusedRowCellValue(PaymentColumns.PaymentItemID).ConvertToString();
 
                 // If the grid has a row with payment item '022', its amount is passed to the card
                 // dialog. Otherwise the current amount due is passed.
-                DataRow drs = GenericObject.GetDataRowByDataTableSelect((System.Data.DataTable)JtxEWqfTSG.GridControl.DataSource, "and paymentitemid='022'");
-                decimal PaymentMoney = emBRCOop1a;
+                DataRow drs = GenericObject.GetDataRowByDataTableSelect((System.Data.DataTable)gridView1.GridControl.DataSource, "and paymentitemid='022'");
+                decimal PaymentMoney = paidAmount;
                 if (drs != null)
                     PaymentMoney = GenericObject.ConvertToDecimal(drs["PaymentMoney"]);
 
-                CardPaymentForm frm = new CardPaymentForm(PaymentMoney, strPaymentItemID, JtxEWqfTSG.GetFocusedRowCellValue(PaymentColumns.PaymentItemName).ConvertToString(), JtxEWqfTSG.GetFocusedRowCellValue("PaymentItemType").ConvertToString(), ouTRFVqgYr, EGER8GgS7w);
+                CardPaymentForm frm = new CardPaymentForm(PaymentMoney, strPaymentItemID, gridView1.GetFocusedRowCellValue(PaymentColumns.PaymentItemName).ConvertToString(), gridView1.GetFocusedRowCellValue("PaymentItemType").ConvertToString(), sale, dsD);
 
                 if (yowRtOWi3A.Tables.Contains(strPaymentItemID))
                     frm.DtPayment = yowRtOWi3A.Tables[strPaymentItemID];
@@ -114,16 +114,16 @@ namespace Dorvitec.PosOne
                         yowRtOWi3A.Tables.Remove(strPaymentItemID);
                     yowRtOWi3A.Tables.Add(frm.DtPayment);
 
-                    EGER8GgS7w = frm.DataTableBankCard;
+                    dsD = frm.DataTableBankCard;
                     if (frm.Payment != 0)
-                        JtxEWqfTSG.SetFocusedRowCellValue(PaymentColumns.PaymentMoney, frm.Payment);
+                        gridView1.SetFocusedRowCellValue(PaymentColumns.PaymentMoney, frm.Payment);
                     FocusedRowChanged(null, null);
-                    HpbRZ26CUv.Select();
-                    // A nonzero card payment disables VdURh3tiSm and hides the control box, so the
+                    btnCurrency.Select();
+                    // A nonzero card payment disables btnCancel and hides the control box, so the
                     // dialog cannot be closed through those while a card payment is recorded.
                     if (frm.Payment != 0)
                     {
-                        VdURh3tiSm.Enabled = false;
+                        btnCancel.Enabled = false;
                         this.ControlBox = false;
                     }
                 }
@@ -135,21 +135,21 @@ namespace Dorvitec.PosOne
         void frmCardPayment_DiscountEvent(object sender, Regent.Generic.ObjectEventArgs e)
         {
              // For "PosCurr", the amount due comes from ReverseError and oliRwj2oEg is set. Any
-             // other value restores the amount from W3yRMZtc2w. In both cases the new amount is
+             // other value restores the amount from oldAmount. In both cases the new amount is
              // written back into the event args for the sender to read.
              if (e.ObjectRegent.Equals("PosCurr"))   //账户押金
              {
-                 emBRCOop1a = ReverseError("PosCurr");
-                 e.ObjectRegent = emBRCOop1a;
-                 ugGEXyfT3s.Text = emBRCOop1a.ToString();
+                 paidAmount = ReverseError("PosCurr");
+                 e.ObjectRegent = paidAmount;
+                 ugPaid.Text = paidAmount.ToString();
                  oliRwj2oEg = true;
              }
              else
              {
                  ReverseInterface();
-                 emBRCOop1a = W3yRMZtc2w;
-                 ugGEXyfT3s.Text = emBRCOop1a.ToString();
-                 e.ObjectRegent = emBRCOop1a;
+                 paidAmount = oldAmount;
+                 ugPaid.Text = paidAmount.ToString();
+                 e.ObjectRegent = paidAmount;
                  oliRwj2oEg = false;
              }
         }
@@ -161,7 +161,7 @@ namespace Dorvitec.PosOne
         int GetRowHandle()
         {
             // Returns the handle of the first row whose Enable column is true.
-            int i = JtxEWqfTSG.LocateByValue(0, JtxEWqfTSG.Columns["Enable"], true);
+            int i = gridView1.LocateByValue(0, gridView1.Columns["Enable"], true);
             return i;
         }
         /// <summary>
@@ -170,18 +170,18 @@ namespace Dorvitec.PosOne
         private void PaymentKeyUp(object sender, KeyEventArgs e)
         {
             // Pressing Enter in the last row's PaymentMoney cell sends two Shift+Tab key presses
-            // and then focuses HpbRZ26CUv. In any other row, Enter moves down one row.
-            if (e.KeyCode == Keys.Enter && JtxEWqfTSG.FocusedRowHandle == JtxEWqfTSG.RowCount - 1 && JtxEWqfTSG.FocusedColumn != null && JtxEWqfTSG.FocusedColumn.FieldName.ToLower() == "paymentmoney".ToLower())
+            // and then focuses btnCurrency. In any other row, Enter moves down one row.
+            if (e.KeyCode == Keys.Enter && gridView1.FocusedRowHandle == gridView1.RowCount - 1 && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName.ToLower() == "paymentmoney".ToLower())
             {
                 System.Windows.Forms.SendKeys.Send("+{TAB}");
                 System.Windows.Forms.SendKeys.Send("+{TAB}");
-                HpbRZ26CUv.Focus();
+                btnCurrency.Focus();
             }
-            else if (e.KeyCode == Keys.Enter && JtxEWqfTSG.FocusedRowHandle != JtxEWqfTSG.RowCount - 1 && JtxEWqfTSG.FocusedColumn != null && JtxEWqfTSG.FocusedColumn.FieldName.ToLower() == "paymentmoney".ToLower())
+            else if (e.KeyCode == Keys.Enter && gridView1.FocusedRowHandle != gridView1.RowCount - 1 && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName.ToLower() == "paymentmoney".ToLower())
             {
-                JtxEWqfTSG.FocusedRowHandle++;
+                gridView1.FocusedRowHandle++;
             }
-            else if (JtxEWqfTSG.FocusedColumn.FieldName == "PaymentMoney" && e.KeyCode == Keys.F4)
+            else if (gridView1.FocusedColumn.FieldName == "PaymentMoney" && e.KeyCode == Keys.F4)
             {
                 // F4 calls the same handler with null args; PaymentForm does not read them.
                 PaymentForm(null, null);
@@ -194,15 +194,15 @@ namespace Dorvitec.PosOne
         {
             // Editing is locked to Enable rows only for bill-based returns when option PosSex is
             // "5".
-            if (ouTRFVqgYr != null && ouTRFVqgYr.IsReturnByBill && _RegentGeneric.GetOptions("PosSex") == "5")
+            if (sale != null && sale.IsReturnByBill && _RegentGeneric.GetOptions("PosSex") == "5")
             {
-                if (JtxEWqfTSG.GetFocusedRowCellValue(PaymentColumns.Enable).ConvertToBoolean())
+                if (gridView1.GetFocusedRowCellValue(PaymentColumns.Enable).ConvertToBoolean())
                 {
-                    JtxEWqfTSG.OptionsBehavior.Editable = true;
+                    gridView1.OptionsBehavior.Editable = true;
                 }
                 else
                 {
-                    JtxEWqfTSG.OptionsBehavior.Editable = false;
+                    gridView1.OptionsBehavior.Editable = false;
                 }
             }
             PaymentInfo();
@@ -231,7 +231,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         void btnToken_Click(object sender, EventArgs e)
         {
-            PosInputReturnToken frm = new PosInputReturnToken(NumR28awdZ, HVyvZlwg6T, emBRCOop1a);
+            PosInputReturnToken frm = new PosInputReturnToken(NumR28awdZ, ToCustomerID, paidAmount);
             frm.ReturnTokinAmount = h8hEE2DbmR.Text.ConvertToDecimal();
             frm.ShowDialog();
             if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -250,28 +250,28 @@ namespace Dorvitec.PosOne
                 {
                     return;
                 }
-                if (xLeEuLfRan.FocusedRowHandle < 0)
+                if (gridView2.FocusedRowHandle < 0)
                 {
                     return;
                 }
-                System.Data.DataRow dr = xLeEuLfRan.GetFocusedDataRow();
+                System.Data.DataRow dr = gridView2.GetFocusedDataRow();
                 //查询当前表中数据，对支付金额进行修改
-                for (int i = 0; i < JtxEWqfTSG.RowCount; i++)
+                for (int i = 0; i < gridView1.RowCount; i++)
                 {
                     // Detail rows are matched to summary rows by trimmed, case-insensitive name,
                     // and only the first match is reduced. For example, a summary of 300 and a
                     // deleted detail row of 100 leave 200.
-                    if (JtxEWqfTSG.GetRowCellValue(i, "PaymentName").ToString().Trim().Equals(dr["PaymentName"].ToString().Trim(), StringComparison.OrdinalIgnoreCase))
+                    if (gridView1.GetRowCellValue(i, "PaymentName").ToString().Trim().Equals(dr["PaymentName"].ToString().Trim(), StringComparison.OrdinalIgnoreCase))
                     {
-                        decimal TotalMoney = ((JtxEWqfTSG.GetRowCellValue(i, "PaymentMoney")).ToString()).ConvertToDecimal();
-                        JtxEWqfTSG.SetRowCellValue(i, "PaymentMoney", TotalMoney - dr["PaymentMoney"].ToString().ConvertToDecimal());
+                        decimal TotalMoney = ((gridView1.GetRowCellValue(i, "PaymentMoney")).ToString()).ConvertToDecimal();
+                        gridView1.SetRowCellValue(i, "PaymentMoney", TotalMoney - dr["PaymentMoney"].ToString().ConvertToDecimal());
                         break;
                     }
                 }
 
                 // The adjustment runs before the row is removed because it reads the focused row's
                 // PaymentName and PaymentMoney; deleting first would lose the amount to subtract.
-                xLeEuLfRan.DeleteRow(xLeEuLfRan.FocusedRowHandle);
+                gridView2.DeleteRow(gridView2.FocusedRowHandle);
             }
         }
         /// <summary>
@@ -285,19 +285,19 @@ namespace Dorvitec.PosOne
                 System.Windows.Forms.MessageBox.Show("只有会员本人才能进行烧劬", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }
-            if (Regent.Common.Utility.IsUserVipIntetral(PMORmVSI1J) && o1eRAAnBUF)
+            if (Regent.Common.Utility.IsUserVipIntetral(vipCode) && o1eRAAnBUF)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(nSkRTZT0n6, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (!Torvoza.Fgs.Agent.CustomerVip.IsCanExchange(PMORmVSI1J, Convert.ToDateTime(SmKR4vreeD.ShopDate)))
+            if (!Torvoza.Fgs.Agent.CustomerVip.IsCanExchange(vipCode, Convert.ToDateTime(global.ShopDate)))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("由于锁定原因，此会员不能兑换商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (QTtRQaAA44.GetOptions("IsPosVerifyVip").Trim() == "1")            //兑换商品与券需要超级密码验证
+            if (web.GetOptions("IsPosVerifyVip").Trim() == "1")            //兑换商品与券需要超级密码验证
             {
-                Regent.Vip.FormVerifyVip verifyFrm = new Regent.Vip.FormVerifyVip(PMORmVSI1J);
+                Regent.Vip.FormVerifyVip verifyFrm = new Regent.Vip.FormVerifyVip(vipCode);
                 if (verifyFrm.ShowDialog() == DialogResult.Cancel)
                 {
                     return;
@@ -306,10 +306,10 @@ namespace Dorvitec.PosOne
 
             Form frm = null;
             PluginManager.PluginManager pluginManager = new PluginManager.PluginManager();
-            var instance = pluginManager.GetInstanceByReplaceModule(typeof(Regent.Vip.FormReduceIntegral), new Type[] { typeof(string), typeof(GlobalRegent) }, new object[] { PMORmVSI1J, SmKR4vreeD });
+            var instance = pluginManager.GetInstanceByReplaceModule(typeof(Regent.Vip.FormReduceIntegral), new Type[] { typeof(string), typeof(GlobalRegent) }, new object[] { vipCode, global });
             if (instance == null)
             {
-                frm = new Regent.Vip.FormReduceIntegral(PMORmVSI1J, SmKR4vreeD, OToRUu2c7P, D0nRXVV8on);
+                frm = new Regent.Vip.FormReduceIntegral(vipCode, global, OToRUu2c7P, D0nRXVV8on);
             }
             else
             {
@@ -321,12 +321,12 @@ namespace Dorvitec.PosOne
             // leave any of them out.
             var prop = frm.GetType().GetProperty("DefExchangeItem");
 
-            if (prop != null && ouTRFVqgYr != null)
+            if (prop != null && sale != null)
             {
-                prop.SetValue(frm, ouTRFVqgYr.PromoExchangeIntegral, null);
+                prop.SetValue(frm, sale.PromoExchangeIntegral, null);
             }
 
-            DataTable dt = (DataTable)QiaEQixaA5.DataSource;
+            DataTable dt = (DataTable)dgvList.DataSource;
             // Looks for a sales row with goodscodetype '0' to read its exchange property. When
             // there is no such row or column, propvalue stays empty, which still counts as not
             // "0".
@@ -349,7 +349,7 @@ namespace Dorvitec.PosOne
 
                 if (prop != null)
                 {
-                    prop.SetValue(frm, GenericObject.ConvertToDecimal(ugGEXyfT3s.Text), null);
+                    prop.SetValue(frm, GenericObject.ConvertToDecimal(ugPaid.Text), null);
                 }
             }
 
@@ -357,8 +357,8 @@ namespace Dorvitec.PosOne
 
             if (prop != null)
             {
-                if (ouTRFVqgYr != null)
-                    prop.SetValue(frm, GenericObject.ConvertToDecimal(ouTRFVqgYr.SaleDetail.Compute("Sum(Amount)", "")), null);
+                if (sale != null)
+                    prop.SetValue(frm, GenericObject.ConvertToDecimal(sale.SaleDetail.Compute("Sum(Amount)", "")), null);
             }
 
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -371,16 +371,16 @@ namespace Dorvitec.PosOne
                 }
                 // Only the first EnableBringBack row receives the redeemed points, and the method
                 // returns after it. If there is no such row, the dialog result is ignored.
-                for (int i = 0; i < JtxEWqfTSG.RowCount; i++)
+                for (int i = 0; i < gridView1.RowCount; i++)
                 {
-                    if (JtxEWqfTSG.GetRowCellValue(i, PaymentColumns.EnableBringBack).ConvertToBoolean() == true)
+                    if (gridView1.GetRowCellValue(i, PaymentColumns.EnableBringBack).ConvertToBoolean() == true)
                     {
-                        JtxEWqfTSG.FocusedRowHandle = i;
-                        JtxEWqfTSG.SetRowCellValue(i, PaymentColumns.PaymentMoney, userinput);//付款为兑换的积分
+                        gridView1.FocusedRowHandle = i;
+                        gridView1.SetRowCellValue(i, PaymentColumns.PaymentMoney, userinput);//付款为兑换的积分
                         // Jp0RugNcgo records the amount only when the row is not a member-points
                         // row. jM2RiPeJPo is reset to 0 before Gift is read, so a form without
                         // Gift leaves it at 0.
-                        if (!JtxEWqfTSG.GetRowCellValue(i, PaymentColumns.MemeberPoint).ConvertToBoolean())
+                        if (!gridView1.GetRowCellValue(i, PaymentColumns.MemeberPoint).ConvertToBoolean())
                             Jp0RugNcgo = userinput;
                         jM2RiPeJPo = 0;
                         prop = frm.GetType().GetProperty("Gift");
@@ -396,9 +396,9 @@ namespace Dorvitec.PosOne
 
         private void OnFormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
-            if (pG0RfUJQEE != null)
+            if (pio != null)
             {
-                pG0RfUJQEE.Close();
+                pio.Close();
             }
         }
 
@@ -425,7 +425,7 @@ namespace Dorvitec.PosOne
         {
             // On rows that are not enabled, the DepositIntegral cell is given the same fore and
             // back colour, which hides its text.
-            if (!JtxEWqfTSG.GetRowCellValue(e.RowHandle, PaymentColumns.Enable).ConvertToBoolean())
+            if (!gridView1.GetRowCellValue(e.RowHandle, PaymentColumns.Enable).ConvertToBoolean())
             {
                 if (e.Column.FieldName == SalesColumns.DepositIntegral)
                 {
@@ -437,13 +437,13 @@ namespace Dorvitec.PosOne
 
         private void OnGridViewGotFocus(object sender, EventArgs e)
         {
-            if (JtxEWqfTSG.FocusedColumn.FieldName.Equals(PaymentColumns.PaymentMoney))
+            if (gridView1.FocusedColumn.FieldName.Equals(PaymentColumns.PaymentMoney))
             {
                 // A zero amount becomes DBNull when the grid gets focus, so typing starts in an
                 // empty cell instead of after a 0.
-                if (JtxEWqfTSG.FocusedValue.ConvertToDecimal() == 0)
+                if (gridView1.FocusedValue.ConvertToDecimal() == 0)
                 {
-                    JtxEWqfTSG.SetFocusedValue(DBNull.Value);
+                    gridView1.SetFocusedValue(DBNull.Value);
                 }
             }
         }

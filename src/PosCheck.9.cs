@@ -26,7 +26,7 @@ namespace Dorvitec.PosOne
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (NgbEJPpi3A.Text == "")
+                if (textBoxDorvitec1.Text == "")
                     return;
                 FgsService.TokenCoil o = null;
                 DataRow paymentInfo = null;
@@ -37,9 +37,9 @@ namespace Dorvitec.PosOne
                     if (obj != null)
                     {
                         IGetValidTokenCoil iObj = (IGetValidTokenCoil)obj;
-                        FgsService.TokenCoil[] tokenCoils = iObj.GetValidTokenCoil(this.HVyvZlwg6T, NgbEJPpi3A.Text,
-                            this.PMORmVSI1J, this.ouTRFVqgYr, this.dt, this.JtxEWqfTSG,
-                            this.emBRCOop1a, null);
+                        FgsService.TokenCoil[] tokenCoils = iObj.GetValidTokenCoil(this.ToCustomerID, textBoxDorvitec1.Text,
+                            this.vipCode, this.sale, this.dt, this.gridView1,
+                            this.paidAmount, null);
                         // An empty result leaves o null. The o.PaymentId call below then throws,
                         // and the catch reports it and clears the input.
                         if (tokenCoils.Length > 0) o = tokenCoils[0];
@@ -47,29 +47,29 @@ namespace Dorvitec.PosOne
                     else
                     {
                         o =
-                            TokenCoil.GetValidTokenCoil2(this.HVyvZlwg6T, NgbEJPpi3A.Text,
-                                this.PMORmVSI1J);
+                            TokenCoil.GetValidTokenCoil2(this.ToCustomerID, textBoxDorvitec1.Text,
+                                this.vipCode);
                     }
                     // paymentInfo is the payment line the voucher's method maps to. It stays null
                     // when there is no such line, and the deposit check is then skipped.
                     paymentInfo = GenericObject.GetDataRowByDataTableSelect(
-                        (DataTable)this.JtxEWqfTSG.GridControl.DataSource,
+                        (DataTable)this.gridView1.GridControl.DataSource,
                         $"PaymentID='{o.PaymentId.Trim()}'");
                 }
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(Regent.Common.Utility.GetExceptionMessage(ex.Message), this.Text,
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    NgbEJPpi3A.Text = "";
+                    textBoxDorvitec1.Text = "";
                     return;
                 }
 
                 // A lower limit of zero or less means the voucher has no minimum spend.
                 if (o.LowerLimit.ConvertToDecimal() > 0 &&
-                    this.emBRCOop1a < o.LowerLimit.ConvertToDecimal())
+                    this.paidAmount < o.LowerLimit.ConvertToDecimal())
                 {
                     MessageBox.Show("票据金额小于消费最低" + o.LowerLimit.ToString().Trim() + "元，不能使用！");
-                    NgbEJPpi3A.Text = "";
+                    textBoxDorvitec1.Text = "";
                     return;
                 }
 
@@ -78,7 +78,7 @@ namespace Dorvitec.PosOne
                 if (Tokdt.IsHasRow() && !o.IsOverlay.ConvertToBoolean())
                 {
                     MessageBox.Show("票据不能和其他类型票据叠加使用！");
-                    NgbEJPpi3A.Text = "";
+                    textBoxDorvitec1.Text = "";
                     return;
                 }
 
@@ -88,7 +88,7 @@ namespace Dorvitec.PosOne
                     {
                         XtraMessageBox.Show("不能使用非储值卡支付票据！", this.GetCaption("消息盒子"),
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        NgbEJPpi3A.Text = "";
+                        textBoxDorvitec1.Text = "";
                         return;
                     }
                 }
@@ -100,7 +100,7 @@ namespace Dorvitec.PosOne
                     {
                         XtraMessageBox.Show(this.GetCaption("票据已存在！"), "警告", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
-                        NgbEJPpi3A.Text = "";
+                        textBoxDorvitec1.Text = "";
                         return;
                     }
                 }
@@ -117,27 +117,27 @@ namespace Dorvitec.PosOne
 
                 Tokdt.Rows.Add(row);
 
-                foreach (GridColumn gc in xLeEuLfRan.Columns)
+                foreach (GridColumn gc in gridView2.Columns)
                 {
                     gc.BestFit();
                 }
 
                 bool hasFind = false;
 
-                for (int i = 0; i < this.JtxEWqfTSG.RowCount; i++)
+                for (int i = 0; i < this.gridView1.RowCount; i++)
                 {
                     // Payment ids are compared trimmed and without regard to case. The voucher
                     // amount is added to the line's current amount rather than replacing it.
-                    if (this.JtxEWqfTSG.GetRowCellValue(i, "PaymentID").ToString().Trim().Equals(
+                    if (this.gridView1.GetRowCellValue(i, "PaymentID").ToString().Trim().Equals(
                         o.PaymentId.Trim(),
                         StringComparison.OrdinalIgnoreCase))
                     {
                         decimal amount =
-                            this.JtxEWqfTSG.GetRowCellValue(i, "Amount").ConvertToDecimal();
+                            this.gridView1.GetRowCellValue(i, "Amount").ConvertToDecimal();
 
-                        this.JtxEWqfTSG.SetRowCellValue(i, "Amount", o.Amount + amount);
+                        this.gridView1.SetRowCellValue(i, "Amount", o.Amount + amount);
                         hasFind = true;
-                        NgbEJPpi3A.Text = "";
+                        textBoxDorvitec1.Text = "";
                         break;
                     }
                 }
@@ -149,7 +149,7 @@ namespace Dorvitec.PosOne
                     Tokdt.Rows.Remove(row);
                 }
 
-                NgbEJPpi3A.Text = "";
+                textBoxDorvitec1.Text = "";
             }
         }
 
@@ -162,14 +162,14 @@ namespace Dorvitec.PosOne
 
             // Vouchers already attached to the sale are reloaded read-only. The scan input and its
             // button are disabled, so no new voucher can be mixed in.
-            if (this.ouTRFVqgYr == null || this.ouTRFVqgYr.DsTokenCoil == null ||
-                !this.ouTRFVqgYr.DsTokenCoil.Tables["TokenCoil"].IsHasRow())
+            if (this.sale == null || this.sale.DsTokenCoil == null ||
+                !this.sale.DsTokenCoil.Tables["TokenCoil"].IsHasRow())
                 return;
             this.B9cvQBlCZJ(null, null);
-            this.NgbEJPpi3A.Enabled = false;
+            this.textBoxDorvitec1.Enabled = false;
             this.kD7EftuEbF.Enabled = false;
             string strSaleDetailPKID = "";
-            foreach (DataRow dr in this.ouTRFVqgYr.DsTokenCoil.Tables["TokenCoil"].Rows)
+            foreach (DataRow dr in this.sale.DsTokenCoil.Tables["TokenCoil"].Rows)
             {
                 DataRow drNew = Tokdt.NewRow();
                 drNew["TokenCoilId"] = dr["TokenCoilId"];
@@ -185,11 +185,11 @@ namespace Dorvitec.PosOne
                     strSaleDetailPKID = dr["PaymentId"].ConvertToString();
                 }
             }
-            this.xLeEuLfRan.BestFitColumns();
+            this.gridView2.BestFitColumns();
 
             string strSaleDetailPks = "";
             int tokenIndex = 0;
-            foreach (DataRow drSaleDetail in ouTRFVqgYr.DsTokenCoil.Tables[MessageTerm.SALEDETAILALIAS].Rows)
+            foreach (DataRow drSaleDetail in sale.DsTokenCoil.Tables[MessageTerm.SALEDETAILALIAS].Rows)
             {
                 if (tokenIndex > 0) strSaleDetailPks += ",";
                 strSaleDetailPks += $"'{drSaleDetail["SaleDetailPKID"].ToString()}'";
@@ -197,7 +197,7 @@ namespace Dorvitec.PosOne
                 tokenIndex++;
             }
 
-            decimal dSalesum = ouTRFVqgYr.SaleDetail.Compute("Sum(Amount)", strSaleDetailPks).ConvertToDecimal();
+            decimal dSalesum = sale.SaleDetail.Compute("Sum(Amount)", strSaleDetailPks).ConvertToDecimal();
             decimal dTokSum = Tokdt.Compute("Sum(Amount)", "").ConvertToDecimal();
             // dAmount is the smaller of the voucher total and the sale-detail total. The excess
             // becomes change. For example, vouchers of 120 against 100 set the amount to 120 and
@@ -205,14 +205,14 @@ namespace Dorvitec.PosOne
             decimal dAmount = (dTokSum <= dSalesum) ? dTokSum : dSalesum;
 
             DataRow drTokenRow =
-                (GenericObject.GetDataRowByDataTableSelect((DataTable)this.JtxEWqfTSG.GridControl.DataSource,
+                (GenericObject.GetDataRowByDataTableSelect((DataTable)this.gridView1.GridControl.DataSource,
                     $"PaymentID='{strSaleDetailPKID}'"));
             if (drTokenRow != null)
             {
                 int addedRowindex = -1;
-                for (int i = 0; i < this.JtxEWqfTSG.RowCount; i++)
+                for (int i = 0; i < this.gridView1.RowCount; i++)
                 {
-                    if (this.JtxEWqfTSG.GetRowCellValue(i, "PaymentID").ToString().Trim().Equals(strSaleDetailPKID,
+                    if (this.gridView1.GetRowCellValue(i, "PaymentID").ToString().Trim().Equals(strSaleDetailPKID,
                         StringComparison.OrdinalIgnoreCase))
                     {
                         addedRowindex = i;
@@ -220,14 +220,14 @@ namespace Dorvitec.PosOne
                     }
                 }
 
-                this.JtxEWqfTSG.SetRowCellValue(addedRowindex, "Amount", dTokSum);
-                this.JtxEWqfTSG.SetRowCellValue(addedRowindex, "ChangeAmount", dTokSum - dAmount);
+                this.gridView1.SetRowCellValue(addedRowindex, "Amount", dTokSum);
+                this.gridView1.SetRowCellValue(addedRowindex, "ChangeAmount", dTokSum - dAmount);
             }
         }
 
         private void PaymentGridView_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
-            if (JtxEWqfTSG.FocusedColumn.FieldName == "Amount")
+            if (gridView1.FocusedColumn.FieldName == "Amount")
             {
                 // An empty cell becomes 0, so the amount cell always holds a number.
                 if (e.Value.ConvertToString() == "")
@@ -236,7 +236,7 @@ namespace Dorvitec.PosOne
                 }
                 // When the total is negative, as on a refund, any entered amount is made negative
                 // to match its sign.
-                if (this.emBRCOop1a < 0)
+                if (this.paidAmount < 0)
                 {
                     e.Value = -Math.Abs(e.Value.ConvertToDecimal());
                 }
@@ -252,10 +252,10 @@ namespace Dorvitec.PosOne
             }
             else
             {
-                discount = new CustomerBusiness().GetNoSPromoScale(this.HVyvZlwg6T);
+                discount = new CustomerBusiness().GetNoSPromoScale(this.ToCustomerID);
             }
 
-            DataTable salesPayTable = (DataTable)this.QiaEQixaA5.DataSource;
+            DataTable salesPayTable = (DataTable)this.dgvList.DataSource;
             decimal totolAmount = 0;
             if (GlobalRegent.VersionMode == VersionMode.公司模式)
             {
@@ -284,7 +284,7 @@ namespace Dorvitec.PosOne
                     }
                 }
             }
-            decimal scale = this.emBRCOop1a;
+            decimal scale = this.paidAmount;
             if (scale != 0)
             {
                 // The ratio of no-promo payments to the total is compared with the customer's
@@ -301,14 +301,14 @@ namespace Dorvitec.PosOne
         private void PaymentGridView_RowStyle(object sender, RowStyleEventArgs e)
         {
             // Only lines with a positive amount are shown in blue.
-            if (this.JtxEWqfTSG.GetRowCellValue(e.RowHandle, "Amount").ConvertToDecimal() > 0M)
+            if (this.gridView1.GetRowCellValue(e.RowHandle, "Amount").ConvertToDecimal() > 0M)
             {
                 e.Appearance.ForeColor = Color.Blue;
             }
         }
         private bool IsCashWithinIntegralAmount()
         {
-            DataRow drCash = GenericObject.GetDataRowByDataTableSelect((DataTable)(this.QiaEQixaA5.DataSource),
+            DataRow drCash = GenericObject.GetDataRowByDataTableSelect((DataTable)(this.dgvList.DataSource),
                 "PaymentID='@PAYMENT0001'");
             if (drCash != null)
             {
@@ -316,7 +316,7 @@ namespace Dorvitec.PosOne
                 // Cash is compared by absolute value, so the rule holds for both sales and
                 // refunds.
                 if (Math.Abs(decCashAmount) >
-                    Math.Abs(GenericObject.ConvertToDecimal(this.ugGEXyfT3s.Text)))
+                    Math.Abs(GenericObject.ConvertToDecimal(this.ugPaid.Text)))
                 {
                     return false;
                 }
@@ -362,7 +362,7 @@ namespace Dorvitec.PosOne
         {
             // Points are skipped when the cash-less amount is within the exchange amount or the
             // rate is not positive. Exchanges and returns by bill still go on to compute points.
-            bool nonecash = Math.Abs(GenericObject.ConvertToDecimal(ugGEXyfT3s.Text)) <=
+            bool nonecash = Math.Abs(GenericObject.ConvertToDecimal(ugPaid.Text)) <=
                             Math.Abs(this.IntegralExchangeAmount) || IntegralRate <= 0;
             bool NotInte = false;
             if (!GenericObject.IsOffline)
@@ -371,9 +371,9 @@ namespace Dorvitec.PosOne
             }
             string op = (GenericObject.GetRegeditValue(
                 MessageTerm.CASHLESSINTEGRALNORECONPUTEXCHANGE, MessageTerm.NO)).ToString();
-            if (LyxRL7EtBo && Regent.Common.Utility.IsUserVipIntetralAllowSaveTemp(PMORmVSI1J) && !NotInte &&
+            if (LyxRL7EtBo && Regent.Common.Utility.IsUserVipIntetralAllowSaveTemp(vipCode) && !NotInte &&
                 !(op == MessageTerm.YES) &&
-                !(nonecash && !this.ouTRFVqgYr.IsChangeByBill && !this.ouTRFVqgYr.IsReturnByBill))
+                !(nonecash && !this.sale.IsChangeByBill && !this.sale.IsReturnByBill))
             {
                 // Rows flagged IsVipIntegrationFlag come first in this sort. The exchange amount
                 // below is used up by the earliest rows, so this order decides which items lose
@@ -394,7 +394,7 @@ namespace Dorvitec.PosOne
                     DataRow dataRow = row.Row;
 
                     if ((dataRow[MessageTerm.SALEDISCOUNTTYPEFIELD]).ConvertToString().Trim() ==
-                        SALETYPE.TOKENCOILUNAME && (this.ouTRFVqgYr.IsChangeByBill || this.ouTRFVqgYr.IsReturnByBill))
+                        SALETYPE.TOKENCOILUNAME && (this.sale.IsChangeByBill || this.sale.IsReturnByBill))
                     {
                         // The source row is looked up by this row's position in the table, so both
                         // tables must hold the same items in the same order.
@@ -413,7 +413,7 @@ namespace Dorvitec.PosOne
                     // A zero portion sends 0 instead of dividing.
                     decimal num = (dataRow["Portion"]).ConvertToDecimal() == 0 ? 0 :
                         (decimal.Divide((dataRow["Amount"]).ConvertToDecimal(), (dataRow["Portion"]).ConvertToDecimal()));
-                    DataTable dtConvert = Torvoza.Vip.Agent.Generic.GetIntegralPolicy(this.PMORmVSI1J,
+                    DataTable dtConvert = Torvoza.Vip.Agent.Generic.GetIntegralPolicy(this.vipCode,
                         (dataRow["GoodsID"]).ConvertToString(), num);
                     if (dtConvert != null && dtConvert.Rows.Count > 0)
                     {

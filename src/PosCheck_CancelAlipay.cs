@@ -30,8 +30,8 @@ namespace Dorvitec.PosOne
             DevExpress.Utils.WaitDialogForm waitDialog = null;
             try
             {
-                JtxEWqfTSG.PostEditor();
-                DataTable dt = (DataTable)QiaEQixaA5.DataSource;
+                gridView1.PostEditor();
+                DataTable dt = (DataTable)dgvList.DataSource;
                 // No matching payment row, or a zero total, means there is nothing to refund. That
                 // counts as success.
                 DataRow dr = GenericObject.GetDataRowByDataTableSelect(dt, xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(33888));
@@ -51,7 +51,7 @@ namespace Dorvitec.PosOne
                 }
                 // The original trade must exist for this check, because its out-trade number
                 // identifies what gets refunded.
-                DataTable dt0 = Com.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(33478), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(2080), ouTRFVqgYr.CheckID);
+                DataTable dt0 = Com.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(33478), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(2080), sale.CheckID);
                 if (!GenericObject.IsHasRow(dt0))
                 {
                     Utility.ShowMessage(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34364), "");
@@ -72,7 +72,7 @@ namespace Dorvitec.PosOne
                 content.out_trade_no = out_trade_no;
                 // The request number is the check ID plus a timestamp, so repeated refund attempts
                 // on the same check send distinct request numbers.
-                content.out_request_no = ouTRFVqgYr.CheckID + DateTime.Now.ToString(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(33528));
+                content.out_request_no = sale.CheckID + DateTime.Now.ToString(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(33528));
                 string pid;
 
                 // Partner credentials are loaded from the shop record only once. The partner
@@ -80,7 +80,7 @@ namespace Dorvitec.PosOne
                 if (string.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
                 {
                     pid = "";
-                    DataTable DtShop = Com.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(32816), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(4306), SmKR4vreeD.ShopID);
+                    DataTable DtShop = Com.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(32816), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(4306), global.ShopID);
                     if (GenericObject.IsHasRow(DtShop))
                     {
                         pid = GenericObject.ConvertToString(DtShop.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(32862)]);
@@ -168,10 +168,10 @@ namespace Dorvitec.PosOne
             // The flag is reset before the dialog opens, so a stale cancel from an earlier scan
             // cannot carry over.
             yJORqcTr2j = false;
-            KgSRDn7p3c = new TabaoBarcodeWaitForm();
-            KgSRDn7p3c.ShowDialog();
-            yJORqcTr2j = KgSRDn7p3c.IsCancel;
-            KgSRDn7p3c.Close();
+            waitForm = new TabaoBarcodeWaitForm();
+            waitForm.ShowDialog();
+            yJORqcTr2j = waitForm.IsCancel;
+            waitForm.Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -184,11 +184,11 @@ namespace Dorvitec.PosOne
                 string cardNo = icr.GetCardNo();
                 if (icr.IsSucceed)
                 {
-                    NgbEJPpi3A.Text = cardNo;
+                    textBoxDorvitec1.Text = cardNo;
                     // Simulates an Enter key press so the card number goes through the same lookup
                     // path as typed input.
-                    txtCode_KeyDown(NgbEJPpi3A, new KeyEventArgs(Keys.Enter));
-                    NgbEJPpi3A.Focus();
+                    txtCode_KeyDown(textBoxDorvitec1, new KeyEventArgs(Keys.Enter));
+                    textBoxDorvitec1.Focus();
                 }
                 else
                 {
@@ -220,8 +220,8 @@ namespace Dorvitec.PosOne
             DevExpress.Utils.WaitDialogForm waitDialog = null;
             try
             {
-                JtxEWqfTSG.PostEditor();
-                DataTable dt = (DataTable)QiaEQixaA5.DataSource;
+                gridView1.PostEditor();
+                DataTable dt = (DataTable)dgvList.DataSource;
                 DataRow dr = GenericObject.GetDataRowByDataTableSelect(dt, xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34678));
                 if (dr == null)
                 {
@@ -264,7 +264,7 @@ namespace Dorvitec.PosOne
                 // empty values.
                 if (GlobalRegent.DtWeiXinPartner == null)
                 {
-                    DataTable callbackDs = Com.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34816), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(4306), HVyvZlwg6T);
+                    DataTable callbackDs = Com.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34816), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(4306), ToCustomerID);
                     if (GenericObject.IsHasRow(callbackDs))
                     {
                         partner = GenericObject.ConvertToString(callbackDs.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34862)]);
@@ -328,7 +328,7 @@ namespace Dorvitec.PosOne
                 // number.
                 addrow[xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34974)] = Guid.NewGuid().ToString().Replace(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35102), "");
                 addrow[xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002)] = frm.Barcode;
-                string customerName = Torvoza.Eip.BusinessCommon.GetCustomerName(SmKR4vreeD.ShopID);
+                string customerName = Torvoza.Eip.BusinessCommon.GetCustomerName(global.ShopID);
                 addrow[xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024)] = customerName;
 
 
@@ -378,7 +378,7 @@ namespace Dorvitec.PosOne
                             DateTime date = DateTime.Now;
                             // Server time is preferred for the trade date. The local clock is used
                             // only when offline.
-                            if (GenericObject.IsOffline == false) date = QTtRQaAA44.GetServerDate();
+                            if (GenericObject.IsOffline == false) date = web.GetServerDate();
                             NWGRoVTJjg.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35036)] = date;
                         }
                         else

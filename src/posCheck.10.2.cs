@@ -161,7 +161,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         public void RecalPriceWhenNotEnoughIntegral(DataTable dtDetail, ref decimal difIntegral, ref decimal amount)
         {
-            if ((this.PMORmVSI1J != string.Empty) && dtDetail.Columns.Contains("memberPrice"))
+            if ((this.vipCode != string.Empty) && dtDetail.Columns.Contains("memberPrice"))
             {
                 decimal num = 0M;
                 DataTable tableData = Torvoza.Fgs.Agent.Generic.GetTableData("select sum(integral) as integral,sum(memberPrice) as memberPrice from orderItem where isGift=0");
@@ -169,7 +169,7 @@ namespace Dorvitec.PosOne
                 {
                     num = Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["totalAmount"]) / Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["memberPrice"]);
                 }
-                decimal num2 = Torvoza.Vip.Agent.CustomerVip.GetIntegral(this.PMORmVSI1J);
+                decimal num2 = Torvoza.Vip.Agent.CustomerVip.GetIntegral(this.vipCode);
                 decimal num3 = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", ""));
                 // Acts only when the order uses points overall (negative memberPrice sum) and the
                 // member holds fewer than it needs.
