@@ -270,26 +270,26 @@ namespace Dorvitec.PosOne
                 frmWait.Show();
                 frmWait.Caption = "正在读取支付宝资料......";
                 frmWait.Refresh();
-                EZcRVlWfKg = new AlipayAcquireCreateandpayRequest();
+                request = new AlipayAcquireCreateandpayRequest();
 
                 #region   DynamicIdType是动态码的类型（目前支持：bar_code，wave_code)
 
-                EZcRVlWfKg.DynamicIdType = "bar_code";
+                request.DynamicIdType = "bar_code";
 
                 #endregion
 
                 // DynamicId 是付款码或者刷卡码本身，即条码号的字符串
-                EZcRVlWfKg.DynamicId = dalog.Barcode;
+                request.DynamicId = dalog.Barcode;
 
-                EZcRVlWfKg.TotalFee = decTotalFee;
-                EZcRVlWfKg.ProductCode = "BARCODE_PAY_CODE";
+                request.TotalFee = decTotalFee;
+                request.ProductCode = "BARCODE_PAY_CODE";
                 string shopName = Torvoza.Eip.BusinessCommon.GetCustomerName(global.ShopID);
-                EZcRVlWfKg.Subject = String.Format("销售收入-{0}", shopName);
+                request.Subject = String.Format("销售收入-{0}", shopName);
                 // A new GUID gives each attempt its own merchant order number. The query and
                 // t7vvN7VvjQ both use this same number.
-                EZcRVlWfKg.OutTradeNo = System.Guid.NewGuid().ToString();
-                EZcRVlWfKg.OperatorId = global.UserID;
-                EZcRVlWfKg.Body = shopName;
+                request.OutTradeNo = System.Guid.NewGuid().ToString();
+                request.OperatorId = global.UserID;
+                request.Body = shopName;
                 // Partner data is loaded once and kept in GlobalRegent, so later payments skip
                 // this lookup.
                 if (String.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
@@ -312,21 +312,21 @@ namespace Dorvitec.PosOne
                     GlobalRegent.TaobaoPartner = strChannelID;
                 }
 
-                EZcRVlWfKg.Partner = GlobalRegent.TaobaoPartner;
-                EZcRVlWfKg.SellerEmail = GlobalRegent.TaobaoSellerEmail;
-                EZcRVlWfKg.MD5Key = GlobalRegent.TaobaoMD5Key;
+                request.Partner = GlobalRegent.TaobaoPartner;
+                request.SellerEmail = GlobalRegent.TaobaoSellerEmail;
+                request.MD5Key = GlobalRegent.TaobaoMD5Key;
                 // 初始化链接超时时间
                 InitalizeAlipayUrl();
-                H5qRkZv55P = AliPayApi.AlipayAcquireCreateandpay(EZcRVlWfKg);
+                response = AliPayApi.AlipayAcquireCreateandpay(request);
 
-                if (H5qRkZv55P.IsError)
+                if (response.IsError)
                 {
                     if (frmWait != null) frmWait.Close();
                     string msg = string.Format("支付宝交易错误.错误码:{0},详细错误码:{1},详细错误码描述:{2},结果码:{3}",
-                        H5qRkZv55P.ErrCode,
-                        H5qRkZv55P.DetailErrorCode,
-                        H5qRkZv55P.DetailErrorDes,
-                        H5qRkZv55P.ResultCode);
+                        response.ErrCode,
+                        response.DetailErrorCode,
+                        response.DetailErrorDes,
+                        response.ResultCode);
                     Common.Utility.ShowMessage(msg, "");
                     //记录日志
                     GenericObject.WriteTextLog(msg);
@@ -340,7 +340,7 @@ namespace Dorvitec.PosOne
                 Application.DoEvents();
                 // 支持付款成功后，获取付款信息
                 AlipayAcquireQueryRequest objQueryRequest = new AlipayAcquireQueryRequest();
-                objQueryRequest.OutTradeNo = EZcRVlWfKg.OutTradeNo;
+                objQueryRequest.OutTradeNo = request.OutTradeNo;
                 objQueryRequest.Partner = GlobalRegent.TaobaoPartner;
                 objQueryRequest.MD5Key = GlobalRegent.TaobaoMD5Key;
                 AlipayAcquireQueryResponse objQueryResponse = null;
@@ -401,16 +401,16 @@ namespace Dorvitec.PosOne
                 }
                 else if (bIsTaskStop)
                 {
-                    t7vvN7VvjQ(EZcRVlWfKg.OutTradeNo);
+                    t7vvN7VvjQ(request.OutTradeNo);
                     Common.Utility.ShowMessage("用户已取消交易. 交易取消成功.", "");
                     return false;
                 }
-                H5qRkZv55P.TradeNo = objQueryResponse.TradeNo;
-                H5qRkZv55P.BuyerLogonId = objQueryResponse.BuyerLogonId;
+                response.TradeNo = objQueryResponse.TradeNo;
+                response.BuyerLogonId = objQueryResponse.BuyerLogonId;
                 // Any missing trade number, missing buyer login, or status other than
                 // TRADE_FINISHED sends the cashier to manual entry of the trade number.
-                if (String.IsNullOrEmpty(H5qRkZv55P.TradeNo) ||
-                    String.IsNullOrEmpty(H5qRkZv55P.BuyerLogonId) ||
+                if (String.IsNullOrEmpty(response.TradeNo) ||
+                    String.IsNullOrEmpty(response.BuyerLogonId) ||
                     !bIsSuccess)
                 {
                     int iPosAlipayInputTimeOut = Regent.Generic.GenericObject.ConvertToInt(_RegentGeneric.GetOptions("POS支付宝录入超时"));
@@ -422,12 +422,12 @@ namespace Dorvitec.PosOne
                     frmWait.TopMost = false;
                     if (posPayConfirmForm.ShowDialog() == DialogResult.OK)
                     {
-                        H5qRkZv55P.TradeNo = posPayConfirmForm.TradeNo;
+                        response.TradeNo = posPayConfirmForm.TradeNo;
 
                     }
                     else
                     {
-                        t7vvN7VvjQ(EZcRVlWfKg.OutTradeNo);
+                        t7vvN7VvjQ(request.OutTradeNo);
                         return false;
                     }
                 }
@@ -452,7 +452,7 @@ namespace Dorvitec.PosOne
             if (!GenericObject.IsOffline)
             {
                 AlipayAcquireQueryRequest objQueryRequest = new AlipayAcquireQueryRequest();
-                objQueryRequest.OutTradeNo = EZcRVlWfKg.OutTradeNo;
+                objQueryRequest.OutTradeNo = request.OutTradeNo;
                 objQueryRequest.Partner = GlobalRegent.TaobaoPartner;
                 objQueryRequest.MD5Key = GlobalRegent.TaobaoMD5Key;
                 AlipayAcquireQueryResponse objQueryResponse = null;

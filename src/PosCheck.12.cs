@@ -59,16 +59,16 @@ namespace Dorvitec.PosOne
                 dialogForm.Show();
                 dialogForm.Caption = "正在刷卡支付中...";
                 dialogForm.Refresh();
-                this.AajR06aJpt = new AlipayAcquireRefundRequest();
-                this.AajR06aJpt.RefundAmount = Math.Abs(payCash);
-                this.AajR06aJpt.OperatorId = global.UserID;
+                this.requestReturn = new AlipayAcquireRefundRequest();
+                this.requestReturn.RefundAmount = Math.Abs(payCash);
+                this.requestReturn.OperatorId = global.UserID;
                 DataTable dt_Sale = Torvoza.Com.Agent.Common.SelectTableDataByID(GenericObject.ConstFly[1],
                     "", "CheckID", this.sale.CheckID);
                 string tradeNo = "";
                 if (GenericObject.IsHasRow(dt_Sale))
                     tradeNo = GenericObject.ConvertToString(dt_Sale.Rows[0]["TradeNo"]);
-                this.AajR06aJpt.OutTradeNo = tradeNo;
-                this.AajR06aJpt.OutRequestNo = this.sale.CheckID + DateTime.Now.ToString("yyyyMMddHHmmss");
+                this.requestReturn.OutTradeNo = tradeNo;
+                this.requestReturn.OutRequestNo = this.sale.CheckID + DateTime.Now.ToString("yyyyMMddHHmmss");
                 if (string.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
                 {
                     string taobaoPartner = "";
@@ -92,21 +92,21 @@ namespace Dorvitec.PosOne
                         GlobalRegent.TaobaoPartner = taobaoPartner;
                     }
                 }
-                this.AajR06aJpt.Partner = GlobalRegent.TaobaoPartner;
-                this.AajR06aJpt.MD5Key = GlobalRegent.TaobaoMD5Key;
+                this.requestReturn.Partner = GlobalRegent.TaobaoPartner;
+                this.requestReturn.MD5Key = GlobalRegent.TaobaoMD5Key;
 
                 App_Config_Change();
-                this.nfORN1bixF = AliPayApi.AlipayAcquireRefund(this.AajR06aJpt);
-                if (this.nfORN1bixF.IsError)
+                this.responseReturn = AliPayApi.AlipayAcquireRefund(this.requestReturn);
+                if (this.responseReturn.IsError)
                 {
                     if (dialogForm != null)
                         dialogForm.Close();
                     Utility.ShowMessage("支付宝当面付退款失败", "");
                     string errorMessage = string.Format("当面付退款失败，错误码：{0}，错误描述：{1}，详细错误码：{2}，详细错误原因：{3}",
-                        this.nfORN1bixF.ErrCode,
-                        this.nfORN1bixF.DetailErrorCode,
-                        this.nfORN1bixF.DetailErrorDes,
-                        this.nfORN1bixF.ResultCode);
+                        this.responseReturn.ErrCode,
+                        this.responseReturn.DetailErrorCode,
+                        this.responseReturn.DetailErrorDes,
+                        this.responseReturn.ResultCode);
                     GenericObject.WriteTextLog(errorMessage);
                     return false;
                 }
@@ -287,15 +287,15 @@ namespace Dorvitec.PosOne
                     GenericObject.IsOffline = !_RegentGeneric.CanConnected();
                 }
 
-                this.H5qRkZv55P = new AlipayAcquireCreateandpayResponse();
+                this.response = new AlipayAcquireCreateandpayResponse();
                 if (result != null)
                 {
-                    H5qRkZv55P.TradeNo = result.response.trade_no;
-                    H5qRkZv55P.BuyerLogonId = result.response.buyer_logon_id;
+                    response.TradeNo = result.response.trade_no;
+                    response.BuyerLogonId = result.response.buyer_logon_id;
                 }
-                this.EZcRVlWfKg = new AlipayAcquireCreateandpayRequest();
-                this.EZcRVlWfKg.TotalFee = GenericObject.ConvertToDecimal(builder.total_amount);
-                this.EZcRVlWfKg.OutTradeNo = builder.out_trade_no;
+                this.request = new AlipayAcquireCreateandpayRequest();
+                this.request.TotalFee = GenericObject.ConvertToDecimal(builder.total_amount);
+                this.request.OutTradeNo = builder.out_trade_no;
 
                 if (result == null || string.IsNullOrEmpty(result.response.trade_no) || string.IsNullOrEmpty(result.response.buyer_logon_id) ||
                     !(result.response.code == "10000" || isError))
@@ -307,7 +307,7 @@ namespace Dorvitec.PosOne
                     dialogForm.TopMost = false;
                     if (posPayConfirmForm.ShowDialog() == DialogResult.OK)
                     {
-                        H5qRkZv55P.TradeNo = posPayConfirmForm.TradeNo;
+                        response.TradeNo = posPayConfirmForm.TradeNo;
                     }
                     else
                     {
@@ -328,7 +328,7 @@ namespace Dorvitec.PosOne
         {
             if (!GenericObject.IsOffline)
             {
-                var qresult = Alipay2API.alipay_trade_query(this.EZcRVlWfKg.OutTradeNo, new Dictionary<string, string> { { "md5", GlobalRegent.TaobaoMD5Key } });
+                var qresult = Alipay2API.alipay_trade_query(this.request.OutTradeNo, new Dictionary<string, string> { { "md5", GlobalRegent.TaobaoMD5Key } });
                 if (qresult.response.code == "10000" && qresult.response.trade_status.Equals("TRADE_SUCCESS", StringComparison.OrdinalIgnoreCase)
                     && qresult.response.trade_no.Equals(GenericObject.ConvertToString(e.Value), StringComparison.OrdinalIgnoreCase))
                 {

@@ -121,31 +121,31 @@ namespace Dorvitec.PosOne
 
                 // The request table is built once and reused across calls. Clearing its rows keeps
                 // exactly one request row per refund.
-                if (NWGRoVTJjg == null)
+                if (weixindt == null)
                 {
-                    NWGRoVTJjg = new System.Data.DataTable();
-                    NWGRoVTJjg.Columns.Add("VPOSPARTNERID", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("VPOSWEIPAYKEY", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("VPOSALIPAYKEY", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("EALIPARTNERIDSTATUS", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("IPOSTIME", typeof(int));
-                    NWGRoVTJjg.Columns.Add("VOUTTRADENO", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002), System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024), System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("VMCHSERVERKEY", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("DINVOICEDATE", typeof(DateTime));
-                    NWGRoVTJjg.Columns.Add("VINVOICENO", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("VTRADENO", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("IMONEY", typeof(int));
-                    NWGRoVTJjg.Columns.Add("ISHOPID", System.Type.GetType("System.String"));
+                    weixindt = new System.Data.DataTable();
+                    weixindt.Columns.Add("VPOSPARTNERID", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VPOSWEIPAYKEY", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VPOSALIPAYKEY", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("EALIPARTNERIDSTATUS", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("IPOSTIME", typeof(int));
+                    weixindt.Columns.Add("VOUTTRADENO", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002), System.Type.GetType("System.String"));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024), System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VMCHSERVERKEY", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("DINVOICEDATE", typeof(DateTime));
+                    weixindt.Columns.Add("VINVOICENO", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VTRADENO", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("IMONEY", typeof(int));
+                    weixindt.Columns.Add("ISHOPID", System.Type.GetType("System.String"));
                 }
                 else
                 {
-                    NWGRoVTJjg.Rows.Clear();
+                    weixindt.Rows.Clear();
                 }
 
-                DataRow drFK = NWGRoVTJjg.NewRow();
-                NWGRoVTJjg.Rows.Add(drFK);
+                DataRow drFK = weixindt.NewRow();
+                weixindt.Rows.Add(drFK);
                 drFK["VPOSPARTNERID"] = partnerId;
                 drFK["VPOSWEIPAYKEY"] = WeiPayKEY;
                 drFK["VPOSALIPAYKEY"] = ALiPayKEY;
@@ -169,8 +169,8 @@ namespace Dorvitec.PosOne
                     dJNvSQkxAc();
                     // The service reply replaces the request table, so the next call reuses the
                     // returned table.
-                    dt1 = Torvoza.WeiXin.Agent.AliPayApi.Refund(NWGRoVTJjg).Tables[0];
-                    NWGRoVTJjg = dt1;
+                    dt1 = Torvoza.WeiXin.Agent.AliPayApi.Refund(weixindt).Tables[0];
+                    weixindt = dt1;
                 }
                 catch (Exception ex)
                 {

@@ -408,9 +408,9 @@ namespace Dorvitec.PosOne
                 #region 支付
                 // Results left from an earlier attempt are cleared before payment, so a retry does
                 // not reuse them.
-                EZcRVlWfKg = null;
-                H5qRkZv55P = null;
-                if (NWGRoVTJjg != null) NWGRoVTJjg.Rows.Clear();
+                request = null;
+                response = null;
+                if (weixindt != null) weixindt.Rows.Clear();
                 IPaymentPlugin plug;
                 // The same return condition as above picks the refund path. The option
                 // ReturnPayWayFlagOption picks between the one-step and the standard routine on

@@ -287,27 +287,27 @@ namespace Dorvitec.PosOne
 
                 // At most one mobile-payment row is written, checked in this order. The third
                 // source supplies only a trade number and no buyer login.
-                if (H5qRkZv55P != null)
+                if (response != null)
                 {
                     DataRow dr = dsSaleInfo.Tables["MobliePayOrder"].NewRow();
                     // The row is added before its fields are set, and the DataRow reference still
                     // updates the row in the table.
                     dsSaleInfo.Tables["MobliePayOrder"].Rows.Add(dr);
-                    dr["PayMobliePhone"] = ((AliPayResponse)H5qRkZv55P).BuyerLogonId;
-                    dr["PayMobileTradeNo"] = ((AliPayResponse)H5qRkZv55P).TradeNo;
+                    dr["PayMobliePhone"] = ((AliPayResponse)response).BuyerLogonId;
+                    dr["PayMobileTradeNo"] = ((AliPayResponse)response).TradeNo;
                 }
-                else if (nfORN1bixF != null)
+                else if (responseReturn != null)
                 {
                     DataRow dr = dsSaleInfo.Tables["MobliePayOrder"].NewRow();
                     dsSaleInfo.Tables["MobliePayOrder"].Rows.Add(dr);
-                    dr["PayMobliePhone"] = ((AliPayResponse)nfORN1bixF).BuyerLogonId;
-                    dr["PayMobileTradeNo"] = ((AliPayResponse)nfORN1bixF).TradeNo;
+                    dr["PayMobliePhone"] = ((AliPayResponse)responseReturn).BuyerLogonId;
+                    dr["PayMobileTradeNo"] = ((AliPayResponse)responseReturn).TradeNo;
                 }
-                else if (NWGRoVTJjg.IsHasRow())
+                else if (weixindt.IsHasRow())
                 {
                     DataRow dr = dsSaleInfo.Tables["MobliePayOrder"].NewRow();
                     dsSaleInfo.Tables["MobliePayOrder"].Rows.Add(dr);      
-                    dr["PayMobileTradeNo"] = NWGRoVTJjg.Rows[0]["TCSKUUID"];
+                    dr["PayMobileTradeNo"] = weixindt.Rows[0]["TCSKUUID"];
                 }
 
                 // ShowDialog blocks until the sale form closes. Errors are shown to the user and

@@ -116,12 +116,12 @@ namespace Dorvitec.PosOne
                 }
                 // The trade number, buyer login and refunded amount are kept in form fields for
                 // later steps once the refund succeeds.
-                nfORN1bixF = new Taobao.AlipayAcquireRefundResponse();
-                nfORN1bixF.TradeNo = refundResult.response.trade_no;
-                nfORN1bixF.BuyerLogonId = refundResult.response.buyer_logon_id;
-                AajR06aJpt = new Taobao.AlipayAcquireRefundRequest();
-                AajR06aJpt.OutTradeNo = content.out_trade_no;
-                AajR06aJpt.RefundAmount = (decimal)GenericObject.ConvertToDecimal(content.refund_amount);
+                responseReturn = new Taobao.AlipayAcquireRefundResponse();
+                responseReturn.TradeNo = refundResult.response.trade_no;
+                responseReturn.BuyerLogonId = refundResult.response.buyer_logon_id;
+                requestReturn = new Taobao.AlipayAcquireRefundRequest();
+                requestReturn.OutTradeNo = content.out_trade_no;
+                requestReturn.RefundAmount = (decimal)GenericObject.ConvertToDecimal(content.refund_amount);
                 //已经成功清算 
                 waitDialog.Caption = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(33106);
                 waitDialog.Close();
@@ -294,28 +294,28 @@ namespace Dorvitec.PosOne
 
                 // The request table is built once and reused. Later payments clear its rows, so it
                 // always carries exactly one request row.
-                if (NWGRoVTJjg == null)
+                if (weixindt == null)
                 {
-                    NWGRoVTJjg = new DataTable();
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34862), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34876), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34890), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34900), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34952), typeof(int));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34974), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35036), typeof(DateTime));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056), typeof(string));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35072), typeof(string));
+                    weixindt = new DataTable();
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34862), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34876), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34890), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34900), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34952), typeof(int));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34974), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35036), typeof(DateTime));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35072), typeof(string));
                 }
                 else
                 {
-                    NWGRoVTJjg.Rows.Clear();
+                    weixindt.Rows.Clear();
                 }
-                DataRow addrow = NWGRoVTJjg.NewRow();
-                NWGRoVTJjg.Rows.Add(addrow);
+                DataRow addrow = weixindt.NewRow();
+                weixindt.Rows.Add(addrow);
                 addrow[xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34862)] = partner;
                 addrow[xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34876)] = appid;
                 addrow[xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34890)] = appKey;
@@ -340,8 +340,8 @@ namespace Dorvitec.PosOne
                     weixininit();
                     // On success the service's result table replaces the request table, so the
                     // rows read below are the response.
-                    out_Dt = Weixin.AliPayApi.Pay(NWGRoVTJjg).Tables[0];
-                    NWGRoVTJjg = out_Dt;
+                    out_Dt = Weixin.AliPayApi.Pay(weixindt).Tables[0];
+                    weixindt = out_Dt;
                 }
                 catch (Exception exp)
                 {
@@ -354,12 +354,12 @@ namespace Dorvitec.PosOne
                     if (exp.Message.Contains(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35120)) || exp.Message.Contains(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35158))) return false;
                     GenericObject.IsOffline = !_RegentGeneric.CanConnected(); //网络出现异常 搜云约站进入离线
                 }
-                if (GenericObject.IsHasRow(NWGRoVTJjg))
+                if (GenericObject.IsHasRow(weixindt))
                 {
                     // If the response lacks a trade number or carries a status value, the outcome
                     // is unknown. The cashier must then confirm it, and the confirmation is
                     // checked by the handler below.
-                    if (string.IsNullOrEmpty(GenericObject.ConvertToString(NWGRoVTJjg.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)])) || string.IsNullOrEmpty(GenericObject.ConvertToString(NWGRoVTJjg.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056)])))
+                    if (string.IsNullOrEmpty(GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)])) || string.IsNullOrEmpty(GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056)])))
                     {
                         var confirmtimestr = _RegentGeneric.GetOptions(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35190));
                         int confirmtime = (int)GenericObject.ConvertToInt(confirmtimestr);
@@ -373,13 +373,13 @@ namespace Dorvitec.PosOne
                         waitDialog.TopMost = false;
                         if (pospayForm.ShowDialog() == DialogResult.OK)
                         {
-                            NWGRoVTJjg.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)] = pospayForm.TradeNo;
-                            NWGRoVTJjg.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056)] = "";//设置为空 ;
+                            weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)] = pospayForm.TradeNo;
+                            weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056)] = "";//设置为空 ;
                             DateTime date = DateTime.Now;
                             // Server time is preferred for the trade date. The local clock is used
                             // only when offline.
                             if (GenericObject.IsOffline == false) date = web.GetServerDate();
-                            NWGRoVTJjg.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35036)] = date;
+                            weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35036)] = date;
                         }
                         else
                         {
@@ -415,11 +415,11 @@ namespace Dorvitec.PosOne
                 {
                     waitDialog.Caption = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35242);
 
-                    var out_Dt = Weixin.AliPayApi.Query(NWGRoVTJjg, ref flag);
+                    var out_Dt = Weixin.AliPayApi.Query(weixindt, ref flag);
 
                     waitDialog.Caption = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35270);
 
-                    string out_tradeno = GenericObject.ConvertToString(NWGRoVTJjg.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)]);
+                    string out_tradeno = GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)]);
                     string tradeno = GenericObject.ConvertToString(out_Dt.Tables[0].Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)]);
 
                     // Confirmation is refused unless the query succeeded and the returned trade

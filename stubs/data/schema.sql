@@ -58,3 +58,15 @@ create table WxMsgTemplate (MsgID text primary key, MsgType text, Content text);
 create table WxMessage (MsgID text, MsgType text, Content text, SendTime text);
 create table VipIntegral (VipID text primary key, Integral numeric);
 create table VipLevel (VipLevelID integer primary key, VipLevelName text, MinIntegral numeric);
+-- 支付网关替身的交易表：TradeNo 网关交易号，OutTradeNo 商户订单号，Gateway 网关（ALI/WX），AuthCode 付款码，
+-- Amount 金额，RefundAmount 已退金额，Status 状态（TRADE_FINISHED/TRADE_REFUND/TRADE_CLOSED），BuyerLogonId 买家账号。
+create table PayTrade (TradeNo text primary key, OutTradeNo text, Gateway text, AuthCode text, Amount numeric, RefundAmount numeric,
+  Status text, BuyerLogonId text, CreateTime text);
+-- 代币券：TokenCoilId 券号，PaymentId/PaymentName 适用付款方式，Amount 面额，LowerLimit 最低消费，IsOverlay 可叠加，
+-- Vip 限用会员，FinishDate 有效期止，Used 已使用。
+create table TokenCoil (TokenCoilId text primary key, PaymentId text, PaymentName text, Amount numeric, Remark text, TokenCoilType text,
+  ManualId text, PostedDate text, FinishDate text, CustomerId text, CustomerAbbrev text, Vip text, LowerLimit text, IsOverlay integer, Used integer);
+-- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Locked 锁定。
+create table VipCard (VipID text primary key, VipName text, VipMobile text, Locked integer);
+-- 积分政策：每 Score 元积 Integral 分（GoodsID 为空为通用）。
+create table IntegralPolicy (GoodsID text, Score numeric, Integral numeric);

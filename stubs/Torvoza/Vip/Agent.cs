@@ -1,0 +1,35 @@
+// 替身：会员服务代理：会员资料、积分、积分政策。数据取自替身库 VipCard、VipIntegral、IntegralPolicy。
+using System;
+using System.Data;
+using System.Text.RegularExpressions;
+using StandIn;
+
+namespace Torvoza.Vip.Agent
+{
+    public static class CustomerVip
+    {
+        /// <summary>
+        /// 会员的所问列（列名以逗号分隔）。
+        /// </summary>
+        public static DataTable Select(string vip, string fields)
+        {
+            return Tables.ByID("VipCard", fields, "VipID", vip);
+        }
+
+        public static decimal GetIntegral(string vip)
+        {
+            return Regent.Generic.GenericObject.ConvertToDecimal(Store.Scalar("select Integral from VipIntegral where VipID=@p0", vip));
+        }
+    }
+
+    public static class Generic
+    {
+        /// <summary>
+        /// 商品的积分政策（Score 元积 Integral 分）：先找该商品的，再找通用的（GoodsID 为空）。
+        /// </summary>
+        public static DataTable GetIntegralPolicy(string vip, string goodsID, decimal price)
+        {
+            return Store.Query("select Score, Integral from IntegralPolicy where GoodsID=@p0 or ifnull(GoodsID,'')='' order by ifnull(GoodsID,'') desc limit 1", goodsID);
+        }
+    }
+}
