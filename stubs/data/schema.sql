@@ -70,3 +70,12 @@ create table TokenCoil (TokenCoilId text primary key, PaymentId text, PaymentNam
 create table VipCard (VipID text primary key, VipName text, VipMobile text, Locked integer);
 -- 积分政策：每 Score 元积 Integral 分（GoodsID 为空为通用）。
 create table IntegralPolicy (GoodsID text, Score numeric, Integral numeric);
+-- 渠道（客户）选项：CustomerID 门店/客户，OptionID 选项，OptionValue 值。
+create table ChannelOption (CustomerID text, OptionID text, OptionValue text, primary key (CustomerID, OptionID));
+-- 付款方式扩展属性（PropName 如 isstored、SETAMOUNTTODISVAL、NUMBERCOUNT）。
+create table PayWayProp (PayWayID text, PropName text, PropValue text, primary key (PayWayID, PropName));
+-- 支付方式特价（促销类型 18）与支付方式折扣券。
+create table PaymentSpecialPrice (spid text, PaymentID text, spType integer, Points numeric, ShopID text, BeginDate text, EndDate text);
+create table PaymentDiscount (PaymentID text, Amount numeric, ShopID text, Vip text, BeginDate text, EndDate text);
+-- 门店结算折扣。
+create table ShopSettleRate (ShopID text primary key, Rate numeric);

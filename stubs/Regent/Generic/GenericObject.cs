@@ -11,7 +11,23 @@ namespace Regent.Generic
         /// <summary>
         /// 脱网状态：替身库总是在线。
         /// </summary>
-        public static bool IsOffline { get { return false; } }
+        public static bool IsOffline { get; set; }
+
+        /// <summary>
+        /// 支付宝交易所用的固定值：0 退款行的筛选条件，1 交易记录表，2 门店支付宝商户表，3 付款行的筛选条件。
+        /// </summary>
+        public static readonly string[] ConstFly = { "PosPayCode='ALIPAY' and PayCash<0", "PayTrade", "AlipayPartner", "PosPayCode='ALIPAY'" };
+
+        /// <summary>
+        /// 本机注册表 HKEY_CURRENT_USER\Software\Regent Network 中的值；没有时为 defaultValue。
+        /// </summary>
+        public static object GetRegeditValue(string name, object defaultValue)
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Regent Network"))
+            {
+                return key == null ? defaultValue : key.GetValue(name, defaultValue);
+            }
+        }
 
         public static decimal ConvertToDecimal(object value)
         {
@@ -64,4 +80,31 @@ namespace Regent.Generic
             File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log.txt"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + text + Environment.NewLine);
         }
     }
+
+    /// <summary>
+    /// 转换与表格帮助方法的扩展写法。
+    /// </summary>
+    public static class GenericExtensions
+    {
+        public static decimal ConvertToDecimal(this object value) { return GenericObject.ConvertToDecimal(value); }
+        public static string ConvertToString(this object value) { return GenericObject.ConvertToString(value); }
+        public static int ConvertToInt(this object value) { return GenericObject.ConvertToInt(value); }
+        public static bool ConvertToBoolean(this object value) { return GenericObject.ConvertToBoolean(value); }
+        public static bool IsHasRow(this DataTable table) { return GenericObject.IsHasRow(table); }
+        public static DataRow GetDataRowByDataTableSelect(this DataTable table, string filter) { return GenericObject.GetDataRowByDataTableSelect(table, filter); }
+        public static void WriteTextLog(this string text) { GenericObject.WriteTextLog(text); }
+    }
+
+    /// <summary>
+    /// 带一个对象的事件参数（处理者可写回 ObjectRegent）。
+    /// </summary>
+    public class ObjectEventArgs : EventArgs
+    {
+        public object ObjectRegent { get; set; }
+    }
+
+    /// <summary>
+    /// 程序的运行方式。
+    /// </summary>
+    public enum VersionMode { Single, Bs, 公司模式 }
 }

@@ -1,0 +1,89 @@
+// 替身：框架通用工具类中收银用到的成员，以及异常提示、语言文字。
+using System;
+using System.Data;
+using System.Windows.Forms;
+using StandIn;
+
+namespace Regent.Common
+{
+    public partial class Utility
+    {
+        public static void ShowMessage(string message)
+        {
+            ShowMessage(message, "");
+        }
+
+        /// <summary>
+        /// 会员能否用积分：卡存在且未锁定。
+        /// </summary>
+        public static bool IsUserVipIntetral(string vip)
+        {
+            return !string.IsNullOrEmpty(vip) && Convert.ToInt32(Store.Scalar("select count(*) from VipCard where VipID=@p0 and ifnull(Locked,0)=0", vip)) > 0;
+        }
+
+        /// <summary>
+        /// 会员能否积分（挂单时同样判断）。
+        /// </summary>
+        public static bool IsUserVipIntetralAllowSaveTemp(string vip)
+        {
+            return IsUserVipIntetral(vip);
+        }
+
+        /// <summary>
+        /// 异常消息中给收银员看的部分（去掉服务器堆栈，只留第一行）。
+        /// </summary>
+        public static string GetExceptionMessage(string message)
+        {
+            string text = message ?? "";
+            int end = text.IndexOfAny(new[] { '\r', '\n' });
+            return end < 0 ? text : text.Substring(0, end);
+        }
+
+        /// <summary>
+        /// 商品的结算价：成交价乘门店结算折扣（表 ShopSettleRate，缺省 1）。
+        /// </summary>
+        public static decimal GetBalancePrice(DataRow row, string shopID, string goodsID)
+        {
+            decimal price = 0m;
+            foreach (string column in new[] { "Price", "销售价", "unitPrice" })
+            {
+                if (row.Table.Columns.Contains(column)) { price = Regent.Generic.GenericObject.ConvertToDecimal(row[column]); break; }
+            }
+            object rate = Store.Scalar("select Rate from ShopSettleRate where ShopID=@p0", shopID);
+            return price * (rate == null || rate == DBNull.Value ? 1m : Regent.Generic.GenericObject.ConvertToDecimal(rate));
+        }
+
+        /// <summary>
+        /// 按位数四舍五入。
+        /// </summary>
+        public static decimal ForamtDecimal(decimal value, int digits)
+        {
+            return Math.Round(value, digits < 0 ? 0 : digits, MidpointRounding.AwayFromZero);
+        }
+    }
+
+    public static class ExceptionManager
+    {
+        /// <summary>
+        /// 异常提示；详细内容写入日志。
+        /// </summary>
+        public static void ShowMessage(string message, string caption, string detail)
+        {
+            Regent.Generic.GenericObject.WriteTextLog(detail);
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+
+    public class LanguageManager
+    {
+        /// <summary>
+        /// 当前语言中的文字（表 Language）；没有时为 defaultText。
+        /// </summary>
+        public static string GetLanguage(string key, string defaultText)
+        {
+            string language = Regent.Generic.GlobalRegent.GlobalRegentObject == null ? "" : Regent.Generic.GlobalRegent.GlobalRegentObject.LanguageID;
+            object text = Store.Scalar("select Text from Language where LanguageID=@p0 and Key=@p1", language, key);
+            return text == null || text == DBNull.Value ? defaultText : Convert.ToString(text);
+        }
+    }
+}
