@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace Dorvitec.PosOne
 {
-    public partial class PosCheck : FormDialogDorvitec
+    public partial class PosCheck : Regent.Windows.FormDialogRegent
     {
         #region Fields
         Dictionary dictionary = new Dictionary();

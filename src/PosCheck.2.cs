@@ -14,7 +14,6 @@ using Torvoza.Common.GenericCommon;
 using System.Data.SqlClient;
 using Torvoza.Eip.AccessRightManager;
 using MessageManager;
-using Torvoza.Eip.BusinessCommon;
 using RegentPrint;
 using QuabeNia;
 

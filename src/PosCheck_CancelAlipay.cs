@@ -20,7 +20,7 @@ using Weixin = Torvoza.WeiXin.Agent;
 
 namespace Dorvitec.PosOne
 {
-    public partial class PosCheck : Windows.FormDialogRegent
+    public partial class PosCheck : Regent.Windows.FormDialogRegent
     {
         #region 付宝撤销
 

@@ -7,13 +7,23 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 界面与用户（ui）：系统日志、系统选项、历史密码。
+create table SysLog (UserID text, Module text, Action text, Detail text, Remark text, LogTime text);
+create table Options (OptionName text primary key, OptionValue text);
+create table PasswordHistory (UserID text, Password text, ChangedAt text);
+-- 界面与用户（ui）：字典（Dictionary.cs）用到的售货员、付款方式、固定字典项、商品的长度/颜色/尺码。
+create table SalesMan (SalesManID text primary key, SalesManName text, CustID text, Valid text);
+create table PayWay (ClassID text primary key, ClassName text, Display integer);
+create table DictItem (DictName text, ItemKey text, ItemValue text, primary key (DictName, ItemKey));
+create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid text);
+create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
+create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
+create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
 -- 收银 (checkout)
--- 系统选项：OptionID 选项编号，OptionValue 值（WebServiceRegentGeneric.GetOptions 读它）。
-create table SystemOption (OptionID text primary key, OptionValue text);
--- 付款方式：PayWayID 编号，PayWayName 名称，Sorter 排序（大者在前），FisCash 是现金，FisChange 可找零，
--- FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，Display 在收银界面显示。
-create table PayWay (PayWayID text primary key, PayWayName text, Sorter integer, FisCash integer, FisChange integer,
-  FRelationName text, FRelationSign text, RegisterGUID integer, Display integer);
+-- 付款方式（表 PayWay 见 ui 一段）在收银用到的标志，按 ClassID 对应：Sorter 排序（大者在前），FisCash 是现金，
+-- FisChange 可找零，FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，FlagYy 不计积分，NoSPromo 不参与促销。
+create table PayWayFlag (ClassID text primary key, Sorter integer, FisCash integer, FisChange integer, FRelationName text,
+  FRelationSign text, RegisterGUID integer, FlagYy integer, NoSPromo integer);
 -- 销售状态：IsReturn=1 表示退货类状态（Utility.IsReturnSaleStatus）。
 create table SaleStatus (SaleStatusID text primary key, SaleStatusName text, IsReturn integer);
 -- 小票（一笔销售的表头），由 ShopSales.Business2 在一个事务中写入：

@@ -31,8 +31,8 @@ namespace Dorvitec.PosOne.Tests
             payment.Columns.Add("PayWayID", typeof(string));
             payment.Columns.Add("PayWayName", typeof(string));
             payment.Columns.Add("Amount", typeof(decimal));
-            payment.Rows.Add("0", "现金", amount);
-            payment.Rows.Add("01", "银行卡", 0m);
+            payment.Rows.Add("01", "现金", amount);
+            payment.Rows.Add("02", "银行卡", 0m);
             return payment;
         }
 
@@ -107,7 +107,7 @@ namespace Dorvitec.PosOne.Tests
         public void PricesAndDiscountsFollowTheDigitOptions()
         {
             TestStore.Fresh();
-            Store.Execute("update SystemOption set OptionValue='1' where OptionID='PriceDigit'");
+            Store.Execute("update Options set OptionValue='1' where OptionName='PriceDigit'");
 
             Assert.Equal(12.4m, Utility.GetDiscountPriceByOptions(12.35m));
             Assert.Equal("0.67", Utility.GetDiscountDigitByOptions(2m / 3m));

@@ -1,7 +1,5 @@
-// 替身：框架通用工具与语言文字的另一个名字；成员都在 Regent.Common。
+// 替身：框架通用工具类的另一个名字；成员都在 Regent.Common.Utility。
 namespace Dorvitec.Common
 {
     public class Utility : Regent.Common.Utility { }
-
-    public class LanguageManager : Regent.Common.LanguageManager { }
 }

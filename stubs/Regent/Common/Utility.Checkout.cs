@@ -1,4 +1,4 @@
-// 替身：框架通用工具类中收银用到的成员，以及异常提示、语言文字。
+// 替身：框架通用工具类中收银用到的成员，以及异常提示。
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -8,6 +8,14 @@ namespace Regent.Common
 {
     public partial class Utility
     {
+        /// <summary>
+        /// 提示框。
+        /// </summary>
+        public static void ShowMessage(string message, string caption)
+        {
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         public static void ShowMessage(string message)
         {
             ShowMessage(message, "");
@@ -71,19 +79,6 @@ namespace Regent.Common
         {
             Regent.Generic.GenericObject.WriteTextLog(detail);
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-    }
-
-    public class LanguageManager
-    {
-        /// <summary>
-        /// 当前语言中的文字（表 Language）；没有时为 defaultText。
-        /// </summary>
-        public static string GetLanguage(string key, string defaultText)
-        {
-            string language = Regent.Generic.GlobalRegent.GlobalRegentObject == null ? "" : Regent.Generic.GlobalRegent.GlobalRegentObject.LanguageID;
-            object text = Store.Scalar("select Text from Language where LanguageID=@p0 and Key=@p1", language, key);
-            return text == null || text == DBNull.Value ? defaultText : Convert.ToString(text);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Regent.Generic
         public static DataTable DtWeiXinPartner { get; set; }
 
         /// <summary>
-        /// 选项编号（SystemOption 的 OptionID）。
+        /// 选项名（Options 表的 OptionName）。
         /// </summary>
         public static class GlobalOptions
         {

@@ -1,4 +1,4 @@
-// 替身：通用 Web 服务代理中收银用到的成员：系统选项、文字、服务器时间、连接、客户、界面文字。数据取自替身库。
+// 替身：通用 Web 服务代理中收银用到的成员：文字、服务器时间、连接、客户、界面文字。数据取自替身库。
 using System;
 using System.Data;
 using StandIn;
@@ -7,14 +7,6 @@ namespace Regent.Generic
 {
     public partial class WebServiceRegentGeneric
     {
-        /// <summary>
-        /// 系统选项的值；库中没有该选项时为空串。
-        /// </summary>
-        public string GetOptions(string optionID)
-        {
-            return Convert.ToString(Store.Scalar("select OptionValue from SystemOption where OptionID=@p0", optionID));
-        }
-
         /// <summary>
         /// 按键取当前语言的文字（表 Language）；没有时为键本身。
         /// </summary>
@@ -79,18 +71,6 @@ namespace Regent.Generic.WsRegentGeneric
         public string CustomerID { get; set; }
         public string CustomerName { get; set; }
         public bool NotIntegral { get; set; }
-    }
-}
-
-namespace Dorvitec.Generic.WsDorvitecGeneric
-{
-    /// <summary>
-    /// 一条界面文字：键与文字。
-    /// </summary>
-    public class Property
-    {
-        public string key { get; set; }
-        public string value { get; set; }
     }
 }
 

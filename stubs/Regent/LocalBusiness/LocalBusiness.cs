@@ -107,11 +107,11 @@ namespace Regent.LocalBusiness
     public class RetailPaymentBusiness
     {
         /// <summary>
-        /// 付款方式是否不参与促销（PayWay.NoSPromo）。
+        /// 付款方式是否不参与促销（PayWayFlag.NoSPromo）。
         /// </summary>
         public bool IsNoSPromo(string paymentID)
         {
-            return Regent.Generic.GenericObject.ConvertToInt(Store.Scalar("select NoSPromo from PayWay where PayWayID=@p0", paymentID)) == 1;
+            return Regent.Generic.GenericObject.ConvertToInt(Store.Scalar("select NoSPromo from PayWayFlag where ClassID=@p0", paymentID)) == 1;
         }
     }
 }
