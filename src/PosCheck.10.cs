@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace Dorvitec.PosOne
 {
-    public partial class PosCheck : FormDialogDorvitec
+    public partial class PosCheck : Regent.Windows.FormDialogRegent
     {
         #region Fields
         Dictionary dictionary = new Dictionary();
@@ -66,7 +66,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 全局
         /// </summary>
-        private GlobalDorvitec global = null;
+        private GlobalRegent global = null;
 
         public event EventHandler<ObjectEventArgs> RecalPrice = null;
 

@@ -176,7 +176,7 @@ namespace Dorvitec.PosOne
             {
                 if (changeLeft <= 0)
                     break;
-                if (GenericObject.ConvertToInt(StandIn.Store.Scalar("select FisChange from PayWay where PayWayID=@p0", payment[0])) == 1)
+                if (GenericObject.ConvertToInt(StandIn.Store.Scalar("select FisChange from PayWayFlag where ClassID=@p0", payment[0])) == 1)
                 {
                     decimal taken = Math.Min(changeLeft, (decimal)payment[2]);
                     payment[2] = (decimal)payment[2] - taken;

@@ -1,7 +1,7 @@
 // 替身：收银外设库 PosIO 的读卡器。读卡器是设备，这里没有：GetCardReader 回答 null（没有读卡器）。
 namespace PosIO
 {
-    public interface ICardReader
+    public partial interface ICardReader
     {
         /// <summary>
         /// 读卡器所接的端口（设置项 CardReaderPort）。
@@ -9,6 +9,7 @@ namespace PosIO
         string Port { get; set; }
         string GetCardNo();
         bool IsSucceed { get; }
+        string ErrorMessage { get; }
     }
 
     public static class PosIOFactory

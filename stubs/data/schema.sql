@@ -7,23 +7,23 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
--- 界面与用户（ui）：系统日志、历史密码（系统选项在收银的 SystemOption 表）。
+-- 界面与用户（ui）：系统日志、系统选项、历史密码。
 create table SysLog (UserID text, Module text, Action text, Detail text, Remark text, LogTime text);
+create table Options (OptionName text primary key, OptionValue text);
 create table PasswordHistory (UserID text, Password text, ChangedAt text);
--- 界面与用户（ui）：字典（Dictionary.cs）用到的售货员、固定字典项（付款方式在收银的 PayWay 表）、商品的长度/颜色/尺码。
+-- 界面与用户（ui）：字典（Dictionary.cs）用到的售货员、付款方式、固定字典项、商品的长度/颜色/尺码。
 create table SalesMan (SalesManID text primary key, SalesManName text, CustID text, Valid text);
+create table PayWay (ClassID text primary key, ClassName text, Display integer);
 create table DictItem (DictName text, ItemKey text, ItemValue text, primary key (DictName, ItemKey));
 create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid text);
 create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
 create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
 create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
 -- 收银 (checkout)
--- 系统选项：OptionID 选项编号，OptionValue 值（WebServiceRegentGeneric.GetOptions 读它）。
-create table SystemOption (OptionID text primary key, OptionValue text);
--- 付款方式：PayWayID 编号，PayWayName 名称，Sorter 排序（大者在前），FisCash 是现金，FisChange 可找零，
--- FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，Display 在收银界面显示。
-create table PayWay (PayWayID text primary key, PayWayName text, Sorter integer, FisCash integer, FisChange integer,
-  FRelationName text, FRelationSign text, RegisterGUID integer, Display integer);
+-- 付款方式（表 PayWay 见 ui 一段）在收银用到的标志，按 ClassID 对应：Sorter 排序（大者在前），FisCash 是现金，
+-- FisChange 可找零，FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，FlagYy 不计积分，NoSPromo 不参与促销。
+create table PayWayFlag (ClassID text primary key, Sorter integer, FisCash integer, FisChange integer, FRelationName text,
+  FRelationSign text, RegisterGUID integer, FlagYy integer, NoSPromo integer);
 -- 销售状态：IsReturn=1 表示退货类状态（Utility.IsReturnSaleStatus）。
 create table SaleStatus (SaleStatusID text primary key, SaleStatusName text, IsReturn integer);
 -- 小票（一笔销售的表头），由 ShopSales.Business2 在一个事务中写入：
@@ -68,6 +68,27 @@ create table WxMsgTemplate (MsgID text primary key, MsgType text, Content text);
 create table WxMessage (MsgID text, MsgType text, Content text, SendTime text);
 create table VipIntegral (VipID text primary key, Integral numeric);
 create table VipLevel (VipLevelID integer primary key, VipLevelName text, MinIntegral numeric);
+-- 支付网关替身的交易表：TradeNo 网关交易号，OutTradeNo 商户订单号，Gateway 网关（ALI/WX），AuthCode 付款码，
+-- Amount 金额，RefundAmount 已退金额，Status 状态（TRADE_FINISHED/TRADE_REFUND/TRADE_CLOSED），BuyerLogonId 买家账号。
+create table PayTrade (TradeNo text primary key, OutTradeNo text, Gateway text, AuthCode text, Amount numeric, RefundAmount numeric,
+  Status text, BuyerLogonId text, CreateTime text);
+-- 代币券：TokenCoilId 券号，PaymentId/PaymentName 适用付款方式，Amount 面额，LowerLimit 最低消费，IsOverlay 可叠加，
+-- Vip 限用会员，FinishDate 有效期止，Used 已使用。
+create table TokenCoil (TokenCoilId text primary key, PaymentId text, PaymentName text, Amount numeric, Remark text, TokenCoilType text,
+  ManualId text, PostedDate text, FinishDate text, CustomerId text, CustomerAbbrev text, Vip text, LowerLimit text, IsOverlay integer, Used integer);
+-- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Locked 锁定。
+create table VipCard (VipID text primary key, VipName text, VipMobile text, Locked integer);
+-- 积分政策：每 Score 元积 Integral 分（GoodsID 为空为通用）。
+create table IntegralPolicy (GoodsID text, Score numeric, Integral numeric);
+-- 渠道（客户）选项：CustomerID 门店/客户，OptionID 选项，OptionValue 值。
+create table ChannelOption (CustomerID text, OptionID text, OptionValue text, primary key (CustomerID, OptionID));
+-- 付款方式扩展属性（PropName 如 isstored、SETAMOUNTTODISVAL、NUMBERCOUNT）。
+create table PayWayProp (PayWayID text, PropName text, PropValue text, primary key (PayWayID, PropName));
+-- 支付方式特价（促销类型 18）与支付方式折扣券。
+create table PaymentSpecialPrice (spid text, PaymentID text, spType integer, Points numeric, ShopID text, BeginDate text, EndDate text);
+create table PaymentDiscount (PaymentID text, Amount numeric, ShopID text, Vip text, BeginDate text, EndDate text);
+-- 门店结算折扣。
+create table ShopSettleRate (ShopID text primary key, Rate numeric);
 -- 考勤、消息 (attendance, messages)
 -- 门店人员（营业员，表 SalesMan 见上）的指纹。
 create table SalesManFingerprint (SalesManID text primary key, Fingerprint text);

@@ -17,28 +17,29 @@ insert into Barcode values ('6901001010001', 'G1001', '01', 'M');
 insert into Barcode values ('6901001020001', 'G1001', '02', 'L');
 insert into Barcode values ('6901002010001', 'G1002', '01', 'M');
 insert into Barcode values ('6901003030001', 'G1003', '03', 'S');
--- 界面与用户（ui）：售货员、裤长、会员等级。
+-- 界面与用户（ui）：售货员、付款方式、裤长、会员等级。
 insert into SalesMan values ('SM01', '王芳', 'S001', '1');
 insert into SalesMan values ('SM02', '赵磊', 'S001', '1');
+insert into PayWay values ('01', '现金', 1);
+insert into PayWay values ('02', '银行卡', 1);
+insert into PayWay values ('03', '会员卡', 1);
 insert into GoodsLong values (30, '30', 'G1002', '1');
 insert into GoodsLong values (32, '32', 'G1002', '1');
 insert into VipValueClass values ('1', '普通会员', '1');
 insert into VipValueClass values ('2', '金卡会员', '1');
 -- 收银 (checkout)
-insert into SystemOption values ('PriceDigit', '2');
-insert into SystemOption values ('DiscountDigit', '2');
-insert into SystemOption values ('MinDiscount', '0.5');
-insert into SystemOption values ('CardReaderPort', 'COM1');
-insert into SystemOption values ('ShowVipCardNo', '1');
-insert into PayWay values ('0', '现金', 100, 1, 1, null, null, 0, 1);
-insert into PayWay values ('01', '银行卡', 90, 0, 0, null, null, 0, 1);
-insert into PayWay values ('11', '会员储值卡', 80, 0, 0, '储值卡', 'V', 0, 1);
-insert into PayWay values ('12', '代币券', 70, 0, 0, null, null, 0, 1);
-insert into PayWay values ('13', '支付宝', 60, 0, 0, null, null, 0, 1);
+insert into PayWayFlag values ('01', 100, 1, 1, null, null, 0, 1, 0);
+insert into PayWayFlag values ('02', 90, 0, 0, null, null, 0, 0, 0);
+insert into PayWayFlag values ('03', 80, 0, 0, '会员卡', 'V', 0, 0, 1);
+insert into Options values ('PriceDigit', '2');
+insert into Options values ('DiscountDigit', '2');
+insert into Options values ('MinDiscount', '0.5');
+insert into Options values ('CardReaderPort', 'COM1');
+insert into Options values ('ShowVipCardNo', '1');
 insert into SaleStatus values ('0', '销售', 0);
 insert into SaleStatus values ('1', '退货', 1);
 insert into SaleStatus values ('2', '换货', 1);
 -- 考勤、消息 (attendance, messages)
 insert into SalesMan values ('SM03', '刘洋', 'S002', '1');
 insert into SalesMan values ('SM09', '陈静', 'S001', '0');
-insert into SystemOption values ('TheControlEmployeeWOrCBCheckWork', '否');
+insert into Options values ('TheControlEmployeeWOrCBCheckWork', '否');

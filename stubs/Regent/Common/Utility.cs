@@ -1,20 +1,11 @@
-// 替身：框架的通用工具类 Regent.Common.Utility（src 的 Dorvitec.PosOne.Utility 由它派生）。只含 src 调用的成员；系统日志写入替身库的 SysLog 表。
+// 替身：框架的公共工具类（Regent.Common.Utility）。系统日志写入替身库的 SysLog 表。
 using System;
-using System.Windows.Forms;
 using StandIn;
 
 namespace Regent.Common
 {
     public partial class Utility
     {
-        /// <summary>
-        /// 提示框。
-        /// </summary>
-        public static void ShowMessage(string message, string caption)
-        {
-            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
         /// <summary>
         /// 写一条系统日志：谁、哪个模块、做了什么及两项说明，时间为当前时间。
         /// </summary>

@@ -11,7 +11,7 @@ namespace Regent.Generic
         /// </summary>
         public static bool VipMode
         {
-            get { return Convert.ToString(Store.Scalar("select OptionValue from SystemOption where OptionID=@p0", "VipMode")) == Dorvitec.GenericBusiness.KnownStringValue.OptionTrueValue; }
+            get { return Convert.ToString(Store.Scalar("select OptionValue from Options where OptionName=@p0", "VipMode")) == Dorvitec.GenericBusiness.KnownStringValue.OptionTrueValue; }
         }
     }
 }

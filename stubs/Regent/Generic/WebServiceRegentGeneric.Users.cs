@@ -1,4 +1,4 @@
-// 替身：总部通用 Web 服务中与用户、选项有关的方法，在替身库的 Users、PasswordHistory 表上执行。
+// 替身：总部通用 Web 服务中与用户、选项有关的方法，在替身库的 Users、PasswordHistory、Options 表上执行。
 using System;
 using System.Data;
 using StandIn;
@@ -65,6 +65,15 @@ namespace Regent.Generic
                 if (Convert.ToString(row["Password"]) == password) return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// 系统选项的值（Options 表），没有时为空串。
+        /// </summary>
+        public string GetOptions(string optionName)
+        {
+            object value = Store.Scalar("select OptionValue from Options where OptionName=@p0", optionName);
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Regent.Generic
         public PosPayWay[] GetPosPayWays()
         {
             List<PosPayWay> list = new List<PosPayWay>();
-            foreach (DataRow row in Store.Query("select PayWayID as ClassID, PayWayName as ClassName, Display from PayWay order by PayWayID").Rows)
+            foreach (DataRow row in Store.Query("select ClassID, ClassName, Display from PayWay order by ClassID").Rows)
             {
                 list.Add(new PosPayWay { ClassID = Convert.ToString(row["ClassID"]), ClassName = Convert.ToString(row["ClassName"]), Display = Convert.ToInt32(row["Display"]) });
             }

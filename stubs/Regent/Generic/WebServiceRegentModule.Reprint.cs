@@ -77,7 +77,7 @@ namespace Regent.Generic
         public bool IsPrintPosSmallBill(string shopID)
         {
             this.ReturnID = 1;
-            return Convert.ToString(Store.Scalar("select ifnull(max(OptionValue),'1') from SystemOption where OptionID='IsPrintPosSmallBill'")) == "1";
+            return Convert.ToString(Store.Scalar("select ifnull(max(OptionValue),'1') from Options where OptionName='IsPrintPosSmallBill'")) == "1";
         }
     }
 }

@@ -1,4 +1,4 @@
-// 替身：Fgs 服务代理的通用取数：在替身库上查表（或视图）。
+// 替身：Fgs 服务代理按表名、列、条件的通用取数（在替身库上查表或视图）。
 using System.Data;
 using StandIn;
 
@@ -7,23 +7,19 @@ namespace Torvoza.Fgs.Agent
     public static partial class Generic
     {
         /// <summary>
-        /// table 的 fields 列（空为全部列）中符合 filter 的行。table 本身是 select 语句时接上 filter。
+        /// table 的 fields 列中符合 filter 的行；table 本身是 select 语句时接上 filter（以 where 开头）。
         /// </summary>
         public static DataSet GetTableData(string table, string fields, string filter)
         {
-            string sql;
-            string where = (filter ?? "").Trim();
+            DataSet result = new DataSet();
             if (table.TrimStart().StartsWith("select", System.StringComparison.OrdinalIgnoreCase))
             {
-                sql = table + " " + where;
+                result.Tables.Add(Store.Query(table + " " + filter));
             }
             else
             {
-                if (where.Length > 0 && !where.StartsWith("where", System.StringComparison.OrdinalIgnoreCase)) where = "where " + where;
-                sql = "select " + (string.IsNullOrEmpty(fields) ? "*" : fields) + " from " + table + " " + where;
+                result.Tables.Add(Tables.Where(table, fields, filter));
             }
-            DataSet result = new DataSet();
-            result.Tables.Add(Store.Query(sql));
             return result;
         }
     }
