@@ -46,3 +46,4 @@ namespace Regent.Printer { internal class NamespaceMarker { } }
 namespace Torvoza.BusinessComponent { internal class NamespaceMarker { } }
 namespace Dorvitec.Report.Generic { internal class NamespaceMarker { } }
 namespace Regent.IO { internal class NamespaceMarker { } }
+namespace Dorvitec.Controls { internal class NamespaceMarker { } }

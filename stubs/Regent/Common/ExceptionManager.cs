@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Regent.Common
 {
-    public static partial class ExceptionManager
+    public partial class ExceptionManager
     {
         public static void ShowMessage(string message, string caption)
         {

@@ -70,7 +70,7 @@ namespace Regent.Common
         }
     }
 
-    public static partial class ExceptionManager
+    public partial class ExceptionManager
     {
         /// <summary>
         /// 异常提示；详细内容写入日志。

@@ -6,7 +6,7 @@ using System.IO;
 
 namespace Regent.Generic
 {
-    public static partial class GenericObject
+    public partial class GenericObject
     {
         /// <summary>
         /// 脱网状态：替身库总是在线。

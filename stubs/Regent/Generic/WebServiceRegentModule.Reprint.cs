@@ -46,7 +46,7 @@ namespace Regent.Generic
                 + " from ShopCheck c left join Shop s on s.ShopID=c.ShopID left join Users u on u.UserID=c.UserID where c.CheckID=@p0", key);
             master.TableName = "ShopSalesMaster";
             DataTable detail = Store.Query("select d.RowNo, d.GoodsID as CommodityCode, d.GoodsName as CommodityName, '1' as QualityGoodsFlag, d.ColorID as ColorId, c.ColorName,"
-                + " d.SizeID as SizeId, z.SizeName, d.Barcode as BarCode, abs(d.Count) as commodityCount, d.RetailPrice, d.Price as saleprice, d.Amount, d.SalesManID,"
+                + " d.SizeID as SizeId, z.SizeName, abs(d.Count) as commodityCount, d.RetailPrice, d.Price as saleprice, d.Amount, d.SalesManID,"
                 + " case when d.Count<0 then '1' else '0' end as Returnflag, '0' as ChangeGoodsFlag, 0 as ChangeGoodsCount, '0' as RejectGoodsFlag,"
                 + " d.Count as Commoditycount, d.Amount as commodityMoney, d.Price as CommodityPrice, d.Count as CommodityConut"
                 + " from ShopCheckDetail d left join Color c on c.ColorID=d.ColorID left join Size z on z.SizeID=d.SizeID where d.CheckID=@p0 order by d.RowNo", key);

@@ -6,7 +6,7 @@ using StandIn;
 
 namespace Torvoza.Vip.Agent
 {
-    public static class CustomerVip
+    public static partial class CustomerVip
     {
         /// <summary>
         /// 会员的所问列（列名以逗号分隔）。

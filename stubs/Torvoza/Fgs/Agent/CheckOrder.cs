@@ -17,7 +17,7 @@ namespace Torvoza.Fgs.Agent
                 + " from ShopCheck c left join Shop s on s.ShopID=c.ShopID left join Users u on u.UserID=c.UserID where c.CheckID=@p0", checkID);
             master.TableName = "Shop_SalesCheck";
             DataTable order = Store.Query("select d.RowNo, d.GoodsID as ProductID, d.GoodsName as ProductName, d.ColorID, c.ColorName, d.SizeID, z.SizeName, '1' as Type,"
-                + " d.Barcode, d.Count as Quantity, d.RetailPrice, d.Price, d.Amount, d.SalesManID"
+                + " d.Count as Quantity, d.RetailPrice, d.Price, d.Amount, d.SalesManID"
                 + " from ShopCheckDetail d left join Color c on c.ColorID=d.ColorID left join Size z on z.SizeID=d.SizeID where d.CheckID=@p0 order by d.RowNo", checkID);
             order.TableName = "Check_Order";
             DataTable payment = Store.Query("select RowNo, PayWayID, PayWayName, Amount, CardNo from ShopCheckPayment where CheckID=@p0 order by RowNo", checkID);

@@ -1,0 +1,7 @@
+// 替身：框架业务层工具类的另一个名字；成员都在 Regent.Common.Utility。
+namespace Dorvitec.GenericBusiness
+{
+    public partial class Utility : Regent.Common.Utility
+    {
+    }
+}
