@@ -169,6 +169,32 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 补打小票：按小票号或手工单号再打印一张已保存的小票；补打窗口的门店与操作员由这里交给它。
+        /// </summary>
+        private void buttonPrintBill_Click(object sender, EventArgs e)
+        {
+            using (PrintBill form = new PrintBill(this.globalDorvitec))
+            {
+                form.ShopID = this.globalDorvitec.ShopID;
+                form.UserID = this.globalDorvitec.UserID;
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 按单补打：按小票号（或流水号）再打印一张已保存的小票。
+        /// </summary>
+        private void buttonPrintBillByCheckOrder_Click(object sender, EventArgs e)
+        {
+            using (PrintBillByCheckOrder form = new PrintBillByCheckOrder(this.globalDorvitec))
+            {
+                form.ShopID = this.globalDorvitec.ShopID;
+                form.UserID = this.globalDorvitec.UserID;
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -240,6 +266,8 @@ namespace Dorvitec.PosOne
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
             this.AddButton("buttonCheckWork", "考勤", new EventHandler(this.buttonCheckWork_Click));
+            this.AddButton("buttonPrintBill", "补打小票", new EventHandler(this.buttonPrintBill_Click));
+            this.AddButton("buttonPrintBillByCheckOrder", "按单补打", new EventHandler(this.buttonPrintBillByCheckOrder_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

@@ -43,3 +43,11 @@ insert into SaleStatus values ('2', '换货', 1);
 insert into SalesMan values ('SM03', '刘洋', 'S002', '1');
 insert into SalesMan values ('SM09', '陈静', 'S001', '0');
 insert into Options values ('TheControlEmployeeWOrCBCheckWork', '否');
+-- 补打小票：经打印服务预览打印（记打印次数），补打上限 2 次，0002 有超限补打的权限；门店 S001 打印小票。
+insert into Options values ('PrintService', '1');
+insert into Options values ('MaximumReprint', '2');
+insert into Options values ('PREVIEW_HOTICKY_REPORT', 'Y');
+insert into Options values ('SHOP_SALESCHECK_PRINT_TIMES_NO_AUDIT', '2');
+insert into ChannelOption values ('S001', 'IsPrint', '1');
+insert into UserModuleRight values ('0002', 'MaxReprintCheck');
+insert into UserModuleRight values ('0002', 'A0200012');

@@ -26,12 +26,12 @@ namespace Regent.Generic
         }
 
         /// <summary>
-        /// 手工单号对应的小票号；没有时为空字符串。
+        /// 手工单号（或小票号本身）对应的小票号；没有时为空字符串。
         /// </summary>
         public string GetCheckIDByManualID(string manualID)
         {
             this.ReturnID = 1;
-            return Convert.ToString(Store.Scalar("select CheckID from ShopCheck where ManualID=@p0 and ManualID<>'' order by OperDate desc limit 1", manualID));
+            return Convert.ToString(Store.Scalar("select CheckID from ShopCheck where (ManualID=@p0 and ManualID<>'') or CheckID=@p0 order by OperDate desc limit 1", manualID));
         }
 
         /// <summary>
