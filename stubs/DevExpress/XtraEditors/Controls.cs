@@ -249,3 +249,19 @@ namespace DevExpress.XtraEditors.ViewInfo { internal class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Drawing { internal class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Registrator { internal class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Popup { internal class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    /// <summary>
+    /// 错误提示（System.Windows.Forms.ErrorProvider）。
+    /// </summary>
+    public class DXErrorProvider : System.Windows.Forms.ErrorProvider
+    {
+        public DXErrorProvider() { }
+        public DXErrorProvider(System.ComponentModel.IContainer container) : base(container) { }
+        public bool HasErrors { get; private set; }
+        public new void SetError(System.Windows.Forms.Control control, string errorText) { base.SetError(control, errorText); this.HasErrors = !string.IsNullOrEmpty(errorText); }
+        public void ClearErrors() { this.Clear(); this.HasErrors = false; }
+    }
+}
+namespace DevExpress.XtraEditors.Container { internal class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting { internal class NamespaceMarker { } }

@@ -315,8 +315,8 @@ namespace DevExpress.XtraEditors.Repository
             this.EditFormat.FormatType = FormatType.DateTime;
             this.EditFormat.FormatString = "yyyy-MM-dd";
         }
-        public RepositoryItemTextEdit CalendarTimeProperties { get; } = new RepositoryItemTextEdit();
-        public RepositoryItemTextEdit VistaTimeProperties { get; } = new RepositoryItemTextEdit();
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemButtonEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
         public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; } = true;
         public bool ShowWeekNumbers { get; set; }

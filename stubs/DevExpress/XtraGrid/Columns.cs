@@ -108,6 +108,7 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public RepositoryItem RealColumnEdit { get { return this.ColumnEdit; } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();

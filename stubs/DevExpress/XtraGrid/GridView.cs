@@ -65,6 +65,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GroupCount { get { return 0; } }
         public int FixedLineWidth { get; set; }
         public bool ShowDeleteMessage { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get { return this.OptionsView.GroupFooterShowMode; } set { this.OptionsView.GroupFooterShowMode = value; } }
+
+        /// <summary>
+        /// 给焦点行的一个单元格标上错误文字（显示在行头）。
+        /// </summary>
+        public void SetColumnError(GridColumn column, string errorText)
+        {
+            if (this.GridControl != null && this.FocusedRowHandle >= 0 && this.FocusedRowHandle < this.GridControl.Rows.Count) this.GridControl.Rows[this.FocusedRowHandle].ErrorText = errorText ?? "";
+        }
+
+        public void ClearColumnErrors() { this.SetColumnError(null, ""); }
         public GridColumn PreviewFieldName2 { get; set; }
         public string PreviewFieldName { get; set; }
 

@@ -28,3 +28,18 @@ namespace Dorvitec.Generic.WsDorvitecGeneric
         public ObjectState ObjectState { get; set; }
     }
 }
+
+namespace Dorvitec.Generic.WsDorvitecGeneric
+{
+    /// <summary>
+    /// 字典种类的另一个名字：各值就是 Regent.Generic.WsRegentGeneric.DictType 的值。
+    /// </summary>
+    public static class DictType
+    {
+        public const Regent.Generic.WsRegentGeneric.DictType None = Regent.Generic.WsRegentGeneric.DictType.None;
+        public const Regent.Generic.WsRegentGeneric.DictType eNonDict = Regent.Generic.WsRegentGeneric.DictType.eNonDict;
+        public const Regent.Generic.WsRegentGeneric.DictType Shop = Regent.Generic.WsRegentGeneric.DictType.Shop;
+        public const Regent.Generic.WsRegentGeneric.DictType StoreID = Regent.Generic.WsRegentGeneric.DictType.StoreID;
+        public const Regent.Generic.WsRegentGeneric.DictType MarketplaceID = Regent.Generic.WsRegentGeneric.DictType.MarketplaceID;
+    }
+}
