@@ -54,6 +54,43 @@ namespace Regent.Common
         {
             return Find(LanguageID, key) ?? key;
         }
+
+        /// <summary>
+        /// 一节中一项的文字，没有时给回默认文字（默认文字为空时给回项名）。
+        /// </summary>
+        public static string GetLanguage(string section, string name, string defaultText)
+        {
+            return Find(LanguageID, section + "." + name) ?? Find(LanguageID, name) ?? (string.IsNullOrEmpty(defaultText) ? name : defaultText);
+        }
+
+        /// <summary>
+        /// 表格列标题：captions 的键是字段名，值是文字的键（没有文字时就是标题本身，空串时不改）；
+        /// onlyListed 为真时不在 captions 中的列隐藏。
+        /// </summary>
+        public static void GridViewSetCaption(DevExpress.XtraGrid.Views.Grid.GridView view, string section, Dictionary<string, string> captions, bool onlyListed)
+        {
+            if (view == null || captions == null) return;
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
+            {
+                string key;
+                if (captions.TryGetValue(column.FieldName, out key))
+                {
+                    if (!string.IsNullOrEmpty(key)) column.Caption = GetLanguage(section, key, key);
+                    if (onlyListed && !column.Visible) column.Visible = true;
+                }
+                else if (onlyListed)
+                {
+                    column.Visible = false;
+                }
+            }
+        }
+
+        public static void GridViewSetCaption(DevExpress.XtraGrid.Views.Grid.GridView view, string section, string[] fieldNames, string[] captionKeys)
+        {
+            Dictionary<string, string> captions = new Dictionary<string, string>();
+            for (int i = 0; i < fieldNames.Length && i < captionKeys.Length; i++) captions[fieldNames[i]] = captionKeys[i];
+            GridViewSetCaption(view, section, captions, false);
+        }
     }
 
     /// <summary>

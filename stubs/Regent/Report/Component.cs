@@ -82,6 +82,17 @@ namespace Regent.Report.Component
         public DataTable DataTable { get; set; }
 
         /// <summary>
+        /// 可选的行的另一个名字（同 DataTable）。
+        /// </summary>
+        public DataTable DataTable2
+        {
+            get { return this.DataTable; }
+            set { this.DataTable = value; }
+        }
+
+        public DataTable DataTable1 { get; set; }
+
+        /// <summary>
         /// 框内的文字。
         /// </summary>
         public string EditText
@@ -225,7 +236,7 @@ namespace Regent.Report.Component
             set { this.Value = value; }
         }
 
-        public BorderStyle BorderStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 
     /// <summary>

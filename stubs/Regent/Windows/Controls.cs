@@ -21,7 +21,7 @@ namespace Regent.Windows
         public string SetKeyTitleName { get; set; }
     }
 
-    public class PanelRegent : Panel
+    public class PanelRegent : PanelControl
     {
     }
 
