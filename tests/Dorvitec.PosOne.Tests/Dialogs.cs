@@ -6,41 +6,29 @@ using System.Windows.Forms;
 namespace Dorvitec.PosOne.Tests
 {
     /// <summary>
-    /// 处理中弹出的消息框：计时器在模态循环里找到它，记下文字，按给定结果关闭。
+    /// 处理方法里弹出的消息框：一个计时器在模态循环中找到它，记下文字并按给定的按钮关掉。
     /// </summary>
     public static class Dialogs
     {
-        /// <summary>
-        /// 执行 action；其间每个消息框记下文字后以 answer 关闭。返回各消息框的文字。
-        /// </summary>
         public static List<string> Answer(DialogResult answer, Action action)
         {
-            List<string> texts = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
+            List<string> seen = new List<string>();
+            using (Timer timer = new Timer { Interval = 50 })
             {
-                foreach (Form form in new List<Form>(OpenForms()))
+                timer.Tick += (s, e) =>
                 {
-                    if (form.GetType().FullName.Contains("MessageBox") && form.Visible)
+                    foreach (Form form in new List<Form>(OpenForms()))
                     {
-                        texts.Add(TextOf(form));
+                        if (!form.Modal) continue;
+                        seen.Add(form.Text + ": " + Message(form) + Texts(form));
                         form.DialogResult = answer;
                         form.Close();
                     }
-                }
-            };
-            timer.Start();
-            try
-            {
+                };
+                timer.Start();
                 action();
             }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return texts;
+            return seen;
         }
 
         /// <summary>
@@ -49,59 +37,44 @@ namespace Dorvitec.PosOne.Tests
         public static bool OnOpen<T>(Action trigger, Action<T> act) where T : Form
         {
             bool seen = false;
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
+            using (Timer timer = new Timer { Interval = 50 })
             {
-                foreach (Form form in new List<Form>(OpenForms()))
+                timer.Tick += (s, e) =>
                 {
-                    T found = form as T;
-                    if (found != null && found.Visible && !seen)
+                    foreach (Form form in new List<Form>(OpenForms()))
                     {
+                        T found = form as T;
+                        if (found == null || !found.Visible || seen) continue;
                         seen = true;
-                        try
-                        {
-                            act(found);
-                        }
-                        finally
-                        {
-                            found.Close();
-                        }
+                        try { act(found); }
+                        finally { found.Close(); }
                     }
-                }
-            };
-            timer.Start();
-            try
-            {
+                };
+                timer.Start();
                 trigger();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
             }
             return seen;
         }
 
-        private static IEnumerable<Form> OpenForms()
+        /// <summary>
+        /// Mono 的消息框自己画出消息文字（字段 msgbox_text），不放在子控件里。
+        /// </summary>
+        private static string Message(Form form)
         {
-            foreach (Form form in Application.OpenForms)
-            {
-                yield return form;
-            }
+            FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return field == null ? "" : field.GetValue(form) + " ";
         }
 
-        private static string TextOf(Form form)
+        private static IEnumerable<Form> OpenForms()
         {
-            for (Type type = form.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (field != null)
-                {
-                    return Convert.ToString(field.GetValue(form));
-                }
-            }
-            return form.Text;
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+
+        private static string Texts(Control c)
+        {
+            string text = "";
+            foreach (Control child in c.Controls) text += child.Text + " " + Texts(child);
+            return text;
         }
     }
 }

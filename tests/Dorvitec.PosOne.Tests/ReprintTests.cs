@@ -87,7 +87,8 @@ namespace Dorvitec.PosOne.Tests
             {
                 Assert.Empty(Reprint(form, checkID));
                 List<string> refused = Reprint(form, checkID);
-                Assert.Equal(new[] { "NonNumberPrint" }, refused);
+                Assert.Single(refused);
+                Assert.Contains("NonNumberPrint", refused[0]);
                 Assert.Single(Printed("SaleBill"));
             }
             session.UserID = "0002";
@@ -127,7 +128,9 @@ namespace Dorvitec.PosOne.Tests
             Assert.Contains("CheckID=" + checkID, text);
             Assert.Contains("ProductID=G1002", text);
 
-            Assert.Equal(new[] { "noAudithaveReachedMaximumAllowedPrintNumber" }, PrintBySerial(session, "0001"));
+            List<string> refused = PrintBySerial(session, "0001");
+            Assert.Single(refused);
+            Assert.Contains("noAudithaveReachedMaximumAllowedPrintNumber", refused[0]);
             Assert.Single(Printed("HOTICKY_REPORT"));
         }
     }

@@ -21,10 +21,8 @@ namespace Regent.Windows
         public string SetKeyTitleName { get; set; }
     }
 
-    public class PanelRegent : Panel, ISupportInitialize
+    public class PanelRegent : PanelControl
     {
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class GroupBoxRegent : GroupControl
