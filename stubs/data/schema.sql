@@ -7,3 +7,6 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 会员 (VIP)：会员卡（卡号、加密卡号、姓名、等级、折扣、积分、余额、有效期、发卡门店、生日），系统参数
+create table Vip (VipID text primary key, EncryptVIP text, VipName text, VipGrade text, Discount numeric, Points numeric, Balance numeric, BeginDate text, EndDate text, ShopID text, BirthDate text);
+create table if not exists Options (OptionID text primary key, OptionValue text);

@@ -17,3 +17,14 @@ insert into Barcode values ('6901001010001', 'G1001', '01', 'M');
 insert into Barcode values ('6901001020001', 'G1001', '02', 'L');
 insert into Barcode values ('6901002010001', 'G1002', '01', 'M');
 insert into Barcode values ('6901003030001', 'G1003', '03', 'S');
+-- 会员 (VIP)：三张有效卡、一张过期卡；会员相关参数；0002 有会员折扣授权权限
+insert into Vip values ('V0001', 'A1F3C9E0', '王芳', '金卡', 0.85, 1200, 500.00, '2026-01-01', '2027-12-31', 'S001', '1990-03-18');
+insert into Vip values ('V0002', 'B27D4E11', '刘洋', '银卡', 0.95, 300, 0.00, '2026-01-01', '2027-12-31', 'S001', '1985-08-20');
+insert into Vip values ('V0003', 'C38E5F22', '陈静', '普通卡', 1.00, 0, 50.00, '2025-06-01', '2028-05-31', 'S002', '2000-07-02');
+insert into Vip values ('V0009', 'D49F6A33', '赵雷', '金卡', 0.85, 800, 100.00, '2024-01-01', '2025-12-31', 'S001', '1978-05-05');
+insert into Options (OptionID, OptionValue) values ('VipCardMode', '0');
+insert into Options (OptionID, OptionValue) values ('ShopPOSVerifyVip', '0');
+insert into Options (OptionID, OptionValue) values ('AntiCard', 'false');
+insert into Options (OptionID, OptionValue) values ('ShowCardNo', '1');
+insert into Options (OptionID, OptionValue) values ('EditCardNO', '0');
+insert into UserModuleRight values ('0002', 'VipDiscountAuthorize');

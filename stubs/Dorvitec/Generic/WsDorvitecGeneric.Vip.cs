@@ -1,0 +1,16 @@
+// 替身：通用 Web 服务实体的另一个名字（会员 (VIP)）；成员都在 Regent.Generic.WsRegentGeneric。
+namespace Dorvitec.Generic.WsDorvitecGeneric
+{
+    public partial class CustomerVip : Regent.Generic.WsRegentGeneric.CustomerVip
+    {
+    }
+
+    /// <summary>
+    /// 多语言文本：键与文本。
+    /// </summary>
+    public partial class Property
+    {
+        public object key { get; set; }
+        public object value { get; set; }
+    }
+}

@@ -1,0 +1,70 @@
+// 替身：总部通用 Web 服务中会员卡、系统参数、多语言与服务器时间的部分（会员 (VIP)），都在替身库上查询。
+using System;
+using System.Data;
+using StandIn;
+
+namespace Regent.Generic
+{
+    public partial class WebServiceRegentGeneric
+    {
+        /// <summary>
+        /// 系统参数（Options 表）；没有该参数时为空串。
+        /// </summary>
+        public string GetOptions(string optionID)
+        {
+            object value = Store.Scalar("select OptionValue from Options where OptionID=@p0", optionID);
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+        }
+
+        /// <summary>
+        /// 表中是否有该列（表不存在时为否）。
+        /// </summary>
+        public bool IsExistColumn(string tableName, string columnName)
+        {
+            return Convert.ToInt32(Store.Scalar("select count(*) from pragma_table_info(@p0) where name=@p1 collate nocase", tableName, columnName)) > 0;
+        }
+
+        /// <summary>
+        /// 服务器时间：替身库的当前时间。
+        /// </summary>
+        public DateTime GetServerDate()
+        {
+            return Convert.ToDateTime(Store.Scalar("select datetime('now','localtime')"));
+        }
+
+        /// <summary>
+        /// 按会员卡号取会员卡。
+        /// </summary>
+        public WsRegentGeneric.CustomerVip GetCustomerVip(string vipID)
+        {
+            return this.ReadCustomerVip<WsRegentGeneric.CustomerVip>("VipID", vipID);
+        }
+
+        /// <summary>
+        /// 读一张会员卡：找到时 ReturnID 为 1；没有这张卡时 ReturnID 为 -1，返回 null。
+        /// </summary>
+        protected T ReadCustomerVip<T>(string column, string code) where T : WsRegentGeneric.CustomerVip, new()
+        {
+            DataTable table = Store.Query("select VipID, EncryptVIP, VipName, VipGrade, Discount, Points, BirthDate from Vip where "
+                + (column == "EncryptVIP" ? "EncryptVIP" : "VipID") + "=@p0", (code ?? "").Trim());
+            if (table.Rows.Count == 0)
+            {
+                this.ReturnID = -1;
+                this.ReturnMessage = "会员卡不存在: " + code;
+                return null;
+            }
+            DataRow row = table.Rows[0];
+            T vip = new T();
+            vip.VipId = Convert.ToString(row["VipID"]);
+            vip.EncryptVIP = Convert.ToString(row["EncryptVIP"]);
+            vip.VipName = Convert.ToString(row["VipName"]);
+            vip.VipGrade = Convert.ToString(row["VipGrade"]);
+            vip.Discount = Convert.ToDecimal(row["Discount"]);
+            vip.Points = Convert.ToDecimal(row["Points"]);
+            vip.BirthDate = row["BirthDate"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(row["BirthDate"]);
+            this.ReturnID = 1;
+            this.ReturnMessage = "";
+            return vip;
+        }
+    }
+}
