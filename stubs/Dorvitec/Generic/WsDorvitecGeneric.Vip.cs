@@ -5,12 +5,4 @@ namespace Dorvitec.Generic.WsDorvitecGeneric
     {
     }
 
-    /// <summary>
-    /// 多语言文本：键与文本。
-    /// </summary>
-    public partial class Property
-    {
-        public object key { get; set; }
-        public object value { get; set; }
-    }
 }

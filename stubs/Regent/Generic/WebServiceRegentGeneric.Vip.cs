@@ -1,4 +1,4 @@
-// 替身：总部通用 Web 服务中会员卡、系统参数、多语言与服务器时间的部分（会员 (VIP)），都在替身库上查询。
+// 替身：总部通用 Web 服务中会员卡、表结构与服务器时间的部分（会员 (VIP)），都在替身库上查询。
 using System;
 using System.Data;
 using StandIn;
@@ -7,15 +7,6 @@ namespace Regent.Generic
 {
     public partial class WebServiceRegentGeneric
     {
-        /// <summary>
-        /// 系统参数（Options 表）；没有该参数时为空串。
-        /// </summary>
-        public string GetOptions(string optionID)
-        {
-            object value = Store.Scalar("select OptionValue from Options where OptionID=@p0", optionID);
-            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
-        }
-
         /// <summary>
         /// 表中是否有该列（表不存在时为否）。
         /// </summary>

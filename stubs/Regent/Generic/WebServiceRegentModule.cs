@@ -4,7 +4,7 @@ namespace Regent.Generic
     public partial class WebServiceRegentModule
     {
         /// <summary>
-        /// 上一次调用的结果编号与消息（小于 0 为调用失败）。
+        /// 上一次调用的结果编号与消息。
         /// </summary>
         public int ReturnID { get; set; }
         public string ReturnMessage { get; set; }
