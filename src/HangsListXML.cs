@@ -52,9 +52,8 @@ namespace Dorvitec.PosOne
                 {
                     File.Delete(filepath);
                 }
-                // SelectSeve deletes the plain COF002.XML and reads the first two tables of every
-                // XML in the folder; any failure there, including a file with fewer than two
-                // tables, makes this method return false.
+                // SelectSeve deletes the plain COF002.XML and reads the tables of every XML in the
+                // folder; any failure there makes this method return false.
                 ds2 = SelectSeve();
                 //数据 
                 DataSet ds = new DataSet("POSXML");
@@ -472,12 +471,10 @@ namespace Dorvitec.PosOne
                 for (int i = 0; i <= fi.Length - 1; i++)
                 {
                     DataSet ds2 = new DataSet();
-                    ds2.ReadXml(di + "\\" + fi[i]);
-                    // Tables are copied, not moved, because a DataTable can belong to only one
-                    // DataSet. A second file with a same-named table throws a duplicate-name
-                    // error.
-                    ds1.Tables.Add(ds2.Tables[0].Copy());
-                    ds1.Tables.Add(ds2.Tables[1].Copy());
+                    ds2.ReadXml(di + "\\" + fi[i].Name);
+                    // Every file's tables are merged by name, so several parked sales (each with
+                    // its own goods and extended files) are read together.
+                    ds1.Merge(ds2);
                 }
             }
             // Returns null when no file held a table named QuabeNiaList.

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using Dorvitec.Generic;
@@ -25,6 +28,15 @@ namespace Dorvitec.PosOne
         private Label labelTotalCaption;
         private Label labelTotal;
         private FlowLayoutPanel panelButtons;
+        private Label labelVip;
+
+        // 本单的会员（PosVIP 确定后放上，新的一单时清空）
+        private string vipCode = "";
+        private string vipName = "";
+        private string vipGrade = "";
+        private decimal vipDiscount = 1m;
+        private decimal vipPoints = 0m;
+        private string vipRemark = "";
 
         public PosFormMain(GlobalDorvitec globalDorvitec)
         {
@@ -48,6 +60,32 @@ namespace Dorvitec.PosOne
         public SaleInfo SaleInfo
         {
             get { return this.saleInfo; }
+        }
+
+        /// <summary>
+        /// 本单的会员卡号，没有会员时为空串（结账取它）。
+        /// </summary>
+        public string Vip
+        {
+            get { return this.vipCode; }
+        }
+
+        /// <summary>
+        /// 本单会员的姓名、等级与折扣（含授权折扣，1 为不打折）。
+        /// </summary>
+        public string VipName
+        {
+            get { return this.vipName; }
+        }
+
+        public string VipGrade
+        {
+            get { return this.vipGrade; }
+        }
+
+        public decimal VipDiscount
+        {
+            get { return this.vipDiscount; }
         }
 
         /// <summary>
@@ -80,11 +118,36 @@ namespace Dorvitec.PosOne
             saleDetail.Columns.Add("Price", typeof(decimal));
             saleDetail.Columns.Add("RetailPrice", typeof(decimal));
             saleDetail.Columns.Add("Amount", typeof(decimal));
+            // 挂单（HangsListXML）读的明细列：款式、折扣（1 为不打折）、唯一键（条码）等
+            saleDetail.Columns.Add("Style", typeof(string)).DefaultValue = "";
+            saleDetail.Columns.Add("Discount", typeof(decimal)).DefaultValue = 1m;
+            saleDetail.Columns.Add("IsSamePrice", typeof(bool)).DefaultValue = false;
+            saleDetail.Columns.Add("IsGiveReturnReasonID", typeof(string)).DefaultValue = "";
+            saleDetail.Columns.Add("IsGiveReturnReasonName", typeof(string)).DefaultValue = "";
+            saleDetail.Columns.Add("RowName", typeof(string)).DefaultValue = "";
+            saleDetail.Columns.Add("DealType", typeof(string)).DefaultValue = "";
+            saleDetail.Columns.Add("AssistantID", typeof(string)).DefaultValue = "";
+            saleDetail.Columns.Add("ColumnKey", typeof(string)).DefaultValue = "";
+            saleDetail.Columns.Add("RowNO", typeof(string)).DefaultValue = "";
+            saleDetail.Columns.Add("ServiceManID", typeof(string)).DefaultValue = "";
             this.saleInfo = new SaleInfo();
             this.saleInfo.SaleDetail = saleDetail;
             this.gridSale.DataSource = saleDetail;
             this.labelMessage.Text = "";
+            this.vipCode = "";
+            this.vipName = "";
+            this.vipGrade = "";
+            this.vipDiscount = 1m;
+            this.vipPoints = 0m;
+            this.vipRemark = "";
+            this.ShowVip();
             this.ShowTotal();
+        }
+
+        private void ShowVip()
+        {
+            this.labelVip.Text = this.vipCode == "" ? ""
+                : string.Format("会员 {0} {1} {2} 折扣 {3:0.###} 积分 {4:0}", this.vipCode, this.vipName, this.vipGrade, this.vipDiscount, this.vipPoints);
         }
 
         /// <summary>
@@ -135,6 +198,8 @@ namespace Dorvitec.PosOne
             row["Price"] = Convert.ToDecimal(found["UnitPrice"]);
             row["RetailPrice"] = Convert.ToDecimal(found["UnitPrice"]);
             row["Amount"] = Convert.ToDecimal(found["UnitPrice"]);
+            row["Style"] = found["GoodsID"];
+            row["ColumnKey"] = found["Barcode"];
             saleDetail.Rows.Add(row);
             this.labelMessage.Text = "";
             this.ShowTotal();
@@ -155,6 +220,202 @@ namespace Dorvitec.PosOne
                 }
                 e.Handled = true;
             }
+        }
+
+        /// <summary>
+        /// 会员：以商品编号框里输入的卡号打开会员卡对话框；确定后会员放到本单上。
+        /// </summary>
+        private void buttonVip_Click(object sender, EventArgs e)
+        {
+            PosVIP posVip = this.CreatePosVip();
+            if (posVip.ShowDialog(this) == DialogResult.OK)
+            {
+                this.AttachVip(posVip);
+                this.textGoodsCode.Text = "";
+            }
+        }
+
+        private PosVIP CreatePosVip()
+        {
+            PosVIP posVip = new PosVIP(this.textGoodsCode.Text.Trim(), this.vipRemark, this.globalDorvitec.LanguageID, this.globalDorvitec);
+            posVip.MainForm = this;
+            return posVip;
+        }
+
+        /// <summary>
+        /// 会员卡对话框确定后：卡号、姓名、等级、折扣（含授权折扣）、积分与备注放到本单上并显示。
+        /// </summary>
+        private void AttachVip(PosVIP posVip)
+        {
+            this.vipCode = posVip.VipCode;
+            this.vipName = posVip.VipName;
+            this.vipGrade = posVip.VipGrade;
+            this.vipDiscount = posVip.IDiscount;
+            this.vipPoints = posVip.VipObject.Points;
+            this.vipRemark = posVip.sRemark;
+            this.ShowVip();
+        }
+
+        /// <summary>
+        /// 挂单：本单以新单号挂起，主窗口开始新的一单。
+        /// </summary>
+        private void buttonPark_Click(object sender, EventArgs e)
+        {
+            if (this.saleInfo.SaleDetail.Rows.Count == 0)
+            {
+                this.labelMessage.Text = "没有可挂起的销售";
+                return;
+            }
+            this.ParkSale(this.NewHangNo());
+        }
+
+        /// <summary>
+        /// 取单：挂单清单列出挂起的单；取回所选的单（或在清单中把本单挂在所填单号下）。
+        /// </summary>
+        private void buttonRecall_Click(object sender, EventArgs e)
+        {
+            PosHangsList hangsList = this.CreateHangsList();
+            DialogResult result = hangsList.ShowDialog(this);
+            this.HangsListClosed(hangsList.NumbID, result);
+        }
+
+        private PosHangsList CreateHangsList()
+        {
+            Directory.CreateDirectory(HangFolder());
+            return new PosHangsList(this.saleInfo.SaleDetail, this.globalDorvitec.LanguageID);
+        }
+
+        /// <summary>
+        /// 挂单清单的结果：OK 为把本单挂在该单号下，Yes 为取回该单号的挂单。
+        /// </summary>
+        private void HangsListClosed(string hangNo, DialogResult result)
+        {
+            if (result == DialogResult.OK)
+            {
+                this.ParkSale(hangNo);
+            }
+            else if (result == DialogResult.Yes)
+            {
+                this.RecallSale(hangNo);
+            }
+        }
+
+        /// <summary>
+        /// 挂单文件目录：框架设置 SYSVirtualPath + desktopPath，与 HangsListXML 相同。
+        /// </summary>
+        private static string HangFolder()
+        {
+            return DorvitecLibWindows.Config.GetValue(DorvitecLibWindows.CommandKey.SYSVirtualPath)
+                + DorvitecLibWindows.Config.GetValue(DorvitecLibWindows.CommandKey.desktopPath);
+        }
+
+        private string NewHangNo()
+        {
+            return this.globalDorvitec.Machine + DateTime.Now.ToString("MMddHHmmssfff");
+        }
+
+        /// <summary>
+        /// 把本单挂起为 XML（明细；扩展信息中的会员、备注、收银员），写成后主窗口开始新的一单。
+        /// </summary>
+        private bool ParkSale(string hangNo)
+        {
+            string folder = HangFolder();
+            Directory.CreateDirectory(folder);
+            DataTable receiveInfo = new DataTable("ReceiveInfo");
+            receiveInfo.Columns.Add("CustomerName", typeof(string));
+            receiveInfo.Columns.Add("SalesManName", typeof(string));
+            receiveInfo.Columns.Add("PartnerCustomerName", typeof(string));
+            Dictionary<string, string> extend = new Dictionary<string, string>();
+            extend["Vip"] = this.vipCode;
+            extend["VipName"] = this.vipName;
+            extend["VipGrade"] = this.vipGrade;
+            extend["VipDiscount"] = this.vipDiscount.ToString(CultureInfo.InvariantCulture);
+            extend["VipPoints"] = this.vipPoints.ToString(CultureInfo.InvariantCulture);
+            extend["Remark"] = this.vipRemark;
+            extend["UserID"] = this.globalDorvitec.UserID;
+            HangsListXML.HangIn(this.saleInfo.SaleDetail, hangNo, null, null, null, receiveInfo, extend);
+            if (!File.Exists(Path.Combine(folder, hangNo + ".XML")))
+            {
+                this.labelMessage.Text = "挂单失败: " + hangNo;
+                return false;
+            }
+            this.NewSale();
+            this.labelMessage.Text = "已挂单: " + hangNo;
+            return true;
+        }
+
+        /// <summary>
+        /// 取回挂单：本单有明细时先挂起；挂单的明细与会员回到主窗口，它的文件删除。
+        /// </summary>
+        private void RecallSale(string hangNo)
+        {
+            string folder = HangFolder();
+            // 挂单文件不带结构（商品表里有同名的 Goods 列），按本单明细的列读成文本
+            DataSet parked = new DataSet("POSXML");
+            parked.Tables.Add("Goods");
+            foreach (DataColumn column in this.saleInfo.SaleDetail.Columns)
+            {
+                parked.Tables["Goods"].Columns.Add(column.ColumnName, typeof(string));
+            }
+            parked.ReadXml(Path.Combine(folder, hangNo + ".XML"), XmlReadMode.IgnoreSchema);
+            DataSet extend = new DataSet();
+            if (File.Exists(Path.Combine(folder, hangNo + "COF002.XML")))
+            {
+                extend.ReadXml(Path.Combine(folder, hangNo + "COF002.XML"), XmlReadMode.ReadSchema);
+            }
+            if (this.saleInfo.SaleDetail.Rows.Count > 0 && !this.ParkSale(this.NewHangNo()))
+            {
+                return;
+            }
+            this.NewSale();
+            DataTable saleDetail = this.saleInfo.SaleDetail;
+            foreach (DataRow line in parked.Tables["Goods"].Rows)
+            {
+                DataRow row = saleDetail.NewRow();
+                foreach (DataColumn column in parked.Tables["Goods"].Columns)
+                {
+                    if (column.ColumnName != "ID" && Convert.ToString(line[column]) != "")
+                    {
+                        row[column.ColumnName] = line[column];
+                    }
+                }
+                row["ID"] = saleDetail.Rows.Count + 1;
+                // 颜色、尺码与条码按唯一键（条码）取回
+                DataTable goods = this.wsDorvitecGeneric.GetGoodsByBarcode(Convert.ToString(row["ColumnKey"]));
+                if (Convert.ToString(row["ColumnKey"]) != "" && goods.Rows.Count > 0)
+                {
+                    row["ColorID"] = goods.Rows[0]["ColorID"];
+                    row["ColorName"] = goods.Rows[0]["ColorName"];
+                    row["SizeID"] = goods.Rows[0]["SizeID"];
+                    row["SizeName"] = goods.Rows[0]["SizeName"];
+                    row["Barcode"] = goods.Rows[0]["Barcode"];
+                }
+                row["Amount"] = Convert.ToDecimal(row["Price"]) * Convert.ToDecimal(row["Count"]);
+                saleDetail.Rows.Add(row);
+            }
+            if (extend.Tables.Count > 1)
+            {
+                foreach (DataRow pair in extend.Tables[1].Rows)
+                {
+                    string value = Convert.ToString(pair["Value"]);
+                    switch (Convert.ToString(pair["Key"]))
+                    {
+                        case "Vip": this.vipCode = value; break;
+                        case "VipName": this.vipName = value; break;
+                        case "VipGrade": this.vipGrade = value; break;
+                        case "VipDiscount": this.vipDiscount = decimal.Parse(value, CultureInfo.InvariantCulture); break;
+                        case "VipPoints": this.vipPoints = decimal.Parse(value, CultureInfo.InvariantCulture); break;
+                        case "Remark": this.vipRemark = value; break;
+                    }
+                }
+            }
+            foreach (string suffix in new string[] { "", "COF002", "BACK001", "LABEL01", "TEMPLABEL01" })
+            {
+                File.Delete(Path.Combine(folder, hangNo + suffix + ".XML"));
+            }
+            this.ShowVip();
+            this.ShowTotal();
+            this.labelMessage.Text = "已取单: " + hangNo;
         }
 
         /// <summary>
@@ -183,6 +444,7 @@ namespace Dorvitec.PosOne
             this.labelTotalCaption = new Label();
             this.labelTotal = new Label();
             this.panelButtons = new FlowLayoutPanel();
+            this.labelVip = new Label();
             ((System.ComponentModel.ISupportInitialize)this.gridSale).BeginInit();
             this.SuspendLayout();
             this.labelShop.Location = new Point(12, 9);
@@ -227,7 +489,15 @@ namespace Dorvitec.PosOne
             this.panelButtons.Location = new Point(12, 408);
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
+            this.labelVip.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.labelVip.ForeColor = Color.DarkBlue;
+            this.labelVip.Location = new Point(12, 376);
+            this.labelVip.Name = "labelVip";
+            this.labelVip.Size = new Size(540, 24);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonVip", "会员", new EventHandler(this.buttonVip_Click));
+            this.AddButton("buttonPark", "挂单", new EventHandler(this.buttonPark_Click));
+            this.AddButton("buttonRecall", "取单", new EventHandler(this.buttonRecall_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
@@ -239,6 +509,7 @@ namespace Dorvitec.PosOne
             this.Controls.Add(this.labelTotalCaption);
             this.Controls.Add(this.labelTotal);
             this.Controls.Add(this.panelButtons);
+            this.Controls.Add(this.labelVip);
             this.Name = "PosFormMain";
             this.StartPosition = FormStartPosition.CenterScreen;
             ((System.ComponentModel.ISupportInitialize)this.gridSale).EndInit();

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Dorvitec.Generic.WsDorvitecGeneric;
-using Dorvitec.Generic.GlobalDorvitec;
+using static Dorvitec.Generic.GlobalDorvitec;
 using Dorvitec.Windows;
 using Dorvitec.Generic;
 using Dorvitec.Common;

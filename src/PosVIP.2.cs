@@ -495,6 +495,11 @@ namespace Dorvitec.PosOne
             // outlive the dialog.
             if(screenKeyboard!=null && !screenKeyboard.IsDisposed )screenKeyboard.Close();
             screenKeyboard = null;
+            // 主窗体重建标题（与 PosVIP.cs 的关闭处理相同）
+            if (mainForm != null)
+            {
+                ((PosFormMain)mainForm).InitialFrameText();
+            }
         }
 
         /// <summary>

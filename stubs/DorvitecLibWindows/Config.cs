@@ -12,14 +12,22 @@ namespace DorvitecLibWindows
     {
         /// <summary>
         /// App.config 中的设置，没有时为空串。系统虚拟目录（CommandKey.SYSVirtualPath）是一个目录：
-        /// 相对路径（空串即程序目录本身）以程序目录为准，与替身库 StandInDatabase 的规则相同。
+        /// 相对路径（空串即程序目录本身）以程序目录为准，与替身库 StandInDatabase 的规则相同；
+        /// 它以目录分隔符结尾，调用者直接在后面接子目录名。
         /// </summary>
         public static string GetValue(string key)
         {
             string value = ConfigurationManager.AppSettings[key] ?? "";
-            if (key == CommandKey.SYSVirtualPath && !System.IO.Path.IsPathRooted(value))
+            if (key == CommandKey.SYSVirtualPath)
             {
-                value = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, value);
+                if (!System.IO.Path.IsPathRooted(value))
+                {
+                    value = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, value);
+                }
+                if (!value.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
+                {
+                    value += System.IO.Path.DirectorySeparatorChar;
+                }
             }
             return value;
         }
