@@ -19,6 +19,8 @@ create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid t
 create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
 create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
 create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
+-- 会员 (VIP)：会员卡（卡号、加密卡号、姓名、等级、折扣、积分、余额、有效期、发卡门店、生日）
+create table Vip (VipID text primary key, EncryptVIP text, VipName text, VipGrade text, Discount numeric, Points numeric, Balance numeric, BeginDate text, EndDate text, ShopID text, BirthDate text);
 -- 收银 (checkout)
 -- 付款方式（表 PayWay 见 ui 一段）在收银用到的标志，按 ClassID 对应：Sorter 排序（大者在前），FisCash 是现金，
 -- FisChange 可找零，FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，FlagYy 不计积分，NoSPromo 不参与促销。

@@ -27,6 +27,17 @@ insert into GoodsLong values (30, '30', 'G1002', '1');
 insert into GoodsLong values (32, '32', 'G1002', '1');
 insert into VipValueClass values ('1', '普通会员', '1');
 insert into VipValueClass values ('2', '金卡会员', '1');
+-- 会员 (VIP)：三张有效卡、一张过期卡；会员相关参数；0002 有会员折扣授权权限
+insert into Vip values ('V0001', 'A1F3C9E0', '王芳', '金卡', 0.85, 1200, 500.00, '2026-01-01', '2027-12-31', 'S001', '1990-03-18');
+insert into Vip values ('V0002', 'B27D4E11', '刘洋', '银卡', 0.95, 300, 0.00, '2026-01-01', '2027-12-31', 'S001', '1985-08-20');
+insert into Vip values ('V0003', 'C38E5F22', '陈静', '普通卡', 1.00, 0, 50.00, '2025-06-01', '2028-05-31', 'S002', '2000-07-02');
+insert into Vip values ('V0009', 'D49F6A33', '赵雷', '金卡', 0.85, 800, 100.00, '2024-01-01', '2025-12-31', 'S001', '1978-05-05');
+insert into Options (OptionName, OptionValue) values ('VipCardMode', '0');
+insert into Options (OptionName, OptionValue) values ('ShopPOSVerifyVip', '0');
+insert into Options (OptionName, OptionValue) values ('AntiCard', 'false');
+insert into Options (OptionName, OptionValue) values ('ShowCardNo', '1');
+insert into Options (OptionName, OptionValue) values ('EditCardNO', '0');
+insert into UserModuleRight values ('0002', 'VipDiscountAuthorize');
 -- 收银 (checkout)
 insert into PayWayFlag values ('01', 100, 1, 1, null, null, 0, 1, 0);
 insert into PayWayFlag values ('02', 90, 0, 0, null, null, 0, 0, 0);

@@ -13,10 +13,13 @@ namespace Dorvitec.PosOne.Tests
         public static List<string> Answer(DialogResult answer, Action action)
         {
             List<string> seen = new List<string>();
+            bool running = true;
             using (Timer timer = new Timer { Interval = 50 })
             {
+                // 计时器停下后仍可能有一次已排队的 Tick 在之后的模态循环里到来：running 让它什么也不做。
                 timer.Tick += (s, e) =>
                 {
+                    if (!running) return;
                     foreach (Form form in new List<Form>(OpenForms()))
                     {
                         if (!form.Modal) continue;
@@ -26,7 +29,8 @@ namespace Dorvitec.PosOne.Tests
                     }
                 };
                 timer.Start();
-                action();
+                try { action(); }
+                finally { running = false; }
             }
             return seen;
         }
@@ -37,10 +41,12 @@ namespace Dorvitec.PosOne.Tests
         public static bool OnOpen<T>(Action trigger, Action<T> act) where T : Form
         {
             bool seen = false;
+            bool running = true;
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    if (!running) return;
                     foreach (Form form in new List<Form>(OpenForms()))
                     {
                         T found = form as T;
@@ -51,7 +57,8 @@ namespace Dorvitec.PosOne.Tests
                     }
                 };
                 timer.Start();
-                trigger();
+                try { trigger(); }
+                finally { running = false; }
             }
             return seen;
         }

@@ -85,7 +85,7 @@ namespace Torvoza.Fgs.Agent
         }
     }
 
-    public static class CustomerVip
+    public static partial class CustomerVip
     {
         /// <summary>
         /// 会员可兑换：卡存在且未锁定。
