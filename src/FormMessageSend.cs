@@ -10,6 +10,7 @@ using Regent.Common;
 using Regent.Generic;
 using Regent.Windows;
 using Regent.Vip;
+using WsRegentGeneric = Regent.Generic.WsRegentGeneric;
 
 namespace Dorvitec.PosOne
 {

@@ -430,6 +430,17 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 短信：发给一个号码（或所选会员），或发给列出的多个号码与会员。
+        /// </summary>
+        private void buttonMessageSend_Click(object sender, EventArgs e)
+        {
+            using (FormMessageSend form = new FormMessageSend(this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// 补打小票：按小票号或手工单号再打印一张已保存的小票；补打窗口的门店与操作员由这里交给它。
         /// </summary>
         private void buttonPrintBill_Click(object sender, EventArgs e)
@@ -536,6 +547,7 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonPark", "挂单", new EventHandler(this.buttonPark_Click));
             this.AddButton("buttonRecall", "取单", new EventHandler(this.buttonRecall_Click));
             this.AddButton("buttonCheckWork", "考勤", new EventHandler(this.buttonCheckWork_Click));
+            this.AddButton("buttonMessageSend", "短信", new EventHandler(this.buttonMessageSend_Click));
             this.AddButton("buttonPrintBill", "补打小票", new EventHandler(this.buttonPrintBill_Click));
             this.AddButton("buttonPrintBillByCheckOrder", "按单补打", new EventHandler(this.buttonPrintBillByCheckOrder_Click));
             this.ClientSize = new Size(784, 490);

@@ -62,3 +62,7 @@ insert into Options values ('SHOP_SALESCHECK_PRINT_TIMES_NO_AUDIT', '2');
 insert into ChannelOption values ('S001', 'IsPrint', '1');
 insert into UserModuleRight values ('0002', 'MaxReprintCheck');
 insert into UserModuleRight values ('0002', 'A0200012');
+-- 发短信：会员卡的手机号。
+insert into VipCard values ('V0001', '王芳', '13800000001', 0);
+insert into VipCard values ('V0002', '刘洋', '13800000002', 0);
+insert into VipCard values ('V0003', '陈静', '13800000003', 0);

@@ -51,9 +51,12 @@ namespace DevExpress.XtraTab
     /// <summary>
     /// 标签页控件：SelectedTabPage、SelectedTabPageIndex 与 SelectedPageChanged 事件。
     /// </summary>
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
         private XtraTabPage previous;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();

@@ -10,7 +10,7 @@ namespace Regent.Generic
         /// 上一次调用的结果编号与消息。
         /// </summary>
         public int ReturnID { get; set; }
-        public string ReturnMessage { get; set; }
+        public string ReturnMessage { get; set; } = "";
 
         /// <summary>
         /// 按条码或商品编号取商品：编号、名称、颜色、尺码、条码、单价。
