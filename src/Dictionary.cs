@@ -338,20 +338,23 @@ namespace Dorvitec.PosOne
             // GetDictPaywayTable.
             DataTable dt = new DataTable();
 
-            dt.Columns.Add(new DataColumn("ID", typeof(string)));
-            dt.Columns.Add(new DataColumn("Name", typeof(string)));
+            dt.Columns.Add(new DataColumn("PayWayID", typeof(string)));
+            dt.Columns.Add(new DataColumn("PayWayName", typeof(string)));
 
             for (int j = 0; j < PosGlobalVariables.LocalPayWays.Length; j++)
             {
                 if (PosGlobalVariables.LocalPayWays[j].Display == 1)
                 {
                     DataRow dr = dt.NewRow();
-                    dr["ID"] = PosGlobalVariables.LocalPayWays[j].ClassID;
-                    dr["Name"] = PosGlobalVariables.LocalPayWays[j].ClassName;
+                    dr["PayWayID"] = PosGlobalVariables.LocalPayWays[j].ClassID;
+                    dr["PayWayName"] = PosGlobalVariables.LocalPayWays[j].ClassName;
                     dt.Rows.Add(dr);
                 }
                
             }
+
+            // 收银窗口（PosCheck.filldata）按 PayWayID、PayWayName 与各付款标志读这张表。
+            PayWayColumns.Add(dt);
 
             return dt;
         }

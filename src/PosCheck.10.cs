@@ -31,7 +31,7 @@ namespace Dorvitec.PosOne
         string ToCustomerID = "";
         string LangID = "";
         private Dorvitec.Generic.WsDorvitecGeneric.Property[] ProductPropertys;
-        private WebServiceDorvitecGeneric web;
+        private Regent.Generic.WebServiceRegentGeneric web;
         WebServiceDorvitecModule posService = new WebServiceDorvitecModule();
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 全局
         /// </summary>
-        private GlobalRegent global = null;
+        private Regent.Generic.GlobalRegent global = null;
 
         public event EventHandler<ObjectEventArgs> RecalPrice = null;
 
@@ -234,7 +234,7 @@ namespace Dorvitec.PosOne
             // the adjusted amount is not passed through the carry mode again. Swapping the two
             // calls changes the amount shown.
             slblAmount = GetPosSaleAmountCarryModeByChannelOptions(GenericObject.ConvertToDecimal(slblAmount)).ToString();
-            slblAmount = GetAmountByStatus(GenericObject.ConvertToDecimal(slblAmount)).ToString();      //根据盈亏状态改变金额
+            slblAmount = getcarryamount(GenericObject.ConvertToDecimal(slblAmount)).ToString();      //根据盈亏状态改变金额
             //显示金额
             ugPaid.Text = slblAmount;
             // The paid and total boxes start with the same amount and the change starts at zero.
@@ -257,7 +257,7 @@ namespace Dorvitec.PosOne
 
             // This runs only after the paid, total and change labels are filled, and it is given
             // the adjusted starting amount.
-            CalculatePaymentAmount((paidAmount.ToString()));
+            filldata((paidAmount.ToString()));
 
             // 设置付款方式按钮表格选择时定位到第一行
             dgvList.Select();

@@ -51,7 +51,7 @@ namespace Dorvitec.PosOne
                 }
                 //如果金额有异常,强制改回原价销售
                 if (sale == null) return;
-                decimal dec实际让价百分比 = RehRWvBVyW.GetUserDiscount(GlobalRegent.GlobalRegentObject.UserID);
+                decimal dec实际让价百分比 = posService.GetUserDiscount(GlobalRegent.GlobalRegentObject.UserID);
                 DataTable dt = sale.SaleDetail.Copy();
                 // The expression column is added to a copy, so the bound SaleDetail table is
                 // unchanged. The copy is only used for totals.
@@ -99,7 +99,7 @@ namespace Dorvitec.PosOne
                             dr[i]["SaleValue"] = decDiffrentAmount - decSum;
                         }
 
-                        dr[i]["销售价"] = U3KvngTKt0(GenericObject.ConvertToDecimal(dr[i]["SaleValue"]) / GenericObject.ConvertToDecimal(dr[i]["SaleNum"]));
+                        dr[i]["销售价"] = roundPos(GenericObject.ConvertToDecimal(dr[i]["SaleValue"]) / GenericObject.ConvertToDecimal(dr[i]["SaleNum"]));
                         //重新判断让价是否超权限
                         if (Regent.LocalBusiness.ChannelOptions.GetCustomerValue(GlobalRegent.GlobalRegentObject.ShopID, "POS改价模式") != "快泡")
                         {
@@ -114,8 +114,8 @@ namespace Dorvitec.PosOne
                                 return;
                             }
                         }
-                        dr[i]["折扣"] = rmWvLoylmV(GenericObject.ConvertToDecimal(dr[i]["销售价"]) / GenericObject.ConvertToDecimal(dr[i]["成本价"]));
-                        dr[i]["单价"] = rmWvLoylmV(GenericObject.ConvertToDecimal(dr[i]["销售价"]));
+                        dr[i]["折扣"] = Round2(GenericObject.ConvertToDecimal(dr[i]["销售价"]) / GenericObject.ConvertToDecimal(dr[i]["成本价"]));
+                        dr[i]["单价"] = Round2(GenericObject.ConvertToDecimal(dr[i]["销售价"]));
                         decimal balanceP = Common.Utility.GetBalancePrice(dr[i], GlobalRegent.GlobalRegentObject.ShopID, GenericObject.ConvertToString(dr[i]["CommodityCode"]));
                         balanceP = Math.Round(balanceP, 4);//这里要与十进制识别,因为Myswl存储Double时会保留4位小数,这里的价格要与后台保持一至
                         dr[i]["商品毛利"] = balanceP;
@@ -125,7 +125,7 @@ namespace Dorvitec.PosOne
                     paidAmount = GenericObject.ConvertToDecimal(ugPaid.Text);
                     oldAmount = paidAmount;
                     vipPayModeData.Clear();
-                    NumR28awdZ.Clear();
+                    dtBackTokin.Clear();
 
                     // These counters restart because the payment lines are rebuilt below.
                     Jp0RugNcgo = 0;
@@ -286,7 +286,7 @@ namespace Dorvitec.PosOne
                 string shopName = Torvoza.Eip.BusinessCommon.GetCustomerName(global.ShopID);
                 request.Subject = String.Format("销售收入-{0}", shopName);
                 // A new GUID gives each attempt its own merchant order number. The query and
-                // t7vvN7VvjQ both use this same number.
+                // SaveTaobaoAlipayAcquireCancel both use this same number.
                 request.OutTradeNo = System.Guid.NewGuid().ToString();
                 request.OperatorId = global.UserID;
                 request.Body = shopName;
@@ -401,7 +401,7 @@ namespace Dorvitec.PosOne
                 }
                 else if (bIsTaskStop)
                 {
-                    t7vvN7VvjQ(request.OutTradeNo);
+                    SaveTaobaoAlipayAcquireCancel(request.OutTradeNo);
                     Common.Utility.ShowMessage("用户已取消交易. 交易取消成功.", "");
                     return false;
                 }
@@ -427,7 +427,7 @@ namespace Dorvitec.PosOne
                     }
                     else
                     {
-                        t7vvN7VvjQ(request.OutTradeNo);
+                        SaveTaobaoAlipayAcquireCancel(request.OutTradeNo);
                         return false;
                     }
                 }

@@ -22,6 +22,7 @@ using Torvoza.Taobao.Agent.TaobaoService;
 using Torvoza.Taobao.Agent;
 
 using Torvoza.WeiXin.Agent;
+using AliPayApi = Torvoza.Taobao.Agent.AliPayApi;
 
 using Torvoza.Taobao.Agent.CommonWS;
 
@@ -95,7 +96,7 @@ namespace Dorvitec.PosOne
                 this.requestReturn.Partner = GlobalRegent.TaobaoPartner;
                 this.requestReturn.MD5Key = GlobalRegent.TaobaoMD5Key;
 
-                App_Config_Change();
+                InitalizeAlipayUrl();
                 this.responseReturn = AliPayApi.AlipayAcquireRefund(this.requestReturn);
                 if (this.responseReturn.IsError)
                 {
@@ -123,7 +124,7 @@ namespace Dorvitec.PosOne
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SaveTaobaoAlipayAcquireCancel_1debug(string tradeNo)
+        private void SaveTaobaoAlipayAcquireCancel(string tradeNo)
         {
             AlipayAcquireCancelRequest request = new AlipayAcquireCancelRequest();
             request.OutTradeNo = tradeNo;
@@ -223,7 +224,7 @@ namespace Dorvitec.PosOne
                 builder.seller_id = GlobalRegent.TaobaoPartner;
                 if(!string.IsNullOrEmpty(GlobalRegent.AlipayStoreID)) builder.alipay_store_id = GlobalRegent.AlipayStoreID;
 
-                App_Config_Change();
+                InitalizeAlipayUrl();
                 Alipay2F2FPayResult result = null;
                 bool isError = false;
                 try

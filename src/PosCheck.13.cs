@@ -166,7 +166,7 @@ namespace Dorvitec.PosOne
                 DataTable dt1 = null;
                 try
                 {
-                    dJNvSQkxAc();
+                    weixininit();
                     // The service reply replaces the request table, so the next call reuses the
                     // returned table.
                     dt1 = Torvoza.WeiXin.Agent.AliPayApi.Refund(weixindt).Tables[0];
@@ -202,9 +202,9 @@ namespace Dorvitec.PosOne
         protected override void Dispose(bool disposing)
         {
             // Release the owned component before the base form disposes its own resources.
-            if (disposing && OOURd3NBip != null)
+            if (disposing && components != null)
             {
-                OOURd3NBip.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -84,13 +84,13 @@ namespace Dorvitec.PosOne
                 }
                 #endregion
                 // When s09R5jYhdi is set, the payability check is skipped entirely.
-                if (!s09R5jYhdi && !CheckPayAble())
+                if (!s09R5jYhdi && !IsPayAmountEnough())
                 {
                     MessageBox.Show(CommonService.WebService.GetLanguageInfoString("Message", "CK-11"), "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 #region 支付后的关键状态检查
-                if (!CheckDataAfterPay()) return;
+                if (!CheckSameRegister()) return;
                 #endregion
                 #region 会员低碳卡检查
                 if (BusinessCommon.GetChannelOption("VipDiThanCardIsNeedWrite", GlobalRegent.GlobalRegentObject.ShopID) == "1")
@@ -264,7 +264,7 @@ namespace Dorvitec.PosOne
                     return;
                 }
                 #endregion
-                if (!CheckMainNoPromationAmount())
+                if (!IsNoSPromoRatioAllowed())
                 {
                     MessageBox.Show(CommonService.WebService.GetLanguageInfoString("Message", "PosCheck-txt28"), "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -323,7 +323,7 @@ namespace Dorvitec.PosOne
                     }
                     if (_RegentGeneric.GetOptions("IsPrintTag") != "1")
                     {
-                        if (oqARS2ljJ8)
+                        if (canPromo)
                             RecalculatePrice(sale.SaleDetail);
                         else
                             RecaIntegralWhenBack(sale.SaleDetail);
@@ -343,9 +343,9 @@ namespace Dorvitec.PosOne
                             oldAmount = paidAmount;
                             ugTotal.Text = this.ugPaid.Text;
                             ugChange.Text = "0";
-                            tgPRlxr70O = string.Format(CommonService.WebService.GetLanguageInfoString("Message", "lTxfLkIopw"), originalIntegralTotal, changIntegraltotal);
-                            cmdCredit(paidAmount.ToString());
-                            NumR28awdZ.Clear();
+                            remarks = string.Format(CommonService.WebService.GetLanguageInfoString("Message", "lTxfLkIopw"), originalIntegralTotal, changIntegraltotal);
+                            filldata(paidAmount.ToString());
+                            dtBackTokin.Clear();
                             vipPayModeData.Clear();
                             Tokdt.Clear();
                             return;
@@ -388,10 +388,10 @@ namespace Dorvitec.PosOne
                 }
                 // The print data takes the split amounts now. The final detail and paid text are
                 // added only after payment succeeds.
-                PosCheck.PrintInfo pri = new PosCheck.PrintInfo();
-                pri.SetChange(changeValue);
-                pri.SetNotAbleAmount(ipNotAbleValue);
-                pri.SetAbleAmount(ipValue);
+                PosCheck.PayInfo pri = new PosCheck.PayInfo();
+                pri.ChangeAmount = changeValue;
+                pri.CashAmount = ipNotAbleValue;
+                pri.OtherAmount = ipValue;
                 pri.Amount = this.paidAmount.ToString();
                 if (pio != null)
                 {
@@ -400,7 +400,7 @@ namespace Dorvitec.PosOne
                     pio.Pay();
                 }
                 #region 积分抵现功能检查
-                if (!CheckIntegralCoupons())
+                if (!IsCashWithinIntegralAmount())
                 {
                     return;
                 }
@@ -426,7 +426,7 @@ namespace Dorvitec.PosOne
                     {
                         if (!DoReturnPayment()) return;
                     }
-                    if (!ReturnCheckData())
+                    if (CheckReturnPayAmountExceeded())
                     {
                         return;
                     }
@@ -454,7 +454,7 @@ namespace Dorvitec.PosOne
                         // even when the plug-in refuses and the method returns.
                         AllowSaveTemp = false;
                         plug = (IPaymentPlugin)obj;
-                        if (!plug.Paymentplugin(gridView1, wxCRPr6yjC, sale, tf1R1yrZpH)) return;
+                        if (!plug.Paymentplugin(gridView1, _Guid, sale, _ExtendedProperties)) return;
                         L4TRJtv1QB = Percent(priceTagValue);
                     }
                     #endregion
@@ -465,10 +465,10 @@ namespace Dorvitec.PosOne
                 // reads the live table.
                 dt = (DataTable)dgvList.DataSource;
                 pri.PayAmount = ugTotal.Text;
-                pri.SetDetail(dt.Copy());
+                pri.PayDetail = dt.Copy();
                 // Printing runs on its own thread, so closing the dialog does not wait for the
                 // printer.
-                Thread warp = new Thread(new ParameterizedThreadStart(StartPrint));
+                Thread warp = new Thread(new ParameterizedThreadStart(ShowSaleForm));
                 warp.Start(pri);
                 cheng = changeValue.ToString();
 

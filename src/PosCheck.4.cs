@@ -264,8 +264,8 @@ namespace Dorvitec.PosOne
 
                 DevExpress.LookAndFeel.DefaultLookAndFeel mLookAndFeel = new DevExpress.LookAndFeel.DefaultLookAndFeel(); mLookAndFeel.LookAndFeel.SkinName = "The Bezier";
 
-                PosCheck.pLFjRIgopUluX9vAiB formPosCheck = (PosCheck.pLFjRIgopUluX9vAiB)state;
-                DataTable dtPayment = formPosCheck.C8RENOWLWX();
+                PosCheck.PayInfo formPosCheck = (PosCheck.PayInfo)state;
+                DataTable dtPayment = formPosCheck.PayDetail;
                 DataSet dsSaleInfo = new DataSet();
                 dsSaleInfo.Tables.Add(dtPayment);
 

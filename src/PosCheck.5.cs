@@ -401,7 +401,7 @@ namespace Dorvitec.PosOne
 
         private void accountsPosCheck_Load(object sender, EventArgs e)
         {
-            QrUv6ZRR0O();
+            LoadSaleTokenCoils();
         }
 
     }

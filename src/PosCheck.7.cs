@@ -28,7 +28,7 @@ namespace Dorvitec.PosOne
                     //储值付款
                     this.LyxRL7EtBo = GenericObject.GetDataRowByDataTableSelect(sale.SaleDetail, ModelColumnName.SaleDetail.PaymentID + "='" + PaymentIDCode.CZFK + "'") != null;
                 }
-                InitPayment();
+                LoadPayways();
 
                 this.LoadCaptionsProperty(this.Name);
                 this.SetGridViewCaptions(gridView1);
@@ -140,7 +140,7 @@ namespace Dorvitec.PosOne
                 // InitGridGuide casts this editor to RepositoryItemButtonEdit, so it must be
                 // attached before InitGridGuide runs. Another editor type would throw there.
                 this.gridView1.Columns[ModelColumnName.SaleDetail.PayValue].ColumnEdit = rieb;
-                rieb.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(PayValueButtonEdit_ButtonClick);
+                rieb.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(PaymentForm);
                 rieb.Buttons[0].Shortcut = new DevExpress.Utils.KeyShortcut(Keys.F4);
 
                 decimal accDiscount = Regent.Generic.GenericObject.ConvertToDecimal(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.AccDiscount));
@@ -174,7 +174,7 @@ namespace Dorvitec.PosOne
 
                 // Runs after all the enabling above, so this flag overrides it and locks the whole
                 // dialog read-only.
-                if (this.prcRjsHRno)
+                if (this.isReadonly)
                 {
                     this.WEkRGNrNQD.Enabled = false;
                     this.xxTERqJPV0.Enabled = false;
@@ -356,7 +356,7 @@ namespace Dorvitec.PosOne
             // row matching several flags takes the first.
             if (Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.Payment.IsIntegralPay)))
             {
-                if (!Regent.Generic.GenericObject.IsOffline && this.RehRWvBVyW.IsExistTCheckVipAmount() && !this.DUWRaEpQfX && Torvoza.Common.GlobalObject.IsHaveStoreValue)
+                if (!Regent.Generic.GenericObject.IsOffline && this.posService.IsExistTCheckVipAmount() && !this.DUWRaEpQfX && Torvoza.Common.GlobalObject.IsHaveStoreValue)
                 {
                     rieb.Buttons[0].Visible = true;
                     // HideTextEditor leaves only the button, so integral amounts cannot be typed

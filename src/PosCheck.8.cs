@@ -50,10 +50,10 @@ namespace Dorvitec.PosOne
                 if (frmCardPayment.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
                     // The focused row handle is recorded before the returned amount is written
-                    // into the row and PaymentInfo recalculates.
+                    // into the row and ShowPayMoney recalculates.
                     yHxR6UBumk = gridView1.FocusedRowHandle;
                     gridView1.SetFocusedRowCellValue(gridView1.Columns["PaymentMoney"], frmCardPayment.GetType().GetProperty("ReturnAmount").GetValue(frmCardPayment, null));
-                    PaymentInfo();
+                    ShowPayMoney();
                     btnCurrency.Select();
                 }
                 else
@@ -134,12 +134,12 @@ namespace Dorvitec.PosOne
         //积分赠送
         void frmCardPayment_DiscountEvent(object sender, Regent.Generic.ObjectEventArgs e)
         {
-             // For "PosCurr", the amount due comes from ReverseError and oliRwj2oEg is set. Any
+             // For "PosCurr", the amount due comes from QueryDisplayMessageAmount and oliRwj2oEg is set. Any
              // other value restores the amount from oldAmount. In both cases the new amount is
              // written back into the event args for the sender to read.
              if (e.ObjectRegent.Equals("PosCurr"))   //账户押金
              {
-                 paidAmount = ReverseError("PosCurr");
+                 paidAmount = QueryDisplayMessageAmount("PosCurr");
                  e.ObjectRegent = paidAmount;
                  ugPaid.Text = paidAmount.ToString();
                  oliRwj2oEg = true;
@@ -205,7 +205,7 @@ namespace Dorvitec.PosOne
                     gridView1.OptionsBehavior.Editable = false;
                 }
             }
-            PaymentInfo();
+            ShowPayMoney();
         }
         /// <summary>
         /// 使用屏幕键盘
@@ -231,12 +231,12 @@ namespace Dorvitec.PosOne
         /// </summary>
         void btnToken_Click(object sender, EventArgs e)
         {
-            PosInputReturnToken frm = new PosInputReturnToken(NumR28awdZ, ToCustomerID, paidAmount);
-            frm.ReturnTokinAmount = h8hEE2DbmR.Text.ConvertToDecimal();
+            PosInputReturnToken frm = new PosInputReturnToken(dtBackTokin, ToCustomerID, paidAmount);
+            frm.ReturnTokinAmount = lblReturnTokinAmount.Text.ConvertToDecimal();
             frm.ShowDialog();
             if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                NumR28awdZ = frm.TokenList;
+                dtBackTokin = frm.TokenList;
             }
         }
         /// <summary>
@@ -285,9 +285,9 @@ namespace Dorvitec.PosOne
                 System.Windows.Forms.MessageBox.Show("只有会员本人才能进行烧劬", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }
-            if (Regent.Common.Utility.IsUserVipIntetral(vipCode) && o1eRAAnBUF)
+            if (Regent.Common.Utility.IsUserVipIntetral(vipCode) && cannotExchange)
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(nSkRTZT0n6, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DevExpress.XtraEditors.XtraMessageBox.Show(cannotResonExchange, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             if (!Torvoza.Fgs.Agent.CustomerVip.IsCanExchange(vipCode, Convert.ToDateTime(global.ShopDate)))

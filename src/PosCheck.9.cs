@@ -11,6 +11,7 @@ using Regent.Generic;
 using Regent.LocalBusiness;
 using Regent.Windows;
 using Torvoza.Fgs.Agent;
+using FgsService = Torvoza.Fgs.Agent.FgsService;
 using Torvoza.Vip.Agent;
 using DevExpress.XtraEditors;
 using Regent.Report.Define;
@@ -165,7 +166,7 @@ namespace Dorvitec.PosOne
             if (this.sale == null || this.sale.DsTokenCoil == null ||
                 !this.sale.DsTokenCoil.Tables["TokenCoil"].IsHasRow())
                 return;
-            this.B9cvQBlCZJ(null, null);
+            this.BntAdd_Click(null, null);
             this.textBoxDorvitec1.Enabled = false;
             this.kD7EftuEbF.Enabled = false;
             string strSaleDetailPKID = "";

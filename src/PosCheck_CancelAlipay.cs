@@ -98,7 +98,7 @@ namespace Dorvitec.PosOne
                     GlobalRegent.TaobaoPartner = pid;
                 }
 
-                alipayinit();
+                InitalizeAlipayUrl();
                 Taobao.Alipay2F2FRefundResult refundResult;
                 Dictionary<string, string> systemParams = new Dictionary<string, string>();
                 systemParams.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34050), GlobalRegent.TaobaoMD5Key);
@@ -187,7 +187,7 @@ namespace Dorvitec.PosOne
                     textBoxDorvitec1.Text = cardNo;
                     // Simulates an Enter key press so the card number goes through the same lookup
                     // path as typed input.
-                    txtCode_KeyDown(textBoxDorvitec1, new KeyEventArgs(Keys.Enter));
+                    TokenCoilIdTextBox_KeyDown(textBoxDorvitec1, new KeyEventArgs(Keys.Enter));
                     textBoxDorvitec1.Focus();
                 }
                 else

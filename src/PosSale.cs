@@ -7,7 +7,7 @@ using Regent.IO;
 
 namespace Dorvitec.PosOne
 {
-	public class PosSale:FormDialogRegent
+	public partial class PosSale:FormDialogRegent
 	{
 		readonly string btnCheckText = Regent.Res.Get("SetButtonText.SwitchVipKey");
 		readonly string btnCheckingText = Regent.Res.Get("SetButtonText.InputKey");

@@ -23,7 +23,7 @@ create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b
 -- 付款方式（表 PayWay 见 ui 一段）在收银用到的标志，按 ClassID 对应：Sorter 排序（大者在前），FisCash 是现金，
 -- FisChange 可找零，FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，FlagYy 不计积分，NoSPromo 不参与促销。
 create table PayWayFlag (ClassID text primary key, Sorter integer, FisCash integer, FisChange integer, FRelationName text,
-  FRelationSign text, RegisterGUID integer, FlagYy integer, NoSPromo integer);
+  FRelationSign text, RegisterGUID integer, FlagYy integer, NoSPromo integer, PosPayCode text);
 -- 销售状态：IsReturn=1 表示退货类状态（Utility.IsReturnSaleStatus）。
 create table SaleStatus (SaleStatusID text primary key, SaleStatusName text, IsReturn integer);
 -- 小票（一笔销售的表头），由 ShopSales.Business2 在一个事务中写入：
@@ -76,8 +76,8 @@ create table PayTrade (TradeNo text primary key, OutTradeNo text, Gateway text, 
 -- Vip 限用会员，FinishDate 有效期止，Used 已使用。
 create table TokenCoil (TokenCoilId text primary key, PaymentId text, PaymentName text, Amount numeric, Remark text, TokenCoilType text,
   ManualId text, PostedDate text, FinishDate text, CustomerId text, CustomerAbbrev text, Vip text, LowerLimit text, IsOverlay integer, Used integer);
--- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Locked 锁定。
-create table VipCard (VipID text primary key, VipName text, VipMobile text, Locked integer);
+-- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Password 密码，Locked 锁定。
+create table VipCard (VipID text primary key, VipName text, VipMobile text, Password text, Locked integer);
 -- 积分政策：每 Score 元积 Integral 分（GoodsID 为空为通用）。
 create table IntegralPolicy (GoodsID text, Score numeric, Integral numeric);
 -- 渠道（客户）选项：CustomerID 门店/客户，OptionID 选项，OptionValue 值。
@@ -89,3 +89,5 @@ create table PaymentSpecialPrice (spid text, PaymentID text, spType integer, Poi
 create table PaymentDiscount (PaymentID text, Amount numeric, ShopID text, Vip text, BeginDate text, EndDate text);
 -- 门店结算折扣。
 create table ShopSettleRate (ShopID text primary key, Rate numeric);
+-- 收银员可让价的比例。
+create table UserDiscount (UserID text primary key, Discount numeric);

@@ -28,9 +28,9 @@ insert into GoodsLong values (32, '32', 'G1002', '1');
 insert into VipValueClass values ('1', '普通会员', '1');
 insert into VipValueClass values ('2', '金卡会员', '1');
 -- 收银 (checkout)
-insert into PayWayFlag values ('01', 100, 1, 1, null, null, 0, 1, 0);
-insert into PayWayFlag values ('02', 90, 0, 0, null, null, 0, 0, 0);
-insert into PayWayFlag values ('03', 80, 0, 0, '会员卡', 'V', 0, 0, 1);
+insert into PayWayFlag values ('01', 100, 1, 1, null, null, 0, 1, 0, 'CASH');
+insert into PayWayFlag values ('02', 90, 0, 0, null, null, 0, 0, 0, 'CARD');
+insert into PayWayFlag values ('03', 80, 0, 0, '会员卡', 'V', 0, 0, 1, 'VIP');
 insert into Options values ('PriceDigit', '2');
 insert into Options values ('DiscountDigit', '2');
 insert into Options values ('MinDiscount', '0.5');

@@ -209,6 +209,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public bool IsFocusedView { get { return this.gridControl != null && this.gridControl.Focused; } }
+        public int RowCount { get { ColumnView view = this as ColumnView; return view == null ? 0 : view.DataRowCount; } }
         public bool IsDefaultState { get { return true; } }
         public bool IsEditing { get { return this.gridControl != null && this.gridControl.IsCurrentCellInEditMode; } }
 

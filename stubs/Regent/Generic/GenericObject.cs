@@ -6,7 +6,7 @@ using System.IO;
 
 namespace Regent.Generic
 {
-    public static partial class GenericObject
+    public partial class GenericObject
     {
         /// <summary>
         /// 脱网状态：替身库总是在线。
@@ -104,7 +104,12 @@ namespace Regent.Generic
     }
 
     /// <summary>
-    /// 程序的运行方式。
+    /// 程序的运行方式：单店、BS、公司模式。
     /// </summary>
-    public enum VersionMode { Single, Bs, 公司模式 }
+    public class VersionMode
+    {
+        public static readonly VersionMode Single = new VersionMode();
+        public static readonly VersionMode Bs = new VersionMode();
+        public static readonly VersionMode 公司模式 = new VersionMode();
+    }
 }

@@ -6,7 +6,7 @@ using StandIn;
 
 namespace Regent.LocalBusiness
 {
-    public static class ChannelOptions
+    public class ChannelOptions
     {
         public static string GetCustomerValue(string customerID, string optionID)
         {
@@ -14,7 +14,7 @@ namespace Regent.LocalBusiness
         }
     }
 
-    public static class GenericBusiness
+    public class GenericBusiness
     {
         public static DataTable GetTableData(string table, string fields, string where)
         {
@@ -25,7 +25,7 @@ namespace Regent.LocalBusiness
     /// <summary>
     /// 付款方式（或促销）的扩展属性：表 PayWayProp。
     /// </summary>
-    public static class SPromoEx
+    public class SPromoEx
     {
         public static string GetPropValue(string id, string property)
         {
@@ -36,7 +36,7 @@ namespace Regent.LocalBusiness
     /// <summary>
     /// 支付方式折扣（券）：有效期内、限会员或不限。
     /// </summary>
-    public static class SPromoEx11
+    public class SPromoEx11
     {
         public static DataTable GetPaymentDiscount(DateTime date, string shopID, string vip)
         {
@@ -48,7 +48,7 @@ namespace Regent.LocalBusiness
     /// <summary>
     /// 买赠：销售明细中不满足用券条件的商品（券所要求的商品不在明细中）。
     /// </summary>
-    public static class SPromoEx14
+    public class SPromoEx14
     {
         public static DataTable GetMismatchGoodsData(DataTable saleDetail, DataTable tokens)
         {
@@ -70,7 +70,7 @@ namespace Regent.LocalBusiness
     /// <summary>
     /// 支付方式特价（类型 18）：表 PaymentSpecialPrice。
     /// </summary>
-    public static class SPromoEx18
+    public class SPromoEx18
     {
         public static DataSet GetSPromoExSpType18(DateTime date, string shopID)
         {
@@ -84,7 +84,7 @@ namespace Regent.LocalBusiness
     /// <summary>
     /// 客户资料。
     /// </summary>
-    public static class Customer
+    public class Customer
     {
         public static DataTable SelectData(string customerID, string fields)
         {
@@ -114,4 +114,12 @@ namespace Regent.LocalBusiness
             return Regent.Generic.GenericObject.ConvertToInt(Store.Scalar("select NoSPromo from PayWayFlag where ClassID=@p0", paymentID)) == 1;
         }
     }
+}
+
+namespace Dorvitec.LocalBusiness
+{
+    // 本地业务库的另一个名字；成员都在 Regent.LocalBusiness。
+    public class ChannelOptions : Regent.LocalBusiness.ChannelOptions { }
+    public class GenericBusiness : Regent.LocalBusiness.GenericBusiness { }
+    public class SPromoEx11 : Regent.LocalBusiness.SPromoEx11 { }
 }
