@@ -17,7 +17,6 @@ using Regent.Common;
 using Regent.Generic;
 using Regent.Windows;
 using Torvoza.Controls;
-using Torvoza.Eip.LanguageManager;
 using Torvoza.Eip.BusinessControl;
 using Torvoza.Eip.PriceAdjust;
 using Torvoza.Eip.AccessRightManager;

@@ -16,9 +16,12 @@ using ScreenKeyboard;
 using Torvoza.Vip.Agent;
 using Regent.Vip;
 using System.Security.Cryptography;
+using WsRegentGeneric = Regent.Generic.WsRegentGeneric;
 
 namespace Dorvitec.PosOne
 {
+    using GenericBusiness = Regent.LocalBusiness.GenericBusiness;
+    using CustomerVip = Torvoza.Vip.Agent.CustomerVip;
     public partial class PosVipPayment : FormDialogRegent
     {
         WebServiceRegentModule _VipWork = new WebServiceRegentModule();

@@ -44,5 +44,7 @@ namespace Torvoza.XtraBusinessControl { internal class NamespaceMarker { } }
 namespace Regent.Printer { internal class NamespaceMarker { } }
 namespace Torvoza.BusinessComponent { internal class NamespaceMarker { } }
 namespace Dorvitec.Report.Generic { internal class NamespaceMarker { } }
-namespace Regent.IO { internal class NamespaceMarker { } }
-namespace Torvoza.Eip.LanguageManager { internal class NamespaceMarker { } }
+namespace Regent.Windows.Dialog { internal class NamespaceMarker { } }
+namespace Dorvitec.Print.DevExpressGridPrint { internal class NamespaceMarker { } }
+namespace Dorvitec.SingleSign.Peculiarity.OnLine { internal class NamespaceMarker { } }
+namespace Regent.Generic.Common { internal class NamespaceMarker { } }

@@ -553,5 +553,77 @@ namespace Dorvitec.PosOne.Properties
                 return ((System.Drawing.Bitmap)(_WeiXin4));
             }
         }
+            
+        public static System.Drawing.Bitmap SampleAlipay
+        {
+            get
+            {
+                object _SampleAlipay = Resources.ResourceManager.GetObject("SampleAlipay", resourceCulture);
+                return ((System.Drawing.Bitmap)(_SampleAlipay));
+            }
+        }
+        
+        public static System.Drawing.Bitmap SampleAlipayPhone
+        {
+            get
+            {
+                object _SampleAlipayPhone = Resources.ResourceManager.GetObject("SampleAlipayPhone", resourceCulture);
+                return ((System.Drawing.Bitmap)(_SampleAlipayPhone));
+            }
+        }
+        
+        public static System.Drawing.Bitmap SampleWeiXin
+        {
+            get
+            {
+                object _SampleWeiXin = Resources.ResourceManager.GetObject("SampleWeiXin", resourceCulture);
+                return ((System.Drawing.Bitmap)(_SampleWeiXin));
+            }
+        }
+        
+        public static System.Drawing.Bitmap SampleWeiXinPhone
+        {
+            get
+            {
+                object _SampleWeiXinPhone = Resources.ResourceManager.GetObject("SampleWeiXinPhone", resourceCulture);
+                return ((System.Drawing.Bitmap)(_SampleWeiXinPhone));
+            }
+        }
+        
+        public static System.Drawing.Bitmap SampleBoc18
+        {
+            get
+            {
+                object _SampleBoc18 = Resources.ResourceManager.GetObject("SampleBoc18", resourceCulture);
+                return ((System.Drawing.Bitmap)(_SampleBoc18));
+            }
+        }
+        
+        public static System.Drawing.Bitmap Sample135
+        {
+            get
+            {
+                object _Sample135 = Resources.ResourceManager.GetObject("Sample135", resourceCulture);
+                return ((System.Drawing.Bitmap)(_Sample135));
+            }
+        }
+        
+        public static System.Drawing.Bitmap SampleWeiXin180
+        {
+            get
+            {
+                object _SampleWeiXin180 = Resources.ResourceManager.GetObject("SampleWeiXin180", resourceCulture);
+                return ((System.Drawing.Bitmap)(_SampleWeiXin180));
+            }
+        }
+        
+        public static System.Drawing.Icon DorvitecLogoIcon
+        {
+            get
+            {
+                object _DorvitecLogoIcon = Resources.ResourceManager.GetObject("DorvitecLogoIcon", resourceCulture);
+                return ((System.Drawing.Icon)(_DorvitecLogoIcon));
+            }
+        }
     }
 }

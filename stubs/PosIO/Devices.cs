@@ -107,5 +107,6 @@ namespace PosIO.BankCard
         bool Excute(string transCode, decimal amount, string userID);
         bool Excute(string transCode, decimal amount, string fromCashierID, string userID);
         bool Excute(string transCode, decimal amount, string cashierDate, string fromCashierID, string beginTime, string userID);
+        bool Excute(string transCode, decimal amount, string fromCashierID, string userID, System.Data.DataTable cards, bool restoreCardAmount);
     }
 }

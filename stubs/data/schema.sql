@@ -77,7 +77,7 @@ create table PayTrade (TradeNo text primary key, OutTradeNo text, Gateway text, 
 create table TokenCoil (TokenCoilId text primary key, PaymentId text, PaymentName text, Amount numeric, Remark text, TokenCoilType text,
   ManualId text, PostedDate text, FinishDate text, CustomerId text, CustomerAbbrev text, Vip text, LowerLimit text, IsOverlay integer, Used integer);
 -- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Password 密码，Locked 锁定。
-create table VipCard (VipID text primary key, VipName text, VipMobile text, Password text, Locked integer);
+create table VipCard (VipID text primary key, VipName text, VipMobile text, Password text, Locked integer, ClientToken text, UseGroup text);
 -- 积分政策：每 Score 元积 Integral 分（GoodsID 为空为通用）。
 create table IntegralPolicy (GoodsID text, Score numeric, Integral numeric);
 -- 渠道（客户）选项：CustomerID 门店/客户，OptionID 选项，OptionValue 值。
@@ -91,3 +91,12 @@ create table PaymentDiscount (PaymentID text, Amount numeric, ShopID text, Vip t
 create table ShopSettleRate (ShopID text primary key, Rate numeric);
 -- 收银员可让价的比例。
 create table UserDiscount (UserID text primary key, Discount numeric);
+-- 打印设置：模板名、纸宽、份数、字体、打印机名（打印件写进 print 目录，打印机名只记在文件里）。
+create table PrintSetting (TemplateName text primary key, PaperWidth integer, Copies integer, FontName text, PrinterName text);
+-- 赠送促销券的规则：小票金额达到 MinAmount 送面额 TokenAmount 的券。
+create table PromoTokenCoilRule (CustomerID text, MinAmount numeric, TokenAmount numeric);
+-- 短信：Mobile 手机，Content 内容，Code 校验码（校验码短信才有），SendTime 发送时刻。
+create table SmsMessage (Mobile text, Content text, Code text, SendTime text);
+-- 会员储值账户：VipID 会员卡，SerialID 账户编号，VipBalance 余额。短信模板：TemplateID 编号，Content 内容。
+create table VipStoredValue (VipID text, SerialID text primary key, VipBalance numeric);
+create table SmsTemplate (TemplateID text primary key, Content text);

@@ -39,3 +39,4 @@ insert into Options values ('ShowVipCardNo', '1');
 insert into SaleStatus values ('0', '销售', 0);
 insert into SaleStatus values ('1', '退货', 1);
 insert into SaleStatus values ('2', '换货', 1);
+insert into PrintSetting values ('ConsumePrintPayment', 80, 1, '宋体', 'POS58');

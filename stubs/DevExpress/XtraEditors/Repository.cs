@@ -86,6 +86,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        /// <summary>
+        /// 编辑框的右键菜单。
+        /// </summary>
+        public ContextMenu ContextMenu { get; set; }
+
         private char passwordChar;
         private int maxLength;
         private CharacterCasing characterCasing;

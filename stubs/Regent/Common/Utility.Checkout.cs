@@ -62,6 +62,14 @@ namespace Regent.Common
         }
 
         /// <summary>
+        /// 新促销方式（选项 NewPromotionMode 为 1）。
+        /// </summary>
+        public static bool IsNewPromotionMode()
+        {
+            return Convert.ToString(Store.Scalar("select OptionValue from Options where OptionName='NewPromotionMode'")) == "1";
+        }
+
+        /// <summary>
         /// 按位数四舍五入。
         /// </summary>
         public static decimal ForamtDecimal(decimal value, int digits)

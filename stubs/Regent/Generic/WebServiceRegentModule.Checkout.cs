@@ -53,3 +53,57 @@ namespace Regent.Generic
         }
     }
 }
+
+namespace Regent.Generic
+{
+    public partial class WebServiceRegentModule
+    {
+        /// <summary>
+        /// 按小票金额赠送的促销券总面额（表 PromoTokenCoilRule：达到 MinAmount 送 TokenAmount，取所达到的最高一档）。
+        /// </summary>
+        public decimal GetSPromoTokenCoilAmount(string customerID, decimal checkAmount)
+        {
+            return GenericObject.ConvertToDecimal(StandIn.Store.Scalar("select TokenAmount from PromoTokenCoilRule where (CustomerID=@p0 or ifnull(CustomerID,'')='') and MinAmount<=@p1 order by MinAmount desc limit 1",
+                customerID, checkAmount));
+        }
+
+        /// <summary>
+        /// 退回券的面额；券不存在或已使用时为 -1，原因在 message。
+        /// </summary>
+        public decimal GetReturnTokenCoilAmount(string customerID, string tokenCode, ref string message)
+        {
+            System.Data.DataTable table = StandIn.Store.Query("select Amount, ifnull(Used,0) as Used from TokenCoil where TokenCoilId=@p0", tokenCode);
+            if (table.Rows.Count == 0) { message = "券不存在: " + tokenCode; return -1; }
+            if (GenericObject.ConvertToInt(table.Rows[0]["Used"]) != 0) { message = "券已使用: " + tokenCode; return -1; }
+            return GenericObject.ConvertToDecimal(table.Rows[0]["Amount"]);
+        }
+    }
+}
+
+namespace Regent.Generic
+{
+    public partial class WebServiceRegentModule
+    {
+        /// <summary>
+        /// 会员卡可用：卡存在且未锁定；不可用时 error 为原因。
+        /// </summary>
+        public bool VerifyVip(bool isReturn, string vip, System.DateTime shopDate, string shopID, out string error)
+        {
+            object locked = StandIn.Store.Scalar("select ifnull(Locked,0) from VipCard where VipID=@p0", vip);
+            error = locked == null ? "会员卡不存在: " + vip : GenericObject.ConvertToInt(locked) != 0 ? "会员卡已锁定: " + vip : "";
+            return error == "";
+        }
+
+        /// <summary>
+        /// 会员储值账户（表 VipStoredValue：SerialID 账户编号，VipBalance 余额）；ReturnID 为找到的账户数。
+        /// </summary>
+        public System.Data.DataSet GetVipAmount(string vip)
+        {
+            System.Data.DataSet ds = new System.Data.DataSet();
+            ds.Tables.Add(StandIn.Tables.ByID("VipStoredValue", "SerialID,VipBalance", "VipID", vip));
+            this.ReturnID = ds.Tables[0].Rows.Count;
+            this.ReturnMessage = this.ReturnID > 0 ? "" : "会员没有储值账户: " + vip;
+            return ds;
+        }
+    }
+}

@@ -43,6 +43,47 @@ namespace Regent.Windows
         /// </summary>
         protected Regent.Generic.WsRegentGeneric.Property[] _FormCaptionsProperty;
 
+        private DevExpress.XtraEditors.PanelControl panelButton;
+        private DevExpress.XtraEditors.PanelControl panelBottom;
+        private DevExpress.XtraEditors.GroupControl panelSubClient;
+        private System.Windows.Forms.Button buttonMin;
+
+        /// <summary>
+        /// 框架窗体的按钮区、底部区与工作区（第一次用到时建立并放进窗体）；最小化按钮。
+        /// </summary>
+        protected DevExpress.XtraEditors.PanelControl Panel_Button
+        {
+            get { return this.panelButton ?? (this.panelButton = this.AddPanel(new DevExpress.XtraEditors.PanelControl(), DockStyle.Top)); }
+        }
+
+        protected DevExpress.XtraEditors.PanelControl PanelControl_Bottom
+        {
+            get { return this.panelBottom ?? (this.panelBottom = this.AddPanel(new DevExpress.XtraEditors.PanelControl(), DockStyle.Bottom)); }
+        }
+
+        protected DevExpress.XtraEditors.GroupControl PanelControl_SubClient
+        {
+            get { return this.panelSubClient ?? (this.panelSubClient = this.AddPanel(new DevExpress.XtraEditors.GroupControl(), DockStyle.Fill)); }
+        }
+
+        protected System.Windows.Forms.Button btnMin
+        {
+            get { return this.buttonMin ?? (this.buttonMin = new System.Windows.Forms.Button()); }
+        }
+
+        /// <summary>
+        /// 随窗体滚动的容器。
+        /// </summary>
+        protected Control AutoscrollContainer { get; set; }
+
+        private T AddPanel<T>(T panel, DockStyle dock) where T : Control
+        {
+            panel.Dock = dock;
+            this.Controls.Add(panel);
+            if (dock == DockStyle.Fill) panel.BringToFront();
+            return panel;
+        }
+
         public FormDialogRegent()
         {
             this._DorvitecGeneric = new Dorvitec.Generic.WebServiceDorvitecGeneric();

@@ -10,6 +10,15 @@ namespace Torvoza.Com.Agent
             return StandIn.Tables.ByID(table, fields, keyField, keyValue);
         }
 
+        /// <summary>
+        /// 同上；distinct 时去掉重复行。
+        /// </summary>
+        public static DataTable SelectTableDataByID(string table, string fields, string keyField, object keyValue, bool distinct)
+        {
+            DataTable result = StandIn.Tables.ByID(table, fields, keyField, keyValue);
+            return distinct ? result.DefaultView.ToTable(true) : result;
+        }
+
         public static DataTable GetTableData(string table, string fields, string where, bool distinct)
         {
             return StandIn.Tables.Where(table, fields, where);

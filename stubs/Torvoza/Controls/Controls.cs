@@ -18,6 +18,15 @@ namespace Torvoza.Controls
     /// </summary>
     public class Form : XtraForm
     {
+        /// <summary>
+        /// 窗体的编辑方式（只作记录）。
+        /// </summary>
+        public Dorvitec.FormEditFormStyle EditFormStyle { get; set; }
+
+        /// <summary>
+        /// 设计器设的模态标志（窗体以 ShowDialog 打开时才真正模态）。
+        /// </summary>
+        public new bool Modal { get; set; }
     }
 
     /// <summary>
@@ -244,5 +253,18 @@ namespace Torvoza.Controls
         {
             this.FormMultiSelect.Dispose();
         }
+    }
+}
+
+namespace Dorvitec
+{
+    /// <summary>
+    /// 窗体的编辑方式。
+    /// </summary>
+    public enum FormEditFormStyle
+    {
+        NoEdit,
+        Edit,
+        New
     }
 }

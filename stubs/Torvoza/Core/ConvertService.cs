@@ -5,5 +5,15 @@ namespace Torvoza.Core
     {
         public static string ConvertToString(object value) { return Regent.Generic.GenericObject.ConvertToString(value); }
         public static int ConvertToInt(object value) { return Regent.Generic.GenericObject.ConvertToInt(value); }
+        public static bool ConvertToBool(object value) { return Regent.Generic.GenericObject.ConvertToBoolean(value); }
+    }
+
+    /// <summary>
+    /// SendKeys 所用的键。
+    /// </summary>
+    public static class KeyService
+    {
+        public const string Tab = "{TAB}";
+        public const string Enter = "{ENTER}";
     }
 }

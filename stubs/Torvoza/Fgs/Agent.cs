@@ -34,12 +34,42 @@ namespace Torvoza.Fgs.Agent
         }
 
         /// <summary>
+        /// select fields from table where 条件，结果放在数据集的第一张表。
+        /// </summary>
+        public static DataSet GetTableData(string table, string fields, string where)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(Tables.Where(table, fields, where));
+            return ds;
+        }
+
+        /// <summary>
+        /// 发短信：记入表 SmsMessage（没有短信网关）。
+        /// </summary>
+        public static void SendMessage(string mobile, string content)
+        {
+            Store.Execute("insert into SmsMessage (Mobile, Content, SendTime) values (@p0, @p1, datetime('now','localtime'))", mobile, content);
+        }
+
+        /// <summary>
         /// 执行调用者给的查询（经方言转换）；出错时为空表。
         /// </summary>
         public static DataTable GetTableData(string sql)
         {
             try { return Store.Query(sql); }
             catch (Exception) { return new DataTable(); }
+        }
+    }
+
+    /// <summary>
+    /// 短信模板（表 SmsTemplate）；没有时为模板编号本身。
+    /// </summary>
+    public static class Sms_MessageTemplate
+    {
+        public static string GetMessageTemplate(string templateID)
+        {
+            object content = Store.Scalar("select Content from SmsTemplate where TemplateID=@p0", templateID);
+            return content == null || content == DBNull.Value ? templateID : Convert.ToString(content);
         }
     }
 

@@ -16,6 +16,14 @@ namespace Torvoza.Vip.Agent
             return Tables.ByID("VipCard", fields, "VipID", vip);
         }
 
+        /// <summary>
+        /// 会员卡可在本店使用：卡所属的会员组（VipCard.UseGroup）为空或含本店。
+        /// </summary>
+        public static bool IsAccordVipUseGroup(string vip, string shopID)
+        {
+            return Convert.ToInt32(Store.Scalar("select count(*) from VipCard where VipID=@p0 and (ifnull(UseGroup,'')='' or (','||UseGroup||',') like '%,'||@p1||',%')", vip, shopID)) > 0;
+        }
+
         public static decimal GetIntegral(string vip)
         {
             return Regent.Generic.GenericObject.ConvertToDecimal(Store.Scalar("select Integral from VipIntegral where VipID=@p0", vip));

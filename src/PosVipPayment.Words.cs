@@ -1,0 +1,55 @@
+namespace Dorvitec.PosOne
+{
+    /// <summary>
+    /// 会员卡付款窗口（PosVipPayment）用到的列名、表名、选项名与提示文字的键。提示文字按键取自语言表，没有时显示键本身。
+    /// </summary>
+    public static class Words
+    {
+        public const string AMOUNTMASK = "n2";
+        public const string AUTOADD = "PosVipPayment.AUTOADD";
+        public const string AllowDuplicateVipPayType = "AllowDuplicateVipPayType";
+        public const string BELONGTOURPOS = "BelongToUrPos";
+        public const string BLBALANCE = "BlBalance";
+        public const string BLINDCARDNO = "BlindCardNo";
+        public const string BLINDCARDNOTFOUND = "PosVipPayment.BLINDCARDNOTFOUND";
+        public const string CARDNO = "CardNo";
+        public const string CARDNOCAPTION = "PosVipPayment.CARDNOCAPTION";
+        public const string CARDNOFIELDS = "UserID,CardNo,SerialID";
+        public const string CARDNONOTEXIST = "PosVipPayment.CARDNONOTEXIST";
+        public const string CHANGEBLINDNO = "PosVipPayment.CHANGEBLINDNO";
+        public const string FORBIDALLPAYTYPE = "ForbidAllPayType";
+        public const string GetTotalOrigDprice = "GetTotalOrigDprice";
+        public const string INVALIDCARDNO = "PosVipPayment.INVALIDCARDNO";
+        public const string INVALIDPAYAMOUNT = "PosVipPayment.INVALIDPAYAMOUNT";
+        public const string KEYBOARD = "PosVipPayment.KEYBOARD";
+        public const string MANUAL = "PosVipPayment.MANUAL";
+        public const string MANUALINPUTNOTALLOWED = "PosVipPayment.MANUALINPUTNOTALLOWED";
+        public const string MBLIMITUSE = "MbLimitUse";
+        public const string MSMVERTYVIP = "PosVipPayment.MSMVERTYVIP";
+        public const string NOTALLOWRETURN = "PosVipPayment.NOTALLOWRETURN";
+        public const string NOVIPACCOUNT = "PosVipPayment.NOVIPACCOUNT";
+        public const string PAYTYPE = "PayType";
+        public const string PAYVIP = "PayVip";
+        public const string POSID = "PosID";
+        public const string PROMPT = "PosVipPayment.PROMPT";
+        public const string READCARDAUTO = "ReadCardAuto";
+        public const string READCARDTITLE = "PosVipPayment.READCARDTITLE";
+        public const string RETURNEXCEEDSAMOUNT = "PosVipPayment.RETURNEXCEEDSAMOUNT";
+        public const string RestoreTotalOrigDprice = "RestoreTotalOrigDprice";
+        public const string SERIALID = "SerialID";
+        public const string SMSVERIFYVIPPAY = "PosVipPayment.SMSVERIFYVIPPAY";
+        public const string TITLE = "PosVipPayment.TITLE";
+        public const string USERID = "UserID";
+        public const string USERIDFIELDS = "UserID,CardNo,SerialID";
+        public const string VERIFYCANCELLED = "PosVipPayment.VERIFYCANCELLED";
+        public const string VERIFYINFOEMPTY = "PosVipPayment.VERIFYINFOEMPTY";
+        public const string VIPALREADYEXISTS = "PosVipPayment.VIPALREADYEXISTS";
+        public const string VIPBALANCE = "VipBalance";
+        public const string VIPNO = "VipNo";
+        public const string VIPSERIALID = "VipSerialID";
+        public const string VIPUSERID = "VipUserID";
+        public const string V_VIP = "V_VIP";
+        public const string Y = "Y";
+        public const string YOURVERIFYCODEISSENT = "PosVipPayment.YOURVERIFYCODEISSENT";
+    }
+}
