@@ -469,6 +469,7 @@ namespace Dorvitec.PosOne
                 // Printing runs on its own thread, so closing the dialog does not wait for the
                 // printer.
                 Thread warp = new Thread(new ParameterizedThreadStart(ShowSaleForm));
+                warp.IsBackground = true;
                 warp.Start(pri);
                 cheng = changeValue.ToString();
 

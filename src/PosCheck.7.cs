@@ -58,7 +58,7 @@ namespace Dorvitec.PosOne
                 // visible column must be added to this list.
                 foreach (DevExpress.XtraGrid.Columns.GridColumn gridColumn in this.gridView1.Columns)
                 {
-                    if (gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentID && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentName && gridColumn.FieldName != ModelColumnName.SaleDetail.AccDiscount && gridColumn.FieldName != ModelColumnName.SaleDetail.PayValue && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentNameEx) gridColumn.Visible = false;
+                    if (gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentID && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentName && gridColumn.FieldName != ModelColumnName.SaleDetail.AccDiscount && gridColumn.FieldName != ModelColumnName.SaleDetail.PayValue && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentNameEx && gridColumn.FieldName != ReceiveFieldName.IncomeMoney) gridColumn.Visible = false;
                 }
 
                 this.k0IRbRV7W6 = web.GetOptions("SOA2");

@@ -65,15 +65,16 @@ namespace Dorvitec.PosOne
     }
 
     /// <summary>
-    /// 付款方式表的列（按收款的名字）：Money 收款，IncomeMoney 找零，IsToken 可找零的付款方式。
+    /// 付款方式表的列（按收款的名字）：Money 收款，IncomeMoney 找零，PosNo2 付款方式编号，
+    /// IsToken 可找零的付款方式收下找零时记的付款方式编号（不可找零的为空）。
     /// </summary>
     public static class ReceiveFieldName
     {
         public const string Id = "PayWayID";
-        public const string PosNo2 = "PayWayID";
+        public const string PosNo2 = "POSNO_2";
         public const string Money = "Amount";
         public const string IncomeMoney = "ChangeAmount";
-        public const string IsToken = "FisChange";
+        public const string IsToken = "ISTOKEN";
     }
 
     public static class Constants
@@ -199,11 +200,19 @@ namespace Dorvitec.PosOne
                 dt.Columns.Add(name, typeof(string));
             foreach (string name in new[] { ModelColumnName.SaleDetail.AccDiscount, ModelColumnName.SaleExpress.ExpressAmount, "backintegral", "notpromoexorpromo" })
                 dt.Columns.Add(name, typeof(decimal));
+            dt.Columns.Add(ReceiveFieldName.PosNo2, typeof(string));
+            dt.Columns.Add(ReceiveFieldName.IsToken, typeof(string));
+            dt.Columns.Add("PaymentID", typeof(string));
+            dt.Columns.Add("PaymentTime", typeof(DateTime));
+            dt.Columns.Add("ModeName", typeof(string), "PayWayName");
             foreach (DataRow row in dt.Rows)
             {
                 // 会员卡一类（有关联名称的）付款方式在付款时打开它的付款窗口。
                 row[PaymentColumns.Enable] = Convert.ToString(row["FRelationName"]) != "";
                 row[ModelColumnName.SaleDetail.PaymentNameEx] = row["PayWayName"];
+                row[ReceiveFieldName.PosNo2] = row["PayWayID"];
+                row["PaymentID"] = row["PayWayID"];
+                row[ReceiveFieldName.IsToken] = row["FisChange"] is bool && (bool)row["FisChange"] ? row["PayWayID"] : "";
             }
         }
     }

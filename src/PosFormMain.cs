@@ -80,6 +80,10 @@ namespace Dorvitec.PosOne
             saleDetail.Columns.Add("Price", typeof(decimal));
             saleDetail.Columns.Add("RetailPrice", typeof(decimal));
             saleDetail.Columns.Add("Amount", typeof(decimal));
+            // 收银窗口按这些列判断高低换货与储值付款的行
+            saleDetail.Columns.Add("Relationrowguid", typeof(string));
+            saleDetail.Columns.Add("Relationbillcode", typeof(string));
+            saleDetail.Columns.Add(ModelColumnName.SaleDetail.PaymentID, typeof(string));
             this.saleInfo = new SaleInfo();
             this.saleInfo.SaleDetail = saleDetail;
             this.gridSale.DataSource = saleDetail;
@@ -158,6 +162,44 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 收银：把这笔销售交给收银窗口；收银确认后保存销售并开始新的一笔，取消时销售留在主窗口。
+        /// </summary>
+        private void buttonCheckout_Click(object sender, EventArgs e)
+        {
+            if (this.saleInfo.SaleDetail.Rows.Count == 0)
+            {
+                this.labelMessage.Text = "没有要收银的商品";
+                return;
+            }
+            using (PosCheck posCheck = new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
+                this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID))
+            {
+                if (posCheck.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.SaveSale(posCheck);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 保存收过银的销售：明细、付款与找零，营业日期与收银员取自会话。保存不了时销售留在主窗口。
+        /// </summary>
+        public string SaveSale(PosCheck posCheck)
+        {
+            string checkID = ShopSales.Business2(this.saleInfo.SaleDetail, posCheck.dt, this.globalDorvitec.ShopID, posCheck.Remark, this.globalDorvitec.UserID, "",
+                posCheck.cheng, posCheck.dataTableReturnTokin, this.globalDorvitec.UserShift, posCheck.dataTableVipPayment, this.globalDorvitec.Machine,
+                DateTime.Parse(this.globalDorvitec.ShopDate), "", "", 0m, null);
+            if (checkID == null)
+            {
+                MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+            this.NewSale();
+            this.labelMessage.Text = "已保存小票 " + checkID;
+            return checkID;
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -228,6 +270,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonCheckout", "收银", new EventHandler(this.buttonCheckout_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

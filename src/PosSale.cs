@@ -28,8 +28,8 @@ namespace Dorvitec.PosOne
 				this.DialogResult = DialogResult.Cancel;
 				this.Close();
 				// Owner is hidden while this dialog is open, so the owner is shown again here.
-				// This throws if the form was shown without an owner.
-				this.Owner.Visible = true;
+				if (this.Owner != null)
+					this.Owner.Visible = true;
 			}
 		}
 
@@ -43,23 +43,16 @@ namespace Dorvitec.PosOne
 
 			System.Text.StringBuilder values = new System.Text.StringBuilder();
 
-			string str1 = "";
-
-			// The bracketed header line is copied into str1 before the builder is cleared.
-			str1 = string.Concat(values.Append("[" + DbTableName.PosSalePayment.Description + "]"), '\n');
-
-			values.Clear();
+			// The bracketed header line comes first, then one ModeName=Amount line per payment.
+			values.Append("[" + DbTableName.PosSalePayment.Description + "]").Append('\n');
 			//  该格式的目的是为了打印模板的参数名id对应该格式
 
 			DataRow[] ara1 = dsclone.Tables[0].Select("", "PaymentTime asc");
 			foreach (DataRow dr in ara1)
 			{
-				// values is never cleared inside the loop, so each pass appends to the same
-				// builder and str1 ends up holding every ModeName=Amount line. The header from
-				// before the loop is lost because the builder was cleared after it.
-				str1 = string.Concat(values.AppendFormat("{0}=", dr["ModeName"]).AppendFormat("{0}", dr["Amount"]), '\n');
+				values.AppendFormat("{0}=", dr["ModeName"]).AppendFormat("{0}", dr["Amount"]).Append('\n');
 			}
-			return str1;
+			return values.ToString();
 		}
 
 		PrintHelper printCls = new PrintHelper(2);
@@ -130,11 +123,13 @@ namespace Dorvitec.PosOne
 			//获得结算方式
 			if (dtSource != null && dtSource.Tables.Count > 0 && dtSource.Tables[0].Rows.Count > 0)
 			{
-				// Rows 0, 1 and 2 are read, but the guard only ensures one row exists. With fewer
-				// than three payment rows this throws. Column 1 supplies the button caption.
+				// Rows 0, 1 and 2 give the captions of the three payment buttons (column 1), as far
+				// as there are payment rows.
 				btnCheck.Text = ((DataRow)(dtSource.Tables[0].Rows[0]))[1].ToString();
-				btnCheckingNoVip.Text = ((DataRow)(dtSource.Tables[0].Rows[1]))[1].ToString();
-				btnChecking.Text = ((DataRow)(dtSource.Tables[0].Rows[2]))[1].ToString();
+				if (dtSource.Tables[0].Rows.Count > 1)
+					btnCheckingNoVip.Text = ((DataRow)(dtSource.Tables[0].Rows[1]))[1].ToString();
+				if (dtSource.Tables[0].Rows.Count > 2)
+					btnChecking.Text = ((DataRow)(dtSource.Tables[0].Rows[2]))[1].ToString();
                 
 				//获取语言设置           
                 dtSourceLanguage = Get.ResType("PosOnePreView");

@@ -106,7 +106,8 @@ namespace DevExpress.XtraEditors
             }
             this.OldEditValue = this.editValue;
             this.editValue = c.NewValue;
-            this.IsModified = true;
+            // 只有用户在框里输入（框有焦点）才算改过；程序设的文字不算。
+            if (this.Focused) this.IsModified = true;
             this.OnEditValueChanged();
         }
 
@@ -797,8 +798,10 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// 按钮（System.Windows.Forms.Button），多一个 Appearance。
     /// </summary>
-    public class SimpleButton : Button
+    public class SimpleButton : Button, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public BorderStyles ButtonStyle { get; set; }
@@ -821,8 +824,10 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// 文字标签（System.Windows.Forms.Label）。
     /// </summary>
-    public class LabelControl : Label
+    public class LabelControl : Label, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new LabelAutoSizeMode AutoSizeMode { get; set; }
         public bool LineVisible { get; set; }
