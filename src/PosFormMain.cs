@@ -171,14 +171,22 @@ namespace Dorvitec.PosOne
                 this.labelMessage.Text = "没有要收银的商品";
                 return;
             }
-            using (PosCheck posCheck = new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
-                this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID))
+            using (PosCheck posCheck = this.NewCheck())
             {
                 if (posCheck.ShowDialog(this) == DialogResult.OK)
                 {
                     this.SaveSale(posCheck);
                 }
             }
+        }
+
+        /// <summary>
+        /// 收银窗口：应收为销售合计，门店即客户，语言、会话与销售取自主窗口。
+        /// </summary>
+        internal PosCheck NewCheck()
+        {
+            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
+                this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID);
         }
 
         /// <summary>

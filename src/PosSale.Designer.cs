@@ -113,6 +113,32 @@ namespace Dorvitec.PosOne
             this.PanelControl_SubClient.Controls.Add(this.btnlanguage);
             this.PanelControl_SubClient.Controls.Add(this.btnprint);
             this.PanelControl_SubClient.Size = new System.Drawing.Size(842, 650);
+            // 位置：应收、实收、找零一列；打印机与打印；各付款按钮一行
+            this.labelControl1.Text = "应收";
+            this.labelControl1.Location = new System.Drawing.Point(40, 40);
+            this.lbYingShou.Location = new System.Drawing.Point(120, 40);
+            this.lbYingShou.Size = new System.Drawing.Size(200, 24);
+            this.labelControl2.Text = "实收";
+            this.labelControl2.Location = new System.Drawing.Point(40, 80);
+            this.lbShiShou.Location = new System.Drawing.Point(120, 80);
+            this.lbShiShou.Size = new System.Drawing.Size(200, 24);
+            this.labelControl3.Text = "找零";
+            this.labelControl3.Location = new System.Drawing.Point(40, 120);
+            this.lbFindZero.Location = new System.Drawing.Point(120, 120);
+            this.lbFindZero.Size = new System.Drawing.Size(200, 24);
+            this.solePrint.Location = new System.Drawing.Point(40, 170);
+            this.solePrint.Size = new System.Drawing.Size(180, 24);
+            this.btnprint.Location = new System.Drawing.Point(230, 166);
+            this.btnprint.Size = new System.Drawing.Size(100, 30);
+            this.btnQuit.Location = new System.Drawing.Point(340, 166);
+            this.btnQuit.Size = new System.Drawing.Size(100, 30);
+            int left = 40;
+            foreach (System.Windows.Forms.Control button in new System.Windows.Forms.Control[] { this.btnCheck, this.btnCheckingNoVip, this.btnChecking, this.btnSellCoin,
+                this.btnConsume, this.btnExchange, this.btnPay, this.btnVipInfo, this.btnMoneyReturn, this.btnlanguage })
+            {
+                button.SetBounds(left, 220, 76, 30);
+                left += 80;
+            }
             // 
             // btnMin
             // 

@@ -40,3 +40,4 @@ insert into SaleStatus values ('0', '销售', 0);
 insert into SaleStatus values ('1', '退货', 1);
 insert into SaleStatus values ('2', '换货', 1);
 insert into PrintSetting values ('ConsumePrintPayment', 80, 1, '宋体', 'POS58');
+insert into Language values ('zh-CN', 'Message.CK-11', '付款不足，不能完成收银。');

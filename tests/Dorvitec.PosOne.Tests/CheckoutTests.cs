@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using StandIn;
 using Xunit;
 
@@ -7,6 +11,97 @@ namespace Dorvitec.PosOne.Tests
 {
     public class CheckoutTests
     {
+        /// <summary>
+        /// 主窗口录入两件商品（99 + 259），打开收银窗口（如同按收银按钮）并让它载入。
+        /// </summary>
+        private static PosCheck OpenCheckout(PosFormMain main)
+        {
+            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
+            PosCheck posCheck = main.NewCheck();
+            posCheck.Show();
+            return posCheck;
+        }
+
+        /// <summary>
+        /// 在付款表格的现金行输入收款。
+        /// </summary>
+        private static DataRow PayCash(PosCheck posCheck, decimal amount)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView grid = (DevExpress.XtraGrid.Views.Grid.GridView)Ui.Field(posCheck, "gridView1");
+            grid.SetRowCellValue(0, "Amount", amount);
+            return grid.GetDataRow(0);
+        }
+
+        /// <summary>
+        /// 收银确认后在另一线程打开的收银结果窗口。
+        /// </summary>
+        private static PosSale WaitForPosSale()
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (form is PosSale) return (PosSale)form;
+                }
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("PosSale did not open");
+        }
+
+        [Fact]
+        public void CashSaleFromMainIsSavedPrintedAndMainStartsANewSale()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = OpenCheckout(main))
+            {
+                Assert.Equal("358.00", Ui.Find<Control>(posCheck, "ugPaid").Text);
+                DataRow cash = PayCash(posCheck, 400m);
+                Assert.Equal("现金", cash["PayWayName"]);
+                Assert.Equal(42m, cash["ChangeAmount"]);
+
+                Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, posCheck.DialogResult);
+                PosSale posSale = WaitForPosSale();
+                Ui.Call(posSale, "btnprint_Click", null, EventArgs.Empty);
+                posSale.Invoke(new MethodInvoker(posSale.Close));
+
+                string checkID = main.SaveSale(posCheck);
+
+                DataRow check = Store.Query("select * from ShopCheck where CheckID=@p0", checkID).Rows[0];
+                Assert.Equal("2026-12-13", check["CheckDate"]);
+                Assert.Equal("0001", check["UserID"]);
+                Assert.Equal(42m, Convert.ToDecimal(check["ChangeAmount"]));
+                Assert.Equal(2L, Store.Scalar("select count(*) from ShopCheckDetail where CheckID=@p0", checkID));
+                Assert.Equal(358m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckPayment where CheckID=@p0 and PayWayID='01'", checkID)));
+                string[] printed = Directory.GetFiles(Store.Folder("print"));
+                Assert.Single(printed);
+                Assert.Contains("现金=400", File.ReadAllText(printed[0]));
+                Assert.Equal(0, main.SaleInfo.SaleDetail.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void UnderpaymentIsRefusedAndTheCheckoutStaysOpen()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = OpenCheckout(main))
+            {
+                PayCash(posCheck, 300m);
+
+                List<string> shown = Dialogs.Answer(DialogResult.OK, () => Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty));
+
+                // 付款不足的提示（温馨提示 CK-11）弹出，收银窗口不关。
+                Assert.Contains(shown, text => text.StartsWith("温馨提示"));
+                Assert.NotEqual(DialogResult.OK, posCheck.DialogResult);
+                Assert.True(posCheck.Visible);
+                Assert.Equal(0L, Store.Scalar("select count(*) from ShopCheck"));
+                Assert.Equal(2, main.SaleInfo.SaleDetail.Rows.Count);
+            }
+        }
+
         /// <summary>
         /// 两件商品（99 + 259）的销售明细，列同主窗口的 SaleDetail。
         /// </summary>
