@@ -157,6 +157,44 @@ namespace Dorvitec.PosOne
             }
         }
 
+        private void buttonLock_Click(object sender, EventArgs e)
+        {
+            new FormLock(this.globalDorvitec.LanguageID, this.globalDorvitec.UserID).ShowDialog(this);
+        }
+
+        private void buttonModifyPwd_Click(object sender, EventArgs e)
+        {
+            new FormModifyPwd(this.globalDorvitec.LanguageID, this.globalDorvitec.UserID).ShowDialog(this);
+        }
+
+        private void buttonAbout_Click(object sender, EventArgs e)
+        {
+            new FormAbout().ShowDialog(this);
+        }
+
+        /// <summary>
+        /// 选中销售行的商品图片：取自库，存为图片窗口读取的 XML 文件后显示。
+        /// </summary>
+        private void buttonPicture_Click(object sender, EventArgs e)
+        {
+            if (this.gridSale.CurrentRow == null)
+            {
+                return;
+            }
+            string goodsID = Convert.ToString(((DataRowView)this.gridSale.CurrentRow.DataBoundItem)["Goods"]);
+            DataTable picture = this.wsDorvitecGeneric.GetGoodsPicture(goodsID);
+            if (picture.Rows.Count == 0)
+            {
+                this.labelMessage.Text = "商品没有图片: " + goodsID;
+                return;
+            }
+            DataSet ds = new DataSet("GoodsPicture");
+            ds.Tables.Add(picture);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GoodsPicture_" + goodsID + ".xml");
+            ds.WriteXml(file);
+            new FormGoodsPicture().ShowPicture(file);
+        }
+
         /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
@@ -228,6 +266,10 @@ namespace Dorvitec.PosOne
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonPicture", "商品图片", new EventHandler(this.buttonPicture_Click));
+            this.AddButton("buttonLock", "锁屏", new EventHandler(this.buttonLock_Click));
+            this.AddButton("buttonModifyPwd", "修改密码", new EventHandler(this.buttonModifyPwd_Click));
+            this.AddButton("buttonAbout", "关于", new EventHandler(this.buttonAbout_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

@@ -19,3 +19,5 @@ create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid t
 create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
 create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
 create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
+-- 商品图片 (goods picture)：主窗口为选中的销售行显示商品图片（base64 PNG）
+create table GoodsPicture (GoodsID text primary key, Picture text);

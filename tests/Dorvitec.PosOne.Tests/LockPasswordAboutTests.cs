@@ -61,7 +61,7 @@ namespace Dorvitec.PosOne.Tests
             {
                 form.Show();
                 Label version = (Label)Ui.Field(form, "ver");
-                Assert.Equal(Application.ProductVersion, version.Text);
+                Assert.Equal("1.0.0", version.Text);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -52,6 +53,22 @@ namespace Dorvitec.PosOne.Tests
         public void LicenceServiceCannotBeReachedSoTheWrapperGivesNoInstance()
         {
             Assert.Null(Torvoza.Pos.CheckDogServerWrap.Instance);
+        }
+    
+        [Fact]
+        public void PictureOfTheSelectedLineOpensFromTheStore()
+        {
+            using (PosFormMain main = new PosFormMain(TestStore.Fresh()))
+            {
+                main.Show();
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                DataGridView lines = Ui.Find<DataGridView>(main, "gridSale");
+                lines.CurrentCell = lines.Rows[0].Cells[1];
+                Ui.Find<Button>(main, "buttonPicture").PerformClick();
+                FormGoodsPicture picture = Application.OpenForms.OfType<FormGoodsPicture>().Single();
+                Assert.NotNull(((PictureBox)Ui.Field(picture, "pictureBox1")).Image);
+                picture.Close();
+            }
         }
     }
 }

@@ -27,5 +27,13 @@ namespace Regent.Generic
             }
             return table;
         }
+    
+        /// <summary>
+        /// 商品图片：一行（GoodsID, Picture），Picture 为 base64 编码的图片；没有图片时为空表。
+        /// </summary>
+        public DataTable GetGoodsPicture(string goodsID)
+        {
+            return Store.Query("select GoodsID, Picture from GoodsPicture where GoodsID=@p0", goodsID);
+        }
     }
 }
