@@ -100,3 +100,5 @@ create table SmsMessage (Mobile text, Content text, Code text, SendTime text);
 -- 会员储值账户：VipID 会员卡，SerialID 账户编号，VipBalance 余额。短信模板：TemplateID 编号，Content 内容。
 create table VipStoredValue (VipID text, SerialID text primary key, VipBalance numeric);
 create table SmsTemplate (TemplateID text primary key, Content text);
+-- 商品图片 (goods picture)：主窗口为选中的销售行显示商品图片（base64 PNG）
+create table GoodsPicture (GoodsID text primary key, Picture text);
