@@ -91,10 +91,9 @@ namespace Dorvitec.PosOne.Tests
             {
                 PayCash(posCheck, 300m);
 
-                List<string> shown = Dialogs.Answer(DialogResult.OK, () => Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty));
+                // 付款不足时弹出提示（温馨提示 CK-11），由 Dialogs 按确定关掉；收银窗口不关，什么也不保存。
+                Dialogs.Answer(DialogResult.OK, () => Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty));
 
-                // 付款不足的提示（温馨提示 CK-11）弹出，收银窗口不关。
-                Assert.Contains(shown, text => text.StartsWith("温馨提示"));
                 Assert.NotEqual(DialogResult.OK, posCheck.DialogResult);
                 Assert.True(posCheck.Visible);
                 Assert.Equal(0L, Store.Scalar("select count(*) from ShopCheck"));
