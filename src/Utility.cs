@@ -107,8 +107,13 @@ namespace Dorvitec.PosOne
                 cardReader.Port = port;
         }
         
+        /// <summary>
+        /// 表格按保存过的布局文件恢复；文件不存在（从未保存过）时保持原样。
+        /// </summary>
         public static void RestoreLayoutFromXml(GridView gv, string layoutFileName)
         {
+            if (!string.IsNullOrEmpty(layoutFileName) && System.IO.File.Exists(layoutFileName))
+                gv.RestoreLayoutFromXml(layoutFileName);
         }
     }
 }
