@@ -115,14 +115,17 @@ namespace Dorvitec.PosOne
             this.PanelControl_SubClient.Size = new System.Drawing.Size(842, 650);
             // 位置：应收、实收、找零一列；打印机与打印；各付款按钮一行
             this.labelControl1.Text = "应收";
+            this.labelControl1.AutoSize = true;
             this.labelControl1.Location = new System.Drawing.Point(40, 40);
             this.lbYingShou.Location = new System.Drawing.Point(120, 40);
             this.lbYingShou.Size = new System.Drawing.Size(200, 24);
             this.labelControl2.Text = "实收";
+            this.labelControl2.AutoSize = true;
             this.labelControl2.Location = new System.Drawing.Point(40, 80);
             this.lbShiShou.Location = new System.Drawing.Point(120, 80);
             this.lbShiShou.Size = new System.Drawing.Size(200, 24);
             this.labelControl3.Text = "找零";
+            this.labelControl3.AutoSize = true;
             this.labelControl3.Location = new System.Drawing.Point(40, 120);
             this.lbFindZero.Location = new System.Drawing.Point(120, 120);
             this.lbFindZero.Size = new System.Drawing.Size(200, 24);

@@ -36,6 +36,7 @@ insert into Options values ('DiscountDigit', '2');
 insert into Options values ('MinDiscount', '0.5');
 insert into Options values ('CardReaderPort', 'COM1');
 insert into Options values ('ShowVipCardNo', '1');
+insert into Options values ('ispublicbonuspoints1', '1');
 insert into SaleStatus values ('0', '销售', 0);
 insert into SaleStatus values ('1', '退货', 1);
 insert into SaleStatus values ('2', '换货', 1);
