@@ -454,7 +454,7 @@ namespace Dorvitec.PosOne
             // installed, it passes.
             if (vip)
             {
-                DataTable dtCustomerVip = CustomerVip.Select(vipCode, "VipID,VipMobile");
+                DataTable dtCustomerVip = Torvoza.Vip.Agent.CustomerVip.Select(vipCode, "VipID,VipMobile");
                 if (dtCustomerVip != null)
                 {
                     if (dtCustomerVip.Rows.Count > 0)

@@ -25,7 +25,7 @@ create table Vip (VipID text primary key, EncryptVIP text, VipName text, VipGrad
 -- 付款方式（表 PayWay 见 ui 一段）在收银用到的标志，按 ClassID 对应：Sorter 排序（大者在前），FisCash 是现金，
 -- FisChange 可找零，FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，FlagYy 不计积分，NoSPromo 不参与促销。
 create table PayWayFlag (ClassID text primary key, Sorter integer, FisCash integer, FisChange integer, FRelationName text,
-  FRelationSign text, RegisterGUID integer, FlagYy integer, NoSPromo integer);
+  FRelationSign text, RegisterGUID integer, FlagYy integer, NoSPromo integer, PosPayCode text);
 -- 销售状态：IsReturn=1 表示退货类状态（Utility.IsReturnSaleStatus）。
 create table SaleStatus (SaleStatusID text primary key, SaleStatusName text, IsReturn integer);
 -- 小票（一笔销售的表头），由 ShopSales.Business2 在一个事务中写入：
@@ -78,8 +78,8 @@ create table PayTrade (TradeNo text primary key, OutTradeNo text, Gateway text, 
 -- Vip 限用会员，FinishDate 有效期止，Used 已使用。
 create table TokenCoil (TokenCoilId text primary key, PaymentId text, PaymentName text, Amount numeric, Remark text, TokenCoilType text,
   ManualId text, PostedDate text, FinishDate text, CustomerId text, CustomerAbbrev text, Vip text, LowerLimit text, IsOverlay integer, Used integer);
--- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Locked 锁定。
-create table VipCard (VipID text primary key, VipName text, VipMobile text, Locked integer);
+-- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Password 密码，Locked 锁定。
+create table VipCard (VipID text primary key, VipName text, VipMobile text, Password text, Locked integer, ClientToken text, UseGroup text);
 -- 积分政策：每 Score 元积 Integral 分（GoodsID 为空为通用）。
 create table IntegralPolicy (GoodsID text, Score numeric, Integral numeric);
 -- 渠道（客户）选项：CustomerID 门店/客户，OptionID 选项，OptionValue 值。
@@ -91,13 +91,25 @@ create table PaymentSpecialPrice (spid text, PaymentID text, spType integer, Poi
 create table PaymentDiscount (PaymentID text, Amount numeric, ShopID text, Vip text, BeginDate text, EndDate text);
 -- 门店结算折扣。
 create table ShopSettleRate (ShopID text primary key, Rate numeric);
+-- 收银员可让价的比例。
+create table UserDiscount (UserID text primary key, Discount numeric);
+-- 打印设置：模板名、纸宽、份数、字体、打印机名（打印件写进 print 目录，打印机名只记在文件里）。
+create table PrintSetting (TemplateName text primary key, PaperWidth integer, Copies integer, FontName text, PrinterName text);
+-- 赠送促销券的规则：小票金额达到 MinAmount 送面额 TokenAmount 的券。
+create table PromoTokenCoilRule (CustomerID text, MinAmount numeric, TokenAmount numeric);
+-- 会员储值账户：VipID 会员卡，SerialID 账户编号，VipBalance 余额。短信模板：TemplateID 编号，Content 内容。
+create table VipStoredValue (VipID text, SerialID text primary key, VipBalance numeric);
+create table SmsTemplate (TemplateID text primary key, Content text);
+-- 商品图片 (goods picture)：主窗口为选中的销售行显示商品图片（base64 PNG）
+create table GoodsPicture (GoodsID text primary key, Picture text);
 -- 考勤、消息 (attendance, messages)
 -- 门店人员（营业员，表 SalesMan 见上）的指纹。
 create table SalesManFingerprint (SalesManID text primary key, Fingerprint text);
 -- 考勤记录：一条记录为一名人员某天某类签到（OnDutyTime）与签退（OffDutyTime）；签退后 IsCloseCheck='1'。
 create table CheckWork (RecordID integer primary key autoincrement, ShopID text, EmployeeID text, CheckType text, WorkDate text, OnDutyTime text, OffDutyTime text, Machine text, OperatorID text, IsCloseCheck text default '0');
--- 发出的短信。
-create table SmsMessage (MessageID integer primary key autoincrement, Mobile text, Content text, UserID text, VipID text, VipName text, SendType text, OperatorID text, SendTime text);
+-- 短信（收银的校验码短信与考勤、消息一段的短信共用）：Mobile 手机，Content 内容，Code 校验码（校验码短信才有），
+-- UserID/OperatorID 发送人，VipID/VipName 收信会员，SendType 发送类别，SendTime 发送时刻。
+create table SmsMessage (MessageID integer primary key autoincrement, Mobile text, Content text, Code text, UserID text, VipID text, VipName text, SendType text, OperatorID text, SendTime text);
 -- 小票的补打记录（WebServiceRegentGeneric.BillPrint / GetBillPrintQuantity）。
 create table BillPrint (ShopID text, CheckID text, UserID text, PrintTime text);
 -- 总部的小票表名（按小票打印用）：收银保存的小票，SalesCheck 为小票号。

@@ -2,4 +2,6 @@
 namespace Dorvitec.Generic
 {
     public class GenericObject : Regent.Generic.GenericObject { }
+
+    public class VersionMode : Regent.Generic.VersionMode { }
 }

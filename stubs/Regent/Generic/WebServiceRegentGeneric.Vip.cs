@@ -1,4 +1,4 @@
-// 替身：总部通用 Web 服务中会员卡与表结构的部分（会员 (VIP)），都在替身库上查询；服务器时间在收银的部分。
+// 替身：总部通用 Web 服务中会员卡的部分（表结构在 POSAccess.cs）（会员 (VIP)），都在替身库上查询；服务器时间在收银的部分。
 using System;
 using System.Data;
 using StandIn;
@@ -7,14 +7,6 @@ namespace Regent.Generic
 {
     public partial class WebServiceRegentGeneric
     {
-        /// <summary>
-        /// 表中是否有该列（表不存在时为否）。
-        /// </summary>
-        public bool IsExistColumn(string tableName, string columnName)
-        {
-            return Convert.ToInt32(Store.Scalar("select count(*) from pragma_table_info(@p0) where name=@p1 collate nocase", tableName, columnName)) > 0;
-        }
-
         /// <summary>
         /// 按会员卡号取会员卡。
         /// </summary>

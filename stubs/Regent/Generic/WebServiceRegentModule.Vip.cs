@@ -9,7 +9,7 @@ namespace Regent.Generic
     {
         /// <summary>
         /// 会员卡在营业日期是否在有效期里；isEncrypt 为真时 vipCode 是加密卡号。
-        /// 没有这张卡时 ReturnID 为 -1；message 给出有效期。
+        /// 没有这张卡时 ReturnID 为 -1；message 给出有效期。收银的会员卡表（VipCard）中锁定的卡也不能用。
         /// </summary>
         public bool VerifyVip(bool isEncrypt, string vipCode, DateTime shopDate, string shopID, out string message)
         {
@@ -26,6 +26,12 @@ namespace Regent.Generic
             DateTime begin = Convert.ToDateTime(table.Rows[0]["BeginDate"]);
             DateTime end = Convert.ToDateTime(table.Rows[0]["EndDate"]);
             message = "(" + begin.ToString("yyyy-MM-dd") + " ~ " + end.ToString("yyyy-MM-dd") + ")";
+            // 收银的会员卡表记着锁定：锁定的卡不能用。
+            if (GenericObject.ConvertToInt(Store.Scalar("select ifnull(max(Locked),0) from VipCard where VipID=@p0", (vipCode ?? "").Trim())) != 0)
+            {
+                message = "会员卡已锁定: " + vipCode;
+                return false;
+            }
             return shopDate.Date >= begin.Date && shopDate.Date <= end.Date;
         }
 
