@@ -21,6 +21,7 @@ namespace Dorvitec.PosOne
         private LabelDorvitec oNMRzZUuMZ;
         private LabelDorvitec a7pEigIqw7;
         private PanelDorvitec M3MR9yW7ho;
+        private ButtonDorvitec btnScale;
 
         /// <summary>
         /// 设计器支持所需的方法
@@ -53,6 +54,7 @@ namespace Dorvitec.PosOne
             this.sWGEvC3nVW = new ButtonDorvitec();
             this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
             this.linkLabel1 = new LinkLabel();
+            this.btnScale = new ButtonDorvitec();
             this.I41E6weROf = new LabelDorvitec();
             this.textBoxDorvitec1 = new TextBoxDorvitec();
             this.kD7EftuEbF = new ButtonDorvitec();
@@ -170,11 +172,15 @@ namespace Dorvitec.PosOne
             this.simpleButton1.Text = "礼券";
             this.simpleButton1.SetBounds(388, 4, 64, 32);
             this.simpleButton1.Click += this.BntAdd_Click;
+            this.btnScale.Name = "btnScale";
+            this.btnScale.Text = "分成";
+            this.btnScale.SetBounds(456, 4, 56, 32);
+            this.btnScale.Click += this.btnScale_Click;
             this.linkLabel1.Name = "linkLabel1";
             this.linkLabel1.Text = "屏幕键盘";
-            this.linkLabel1.SetBounds(460, 12, 80, 20);
+            this.linkLabel1.SetBounds(516, 12, 60, 20);
             this.linkLabel1.LinkClicked += this.linkScreenKey;
-            this.M3MR9yW7ho.Controls.AddRange(new Control[] { this.btnCurrency, this.btnCancel, this.WEkRGNrNQD, this.xxTERqJPV0, this.sWGEvC3nVW, this.simpleButton1, this.linkLabel1 });
+            this.M3MR9yW7ho.Controls.AddRange(new Control[] { this.btnCurrency, this.btnCancel, this.WEkRGNrNQD, this.xxTERqJPV0, this.sWGEvC3nVW, this.simpleButton1, this.btnScale, this.linkLabel1 });
             //
             // 礼券与代币券（展开窗体时可见）
             //

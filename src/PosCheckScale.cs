@@ -291,7 +291,7 @@ namespace Dorvitec.PosOne
 			this.buttonRegentSave.Size = new System.Drawing.Size(84, 27);
 			this.buttonRegentSave.TabIndex = 4;
 			this.buttonRegentSave.Text = "提交";
-			this.buttonRegentSave.Click += new System.EventHandler(this.buttonRegentClose_Click);
+			this.buttonRegentSave.Click += new System.EventHandler(this.buttonRegentSave_Click);
 			// 
 			// buttonRegentClose
 			// 
@@ -305,7 +305,7 @@ namespace Dorvitec.PosOne
 			this.buttonRegentClose.Size = new System.Drawing.Size(84, 27);
 			this.buttonRegentClose.TabIndex = 3;
 			this.buttonRegentClose.Text = "取消";
-			this.buttonRegentClose.Click += new System.EventHandler(this.buttonRegentSave_Click);
+			this.buttonRegentClose.Click += new System.EventHandler(this.buttonRegentClose_Click);
 			// 
 			// linkLabelKeyboard
 			// 

@@ -297,9 +297,22 @@ namespace Dorvitec.PosOne
         /// </summary>
         public string SaveSale(PosCheck posCheck)
         {
-            string checkID = ShopSales.Business2(this.saleInfo.SaleDetail, posCheck.dt, this.globalDorvitec.ShopID, posCheck.Remark, this.globalDorvitec.UserID, "",
-                posCheck.cheng, posCheck.dataTableReturnTokin, this.globalDorvitec.UserShift, posCheck.dataTableVipPayment, this.globalDorvitec.Machine,
-                DateTime.Parse(this.globalDorvitec.ShopDate), "", "", 0m, null);
+            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存。
+            DataTable head = ShopSales.NewCheckHead();
+            DataRow drCheck = head.NewRow();
+            drCheck["CustomerID"] = this.globalDorvitec.ShopID;
+            drCheck["Remark"] = posCheck.Remark;
+            drCheck["UserID"] = this.globalDorvitec.UserID;
+            drCheck["VipID"] = "";
+            drCheck["ChangeAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(posCheck.cheng);
+            drCheck["ClassName"] = this.globalDorvitec.UserShift;
+            drCheck["MachineID"] = this.globalDorvitec.Machine;
+            drCheck["CheckDate"] = DateTime.Parse(this.globalDorvitec.ShopDate).ToString("yyyy-MM-dd");
+            drCheck["ManualID"] = "";
+            drCheck["CounteractIntegral"] = 0m;
+            head.Rows.Add(drCheck);
+            string checkID = ShopSales.Business2(this.saleInfo.SaleDetail, posCheck.dt, drCheck, posCheck.dataTableReturnTokin, posCheck.dataTableVipPayment,
+                posCheck.dtCheckScale, null, null, null, null, null, 1, new DataSet());
             if (checkID == null)
             {
                 MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -12,6 +12,19 @@ namespace Dorvitec.PosOne.Tests
     {
         public static List<string> Answer(DialogResult answer, Action action)
         {
+            return Answer(answer, action, form => form.Modal);
+        }
+
+        /// <summary>
+        /// 同 Answer，但只处理消息框，不关其间开着的其它模态窗口（如在模态对话框里按钮弹出的提示）。
+        /// </summary>
+        public static List<string> AnswerMessages(DialogResult answer, Action action)
+        {
+            return Answer(answer, action, form => form.Modal && form.GetType().FullName.Contains("MessageBox"));
+        }
+
+        private static List<string> Answer(DialogResult answer, Action action, Predicate<Form> which)
+        {
             List<string> seen = new List<string>();
             bool running = true;
             using (Timer timer = new Timer { Interval = 50 })
@@ -22,7 +35,7 @@ namespace Dorvitec.PosOne.Tests
                     if (!running) return;
                     foreach (Form form in new List<Form>(OpenForms()))
                     {
-                        if (!form.Modal) continue;
+                        if (!which(form)) continue;
                         seen.Add(form.Text + ": " + Message(form) + Texts(form));
                         form.DialogResult = answer;
                         form.Close();

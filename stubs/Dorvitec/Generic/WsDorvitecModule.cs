@@ -1,10 +1,8 @@
 // 替身：业务模块 Web 服务所用的实体（Dorvitec.Generic.WsDorvitecModule）：售货员、付款方式。
 namespace Dorvitec.Generic.WsDorvitecModule
 {
-    public partial class SalesMan
+    public partial class SalesMan : Regent.Generic.WsRegentModule.SalesMan
     {
-        public string SalesManID { get; set; }
-        public string SalesManName { get; set; }
     }
 
     /// <summary>

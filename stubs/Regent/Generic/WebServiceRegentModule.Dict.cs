@@ -17,7 +17,7 @@ namespace Regent.Generic
             List<SalesMan> list = new List<SalesMan>();
             foreach (DataRow row in Store.Query(sql).Rows)
             {
-                list.Add(new SalesMan { SalesManID = Convert.ToString(row["SalesManID"]), SalesManName = Convert.ToString(row["SalesManName"]) });
+                list.Add(new SalesMan { SalesManId = Convert.ToString(row["SalesManID"]), SalesManName = Convert.ToString(row["SalesManName"]) });
             }
             this.ReturnID = 1;
             return list.ToArray();
