@@ -81,7 +81,7 @@ namespace Dorvitec.PosOne.Tests
         }
 
         [Fact]
-        public void AnEmptyMessageIsRefusedAndNothingIsSent()
+        public void AnEmptyMessageIsRefusedThenAMessageToATypedNumberGoesWithoutAVip()
         {
             using (FormMessageSend form = Open(TestStore.Fresh()))
             {
@@ -89,8 +89,17 @@ namespace Dorvitec.PosOne.Tests
                 List<string> said = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "ButtonRegent_Ok").PerformClick());
                 Assert.Single(said);
                 Assert.Contains("DetailIsNull", said[0]);
+                Assert.Equal(0L, Store.Scalar("select count(*) from SmsMessage"));
+
+                Ui.Find<Control>(form, "MemoEditRegent_Detail").Text = "取货通知";
+                said = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "ButtonRegent_Ok").PerformClick());
+                Assert.Single(said);
+                Assert.Contains("SendOK", said[0]);
             }
-            Assert.Equal(0L, Store.Scalar("select count(*) from SmsMessage"));
+            DataTable sent = Store.Query("select Mobile, Content, VipID from SmsMessage");
+            Assert.Equal(1, sent.Rows.Count);
+            Assert.Equal("13900000009", sent.Rows[0]["Mobile"]);
+            Assert.Equal("", sent.Rows[0]["VipID"]);
         }
     }
 }

@@ -16,10 +16,17 @@ namespace Regent.Generic
         }
 
         /// <summary>
-        /// 读一张会员卡：找到时 ReturnID 为 1；没有这张卡时 ReturnID 为 -1，返回 null。
+        /// 读一张会员卡：找到时 ReturnID 为 1；没有这张卡时 ReturnID 为 -1，返回 null；卡号为空时 ReturnID 为 0。
         /// </summary>
         protected T ReadCustomerVip<T>(string column, string code) where T : WsRegentGeneric.CustomerVip, new()
         {
+            // 没给卡号不是查卡出错：ReturnID 为 0（无数据），如发短信时不选会员。
+            if ((code ?? "").Trim() == "")
+            {
+                this.ReturnID = 0;
+                this.ReturnMessage = "";
+                return null;
+            }
             DataTable table = Store.Query("select VipID, EncryptVIP, VipName, VipGrade, Discount, Points, BirthDate from Vip where "
                 + (column == "EncryptVIP" ? "EncryptVIP" : "VipID") + "=@p0", (code ?? "").Trim());
             if (table.Rows.Count == 0)
