@@ -318,6 +318,9 @@ namespace Dorvitec.PosOne
                 MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
             }
+            // 打印小票：与补打小票同一份销售数据、同一个小票格式
+            Regent.Print.ModulePrint.DirectPrint(Regent.Print.Module.QuabeNia, "SaleBill",
+                new Regent.Generic.WebServiceRegentModule().GetShopSalesForSizeVertical2(checkID, "", Regent.Generic.WsRegentModule.OrderType.PreOrder));
             this.NewSale();
             this.labelMessage.Text = "已保存小票 " + checkID;
             return checkID;

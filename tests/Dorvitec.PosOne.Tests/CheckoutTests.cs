@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using StandIn;
@@ -76,8 +77,13 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(2L, Store.Scalar("select count(*) from ShopCheckDetail where CheckID=@p0", checkID));
                 Assert.Equal(358m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckPayment where CheckID=@p0 and PayWayID='01'", checkID)));
                 string[] printed = Directory.GetFiles(Store.Folder("print"));
-                Assert.Single(printed);
-                Assert.Contains("现金=400", File.ReadAllText(printed[0]));
+                Assert.Equal(2, printed.Length);
+                string slip = File.ReadAllText(printed.Single(f => Path.GetFileName(f).StartsWith("PosSale")));
+                Assert.Contains("现金=400", slip);
+                string receipt = File.ReadAllText(printed.Single(f => Path.GetFileName(f).StartsWith("SaleBill")));
+                Assert.Contains("G1001", receipt);
+                Assert.Contains("G1002", receipt);
+                Assert.Contains(checkID, receipt);
                 Assert.Equal(0, main.SaleInfo.SaleDetail.Rows.Count);
             }
         }
