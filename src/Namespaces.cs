@@ -1,3 +1,6 @@
 // 本程序的文件以 using 引入、却还没有任何类型的命名空间；各放一个内部标记类型，使其存在。
 namespace Dorvitec.PosOne.Workers { internal class NamespaceMarker { } }
 namespace QuabeNia { internal class NamespaceMarker { } }
+namespace Dorvitec.PosOne.BLL { internal class NamespaceMarker { } }
+namespace Dorvitec.PosOne.DAO { internal class NamespaceMarker { } }
+namespace Dorvitec.PosOne.Logic { internal class NamespaceMarker { } }

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 
 namespace Dorvitec.PosOne
 {
+    using Generic = Regent.Generic;
+
     public partial class PosClear : Windows.FormDialogRegent
     {
         private Generic.WsRegentGeneric.Property[] lan;

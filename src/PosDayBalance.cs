@@ -14,9 +14,13 @@ using PosIO;
 using System.Data;
 using Torvoza.Fgs.Agent;
 using DevExpress.XtraEditors;
+using WsRegentGeneric = Regent.Generic.WsRegentGeneric;
+using WsRegentModule = Regent.Generic.WsRegentModule;
 
 namespace Dorvitec.PosOne
 {
+    using GenericBusiness = Regent.LocalBusiness.GenericBusiness;
+
 	/// <summary>
 	/// End-of-day dialog. It closes the POS shift or business day, prints the daily statement, and
 	/// opens the reprint, delete and report windows.

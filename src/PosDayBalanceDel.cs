@@ -4,6 +4,7 @@ using Regent.Windows;
 using Regent.Generic;
 using Regent.GenericBusiness;
 using Regent.LocalBusiness;
+using WsRegentGeneric = Regent.Generic.WsRegentGeneric;
 
 namespace Dorvitec.PosOne
 {

@@ -571,6 +571,17 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 日结：交接班、结账并打印日结单；重打日结单与删除日结由日结窗口打开。
+        /// </summary>
+        private void buttonDayBalance_Click(object sender, EventArgs e)
+        {
+            using (PosDayBalance form = new PosDayBalance(this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -659,6 +670,7 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonMessageSend", "短信", new EventHandler(this.buttonMessageSend_Click));
             this.AddButton("buttonPrintBill", "补打小票", new EventHandler(this.buttonPrintBill_Click));
             this.AddButton("buttonPrintBillByCheckOrder", "按单补打", new EventHandler(this.buttonPrintBillByCheckOrder_Click));
+            this.AddButton("buttonDayBalance", "日结", new EventHandler(this.buttonDayBalance_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
@@ -671,7 +683,8 @@ namespace Dorvitec.PosOne
             this.Controls.Add(this.labelTotal);
             this.Controls.Add(this.panelButtons);
             this.Controls.Add(this.labelVip);
-            this.Name = "PosFormMain";
+            // POS 的主窗体名（日结关闭其它窗口时不关它）
+            this.Name = "POSEldeto";
             this.StartPosition = FormStartPosition.CenterScreen;
             ((System.ComponentModel.ISupportInitialize)this.gridSale).EndInit();
             this.ResumeLayout(false);

@@ -51,3 +51,4 @@ namespace Regent.Windows.Dialog { internal class NamespaceMarker { } }
 namespace Dorvitec.Print.DevExpressGridPrint { internal class NamespaceMarker { } }
 namespace Dorvitec.SingleSign.Peculiarity.OnLine { internal class NamespaceMarker { } }
 namespace Regent.Generic.Common { internal class NamespaceMarker { } }
+namespace Torvoza.DorvitecGeneric { internal class NamespaceMarker { } }

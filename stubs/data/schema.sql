@@ -114,3 +114,23 @@ create table SmsMessage (MessageID integer primary key autoincrement, Mobile tex
 create table BillPrint (ShopID text, CheckID text, UserID text, PrintTime text);
 -- 总部的小票表名（按小票打印用）：收银保存的小票，SalesCheck 为小票号。
 create view Shop_SalesCheck as select CheckID, ShopID, CheckID as SalesCheck, ManualID, OperDate, UserID, VipID, TotalAmount from ShopCheck;
+-- 日结 (day end)
+-- 交接班：门店、营业日期、班次、交接时刻。
+create table PosClass (ShopID text, BusDate text, UserShift text, CloseTime text, primary key (ShopID, BusDate, UserShift));
+-- 总部的 POS 日结日期（日结写入，删除日结删去；盘点也读它，故 if not exists）。
+create table if not exists PosBalance (ShopID text, BalanceDate text, primary key (ShopID, BalanceDate));
+-- 本地的日结记录：日期、备用金、写入时刻；已日结的小票（营业日期不晚于最后日结日期）。
+create table PosDayBalanceLocal (ShopID text, BalanceDate text, ReserveMoney numeric, WriteTime text, primary key (ShopID, BalanceDate));
+create table ShopCheckBalanced (CheckID text primary key, BalanceDate text);
+-- 本地保存的值（如登录时输入的备用金，键 "RegentLoginReserveMoney.门店_营业日期"）。
+create table if not exists LocalGeneric (GenericKey text primary key, GenericValue text);
+-- 单据：Posted=0 为未过账（日结前检查）。
+create table if not exists Bill (BillNo text primary key, BillType text, BillTypeName text, CustomerID text, BillDate text, Posted integer);
+-- 收银员对模块的增、改、删、查、过账权限（日结：PosDayBalance；删除日结：Delete）。
+create table if not exists UserRightAdd (UserID text, ModuleID text, AddNew integer, Modify integer, DeleteRec integer, ReadRec integer, Post integer, primary key (UserID, ModuleID));
+-- 进店客流（客流计数器插件上传）。
+create table if not exists InShopCount (ShopID text, CountTime text, Tickets integer, ServiceAdd integer);
+-- 调价单：到 ExecuteDate 执行，商品售价改为 NewPrice；Executed=1 已执行。
+create table PriceAdjust (BillNo text, ShopID text, GoodsID text, NewPrice numeric, ExecuteDate text, Executed integer default 0, primary key (BillNo, GoodsID));
+-- 弹出选择框按模块取可选的行：POS 客户（门店）。
+create view DAT_POSCUSTOMER as select ShopID as CustomerID, ShopName as CustomerName from Shop;

@@ -71,3 +71,9 @@ insert into UserModuleRight values ('0002', 'A0200012');
 insert into VipCard (VipID, VipName, VipMobile, Locked) values ('V0001', '王芳', '13800000001', 0);
 insert into VipCard (VipID, VipName, VipMobile, Locked) values ('V0002', '刘洋', '13800000002', 0);
 insert into VipCard (VipID, VipName, VipMobile, Locked) values ('V0003', '陈静', '13800000003', 0);
+-- 日结 (day end)
+insert into UserRightAdd values ('0001', 'PosDayBalance', 1, 1, 1, 1, 1);
+insert into UserRightAdd values ('0001', 'Delete', 0, 0, 1, 0, 0);
+insert into UserRightAdd values ('0002', 'PosDayBalance', 0, 0, 0, 1, 0);
+insert into Language values ('zh-CN', 'PosDayBalanceDel.PosDayBalanceDeleteErroText1', '请选择要删除的日结日期');
+insert into Language values ('zh-CN', 'PosDayBalanceDel.DeleteDateSucceedMessage', '日结日期已删除，系统将重新启动');

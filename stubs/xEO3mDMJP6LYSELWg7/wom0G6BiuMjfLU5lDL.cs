@@ -9,3 +9,15 @@ namespace xEO3mDMJP6LYSELWg7
         }
     }
 }
+
+// 同一调用带程序集名前缀的写法（PosOneLibrary.xEO3mDMJP6LYSELWg7…）：同样只返回标记。
+namespace PosOneLibrary.xEO3mDMJP6LYSELWg7
+{
+    public static class wom0G6BiuMjfLU5lDL
+    {
+        public static string mVPlRt9QCb(int id)
+        {
+            return global::xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(id);
+        }
+    }
+}

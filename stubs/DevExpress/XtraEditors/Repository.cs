@@ -90,6 +90,7 @@ namespace DevExpress.XtraEditors.Repository
         /// 编辑框的右键菜单。
         /// </summary>
         public ContextMenu ContextMenu { get; set; }
+        public bool UseReadOnlyAppearance { get; set; } = true;
 
         private char passwordChar;
         private int maxLength;

@@ -49,6 +49,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
+        public bool AllowOnlyOneMasterRowExpanded { get; set; }
         public bool ReadOnly { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;

@@ -45,7 +45,10 @@ namespace Regent.Generic
             DataTable table = Store.Query("select ShopID, ShopName from Shop where ShopID=@p0", customerID);
             WsRegentGeneric.Customer customer = new WsRegentGeneric.Customer { CustomerID = customerID };
             if (table.Rows.Count > 0)
+            {
                 customer.CustomerName = Convert.ToString(table.Rows[0]["ShopName"]);
+                customer.CustomerAbbrev = customer.CustomerName;
+            }
             customer.NotIntegral = GetOptions("NotIntegral:" + customerID) == "1";
             return customer;
         }
@@ -66,7 +69,7 @@ namespace Regent.Generic
 
 namespace Regent.Generic.WsRegentGeneric
 {
-    public class Customer
+    public partial class Customer
     {
         public string CustomerID { get; set; }
         public string CustomerName { get; set; }

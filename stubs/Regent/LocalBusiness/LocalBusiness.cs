@@ -14,7 +14,7 @@ namespace Regent.LocalBusiness
         }
     }
 
-    public class GenericBusiness
+    public partial class GenericBusiness
     {
         public static DataTable GetTableData(string table, string fields, string where)
         {

@@ -216,6 +216,8 @@ namespace Regent.Report.Component
 
         public override void ShowPopup()
         {
+            // 调用者没有给可选的行时，按模块名取替身库中同名的表（或视图）。
+            if (this.DataTable == null && this.Module != "" && StandIn.Tables.Exists(this.Module)) this.DataTable = StandIn.Store.Query("select * from \"" + this.Module + "\"");
             if (this.DataTable == null) return;
             ContextMenuStrip menu = new ContextMenuStrip();
             foreach (DataRow r in this.DataTable.Rows)

@@ -62,6 +62,14 @@ namespace Regent.Windows
 
     public class ListBoxRegent : ListBox
     {
+        /// <summary>
+        /// 所选项的值：没有绑定数据源时是所选项本身（项目由 Items.Add 加入）。
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return this.DataSource == null ? this.SelectedItem : base.SelectedValue; }
+            set { if (this.DataSource == null) this.SelectedItem = value; else base.SelectedValue = value; }
+        }
     }
 
     public class PictureEditRegent : PictureEdit
