@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using StandIn;
+using Xunit;
+
+namespace Dorvitec.PosOne.Tests
+{
+    public class DayEndTests
+    {
+        /// <summary>
+        /// 日结与删除日结在最后一个提示之后结束进程（Environment.Exit）：测试在那个提示上停下。
+        /// </summary>
+        private class StopBeforeExit : Exception
+        {
+            public StopBeforeExit(string text) : base(text) { }
+        }
+
+        /// <summary>
+        /// 执行 action；其间弹出的模态窗口（消息框、表格查看窗，不含日结的几个窗口）的文字记进 seen，按“是”关掉；
+        /// 文字含 stopAt 的那个关掉后停下（StopBeforeExit）。
+        /// </summary>
+        private static void Answer(List<string> seen, Action action, string stopAt = null)
+        {
+            bool running = true;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (!running) return;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Modal || !form.Visible || form is PosDayBalance || form is PosDayBalanceReprint || form is PosDayBalanceDel) continue;
+                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        string text = field == null ? form.Text : Convert.ToString(field.GetValue(form));
+                        seen.Add(text);
+                        form.DialogResult = DialogResult.Yes;
+                        form.Close();
+                        if (stopAt != null && text.Contains(stopAt))
+                        {
+                            running = false;
+                            throw new StopBeforeExit(text);
+                        }
+                        break;
+                    }
+                };
+                timer.Start();
+                try { action(); }
+                finally { running = false; }
+            }
+        }
+
+        /// <summary>
+        /// 主窗口录入一件商品，以一种付款方式收款，由收银的保存（ShopSales.Business2）存入替身库。
+        /// </summary>
+        private static void Sale(PosFormMain main, string goods, string payWayID, string payWayName, decimal paid, decimal change)
+        {
+            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", goods);
+            DataTable payment = new DataTable();
+            payment.Columns.Add("PayWayID");
+            payment.Columns.Add("PayWayName");
+            payment.Columns.Add("Amount", typeof(decimal));
+            payment.Rows.Add(payWayID, payWayName, paid);
+            DataTable head = ShopSales.NewCheckHead();
+            DataRow drCheck = head.NewRow();
+            drCheck["ChangeAmount"] = change;
+            head.Rows.Add(drCheck);
+            Assert.NotNull(ShopSales.Business2(main.SaleInfo.SaleDetail, payment, drCheck, null, null, null, null, null, null, null, null, 1, new DataSet()));
+            main.NewSale();
+        }
+
+        /// <summary>
+        /// 按主窗口的日结按钮，日结窗口打开后交给 act。
+        /// </summary>
+        private static void DayEnd(PosFormMain main, Action<PosDayBalance> act)
+        {
+            Assert.True(Dialogs.OnOpen<PosDayBalance>(() => Ui.Call(main, "buttonDayBalance_Click", null, EventArgs.Empty), act));
+        }
+
+        [Fact]
+        public void ClosingTheDayWritesTheBalancePrintsTheTotalsByPaymentModeAndMovesTheDateOn()
+        {
+            TestStore.Fresh();
+            List<string> seen = new List<string>();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Sale(main, "G1001", "01", "现金", 100m, 1m);
+                Sale(main, "G1002", "02", "银行卡", 259m, 0m);
+
+                Assert.Throws<StopBeforeExit>(() => DayEnd(main, dayEnd =>
+                    Answer(seen, () => Ui.Find<Button>(dayEnd, "deleteBut").PerformClick(), "结账成功")));
+            }
+
+            Assert.StartsWith("确定要重新打印2026-12-13号", seen[0]);
+            Assert.Equal(1L, Store.Scalar("select count(*) from PosBalance where ShopID='S001' and BalanceDate='2026-12-13'"));
+            Assert.Equal("2026-12-14", Store.Scalar("select ShopDate from Shop where ShopID='S001'"));
+            Assert.Equal(2L, Store.Scalar("select count(*) from ShopCheckBalanced"));
+            string statement = File.ReadAllText(Directory.GetFiles(Store.Folder("print"), "POS日结算账单_*").Single());
+            Assert.Contains("TotalAmount=358", statement);
+            Assert.Contains("PayWayID=01; PayWayName=现金; Amount=99", statement);
+            Assert.Contains("PayWayID=02; PayWayName=银行卡; Amount=259", statement);
+
+            // 程序重新启动后，主窗口的营业日期是下一天。
+            using (PosFormMain restarted = new PosFormMain(Program.CreateSession()))
+            {
+                Assert.Contains("2026-12-14", restarted.Text);
+            }
+        }
+    }
+}
