@@ -21,7 +21,7 @@ namespace Dorvitec.PosOne.Tests
         }
 
         /// <summary>
-        /// 执行 action；其间弹出的模态窗口（消息框、表格查看窗，不含日结的几个窗口）的文字记进 seen，按“是”关掉；
+        /// 执行 action；其间弹出的模态窗口（消息框、表格查看窗，不含日结的几个窗口）的文字记进 seen，按“是”（只有确定时按“确定”）关掉；
         /// 文字含 stopAt 的那个关掉后停下（StopBeforeExit）。
         /// </summary>
         private static void Answer(List<string> seen, Action action, string stopAt = null)
@@ -38,7 +38,9 @@ namespace Dorvitec.PosOne.Tests
                         FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         string text = field == null ? form.Text : Convert.ToString(field.GetValue(form));
                         seen.Add(text);
-                        form.DialogResult = DialogResult.Yes;
+                        FieldInfo buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
+                        bool okOnly = buttons == null || (MessageBoxButtons)buttons.GetValue(form) == MessageBoxButtons.OK;
+                        form.DialogResult = okOnly ? DialogResult.OK : DialogResult.Yes;
                         form.Close();
                         if (stopAt != null && text.Contains(stopAt))
                         {
@@ -109,6 +111,80 @@ namespace Dorvitec.PosOne.Tests
             {
                 Assert.Contains("2026-12-14", restarted.Text);
             }
+        }
+
+        /// <summary>
+        /// 门店之前的两个日结（总部与本地的记录）。
+        /// </summary>
+        private static void ClosedDays(params string[] dates)
+        {
+            foreach (string date in dates)
+            {
+                Store.Execute("insert into PosBalance (ShopID, BalanceDate) values ('S001', @p0)", date);
+                Store.Execute("insert into PosDayBalanceLocal (ShopID, BalanceDate, ReserveMoney) values ('S001', @p0, 0)", date);
+            }
+        }
+
+        [Fact]
+        public void ClosingIsRefusedWhileBillsAreUnpostedAndPostingIsRequired()
+        {
+            TestStore.Fresh();
+            Store.Execute("insert into Bill values ('RB0001', 'R01', '餐饮单', 'S001', '2026-12-13', 0)");
+            Store.Execute("insert into Options values ('LockDeventAccount', '1')");
+            List<string> seen = new List<string>();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Sale(main, "G1001", "01", "现金", 99m, 0m);
+                DayEnd(main, dayEnd => Answer(seen, () => Ui.Find<Button>(dayEnd, "deleteBut").PerformClick()));
+            }
+
+            Assert.Equal(new[] { "有未过账的单据需要过账", "未过账的餐饮单据", "请先过账才能进行销售结账" }, seen.Skip(1));
+            Assert.Equal(0L, Store.Scalar("select count(*) from PosBalance"));
+            Assert.Equal("2026-12-13", Store.Scalar("select ShopDate from Shop where ShopID='S001'"));
+            Assert.Empty(Directory.GetFiles(Store.Folder("print"), "POS日结算账单_*"));
+        }
+
+        [Fact]
+        public void ReprintFromDayEndListsTheShopsClosedDaysNewestFirst()
+        {
+            TestStore.Fresh();
+            ClosedDays("2026-12-11", "2026-12-12");
+            List<string> listed = null;
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                DayEnd(main, dayEnd => Assert.True(Dialogs.OnOpen<PosDayBalanceReprint>(() => Ui.Find<Button>(dayEnd, "reprintBut").PerformClick(), reprint =>
+                {
+                    ((Torvoza.Eip.CustomerTreeButtonEdit)Ui.Field(reprint, "customerEdit")).Value = "S001";
+                    Assert.Equal("中心店", Ui.Find<Control>(reprint, "textActualCustomer").Text);
+                    listed = Ui.Find<ListBox>(reprint, "listBoxDates").Items.Cast<object>().Select(d => Convert.ToDateTime(d).ToString("yyyy-MM-dd")).ToList();
+                })));
+            }
+
+            Assert.Equal(new[] { "2026-12-12", "2026-12-11" }, listed);
+        }
+
+        [Fact]
+        public void DeleteFromDayEndRemovesTheNewestClosedDayAndReopensIt()
+        {
+            TestStore.Fresh();
+            ClosedDays("2026-12-11", "2026-12-12");
+            List<string> seen = new List<string>();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Assert.Throws<StopBeforeExit>(() => DayEnd(main, dayEnd => Assert.True(Dialogs.OnOpen<PosDayBalanceDel>(() => Ui.Find<Button>(dayEnd, "buttonExit").PerformClick(), del =>
+                {
+                    Regent.Report.Component.PopupEditS shop = Ui.Find<Regent.Report.Component.PopupEditS>(del, "f7Group");
+                    shop.ShowPopup();
+                    shop.SelectRow(shop.DataTable.Select("CustomerID='S001'")[0]);
+                    ListBox dates = Ui.Find<ListBox>(del, "lvwItems");
+                    dates.SelectedIndex = 0;
+                    Answer(seen, () => Ui.Find<Button>(del, "btnDelete").PerformClick(), "系统将重新启动");
+                }))));
+            }
+
+            Assert.Equal(new object[] { "2026-12-11" }, Store.Query("select BalanceDate from PosBalance where ShopID='S001'").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new object[] { "2026-12-11" }, Store.Query("select BalanceDate from PosDayBalanceLocal where ShopID='S001'").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal("2026-12-12", Store.Scalar("select ShopDate from Shop where ShopID='S001'"));
         }
     }
 }

@@ -60,8 +60,11 @@ namespace Regent.Windows
     {
     }
 
-    public class ListBoxRegent : ListBox
+    public class ListBoxRegent : ListBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         /// <summary>
         /// 所选项的值：没有绑定数据源时是所选项本身（项目由 Items.Add 加入）。
         /// </summary>
