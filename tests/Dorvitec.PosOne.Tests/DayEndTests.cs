@@ -150,16 +150,20 @@ namespace Dorvitec.PosOne.Tests
             TestStore.Fresh();
             ClosedDays("2026-12-11", "2026-12-12");
             List<string> listed = null;
+            Form opened = null;
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
             {
                 DayEnd(main, dayEnd => Assert.True(Dialogs.OnOpen<PosDayBalanceReprint>(() => Ui.Find<Button>(dayEnd, "reprintBut").PerformClick(), reprint =>
                 {
+                    opened = reprint;
                     ((Torvoza.Eip.CustomerTreeButtonEdit)Ui.Field(reprint, "customerEdit")).Value = "S001";
                     Assert.Equal("中心店", Ui.Find<Control>(reprint, "textActualCustomer").Text);
                     listed = Ui.Find<ListBox>(reprint, "listBoxDates").Items.Cast<object>().Select(d => Convert.ToDateTime(d).ToString("yyyy-MM-dd")).ToList();
                 })));
             }
 
+            // 日结窗口打开它时没有释放它。
+            opened.Dispose();
             Assert.Equal(new[] { "2026-12-12", "2026-12-11" }, listed);
         }
 
@@ -169,10 +173,12 @@ namespace Dorvitec.PosOne.Tests
             TestStore.Fresh();
             ClosedDays("2026-12-11", "2026-12-12");
             List<string> seen = new List<string>();
+            Form opened = null;
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
             {
                 Assert.Throws<StopBeforeExit>(() => DayEnd(main, dayEnd => Assert.True(Dialogs.OnOpen<PosDayBalanceDel>(() => Ui.Find<Button>(dayEnd, "buttonExit").PerformClick(), del =>
                 {
+                    opened = del;
                     Regent.Report.Component.PopupEditS shop = Ui.Find<Regent.Report.Component.PopupEditS>(del, "f7Group");
                     shop.ShowPopup();
                     shop.SelectRow(shop.DataTable.Select("CustomerID='S001'")[0]);
@@ -181,7 +187,10 @@ namespace Dorvitec.PosOne.Tests
                     Answer(seen, () => Ui.Find<Button>(del, "btnDelete").PerformClick(), "系统将重新启动");
                 }))));
             }
+            // 删除窗口停在结束进程之前的提示上，日结窗口打开它时没有释放它。
+            opened.Dispose();
 
+            Assert.Equal(new[] { "日结日期已删除，系统将重新启动" }, seen.Skip(1));
             Assert.Equal(new object[] { "2026-12-11" }, Store.Query("select BalanceDate from PosBalance where ShopID='S001'").Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Equal(new object[] { "2026-12-11" }, Store.Query("select BalanceDate from PosDayBalanceLocal where ShopID='S001'").Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Equal("2026-12-12", Store.Scalar("select ShopDate from Shop where ShopID='S001'"));
