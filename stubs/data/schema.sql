@@ -7,3 +7,23 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 盘点 (stock count)
+-- 客户（门店机构）：Shop 表即客户资料；UserCustomer 为收银员可见的机构。
+create table UserCustomer (UserID text, CustomerID text, primary key (UserID, CustomerID));
+create table Options (OptionName text primary key, OptionValue text);
+create table Module (ModuleID text primary key, ModuleName text);
+-- 尺码组：每组的尺码按顺序横排（SizeQty1、SizeQty2…）；商品所属尺码组。
+create table SizeClassSize (SizeClass text, SizeNo integer, SizeID text, primary key (SizeClass, SizeNo));
+create table GoodsSizeClass (GoodsID text primary key, SizeClass text);
+-- 账面库存：门店、商品、颜色、尺码（库存查询读此表）。
+create table Stock (ShopID text, GoodsID text, ColorID text, SizeID text, Qty numeric, primary key (ShopID, GoodsID, ColorID, SizeID));
+-- 盘点单：门店某停盘日期的实盘数量。
+create table ShopStocktake (ShopID text, StocktakeDate text, GoodsID text, ColorID text, SizeID text, Qty numeric, primary key (ShopID, StocktakeDate, GoodsID, ColorID, SizeID));
+-- 库存校正：过账时写入的账面与实盘数量。
+create table StockCorrection (ShopID text, CorrectDate text, GoodsID text, ColorID text, SizeID text, BookQty numeric, CountQty numeric, UserID text, CorrectTime text);
+-- POS 日结（同步）日期。
+create table PosBalance (ShopID text, BalanceDate text, primary key (ShopID, BalanceDate));
+-- 单据：Posted=0 为未记账。
+create table Bill (BillNo text primary key, BillType text, BillTypeName text, CustomerID text, BillDate text, Posted integer);
+-- 系统日志。
+create table SysLog (UserID text, ModuleID text, Program text, Content text, Remark text, LogTime text);

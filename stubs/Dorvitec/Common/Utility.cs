@@ -1,0 +1,7 @@
+// 替身：框架通用工具类的另一个名字；成员都在 Regent.Common.Utility。
+namespace Dorvitec.Common
+{
+    public partial class Utility : Regent.Common.Utility
+    {
+    }
+}

@@ -1,0 +1,116 @@
+// 替身：总部通用 Web 服务代理中盘点用到的方法（客户机构、尺码组、参数、POS 日结、未记账单据）。都在替身库上执行 SQL。
+using System;
+using System.Collections.Generic;
+using System.Data;
+using StandIn;
+using Dorvitec.Generic.WsDorvitecGeneric;
+
+namespace Regent.Generic
+{
+    public partial class WebServiceRegentGeneric
+    {
+        /// <summary>
+        /// 用户可见的客户（门店机构）。ReturnID：大于 0 有资料，0 没有资料。
+        /// </summary>
+        public Customer[] GetCustomerListByUser(string userID)
+        {
+            DataTable table = Store.Query("select s.ShopID, s.ShopName from UserCustomer u join Shop s on s.ShopID=u.CustomerID where u.UserID=@p0 order by s.ShopID", userID);
+            List<Customer> list = new List<Customer>();
+            foreach (DataRow row in table.Rows)
+            {
+                list.Add(NewCustomer(row));
+            }
+            this.ReturnID = list.Count;
+            this.ReturnMessage = "";
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// 按编号取客户；没有时返回 null，ReturnID 为 0。
+        /// </summary>
+        public Customer GetCustomer(string customerID)
+        {
+            DataTable table = Store.Query("select ShopID, ShopName from Shop where ShopID=@p0", customerID);
+            this.ReturnID = table.Rows.Count;
+            return table.Rows.Count == 0 ? null : NewCustomer(table.Rows[0]);
+        }
+
+        private static Customer NewCustomer(DataRow row)
+        {
+            Customer customer = new Customer();
+            customer.CustomerId = Convert.ToString(row["ShopID"]);
+            customer.CustomerAbbrev = Convert.ToString(row["ShopName"]);
+            return customer;
+        }
+
+        /// <summary>
+        /// 各尺码组的横排尺码（按 SizeNo 顺序）。
+        /// </summary>
+        public GoodsSizeClass[] GetGoodsSizeClassHorzList()
+        {
+            DataTable table = Store.Query("select SizeClass, SizeID from SizeClassSize order by SizeClass, SizeNo");
+            List<GoodsSizeClass> list = new List<GoodsSizeClass>();
+            List<string> sizes = new List<string>();
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                string sizeClass = Convert.ToString(table.Rows[i]["SizeClass"]);
+                sizes.Add(Convert.ToString(table.Rows[i]["SizeID"]));
+                if (i == table.Rows.Count - 1 || Convert.ToString(table.Rows[i + 1]["SizeClass"]) != sizeClass)
+                {
+                    GoodsSizeClass item = new GoodsSizeClass();
+                    item.SizeClass = sizeClass;
+                    item.SizeHorz = sizes.ToArray();
+                    list.Add(item);
+                    sizes.Clear();
+                }
+            }
+            this.ReturnID = list.Count;
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// 尺码组中最多的尺码个数。
+        /// </summary>
+        public int GetMaxSizeCount()
+        {
+            return Convert.ToInt32(Store.Scalar("select ifnull(max(n), 0) from (select count(*) n from SizeClassSize group by SizeClass)"));
+        }
+
+        /// <summary>
+        /// 系统参数值；没有该参数时为空串。
+        /// </summary>
+        public string GetOptions(string optionName)
+        {
+            return Convert.ToString(Store.Scalar("select OptionValue from Options where OptionName=@p0", optionName));
+        }
+
+        /// <summary>
+        /// 模块是否存在。
+        /// </summary>
+        public bool IsExistsModule(string moduleID)
+        {
+            return Convert.ToInt32(Store.Scalar("select count(*) from Module where ModuleID=@p0", moduleID)) > 0;
+        }
+
+        /// <summary>
+        /// 该客户的 POS 是否已日结（同步）到该日期。
+        /// </summary>
+        public bool IsPosBalance(string customerID, DateTime date)
+        {
+            return Convert.ToInt32(Store.Scalar("select count(*) from PosBalance where ShopID=@p0 and BalanceDate>=@p1", customerID, date.ToString("yyyy-MM-dd"))) > 0;
+        }
+
+        /// <summary>
+        /// 该客户到该日期为止未记账的单据。
+        /// </summary>
+        public DataSet GetUnPostedBillByCustomer(string customerID, DateTime date)
+        {
+            DataTable table = Store.Query("select BillTypeName as bill_type_name, BillNo as bill_no, BillDate as bill_date, BillType as BILL_TYPE, CustomerID as ShopID, CustomerID"
+                + " from Bill where CustomerID=@p0 and BillDate<=@p1 and Posted=0 order by BillDate, BillNo", customerID, date.ToString("yyyy-MM-dd"));
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+            this.ReturnID = table.Rows.Count;
+            return ds;
+        }
+    }
+}
