@@ -158,6 +158,27 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 盘点：门店盘点与账面的差异，过账校正库存。
+        /// </summary>
+        private void buttonStockCount_Click(object sender, EventArgs e)
+        {
+            using (FormGoodsAnalyse form = this.NewGoodsAnalyse())
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 按会话的收银员建立盘点窗口（它只列该收银员可见的机构）。
+        /// </summary>
+        internal FormGoodsAnalyse NewGoodsAnalyse()
+        {
+            FormGoodsAnalyse form = new FormGoodsAnalyse();
+            form.userID = this.globalDorvitec.UserID;
+            return form;
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -228,6 +249,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonStockCount", "盘点", new EventHandler(this.buttonStockCount_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
