@@ -7,10 +7,21 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 界面与用户（ui）：系统日志、系统选项、历史密码。
+create table SysLog (UserID text, Module text, Action text, Detail text, Remark text, LogTime text);
+create table Options (OptionName text primary key, OptionValue text);
+create table PasswordHistory (UserID text, Password text, ChangedAt text);
+-- 界面与用户（ui）：字典（Dictionary.cs）用到的售货员、付款方式、固定字典项、商品的长度/颜色/尺码。
+create table SalesMan (SalesManID text primary key, SalesManName text, CustID text, Valid text);
+create table PayWay (ClassID text primary key, ClassName text, Display integer);
+create table DictItem (DictName text, ItemKey text, ItemValue text, primary key (DictName, ItemKey));
+create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid text);
+create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
+create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
+create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
 -- 盘点 (stock count)
 -- 客户（门店机构）：Shop 表即客户资料；UserCustomer 为收银员可见的机构。
 create table UserCustomer (UserID text, CustomerID text, primary key (UserID, CustomerID));
-create table Options (OptionName text primary key, OptionValue text);
 create table Module (ModuleID text primary key, ModuleName text);
 -- 尺码组：每组的尺码按顺序横排（SizeQty1、SizeQty2…）；商品所属尺码组。
 create table SizeClassSize (SizeClass text, SizeNo integer, SizeID text, primary key (SizeClass, SizeNo));
@@ -25,5 +36,3 @@ create table StockCorrection (ShopID text, CorrectDate text, GoodsID text, Color
 create table PosBalance (ShopID text, BalanceDate text, primary key (ShopID, BalanceDate));
 -- 单据：Posted=0 为未记账。
 create table Bill (BillNo text primary key, BillType text, BillTypeName text, CustomerID text, BillDate text, Posted integer);
--- 系统日志。
-create table SysLog (UserID text, ModuleID text, Program text, Content text, Remark text, LogTime text);

@@ -1,36 +1,18 @@
-// 替身：框架通用工具类中从文件读入商品目录（批量上传）。
-using System.Data;
-using System.IO;
-using System.Windows.Forms;
+// 替身：框架的公共工具类（Regent.Common.Utility）。系统日志写入替身库的 SysLog 表。
+using System;
+using StandIn;
 
 namespace Regent.Common
 {
     public partial class Utility
     {
         /// <summary>
-        /// 让用户选一个文本文件（每行一个商品，逗号或制表符分隔时取第一列），读成一列“商品编号”的表；取消时为空表。
+        /// 写一条系统日志：谁、哪个模块、做了什么及两项说明，时间为当前时间。
         /// </summary>
-        public static DataTable GetGoodsFromFile()
+        public static void WriteSysLog(string userID, string module, string action, string detail, string remark)
         {
-            DataTable table = new DataTable("Goods");
-            table.Columns.Add("商品编号", typeof(string));
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                dialog.Filter = "文本文件|*.txt;*.csv|所有文件|*.*";
-                if (dialog.ShowDialog() != DialogResult.OK)
-                {
-                    return table;
-                }
-                foreach (string line in File.ReadAllLines(dialog.FileName))
-                {
-                    string goods = line.Split(',', '\t')[0].Trim();
-                    if (goods != "" && table.Select("[商品编号]='" + goods.Replace("'", "''") + "'").Length == 0)
-                    {
-                        table.Rows.Add(goods);
-                    }
-                }
-            }
-            return table;
+            Store.Execute("insert into SysLog (UserID, Module, Action, Detail, Remark, LogTime) values (@p0, @p1, @p2, @p3, @p4, @p5)",
+                userID, module, action, detail, remark, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
         }
     }
 }

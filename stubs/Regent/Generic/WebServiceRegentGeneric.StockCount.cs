@@ -77,14 +77,6 @@ namespace Regent.Generic
         }
 
         /// <summary>
-        /// 系统参数值；没有该参数时为空串。
-        /// </summary>
-        public string GetOptions(string optionName)
-        {
-            return Convert.ToString(Store.Scalar("select OptionValue from Options where OptionName=@p0", optionName));
-        }
-
-        /// <summary>
         /// 模块是否存在。
         /// </summary>
         public bool IsExistsModule(string moduleID)
