@@ -7,3 +7,14 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 库存 (stock)：门店、客户（专柜）、仓库与批次、附近门店、云仓的库存，及其所需的选项与商品资料。
+create table Options (OptionID text primary key, OptionValue text);
+create table GoodsClass (GoodsID text primary key, BrandName text, SeasonName text, YearName text, LinesName text, TypeName text, CostPrice numeric, DpPrice numeric);
+create table ShopStock (ShopID text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, primary key (ShopID, GoodsID, ColorID, SizeID, GoodsLong));
+create table Customer (CustomerID text primary key, CustomerAbbrev text, ShopID text, SupplierID text, SupplierAbbrev text);
+create table CustomerStock (CustomerID text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, BillNo text, primary key (CustomerID, GoodsID, ColorID, SizeID, GoodsLong));
+create table NearShop (ShopID text, NearShopID text, primary key (ShopID, NearShopID));
+create table Admin_Warehouse (Warehouse_ID text primary key, Warehouse_Name text, Manager numeric, Address text, Phone text, Memo text, Warehouse_Status integer, IsChildShop integer);
+create view Admin_Goods as select GoodsID Goods_No, GoodsName Goods_Name, UnitPrice Price, Unit Unit_Name_Stock, null Date_Arrive from Goods;
+create table Goods_GoodsArriveBatch (Goods_No text, ColorID text, SizeID text, GoodsLong text, Warehouse_ID text, Account_Month text, Account_Term text, Stock_Quantity integer, Date_PO text, Cost_USD numeric);
+create table LocalGeneric (GenericKey text primary key, GenericValue text);

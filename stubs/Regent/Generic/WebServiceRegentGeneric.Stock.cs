@@ -1,0 +1,115 @@
+// 替身：通用 Web 服务中库存查询画面所用的方法（选项、多语言、商品与客户列表、服务器时间），取自替身库。
+using System;
+using System.Collections.Generic;
+using System.Data;
+using StandIn;
+
+namespace Regent.Generic
+{
+    public partial class WebServiceRegentGeneric
+    {
+        /// <summary>
+        /// 选项值（表 Options）；没有设置时为空串。
+        /// </summary>
+        public string GetOptions(string optionId)
+        {
+            object value = Store.Scalar("select OptionValue from Options where OptionID=@p0", optionId);
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+        }
+
+        /// <summary>
+        /// 窗体 formId 在语言 languageId 下的标签：表 Language 中键为 "formId.控件" 的行，键去掉窗体前缀。
+        /// </summary>
+        public WsRegentGeneric.Property[] GetLocaleString(string formId, string languageId)
+        {
+            DataTable table = Store.Query("select Key, Text from Language where LanguageID=@p0 and substr(Key, 1, length(@p1) + 1) = @p1 || '.'", languageId, formId);
+            List<WsRegentGeneric.Property> list = new List<WsRegentGeneric.Property>();
+            foreach (DataRow row in table.Rows)
+            {
+                list.Add(new WsRegentGeneric.Property { key = Convert.ToString(row["Key"]).Substring(formId.Length + 1), value = Convert.ToString(row["Text"]) });
+            }
+            this.ReturnID = 1;
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// 用户可查的商品（编号、名称）。
+        /// </summary>
+        public WsRegentGeneric.Goods[] GetGoodsListByUser(string userId)
+        {
+            List<WsRegentGeneric.Goods> list = new List<WsRegentGeneric.Goods>();
+            foreach (DataRow row in Store.Query("select GoodsID, GoodsName from Goods order by GoodsID").Rows)
+            {
+                list.Add(new WsRegentGeneric.Goods { GoodsId = Convert.ToString(row["GoodsID"]), GoodsName = Convert.ToString(row["GoodsName"]) });
+            }
+            this.SetReturn(list.Count, "没有可查询的商品");
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// 按编号取用户可查的一个商品；没有时为 null。
+        /// </summary>
+        public WsRegentGeneric.Goods GetGoodsByUser(string userId, string goodsId)
+        {
+            DataTable table = Store.Query("select GoodsID, GoodsName from Goods where GoodsID=@p0", goodsId);
+            this.SetReturn(table.Rows.Count, "商品 " + goodsId + " 不存在");
+            return table.Rows.Count == 0 ? null : new WsRegentGeneric.Goods { GoodsId = Convert.ToString(table.Rows[0]["GoodsID"]), GoodsName = Convert.ToString(table.Rows[0]["GoodsName"]) };
+        }
+
+        /// <summary>
+        /// 用户所属门店的客户（专柜）。
+        /// </summary>
+        public WsRegentGeneric.Customer[] GetCustomerListByUser(string userId)
+        {
+            List<WsRegentGeneric.Customer> list = new List<WsRegentGeneric.Customer>();
+            foreach (DataRow row in Store.Query("select c.CustomerID, c.CustomerAbbrev from Customer c join Users u on u.ShopID=c.ShopID where u.UserID=@p0 order by c.CustomerID", userId).Rows)
+            {
+                list.Add(new WsRegentGeneric.Customer { CustomerId = Convert.ToString(row["CustomerID"]), CustomerAbbrev = Convert.ToString(row["CustomerAbbrev"]) });
+            }
+            this.SetReturn(list.Count, "没有可查询的客户");
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// 服务器时间（替身库所在机器的时间）。
+        /// </summary>
+        public DateTime GetServerDate()
+        {
+            return Convert.ToDateTime(Store.Scalar("select datetime('now','localtime')"));
+        }
+
+        /// <summary>
+        /// 表 tableName 是否有列 columnName。
+        /// </summary>
+        public bool IsExistColumn(string tableName, string columnName)
+        {
+            foreach (DataRow row in Store.Query("select name from pragma_table_info(@p0)", tableName).Rows)
+            {
+                if (string.Equals(Convert.ToString(row["name"]), columnName, StringComparison.OrdinalIgnoreCase)) return true;
+            }
+            return false;
+        }
+
+        private void SetReturn(int count, string emptyMessage)
+        {
+            this.ReturnID = count > 0 ? 1 : 0;
+            this.ReturnMessage = count > 0 ? "" : emptyMessage;
+        }
+    }
+}
+
+namespace Regent.Generic
+{
+    public partial class WebServiceRegentGeneric
+    {
+        /// <summary>
+        /// 一个商品的全部条码及其颜色、尺码（含名称）。
+        /// </summary>
+        public DataTable GetGoodsBarcodeByGoodsID(string goodsId)
+        {
+            DataTable table = Store.Query("select b.Barcode, b.GoodsID, b.ColorID, c.ColorName, b.SizeID, s.SizeName from Barcode b left join Color c on c.ColorID=b.ColorID left join Size s on s.SizeID=b.SizeID where b.GoodsID=@p0 order by b.ColorID, b.SizeID", goodsId);
+            this.SetReturn(table.Rows.Count, "商品 " + goodsId + " 不存在");
+            return table;
+        }
+    }
+}
