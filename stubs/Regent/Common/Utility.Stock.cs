@@ -26,5 +26,44 @@ namespace Regent.Common
         {
             Torvoza.Eip.BusinessCommon.AddFilter(fieldName, value, filterTable);
         }
+
+        /// <summary>
+        /// 从门店库存表 stock（列 ShopId、GoodsId、ColorId、SizeId、GoodsQty）中扣去本店在营业日 shopDate、班次 userShift
+        /// 已存入本机的销售数量（表 ShopCheck / ShopCheckDetail，收银保存销售时写入）。goodsFilter 第一列限定商品。
+        /// </summary>
+        public static void GetStockSubtractLocal(DataTable stock, string shopId, DateTime shopDate, string userShift, DataTable goodsFilter)
+        {
+            SubtractLocal(stock, shopId, shopDate, userShift, Stocks.FirstColumn(goodsFilter));
+        }
+
+        /// <summary>
+        /// 同上，限定为条码所属的商品。
+        /// </summary>
+        public static void GetStockSubtractLocal(DataTable stock, string shopId, DateTime shopDate, string userShift, string barcode)
+        {
+            DataRow goods = Stocks.Barcode(barcode);
+            SubtractLocal(stock, shopId, shopDate, userShift, new System.Collections.Generic.List<string> { goods == null ? barcode : Convert.ToString(goods["GoodsID"]) });
+        }
+
+        private static void SubtractLocal(DataTable stock, string shopId, DateTime shopDate, string userShift, System.Collections.Generic.List<string> goodsIds)
+        {
+            if (stock == null || !stock.Columns.Contains("ShopId") || !stock.Columns.Contains("GoodsQty")) return;
+            if (Convert.ToInt32(Store.Scalar("select count(*) from sqlite_master where name in ('ShopCheck', 'ShopCheckDetail')")) < 2) return;
+            DataTable sold = Store.Query("select d.GoodsID, d.ColorID, d.SizeID, sum(d.Count) Count from ShopCheckDetail d join ShopCheck c on c.CheckID=d.CheckID"
+                + " where c.ShopID=@p0 and date(c.CheckDate)=@p1 and c.UserShift=@p2 group by d.GoodsID, d.ColorID, d.SizeID", shopId, shopDate.ToString("yyyy-MM-dd"), userShift);
+            foreach (DataRow row in sold.Rows)
+            {
+                string goodsId = Convert.ToString(row["GoodsID"]);
+                if (goodsIds.Count > 0 && !goodsIds.Contains(goodsId)) continue;
+                foreach (DataRow line in stock.Rows)
+                {
+                    if (Convert.ToString(line["ShopId"]) == shopId && Convert.ToString(line["GoodsId"]) == goodsId
+                        && Convert.ToString(line["ColorId"]) == Convert.ToString(row["ColorID"]) && Convert.ToString(line["SizeId"]) == Convert.ToString(row["SizeID"]))
+                    {
+                        line["GoodsQty"] = Convert.ToInt32(line["GoodsQty"]) - Convert.ToInt32(row["Count"]);
+                    }
+                }
+            }
+        }
     }
 }
