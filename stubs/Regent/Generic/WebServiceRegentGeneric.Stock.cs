@@ -9,24 +9,15 @@ namespace Regent.Generic
     public partial class WebServiceRegentGeneric
     {
         /// <summary>
-        /// 选项值（表 Options）；没有设置时为空串。
-        /// </summary>
-        public string GetOptions(string optionId)
-        {
-            object value = Store.Scalar("select OptionValue from Options where OptionID=@p0", optionId);
-            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
-        }
-
-        /// <summary>
         /// 窗体 formId 在语言 languageId 下的标签：表 Language 中键为 "formId.控件" 的行，键去掉窗体前缀。
         /// </summary>
-        public WsRegentGeneric.Property[] GetLocaleString(string formId, string languageId)
+        public Dorvitec.Generic.WsDorvitecGeneric.Property[] GetLocaleString(string formId, string languageId)
         {
             DataTable table = Store.Query("select Key, Text from Language where LanguageID=@p0 and substr(Key, 1, length(@p1) + 1) = @p1 || '.'", languageId, formId);
-            List<WsRegentGeneric.Property> list = new List<WsRegentGeneric.Property>();
+            List<Dorvitec.Generic.WsDorvitecGeneric.Property> list = new List<Dorvitec.Generic.WsDorvitecGeneric.Property>();
             foreach (DataRow row in table.Rows)
             {
-                list.Add(new WsRegentGeneric.Property { key = Convert.ToString(row["Key"]).Substring(formId.Length + 1), value = Convert.ToString(row["Text"]) });
+                list.Add(new Dorvitec.Generic.WsDorvitecGeneric.Property { key = Convert.ToString(row["Key"]).Substring(formId.Length + 1), value = Convert.ToString(row["Text"]) });
             }
             this.ReturnID = 1;
             return list.ToArray();
@@ -35,12 +26,12 @@ namespace Regent.Generic
         /// <summary>
         /// 用户可查的商品（编号、名称）。
         /// </summary>
-        public WsRegentGeneric.Goods[] GetGoodsListByUser(string userId)
+        public Dorvitec.Generic.WsDorvitecGeneric.Goods[] GetGoodsListByUser(string userId)
         {
-            List<WsRegentGeneric.Goods> list = new List<WsRegentGeneric.Goods>();
+            List<Dorvitec.Generic.WsDorvitecGeneric.Goods> list = new List<Dorvitec.Generic.WsDorvitecGeneric.Goods>();
             foreach (DataRow row in Store.Query("select GoodsID, GoodsName from Goods order by GoodsID").Rows)
             {
-                list.Add(new WsRegentGeneric.Goods { GoodsId = Convert.ToString(row["GoodsID"]), GoodsName = Convert.ToString(row["GoodsName"]) });
+                list.Add(new Dorvitec.Generic.WsDorvitecGeneric.Goods { GoodsId = Convert.ToString(row["GoodsID"]), GoodsName = Convert.ToString(row["GoodsName"]) });
             }
             this.SetReturn(list.Count, "没有可查询的商品");
             return list.ToArray();
@@ -49,22 +40,22 @@ namespace Regent.Generic
         /// <summary>
         /// 按编号取用户可查的一个商品；没有时为 null。
         /// </summary>
-        public WsRegentGeneric.Goods GetGoodsByUser(string userId, string goodsId)
+        public Dorvitec.Generic.WsDorvitecGeneric.Goods GetGoodsByUser(string userId, string goodsId)
         {
             DataTable table = Store.Query("select GoodsID, GoodsName from Goods where GoodsID=@p0", goodsId);
             this.SetReturn(table.Rows.Count, "商品 " + goodsId + " 不存在");
-            return table.Rows.Count == 0 ? null : new WsRegentGeneric.Goods { GoodsId = Convert.ToString(table.Rows[0]["GoodsID"]), GoodsName = Convert.ToString(table.Rows[0]["GoodsName"]) };
+            return table.Rows.Count == 0 ? null : new Dorvitec.Generic.WsDorvitecGeneric.Goods { GoodsId = Convert.ToString(table.Rows[0]["GoodsID"]), GoodsName = Convert.ToString(table.Rows[0]["GoodsName"]) };
         }
 
         /// <summary>
         /// 用户所属门店的客户（专柜）。
         /// </summary>
-        public WsRegentGeneric.Customer[] GetCustomerListByUser(string userId)
+        public Dorvitec.Generic.WsDorvitecGeneric.Customer[] GetCustomerListByUser(string userId)
         {
-            List<WsRegentGeneric.Customer> list = new List<WsRegentGeneric.Customer>();
+            List<Dorvitec.Generic.WsDorvitecGeneric.Customer> list = new List<Dorvitec.Generic.WsDorvitecGeneric.Customer>();
             foreach (DataRow row in Store.Query("select c.CustomerID, c.CustomerAbbrev from Customer c join Users u on u.ShopID=c.ShopID where u.UserID=@p0 order by c.CustomerID", userId).Rows)
             {
-                list.Add(new WsRegentGeneric.Customer { CustomerId = Convert.ToString(row["CustomerID"]), CustomerAbbrev = Convert.ToString(row["CustomerAbbrev"]) });
+                list.Add(new Dorvitec.Generic.WsDorvitecGeneric.Customer { CustomerId = Convert.ToString(row["CustomerID"]), CustomerAbbrev = Convert.ToString(row["CustomerAbbrev"]) });
             }
             this.SetReturn(list.Count, "没有可查询的客户");
             return list.ToArray();
@@ -83,11 +74,7 @@ namespace Regent.Generic
         /// </summary>
         public bool IsExistColumn(string tableName, string columnName)
         {
-            foreach (DataRow row in Store.Query("select name from pragma_table_info(@p0)", tableName).Rows)
-            {
-                if (string.Equals(Convert.ToString(row["name"]), columnName, StringComparison.OrdinalIgnoreCase)) return true;
-            }
-            return false;
+            return Convert.ToInt32(Store.Scalar("select count(*) from pragma_table_info(@p0) where name=@p1 collate nocase", tableName, columnName)) > 0;
         }
 
         private void SetReturn(int count, string emptyMessage)

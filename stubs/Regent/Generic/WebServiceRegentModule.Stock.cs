@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using StandIn;
-using Regent.Generic.WsRegentModule;
+using Dorvitec.Generic.WsDorvitecModule;
 
 namespace Regent.Generic
 {

@@ -4,7 +4,7 @@ namespace Regent.Generic
     public partial class WebServiceRegentModule
     {
         /// <summary>
-        /// 上一次调用的结果编号（大于 0 成功，0 无数据，小于 0 出错）与消息。
+        /// 上一次调用的结果编号与消息。
         /// </summary>
         public int ReturnID { get; set; }
         public string ReturnMessage { get; set; }
