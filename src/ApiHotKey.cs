@@ -67,7 +67,15 @@ namespace Dorvitec.PosOne
         {
             // Registration fails when another window or process already holds the same key
             // combination. The caller must check the result.
-            return NativeRegisterHotKey(handle, msgId, (uint)keyModifier, key);
+            // 没有 user32 的系统（Mono 下的 Linux）不能注册全局热键：作注册失败。
+            try
+            {
+                return NativeRegisterHotKey(handle, msgId, (uint)keyModifier, key);
+            }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
@@ -80,7 +88,14 @@ namespace Dorvitec.PosOne
         {
             // Should be called before the window handle is destroyed, or the combination stays
             // taken until the window goes away.
-            return NativeUnregisterHotKey(handle, msgId);
+            try
+            {
+                return NativeUnregisterHotKey(handle, msgId);
+            }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+            {
+                return false;
+            }
         }
     }
 }

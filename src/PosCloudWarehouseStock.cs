@@ -6,6 +6,8 @@ using Dorvitec.LocalBusiness;
 using Dorvitec.Generic;
 using Dorvitec.Generic.WsDorvitecGeneric;
 using Dorvitec.Generic.WsDorvitecModule;
+using WsDorvitecGeneric = Dorvitec.Generic.WsDorvitecGeneric;
+using WsDorvitecModule = Dorvitec.Generic.WsDorvitecModule;
 
 using Dorvitec.Common;
 using System.ComponentModel;

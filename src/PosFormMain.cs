@@ -158,6 +158,14 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 云仓库存查询（无模式窗口）。
+        /// </summary>
+        private void buttonCloudWarehouseStock_Click(object sender, EventArgs e)
+        {
+            new PosCloudWarehouseStock(this.globalDorvitec).Show();
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -228,6 +236,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

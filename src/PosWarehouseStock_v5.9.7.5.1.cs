@@ -12,6 +12,7 @@ using NPOI.HSSF.UserModel;
 
 namespace Dorvitec.PosOne
 {
+    using GenericBusiness = Regent.LocalBusiness.GenericBusiness; // 命名空间 Dorvitec.GenericBusiness 与类名同名，在此指明所用的类
     public partial class PosWarehouseStock : Regent.Windows.FormDialogRegent
     {
         #region ====变量====

@@ -853,8 +853,7 @@ namespace Dorvitec.PosOne
             {
                 Directory.CreateDirectory(systemPath);
             }
-            // This name differs from the CustomerList.xml that CustomerTable reads.
-            string fileName = systemPath + @"\PosShopCustom.xml";
+            string fileName = systemPath + @"CustomerList.xml";
             DataTable table = cboCustomer.DataTable2;
             // Nothing is written when the customer picker has no table.
             if (table != null)

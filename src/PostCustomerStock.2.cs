@@ -24,6 +24,7 @@ using NPOI.HSSF.UserModel;
 
 namespace Dorvitec.PosOne
 {
+    using GenericBusiness = Dorvitec.LocalBusiness.GenericBusiness; // 命名空间 Dorvitec.GenericBusiness 与类名同名，在此指明所用的类
     /// <summary>
     /// 顾客库存窗体
     /// </summary>

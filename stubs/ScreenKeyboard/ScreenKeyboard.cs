@@ -50,6 +50,7 @@ namespace ScreenKeyboard
         }
 
         public ScreenKeyboard(Control target) : this(target == null ? null : target.FindForm(), target) { }
+        public ScreenKeyboard(Control owner, Control target) : this(owner == null ? null : owner.FindForm(), target) { }
 
         /// <summary>
         /// 键盘窗体不抢焦点，按键时焦点留在输入的窗体上。

@@ -113,9 +113,11 @@ namespace StandIn
             using (SqliteCommand cmd = Command(cn, sql, values))
             {
                 DataTable table = new DataTable();
-                using (SqliteDataReader reader = cmd.ExecuteReader())
+                // 用 DataAdapter 装载（不推断主键）：DataTable.Load 会把联接查询中各表的主键列当作本表主键，
+                // 主键相同的行被合并或报约束错误。
+                using (SqliteDataAdapter adapter = new SqliteDataAdapter(cmd))
                 {
-                    table.Load(reader);
+                    adapter.Fill(table);
                 }
                 // 读出的表交给界面编辑：去掉 Load 推断的主键与只读限制。
                 table.PrimaryKey = new DataColumn[0];

@@ -51,6 +51,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridGroupSummaryItemCollection GroupSummary { get; private set; }
         public string GroupPanelText { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public string GroupFormat { get; set; }
         public int IndicatorWidth { get; set; } = -1;
         public int RowHeight { get; set; } = -1;

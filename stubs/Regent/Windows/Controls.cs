@@ -21,12 +21,16 @@ namespace Regent.Windows
         public string SetKeyTitleName { get; set; }
     }
 
-    public class PanelRegent : Panel
+    public class PanelRegent : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public class GroupBoxRegent : GroupControl
+    public class GroupBoxRegent : GroupControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class TextBoxRegent : TextEdit

@@ -1,0 +1,232 @@
+// 替身：框架的多选按钮编辑框（ButtonEditMultiSelect）及其筛选控件（RegentControl、WarehouseSelectFilter），
+// 与客户树按钮编辑框（Torvoza.Eip.CustomerTreeButtonEdit）。按按钮弹出勾选列表；所选行在 SelectData。数据取自替身库。
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using StandIn;
+
+namespace Torvoza.Controls
+{
+    /// <summary>
+    /// 筛选控件：弹出多选列表前执行 Search 取数。
+    /// </summary>
+    public interface ISelectFilter
+    {
+        void Search();
+    }
+
+    /// <summary>
+    /// 多选列表所用的一个筛选控件。
+    /// </summary>
+    public class RegentControl
+    {
+        public Control Control { get; set; }
+    }
+
+    public class FilterProperties
+    {
+        public List<RegentControl> AlFilterControls { get; } = new List<RegentControl>();
+    }
+
+    public class FormMultiSelect
+    {
+        public FilterProperties FilterProperties { get; } = new FilterProperties();
+    }
+
+    public class SelectProperties
+    {
+        /// <summary>
+        /// 可选的行（第一列编号、第二列名称）。
+        /// </summary>
+        public DataTable DataSource { get; set; }
+        /// <summary>
+        /// 列名与列标题。
+        /// </summary>
+        public Dictionary<string, string> DataSourceCaptions { get; set; }
+    }
+
+    /// <summary>
+    /// 仓库筛选控件：Search 从替身库取在用仓库并引发 DatsSourceChanged。
+    /// </summary>
+    public class WarehouseSelectFilter : UserControl, ISelectFilter
+    {
+        public event EventHandler DatsSourceChanged;
+
+        public DataTable DataSource { get; private set; }
+
+        public Dictionary<string, string> GetGridCaption()
+        {
+            return new Dictionary<string, string> { { "Warehouse_ID", "仓库编号" }, { "Warehouse_Name", "仓库名称" } };
+        }
+
+        public void Search()
+        {
+            this.DataSource = Store.Query("select Warehouse_ID, Warehouse_Name from Admin_Warehouse where Warehouse_Status=0 order by Warehouse_ID");
+            if (this.DatsSourceChanged != null) this.DatsSourceChanged(this, EventArgs.Empty);
+        }
+    }
+
+    public class ButtonEditMultiSelect : DevExpress.XtraEditors.ButtonEdit
+    {
+        public string Caption { get; set; }
+        public FormMultiSelect FormMultiSelect { get; } = new FormMultiSelect();
+        public SelectProperties SelectProperties { get; } = new SelectProperties();
+
+        /// <summary>
+        /// 所选的行；未选为 null。
+        /// </summary>
+        public DataTable SelectData { get; set; }
+
+        public ButtonEditMultiSelect()
+        {
+            this.ButtonClick += (sender, e) => this.ShowPopup();
+        }
+
+        /// <summary>
+        /// 各筛选控件取数后弹出勾选列表；确定时记下所选行。
+        /// </summary>
+        public void ShowPopup()
+        {
+            foreach (RegentControl rc in this.FormMultiSelect.FilterProperties.AlFilterControls)
+            {
+                ISelectFilter filter = rc.Control as ISelectFilter;
+                if (filter != null) filter.Search();
+            }
+            DataTable chosen = MultiSelectPopup.Choose(this, this.Caption, this.SelectProperties.DataSource, this.SelectData);
+            if (chosen != null) this.Select(chosen);
+        }
+
+        public void Select(DataTable rows)
+        {
+            this.SelectData = rows;
+            this.Text = MultiSelectPopup.Ids(rows);
+        }
+    }
+
+    /// <summary>
+    /// 勾选列表对话框。
+    /// </summary>
+    public static class MultiSelectPopup
+    {
+        public static DataTable Choose(IWin32Window owner, string caption, DataTable source, DataTable selected)
+        {
+            if (source == null) return null;
+            using (Form form = new Form { Text = caption, Size = new Size(320, 360), StartPosition = FormStartPosition.CenterParent })
+            {
+                CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+                Button ok = new Button { Text = "确定", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                foreach (DataRow row in source.Rows)
+                {
+                    bool isChecked = false;
+                    if (selected != null) foreach (DataRow s in selected.Rows) isChecked |= Convert.ToString(s[0]) == Convert.ToString(row[0]);
+                    list.Items.Add(Convert.ToString(row[0]) + "-" + (source.Columns.Count > 1 ? Convert.ToString(row[1]) : ""), isChecked);
+                }
+                form.Controls.Add(list);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(owner) != DialogResult.OK) return null;
+                DataTable chosen = source.Clone();
+                foreach (int index in list.CheckedIndices) chosen.ImportRow(source.Rows[index]);
+                return chosen;
+            }
+        }
+
+        public static string Ids(DataTable rows)
+        {
+            List<string> ids = new List<string>();
+            if (rows != null) foreach (DataRow row in rows.Rows) ids.Add(Convert.ToString(row[0]));
+            return string.Join(",", ids.ToArray());
+        }
+
+        /// <summary>
+        /// 行中 column 列的值；没有该列时取第一列。
+        /// </summary>
+        public static object Value(DataRow row, string column)
+        {
+            return row.Table.Columns.Contains(column) ? row[column] : row[0];
+        }
+    }
+}
+
+namespace Torvoza.Eip
+{
+    /// <summary>
+    /// 客户（门店）树按钮编辑框：弹出门店列表勾选，所选行在 _SelectData。
+    /// </summary>
+    public class CustomerTreeButtonEdit : DevExpress.XtraEditors.ButtonEdit
+    {
+        public DataTable _SelectData;
+
+        public bool AllControlStauts { get; set; }
+        public bool IsByCustomerGroup { get; set; }
+        public bool IsUseRight { get; set; }
+        /// <summary>
+        /// 追加到门店列表查询的条件（FieldName、FieldValue）：字段是门店表的列时按其筛选。
+        /// </summary>
+        public DataSet DsAppendFilter { get; set; }
+
+        public DataTable SelectData
+        {
+            get { return this._SelectData; }
+            set { this._SelectData = value; this.Text = Torvoza.Controls.MultiSelectPopup.Ids(value); }
+        }
+
+        public CustomerTreeButtonEdit()
+        {
+            this.ButtonClick += (sender, e) => this.ShowPopup();
+        }
+
+        public void ShowPopup()
+        {
+            DataTable chosen = Torvoza.Controls.MultiSelectPopup.Choose(this, "", this.Shops(), this._SelectData);
+            if (chosen != null) this.SelectData = chosen;
+        }
+
+        /// <summary>
+        /// 每个所选行加一个条件：字段 fieldName，值为该行 idColumn 列。
+        /// </summary>
+        public void AddFilterFromSelectData(string fieldName, string idColumn, DataTable filterTable)
+        {
+            if (this._SelectData == null) return;
+            foreach (DataRow row in this._SelectData.Rows)
+            {
+                BusinessCommon.AddFilter(fieldName, Torvoza.Controls.MultiSelectPopup.Value(row, idColumn), filterTable);
+            }
+        }
+
+        private DataTable Shops()
+        {
+            DataTable shops = Store.Query("select ShopID, ShopName from Shop order by ShopID");
+            if (this.DsAppendFilter != null && this.DsAppendFilter.Tables.Count > 0)
+            {
+                foreach (DataRow filter in this.DsAppendFilter.Tables[0].Rows)
+                {
+                    string field = System.Convert.ToString(filter[0]);
+                    if (!shops.Columns.Contains(field)) continue;
+                    foreach (DataRow row in shops.Select())
+                    {
+                        if (System.Convert.ToString(row[field]) != System.Convert.ToString(filter[1])) shops.Rows.Remove(row);
+                    }
+                }
+            }
+            return shops;
+        }
+    }
+
+    public static partial class BusinessCommon
+    {
+        /// <summary>
+        /// 多选框的每个所选行加一个条件：字段 fieldName，值为该行 idColumn 列。
+        /// </summary>
+        public static void AddFilterFromButtonEditMultiSelect(DataTable filterTable, string fieldName, string idColumn, Torvoza.Controls.ButtonEditMultiSelect edit)
+        {
+            if (edit.SelectData == null) return;
+            foreach (DataRow row in edit.SelectData.Rows)
+            {
+                AddFilter(fieldName, Torvoza.Controls.MultiSelectPopup.Value(row, idColumn), filterTable);
+            }
+        }
+    }
+}
