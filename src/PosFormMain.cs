@@ -158,6 +158,14 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 云仓库存查询（无模式窗口）。
+        /// </summary>
+        private void buttonCloudWarehouseStock_Click(object sender, EventArgs e)
+        {
+            new PosCloudWarehouseStock(this.globalDorvitec).Show();
+        }
+
+        /// <summary>
         /// 盘点：门店盘点与账面的差异，过账校正库存。
         /// </summary>
         private void buttonStockCount_Click(object sender, EventArgs e)
@@ -249,6 +257,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
             this.AddButton("buttonStockCount", "盘点", new EventHandler(this.buttonStockCount_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);

@@ -19,19 +19,25 @@ create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid t
 create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
 create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
 create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
--- 盘点 (stock count)
--- 客户（门店机构）：Shop 表即客户资料；UserCustomer 为收银员可见的机构。
-create table UserCustomer (UserID text, CustomerID text, primary key (UserID, CustomerID));
+-- 库存 (stock)：门店、客户（专柜）、仓库与批次、附近门店、云仓的库存，及其所需的选项与商品资料。
+create table GoodsClass (GoodsID text primary key, BrandName text, SeasonName text, YearName text, LinesName text, TypeName text, CostPrice numeric, DpPrice numeric);
+create table ShopStock (ShopID text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, primary key (ShopID, GoodsID, ColorID, SizeID, GoodsLong));
+create table Customer (CustomerID text primary key, CustomerAbbrev text, ShopID text, SupplierID text, SupplierAbbrev text);
+create table CustomerStock (CustomerID text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, BillNo text, primary key (CustomerID, GoodsID, ColorID, SizeID, GoodsLong));
+create table NearShop (ShopID text, NearShopID text, primary key (ShopID, NearShopID));
+create table Admin_Warehouse (Warehouse_ID text primary key, Warehouse_Name text, Manager numeric, Address text, Phone text, Memo text, Warehouse_Status integer, IsChildShop integer);
+create view Admin_Goods as select GoodsID Goods_No, GoodsName Goods_Name, UnitPrice Price, Unit Unit_Name_Stock, null Date_Arrive from Goods;
+create table Goods_GoodsArriveBatch (Goods_No text, ColorID text, SizeID text, GoodsLong text, Warehouse_ID text, Account_Month text, Account_Term text, Stock_Quantity integer, Date_PO text, Cost_USD numeric);
+create table LocalGeneric (GenericKey text primary key, GenericValue text);
+-- 盘点 (stock count)：客户（专柜）的盘点单、库存校正、POS 日结日期、单据、尺码组；账面库存即 CustomerStock（库存查询读它）。
 create table Module (ModuleID text primary key, ModuleName text);
 -- 尺码组：每组的尺码按顺序横排（SizeQty1、SizeQty2…）；商品所属尺码组。
 create table SizeClassSize (SizeClass text, SizeNo integer, SizeID text, primary key (SizeClass, SizeNo));
 create table GoodsSizeClass (GoodsID text primary key, SizeClass text);
--- 账面库存：门店、商品、颜色、尺码（库存查询读此表）。
-create table Stock (ShopID text, GoodsID text, ColorID text, SizeID text, Qty numeric, primary key (ShopID, GoodsID, ColorID, SizeID));
--- 盘点单：门店某停盘日期的实盘数量。
-create table ShopStocktake (ShopID text, StocktakeDate text, GoodsID text, ColorID text, SizeID text, Qty numeric, primary key (ShopID, StocktakeDate, GoodsID, ColorID, SizeID));
--- 库存校正：过账时写入的账面与实盘数量。
-create table StockCorrection (ShopID text, CorrectDate text, GoodsID text, ColorID text, SizeID text, BookQty numeric, CountQty numeric, UserID text, CorrectTime text);
+-- 盘点单：客户某停盘日期的实盘数量。
+create table ShopStocktake (CustomerID text, StocktakeDate text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, primary key (CustomerID, StocktakeDate, GoodsID, ColorID, SizeID, GoodsLong));
+-- 库存校正：过账时每款的账面与实盘数量。
+create table StockCorrection (CustomerID text, CorrectDate text, GoodsID text, ColorID text, SizeID text, GoodsLong text, BookQuantity integer, CountQuantity integer, UserID text, CorrectTime text);
 -- POS 日结（同步）日期。
 create table PosBalance (ShopID text, BalanceDate text, primary key (ShopID, BalanceDate));
 -- 单据：Posted=0 为未记账。

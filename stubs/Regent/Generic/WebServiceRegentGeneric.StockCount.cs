@@ -1,4 +1,4 @@
-// 替身：总部通用 Web 服务代理中盘点用到的方法（客户机构、尺码组、参数、POS 日结、未记账单据）。都在替身库上执行 SQL。
+// 替身：总部通用 Web 服务代理中盘点用到的方法（客户、尺码组、模块、POS 日结、未记账单据）。都在替身库上执行 SQL。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,36 +10,19 @@ namespace Regent.Generic
     public partial class WebServiceRegentGeneric
     {
         /// <summary>
-        /// 用户可见的客户（门店机构）。ReturnID：大于 0 有资料，0 没有资料。
-        /// </summary>
-        public Customer[] GetCustomerListByUser(string userID)
-        {
-            DataTable table = Store.Query("select s.ShopID, s.ShopName from UserCustomer u join Shop s on s.ShopID=u.CustomerID where u.UserID=@p0 order by s.ShopID", userID);
-            List<Customer> list = new List<Customer>();
-            foreach (DataRow row in table.Rows)
-            {
-                list.Add(NewCustomer(row));
-            }
-            this.ReturnID = list.Count;
-            this.ReturnMessage = "";
-            return list.ToArray();
-        }
-
-        /// <summary>
         /// 按编号取客户；没有时返回 null，ReturnID 为 0。
         /// </summary>
         public Customer GetCustomer(string customerID)
         {
-            DataTable table = Store.Query("select ShopID, ShopName from Shop where ShopID=@p0", customerID);
+            DataTable table = Store.Query("select CustomerID, CustomerAbbrev from Customer where CustomerID=@p0", customerID);
             this.ReturnID = table.Rows.Count;
-            return table.Rows.Count == 0 ? null : NewCustomer(table.Rows[0]);
-        }
-
-        private static Customer NewCustomer(DataRow row)
-        {
+            if (table.Rows.Count == 0)
+            {
+                return null;
+            }
             Customer customer = new Customer();
-            customer.CustomerId = Convert.ToString(row["ShopID"]);
-            customer.CustomerAbbrev = Convert.ToString(row["ShopName"]);
+            customer.CustomerId = Convert.ToString(table.Rows[0]["CustomerID"]);
+            customer.CustomerAbbrev = Convert.ToString(table.Rows[0]["CustomerAbbrev"]);
             return customer;
         }
 
@@ -85,11 +68,11 @@ namespace Regent.Generic
         }
 
         /// <summary>
-        /// 该客户的 POS 是否已日结（同步）到该日期。
+        /// 该客户所在门店的 POS 是否已日结（同步）到该日期。
         /// </summary>
         public bool IsPosBalance(string customerID, DateTime date)
         {
-            return Convert.ToInt32(Store.Scalar("select count(*) from PosBalance where ShopID=@p0 and BalanceDate>=@p1", customerID, date.ToString("yyyy-MM-dd"))) > 0;
+            return Convert.ToInt32(Store.Scalar("select count(*) from PosBalance b join Customer c on c.ShopID=b.ShopID where c.CustomerID=@p0 and b.BalanceDate>=@p1", customerID, date.ToString("yyyy-MM-dd"))) > 0;
         }
 
         /// <summary>
@@ -97,7 +80,7 @@ namespace Regent.Generic
         /// </summary>
         public DataSet GetUnPostedBillByCustomer(string customerID, DateTime date)
         {
-            DataTable table = Store.Query("select BillTypeName as bill_type_name, BillNo as bill_no, BillDate as bill_date, BillType as BILL_TYPE, CustomerID as ShopID, CustomerID"
+            DataTable table = Store.Query("select BillTypeName as bill_type_name, BillNo as bill_no, BillDate as bill_date, BillType as BILL_TYPE"
                 + " from Bill where CustomerID=@p0 and BillDate<=@p1 and Posted=0 order by BillDate, BillNo", customerID, date.ToString("yyyy-MM-dd"));
             DataSet ds = new DataSet();
             ds.Tables.Add(table);

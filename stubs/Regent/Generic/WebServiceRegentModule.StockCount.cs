@@ -13,7 +13,7 @@ namespace Regent.Generic
         /// </summary>
         public string[] GetShopStocktakeDateList(string customerID)
         {
-            DataTable table = Store.Query("select distinct StocktakeDate from ShopStocktake where ShopID=@p0 order by StocktakeDate desc", customerID);
+            DataTable table = Store.Query("select distinct StocktakeDate from ShopStocktake where CustomerID=@p0 order by StocktakeDate desc", customerID);
             List<string> dates = new List<string>();
             foreach (DataRow row in table.Rows)
             {
@@ -28,7 +28,7 @@ namespace Regent.Generic
         /// </summary>
         public DateTime GetCustomerHStockMaxDate(string customerID)
         {
-            object date = Store.Scalar("select max(CorrectDate) from StockCorrection where ShopID=@p0", customerID);
+            object date = Store.Scalar("select max(CorrectDate) from StockCorrection where CustomerID=@p0", customerID);
             this.ReturnID = 1;
             return date == null || date == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(date).Date;
         }
@@ -100,19 +100,19 @@ namespace Regent.Generic
         /// </summary>
         internal static DataTable StocktakeLines(string customerID, string stocktakeDate, DataSet dsGoods)
         {
-            if (Convert.ToInt32(Store.Scalar("select count(*) from ShopStocktake where ShopID=@p0 and StocktakeDate=@p1", customerID, stocktakeDate)) == 0)
+            if (Convert.ToInt32(Store.Scalar("select count(*) from ShopStocktake where CustomerID=@p0 and StocktakeDate=@p1", customerID, stocktakeDate)) == 0)
             {
                 return null;
             }
             DataTable lines = Store.Query(
-                "select k.GoodsID, g.GoodsName, k.ColorID, c.ColorName, k.SizeID, gs.SizeClass, sc.SizeNo,"
-                + " ifnull((select Qty from Stock s where s.ShopID=@p0 and s.GoodsID=k.GoodsID and s.ColorID=k.ColorID and s.SizeID=k.SizeID), 0) as BookQty,"
-                + " ifnull((select Qty from ShopStocktake t where t.ShopID=@p0 and t.StocktakeDate=@p1 and t.GoodsID=k.GoodsID and t.ColorID=k.ColorID and t.SizeID=k.SizeID), 0) as CountQty"
-                + " from (select GoodsID, ColorID, SizeID from ShopStocktake where ShopID=@p0 and StocktakeDate=@p1"
-                + " union select GoodsID, ColorID, SizeID from Stock where ShopID=@p0) k"
+                "select k.GoodsID, g.GoodsName, k.ColorID, c.ColorName, k.SizeID, k.GoodsLong, gs.SizeClass, sc.SizeNo,"
+                + " ifnull((select Quantity from CustomerStock s where s.CustomerID=@p0 and s.GoodsID=k.GoodsID and s.ColorID=k.ColorID and s.SizeID=k.SizeID and s.GoodsLong=k.GoodsLong), 0) as BookQty,"
+                + " ifnull((select Quantity from ShopStocktake t where t.CustomerID=@p0 and t.StocktakeDate=@p1 and t.GoodsID=k.GoodsID and t.ColorID=k.ColorID and t.SizeID=k.SizeID and t.GoodsLong=k.GoodsLong), 0) as CountQty"
+                + " from (select GoodsID, ColorID, SizeID, GoodsLong from ShopStocktake where CustomerID=@p0 and StocktakeDate=@p1"
+                + " union select GoodsID, ColorID, SizeID, GoodsLong from CustomerStock where CustomerID=@p0) k"
                 + " left join Goods g on g.GoodsID=k.GoodsID left join Color c on c.ColorID=k.ColorID"
                 + " left join GoodsSizeClass gs on gs.GoodsID=k.GoodsID left join SizeClassSize sc on sc.SizeClass=gs.SizeClass and sc.SizeID=k.SizeID"
-                + " order by k.GoodsID, k.ColorID, sc.SizeNo", customerID, stocktakeDate);
+                + " order by k.GoodsID, k.ColorID, sc.SizeNo, k.GoodsLong", customerID, stocktakeDate);
             if (dsGoods != null && dsGoods.Tables.Count > 0)
             {
                 List<string> goods = new List<string>();

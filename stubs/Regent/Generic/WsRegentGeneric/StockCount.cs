@@ -1,12 +1,6 @@
-// 替身：总部通用 Web 服务的实体（客户机构、尺码组）。
+// 替身：总部通用 Web 服务的实体：尺码组。
 namespace Regent.Generic.WsRegentGeneric
 {
-    public partial class Customer
-    {
-        public string CustomerId { get; set; }
-        public string CustomerAbbrev { get; set; }
-    }
-
     public partial class GoodsSizeClass
     {
         public string SizeClass { get; set; }

@@ -1,4 +1,4 @@
-// 替身：Fgs 服务代理的库存部分中的门店盘点过账：以盘点数量校正账面库存（替身库的 Stock 表），并记下校正。
+// 替身：Fgs 服务代理的库存部分中的门店盘点过账：以盘点数量校正客户的账面库存（替身库的 CustomerStock 表），并记下校正。
 using System;
 using System.Data;
 using StandIn;
@@ -37,10 +37,13 @@ namespace Torvoza.Fgs.Agent
             {
                 foreach (DataRow line in lines.Rows)
                 {
-                    object[] key = new object[] { customerID, line["GoodsID"], line["ColorID"], line["SizeID"], line["CountQty"] };
-                    Store.Command(cn, "insert or replace into Stock (ShopID, GoodsID, ColorID, SizeID, Qty) values (@p0, @p1, @p2, @p3, @p4)", key).ExecuteNonQuery();
-                    Store.Command(cn, "insert into StockCorrection (ShopID, CorrectDate, GoodsID, ColorID, SizeID, BookQty, CountQty, UserID, CorrectTime) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
-                        new object[] { customerID, stocktakeDate, line["GoodsID"], line["ColorID"], line["SizeID"], line["BookQty"], line["CountQty"], userID, now }).ExecuteNonQuery();
+                    object[] key = new object[] { customerID, line["GoodsID"], line["ColorID"], line["SizeID"], line["GoodsLong"], line["CountQty"] };
+                    if (Store.Command(cn, "update CustomerStock set Quantity=@p5 where CustomerID=@p0 and GoodsID=@p1 and ColorID=@p2 and SizeID=@p3 and GoodsLong=@p4", key).ExecuteNonQuery() == 0)
+                    {
+                        Store.Command(cn, "insert into CustomerStock (CustomerID, GoodsID, ColorID, SizeID, GoodsLong, Quantity) values (@p0, @p1, @p2, @p3, @p4, @p5)", key).ExecuteNonQuery();
+                    }
+                    Store.Command(cn, "insert into StockCorrection (CustomerID, CorrectDate, GoodsID, ColorID, SizeID, GoodsLong, BookQuantity, CountQuantity, UserID, CorrectTime) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
+                        new object[] { customerID, stocktakeDate, line["GoodsID"], line["ColorID"], line["SizeID"], line["GoodsLong"], line["BookQty"], line["CountQty"], userID, now }).ExecuteNonQuery();
                 }
             });
             ReturnID = 1;
