@@ -88,3 +88,6 @@ insert into ShopStocktake values ('C001', '2026-12-12', 'G1001', '01', 'L', '', 
 insert into ShopStocktake values ('C001', '2026-12-12', 'G1003', '03', 'S', '', 2);
 insert into PosBalance values ('S001', '2026-12-12');
 insert into StockCorrection values ('C001', '2026-11-30', 'G1001', '01', 'M', '', 5, 4, '0001', '2026-11-30 20:00:00');
+insert into Language values ('zh-CN', '158PosOne.btnExec1', '校正库存');
+insert into Language values ('zh-CN', '158PosOne.158181', '请选择盘点日期');
+insert into Language values ('zh-CN', '158PosOne.158187', '请选择盘点机构');

@@ -45,6 +45,7 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal("万达专柜", Ui.Find<Control>(form, "lokCustomerName").Text);
 
                 Assert.Contains("执行完成!", Click(form, "btnExec"));
+                Assert.Equal("xtraTabPage3", ((DevExpress.XtraTab.XtraTabControl)Ui.Field(form, "xTabControl1")).SelectedTabPage.Name);
                 DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Ui.Field(form, "gridView1");
                 DataTable result = ((DataView)view.DataSource).Table;
                 Assert.Equal(3, result.Rows.Count);

@@ -18,7 +18,13 @@ namespace DevExpress.XtraTab
             {
                 XtraTabControl owner = this.Owner;
                 if (owner == null) return;
-                if (value && !owner.TabPages.Contains(this)) owner.TabPages.Add(this);
+                if (value && !owner.TabPages.Contains(this))
+                {
+                    // 插在选中页之前时选中的序号不变，重新选一次原来的页。
+                    TabPage selected = owner.SelectedTab;
+                    owner.TabPages.Insert(owner.VisibleIndexOf(this), this);
+                    if (selected != null) owner.SelectedTab = selected;
+                }
                 if (!value && owner.TabPages.Contains(this)) owner.TabPages.Remove(this);
             }
         }
@@ -70,10 +76,32 @@ namespace DevExpress.XtraTab
             set { this.SelectedTab = value; }
         }
 
+        /// <summary>
+        /// 页的序号按全部的页（含隐藏的页）计，如同 DevExpress；选隐藏的页时不变。
+        /// </summary>
         public int SelectedTabPageIndex
         {
-            get { return this.SelectedIndex; }
-            set { this.SelectedIndex = value; }
+            get { return this.SelectedTabPage == null ? this.SelectedIndex : this.pages.IndexOf(this.SelectedTabPage); }
+            set { if (value >= 0 && value < this.pages.Count && this.TabPages.Contains(this.pages[value])) this.SelectedTab = this.pages[value]; }
+        }
+
+        /// <summary>
+        /// 加入过的全部页，按加入的顺序（隐藏的页也在内）。
+        /// </summary>
+        private readonly System.Collections.Generic.List<XtraTabPage> pages = new System.Collections.Generic.List<XtraTabPage>();
+
+        /// <summary>
+        /// 页重新显示时在 TabPages 中的位置：排在它前面的可见页之后。
+        /// </summary>
+        internal int VisibleIndexOf(XtraTabPage page)
+        {
+            int index = 0;
+            foreach (XtraTabPage p in this.pages)
+            {
+                if (p == page) break;
+                if (this.TabPages.Contains(p)) index++;
+            }
+            return index;
         }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -98,6 +126,7 @@ namespace DevExpress.XtraTab
         {
             base.OnControlAdded(e);
             if (e.Control is XtraTabPage) ((XtraTabPage)e.Control).Owner = this;
+            if (e.Control is XtraTabPage && !this.pages.Contains((XtraTabPage)e.Control)) this.pages.Add((XtraTabPage)e.Control);
             if (this.previous == null) this.previous = this.SelectedTabPage;
         }
     }
