@@ -16,6 +16,8 @@ namespace Dorvitec.PosOne.Tests
         /// </summary>
         private static FormGoodsAnalyse OpenFor(PosFormMain main, string customerID, string date)
         {
+            // 先处理积压的界面消息：别的测试留下的退出消息（ExitThread）会让下一个模态窗口立即返回。
+            Application.DoEvents();
             FormGoodsAnalyse form = main.NewGoodsAnalyse();
             form.Show();
             Control customer = Ui.Find<Control>(form, "lokCustomerID");
@@ -91,6 +93,21 @@ namespace Dorvitec.PosOne.Tests
                 {
                     List<string> shown = Click(form, "btnExec1");
                     Assert.Contains(shown, m => m.Contains("停盘日期与Pos同步日期不符合"));
+                    Assert.Equal(3, StockOf("C001", "G1002", "01", "M"));
+                }
+            }
+        }
+
+        [Fact]
+        public void UnpostedBillsUpToTheCountDateAreListedAndNothingIsPosted()
+        {
+            using (PosFormMain main = new PosFormMain(TestStore.Fresh()))
+            {
+                Store.Execute("insert into Bill values ('DB001', 'DB', '调拨单', 'C001', '2026-12-10', 0)");
+                using (FormGoodsAnalyse form = OpenFor(main, "C001", "2026-12-12"))
+                {
+                    List<string> shown = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "btnExec1").PerformClick());
+                    Assert.Contains(shown, m => m.StartsWith("单据未记账列表"));
                     Assert.Equal(3, StockOf("C001", "G1002", "01", "M"));
                 }
             }
