@@ -1,5 +1,5 @@
-// 替身：框架的多选按钮编辑框（ButtonEditMultiSelect）及其筛选控件（RegentControl、WarehouseSelectFilter），
-// 与客户树按钮编辑框（Torvoza.Eip.CustomerTreeButtonEdit）。按按钮弹出勾选列表；所选行在 SelectData。数据取自替身库。
+// 替身：多选按钮编辑框（ButtonEditMultiSelect）的筛选控件（RegentControl、WarehouseSelectFilter），
+// 与客户树按钮编辑框（Torvoza.Eip.CustomerTreeButtonEdit：弹出门店勾选列表，所选行在 _SelectData）。数据取自替身库。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,47 +10,17 @@ using StandIn;
 namespace Torvoza.Controls
 {
     /// <summary>
-    /// 筛选控件：弹出多选列表前执行 Search 取数。
+    /// 多选窗口的一个筛选控件（放在 FilterProperties.AlFilterControls 中）。
     /// </summary>
-    public interface ISelectFilter
-    {
-        void Search();
-    }
-
-    /// <summary>
-    /// 多选列表所用的一个筛选控件。
-    /// </summary>
-    public class RegentControl
+    public class RegentControl : Control
     {
         public Control Control { get; set; }
-    }
-
-    public class FilterProperties
-    {
-        public List<RegentControl> AlFilterControls { get; } = new List<RegentControl>();
-    }
-
-    public class FormMultiSelect
-    {
-        public FilterProperties FilterProperties { get; } = new FilterProperties();
-    }
-
-    public class SelectProperties
-    {
-        /// <summary>
-        /// 可选的行（第一列编号、第二列名称）。
-        /// </summary>
-        public DataTable DataSource { get; set; }
-        /// <summary>
-        /// 列名与列标题。
-        /// </summary>
-        public Dictionary<string, string> DataSourceCaptions { get; set; }
     }
 
     /// <summary>
     /// 仓库筛选控件：Search 从替身库取在用仓库并引发 DatsSourceChanged。
     /// </summary>
-    public class WarehouseSelectFilter : UserControl, ISelectFilter
+    public class WarehouseSelectFilter : UserControl
     {
         public event EventHandler DatsSourceChanged;
 
@@ -65,43 +35,6 @@ namespace Torvoza.Controls
         {
             this.DataSource = Store.Query("select Warehouse_ID, Warehouse_Name from Admin_Warehouse where Warehouse_Status=0 order by Warehouse_ID");
             if (this.DatsSourceChanged != null) this.DatsSourceChanged(this, EventArgs.Empty);
-        }
-    }
-
-    public class ButtonEditMultiSelect : DevExpress.XtraEditors.ButtonEdit
-    {
-        public string Caption { get; set; }
-        public FormMultiSelect FormMultiSelect { get; } = new FormMultiSelect();
-        public SelectProperties SelectProperties { get; } = new SelectProperties();
-
-        /// <summary>
-        /// 所选的行；未选为 null。
-        /// </summary>
-        public DataTable SelectData { get; set; }
-
-        public ButtonEditMultiSelect()
-        {
-            this.ButtonClick += (sender, e) => this.ShowPopup();
-        }
-
-        /// <summary>
-        /// 各筛选控件取数后弹出勾选列表；确定时记下所选行。
-        /// </summary>
-        public void ShowPopup()
-        {
-            foreach (RegentControl rc in this.FormMultiSelect.FilterProperties.AlFilterControls)
-            {
-                ISelectFilter filter = rc.Control as ISelectFilter;
-                if (filter != null) filter.Search();
-            }
-            DataTable chosen = MultiSelectPopup.Choose(this, this.Caption, this.SelectProperties.DataSource, this.SelectData);
-            if (chosen != null) this.Select(chosen);
-        }
-
-        public void Select(DataTable rows)
-        {
-            this.SelectData = rows;
-            this.Text = MultiSelectPopup.Ids(rows);
         }
     }
 
@@ -222,8 +155,9 @@ namespace Torvoza.Eip
         /// </summary>
         public static void AddFilterFromButtonEditMultiSelect(DataTable filterTable, string fieldName, string idColumn, Torvoza.Controls.ButtonEditMultiSelect edit)
         {
-            if (edit.SelectData == null) return;
-            foreach (DataRow row in edit.SelectData.Rows)
+            DataTable selected = edit.SelectProperties.GetSelectedDataTable(false);
+            if (selected == null) return;
+            foreach (DataRow row in selected.Rows)
             {
                 AddFilter(fieldName, Torvoza.Controls.MultiSelectPopup.Value(row, idColumn), filterTable);
             }
