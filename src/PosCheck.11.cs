@@ -17,7 +17,6 @@ using Regent.Common;
 using Regent.Generic;
 using Regent.Windows;
 using Torvoza.Controls;
-using Torvoza.Eip.LanguageManager;
 using Torvoza.Eip.BusinessControl;
 using Torvoza.Eip.PriceAdjust;
 using Torvoza.Eip.AccessRightManager;
@@ -34,25 +33,25 @@ namespace Dorvitec.PosOne
         {
             #region
             // The check runs only when the cashier has changed the text.
-            if (!ugGEXyfT3s.IsModified) return;
+            if (!ugPaid.IsModified) return;
             // An empty amount shows a message and refocuses the box, but does not cancel
             // validation.
-            if (ugGEXyfT3s.Text == "")
+            if (ugPaid.Text == "")
             {
                 Common.Utility.ShowMessage("实收金额不能为空.", "");
-                ugGEXyfT3s.Focus();
+                ugPaid.Focus();
             }
             else
             {
                 // A leading minus skips both the check and the spread.
-                if (ugGEXyfT3s.Text.IndexOf('-') == 0)
+                if (ugPaid.Text.IndexOf('-') == 0)
                 {
                     return;
                 }
                 //如果金额有异常,强制改回原价销售
-                if (ouTRFVqgYr == null) return;
-                decimal dec实际让价百分比 = RehRWvBVyW.GetUserDiscount(GlobalRegent.GlobalRegentObject.UserID);
-                DataTable dt = ouTRFVqgYr.SaleDetail.Copy();
+                if (sale == null) return;
+                decimal dec实际让价百分比 = posService.GetUserDiscount(GlobalRegent.GlobalRegentObject.UserID);
+                DataTable dt = sale.SaleDetail.Copy();
                 // The expression column is added to a copy, so the bound SaleDetail table is
                 // unchanged. The copy is only used for totals.
                 dt.Columns.Add("折扣", typeof(decimal), "折后价/销售价");
@@ -62,7 +61,7 @@ namespace Dorvitec.PosOne
                 // total, divided by the 销售价 total. For example, 95 entered against 100 and 100
                 // gives 0.05. When the 销售价 total is zero, the check is skipped and the spread
                 // runs.
-                if (decTotlaDiscount != 0 && Math.Abs((decimal.Parse(ugGEXyfT3s.Text) - decTotalSale) / decTotlaDiscount) < dec实际让价百分比)
+                if (decTotlaDiscount != 0 && Math.Abs((decimal.Parse(ugPaid.Text) - decTotalSale) / decTotlaDiscount) < dec实际让价百分比)
                 {
                     Common.Utility.ShowMessage("忽略尾数金额超出权限,该笔销售将不调整价格.", "");
                     e.Cancel = true;
@@ -70,16 +69,16 @@ namespace Dorvitec.PosOne
                 else
                 {
                     decimal decTotalPrice = GenericObject.ConvertToDecimal(dt.Compute("SUM(SaleValue)", "1=1"));
-                    DataRow[] dr = ouTRFVqgYr.SaleDetail.Select("1=1");
+                    DataRow[] dr = sale.SaleDetail.Select("1=1");
 
                     // The entered amount is replaced by the rounded amount before the difference
                     // is taken, so the spread uses the rounded figure.
-                    ugGEXyfT3s.Text = GetPosSaleAmountCarryModeByChannelOptions(GenericObject.ConvertToDecimal(ugGEXyfT3s.Text)).ToString();
-                    decimal decDiffrentAmount = decimal.Parse(ugGEXyfT3s.Text) - decTotalSale;
+                    ugPaid.Text = GetPosSaleAmountCarryModeByChannelOptions(GenericObject.ConvertToDecimal(ugPaid.Text)).ToString();
+                    decimal decDiffrentAmount = decimal.Parse(ugPaid.Text) - decTotalSale;
                     decimal decSum = 0;
                     // This snapshot is taken before any line is changed, so a rejected price can
                     // restore every line.
-                    DataTable dtOriSaleDetail = ouTRFVqgYr.SaleDetail.Copy();
+                    DataTable dtOriSaleDetail = sale.SaleDetail.Copy();
                     for (int i = 0; i < dr.Length; i++)
                     {
                         if (i != dr.Length - 1)
@@ -99,7 +98,7 @@ namespace Dorvitec.PosOne
                             dr[i]["SaleValue"] = decDiffrentAmount - decSum;
                         }
 
-                        dr[i]["销售价"] = U3KvngTKt0(GenericObject.ConvertToDecimal(dr[i]["SaleValue"]) / GenericObject.ConvertToDecimal(dr[i]["SaleNum"]));
+                        dr[i]["销售价"] = roundPos(GenericObject.ConvertToDecimal(dr[i]["SaleValue"]) / GenericObject.ConvertToDecimal(dr[i]["SaleNum"]));
                         //重新判断让价是否超权限
                         if (Regent.LocalBusiness.ChannelOptions.GetCustomerValue(GlobalRegent.GlobalRegentObject.ShopID, "POS改价模式") != "快泡")
                         {
@@ -107,30 +106,30 @@ namespace Dorvitec.PosOne
                             {
                                 // Clear and Merge put back the snapshot, so lines already changed
                                 // earlier in this loop are reverted as well.
-                                ouTRFVqgYr.SaleDetail.Clear();
-                                ouTRFVqgYr.SaleDetail.Merge(dtOriSaleDetail);
+                                sale.SaleDetail.Clear();
+                                sale.SaleDetail.Merge(dtOriSaleDetail);
                                 Common.Utility.ShowMessage(this.GetCaption("让价超过权限"), "");
                                 e.Cancel = true;
                                 return;
                             }
                         }
-                        dr[i]["折扣"] = rmWvLoylmV(GenericObject.ConvertToDecimal(dr[i]["销售价"]) / GenericObject.ConvertToDecimal(dr[i]["成本价"]));
-                        dr[i]["单价"] = rmWvLoylmV(GenericObject.ConvertToDecimal(dr[i]["销售价"]));
+                        dr[i]["折扣"] = Round2(GenericObject.ConvertToDecimal(dr[i]["销售价"]) / GenericObject.ConvertToDecimal(dr[i]["成本价"]));
+                        dr[i]["单价"] = Round2(GenericObject.ConvertToDecimal(dr[i]["销售价"]));
                         decimal balanceP = Common.Utility.GetBalancePrice(dr[i], GlobalRegent.GlobalRegentObject.ShopID, GenericObject.ConvertToString(dr[i]["CommodityCode"]));
                         balanceP = Math.Round(balanceP, 4);//这里要与十进制识别,因为Myswl存储Double时会保留4位小数,这里的价格要与后台保持一至
                         dr[i]["商品毛利"] = balanceP;
                     }
-                    this.fMjEFOutC3.Text = ugGEXyfT3s.Text;
-                    this.vVaEb6EIvF.Text = "找零:";
-                    emBRCOop1a = GenericObject.ConvertToDecimal(ugGEXyfT3s.Text);
-                    W3yRMZtc2w = emBRCOop1a;
-                    YFQRBTSE9a.Clear();
-                    NumR28awdZ.Clear();
+                    this.ugTotal.Text = ugPaid.Text;
+                    this.ugChange.Text = "找零:";
+                    paidAmount = GenericObject.ConvertToDecimal(ugPaid.Text);
+                    oldAmount = paidAmount;
+                    vipPayModeData.Clear();
+                    dtBackTokin.Clear();
 
                     // These counters restart because the payment lines are rebuilt below.
                     Jp0RugNcgo = 0;
                     jM2RiPeJPo = 0;
-                    DataTable dtSaleDetail = this.QiaEQixaA5.DataSource as DataTable;
+                    DataTable dtSaleDetail = this.dgvList.DataSource as DataTable;
 
                     // All payment lines are cleared and the whole amount is placed on the first
                     // payment line.
@@ -141,10 +140,10 @@ namespace Dorvitec.PosOne
                     }
                     if (dtSaleDetail.Rows.Count > 0)
                     {
-                        dtSaleDetail.Rows[0]["SaleValue"] = emBRCOop1a;
+                        dtSaleDetail.Rows[0]["SaleValue"] = paidAmount;
                     }
 
-                    f55RyunKl7 = true;
+                    changeAmount = true;
                 }
             }
             #endregion
@@ -158,7 +157,7 @@ namespace Dorvitec.PosOne
         public decimal GetPosSaleAmountCarryModeByChannelOptions(decimal price)
         {
             string temp = "";
-            temp = Torvoza.Eip.BusinessCommon.GetChannelOption("POS找零模式", SmKR4vreeD.ShopID);
+            temp = Torvoza.Eip.BusinessCommon.GetChannelOption("POS找零模式", global.ShopID);
             decimal decPosPayValue = 0;
             switch (temp)
             {
@@ -195,9 +194,9 @@ namespace Dorvitec.PosOne
             // Enter moves to the SaleValue cell of the first payment line.
             if (e.KeyCode == Keys.Return)
             {
-                JtxEWqfTSG.Focus();
-                JtxEWqfTSG.FocusedRowHandle = 0;
-                JtxEWqfTSG.FocusedColumn = JtxEWqfTSG.Columns["SaleValue"];
+                gridView1.Focus();
+                gridView1.FocusedRowHandle = 0;
+                gridView1.FocusedColumn = gridView1.Columns["SaleValue"];
             }
             #endregion
         }
@@ -239,8 +238,8 @@ namespace Dorvitec.PosOne
             try
             {
                 // Pending grid edits are committed so the Alipay row's SaleValue is current.
-                JtxEWqfTSG.PostEditor();
-                DataTable dtSaleDetail = (DataTable)QiaEQixaA5.DataSource;
+                gridView1.PostEditor();
+                DataTable dtSaleDetail = (DataTable)dgvList.DataSource;
                 DataRow rowAlipay = GenericObject.GetDataRowByDataTableSelect(dtSaleDetail, "PosPayCode='" + PosPay.Alipay + "'");
                 if (rowAlipay == null)
                 {
@@ -270,32 +269,32 @@ namespace Dorvitec.PosOne
                 frmWait.Show();
                 frmWait.Caption = "正在读取支付宝资料......";
                 frmWait.Refresh();
-                EZcRVlWfKg = new AlipayAcquireCreateandpayRequest();
+                request = new AlipayAcquireCreateandpayRequest();
 
                 #region   DynamicIdType是动态码的类型（目前支持：bar_code，wave_code)
 
-                EZcRVlWfKg.DynamicIdType = "bar_code";
+                request.DynamicIdType = "bar_code";
 
                 #endregion
 
                 // DynamicId 是付款码或者刷卡码本身，即条码号的字符串
-                EZcRVlWfKg.DynamicId = dalog.Barcode;
+                request.DynamicId = dalog.Barcode;
 
-                EZcRVlWfKg.TotalFee = decTotalFee;
-                EZcRVlWfKg.ProductCode = "BARCODE_PAY_CODE";
-                string shopName = Torvoza.Eip.BusinessCommon.GetCustomerName(SmKR4vreeD.ShopID);
-                EZcRVlWfKg.Subject = String.Format("销售收入-{0}", shopName);
+                request.TotalFee = decTotalFee;
+                request.ProductCode = "BARCODE_PAY_CODE";
+                string shopName = Torvoza.Eip.BusinessCommon.GetCustomerName(global.ShopID);
+                request.Subject = String.Format("销售收入-{0}", shopName);
                 // A new GUID gives each attempt its own merchant order number. The query and
-                // t7vvN7VvjQ both use this same number.
-                EZcRVlWfKg.OutTradeNo = System.Guid.NewGuid().ToString();
-                EZcRVlWfKg.OperatorId = SmKR4vreeD.UserID;
-                EZcRVlWfKg.Body = shopName;
+                // SaveTaobaoAlipayAcquireCancel both use this same number.
+                request.OutTradeNo = System.Guid.NewGuid().ToString();
+                request.OperatorId = global.UserID;
+                request.Body = shopName;
                 // Partner data is loaded once and kept in GlobalRegent, so later payments skip
                 // this lookup.
                 if (String.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
                 {
                     string strChannelID = "";
-                    DataTable dtPayConfig = Torvoza.Com.Agent.Common.SelectTableDataByID("支付宝接口信息", "", "ShopID", HVyvZlwg6T);
+                    DataTable dtPayConfig = Torvoza.Com.Agent.Common.SelectTableDataByID("支付宝接口信息", "", "ShopID", ToCustomerID);
                     if (GenericObject.IsHasRow(dtPayConfig))
                     {
                         strChannelID = GenericObject.ConvertToString(dtPayConfig.Rows[0]["PartnerID"]);
@@ -312,21 +311,21 @@ namespace Dorvitec.PosOne
                     GlobalRegent.TaobaoPartner = strChannelID;
                 }
 
-                EZcRVlWfKg.Partner = GlobalRegent.TaobaoPartner;
-                EZcRVlWfKg.SellerEmail = GlobalRegent.TaobaoSellerEmail;
-                EZcRVlWfKg.MD5Key = GlobalRegent.TaobaoMD5Key;
+                request.Partner = GlobalRegent.TaobaoPartner;
+                request.SellerEmail = GlobalRegent.TaobaoSellerEmail;
+                request.MD5Key = GlobalRegent.TaobaoMD5Key;
                 // 初始化链接超时时间
                 InitalizeAlipayUrl();
-                H5qRkZv55P = AliPayApi.AlipayAcquireCreateandpay(EZcRVlWfKg);
+                response = AliPayApi.AlipayAcquireCreateandpay(request);
 
-                if (H5qRkZv55P.IsError)
+                if (response.IsError)
                 {
                     if (frmWait != null) frmWait.Close();
                     string msg = string.Format("支付宝交易错误.错误码:{0},详细错误码:{1},详细错误码描述:{2},结果码:{3}",
-                        H5qRkZv55P.ErrCode,
-                        H5qRkZv55P.DetailErrorCode,
-                        H5qRkZv55P.DetailErrorDes,
-                        H5qRkZv55P.ResultCode);
+                        response.ErrCode,
+                        response.DetailErrorCode,
+                        response.DetailErrorDes,
+                        response.ResultCode);
                     Common.Utility.ShowMessage(msg, "");
                     //记录日志
                     GenericObject.WriteTextLog(msg);
@@ -340,7 +339,7 @@ namespace Dorvitec.PosOne
                 Application.DoEvents();
                 // 支持付款成功后，获取付款信息
                 AlipayAcquireQueryRequest objQueryRequest = new AlipayAcquireQueryRequest();
-                objQueryRequest.OutTradeNo = EZcRVlWfKg.OutTradeNo;
+                objQueryRequest.OutTradeNo = request.OutTradeNo;
                 objQueryRequest.Partner = GlobalRegent.TaobaoPartner;
                 objQueryRequest.MD5Key = GlobalRegent.TaobaoMD5Key;
                 AlipayAcquireQueryResponse objQueryResponse = null;
@@ -401,16 +400,16 @@ namespace Dorvitec.PosOne
                 }
                 else if (bIsTaskStop)
                 {
-                    t7vvN7VvjQ(EZcRVlWfKg.OutTradeNo);
+                    SaveTaobaoAlipayAcquireCancel(request.OutTradeNo);
                     Common.Utility.ShowMessage("用户已取消交易. 交易取消成功.", "");
                     return false;
                 }
-                H5qRkZv55P.TradeNo = objQueryResponse.TradeNo;
-                H5qRkZv55P.BuyerLogonId = objQueryResponse.BuyerLogonId;
+                response.TradeNo = objQueryResponse.TradeNo;
+                response.BuyerLogonId = objQueryResponse.BuyerLogonId;
                 // Any missing trade number, missing buyer login, or status other than
                 // TRADE_FINISHED sends the cashier to manual entry of the trade number.
-                if (String.IsNullOrEmpty(H5qRkZv55P.TradeNo) ||
-                    String.IsNullOrEmpty(H5qRkZv55P.BuyerLogonId) ||
+                if (String.IsNullOrEmpty(response.TradeNo) ||
+                    String.IsNullOrEmpty(response.BuyerLogonId) ||
                     !bIsSuccess)
                 {
                     int iPosAlipayInputTimeOut = Regent.Generic.GenericObject.ConvertToInt(_RegentGeneric.GetOptions("POS支付宝录入超时"));
@@ -422,12 +421,12 @@ namespace Dorvitec.PosOne
                     frmWait.TopMost = false;
                     if (posPayConfirmForm.ShowDialog() == DialogResult.OK)
                     {
-                        H5qRkZv55P.TradeNo = posPayConfirmForm.TradeNo;
+                        response.TradeNo = posPayConfirmForm.TradeNo;
 
                     }
                     else
                     {
-                        t7vvN7VvjQ(EZcRVlWfKg.OutTradeNo);
+                        SaveTaobaoAlipayAcquireCancel(request.OutTradeNo);
                         return false;
                     }
                 }
@@ -452,7 +451,7 @@ namespace Dorvitec.PosOne
             if (!GenericObject.IsOffline)
             {
                 AlipayAcquireQueryRequest objQueryRequest = new AlipayAcquireQueryRequest();
-                objQueryRequest.OutTradeNo = EZcRVlWfKg.OutTradeNo;
+                objQueryRequest.OutTradeNo = request.OutTradeNo;
                 objQueryRequest.Partner = GlobalRegent.TaobaoPartner;
                 objQueryRequest.MD5Key = GlobalRegent.TaobaoMD5Key;
                 AlipayAcquireQueryResponse objQueryResponse = null;

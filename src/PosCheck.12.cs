@@ -22,6 +22,7 @@ using Torvoza.Taobao.Agent.TaobaoService;
 using Torvoza.Taobao.Agent;
 
 using Torvoza.WeiXin.Agent;
+using AliPayApi = Torvoza.Taobao.Agent.AliPayApi;
 
 using Torvoza.Taobao.Agent.CommonWS;
 
@@ -37,8 +38,8 @@ namespace Dorvitec.PosOne
             DevExpress.Utils.WaitDialogForm dialogForm = null;
             try
             {
-                this.JtxEWqfTSG.PostEditor();
-                DataTable dt_Table = (DataTable)this.QiaEQixaA5.DataSource;
+                this.gridView1.PostEditor();
+                DataTable dt_Table = (DataTable)this.dgvList.DataSource;
                 DataRow dataRow = GenericObject.GetDataRowByDataTableSelect(dt_Table, GenericObject.ConstFly[0]);
                 if (dataRow == null)
                 {
@@ -59,21 +60,21 @@ namespace Dorvitec.PosOne
                 dialogForm.Show();
                 dialogForm.Caption = "正在刷卡支付中...";
                 dialogForm.Refresh();
-                this.AajR06aJpt = new AlipayAcquireRefundRequest();
-                this.AajR06aJpt.RefundAmount = Math.Abs(payCash);
-                this.AajR06aJpt.OperatorId = SmKR4vreeD.UserID;
+                this.requestReturn = new AlipayAcquireRefundRequest();
+                this.requestReturn.RefundAmount = Math.Abs(payCash);
+                this.requestReturn.OperatorId = global.UserID;
                 DataTable dt_Sale = Torvoza.Com.Agent.Common.SelectTableDataByID(GenericObject.ConstFly[1],
-                    "", "CheckID", this.ouTRFVqgYr.CheckID);
+                    "", "CheckID", this.sale.CheckID);
                 string tradeNo = "";
                 if (GenericObject.IsHasRow(dt_Sale))
                     tradeNo = GenericObject.ConvertToString(dt_Sale.Rows[0]["TradeNo"]);
-                this.AajR06aJpt.OutTradeNo = tradeNo;
-                this.AajR06aJpt.OutRequestNo = this.ouTRFVqgYr.CheckID + DateTime.Now.ToString("yyyyMMddHHmmss");
+                this.requestReturn.OutTradeNo = tradeNo;
+                this.requestReturn.OutRequestNo = this.sale.CheckID + DateTime.Now.ToString("yyyyMMddHHmmss");
                 if (string.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
                 {
                     string taobaoPartner = "";
                     DataTable dt_1 = Torvoza.Com.Agent.Common.SelectTableDataByID(GenericObject.ConstFly[2], "",
-                        "CUSTOMERID", this.SmKR4vreeD.ShopID);
+                        "CUSTOMERID", this.global.ShopID);
                     if (GenericObject.IsHasRow(dt_1))
                     {
                         taobaoPartner = GenericObject.ConvertToString(dt_1.Rows[0]["TaobaoCode"]);
@@ -92,21 +93,21 @@ namespace Dorvitec.PosOne
                         GlobalRegent.TaobaoPartner = taobaoPartner;
                     }
                 }
-                this.AajR06aJpt.Partner = GlobalRegent.TaobaoPartner;
-                this.AajR06aJpt.MD5Key = GlobalRegent.TaobaoMD5Key;
+                this.requestReturn.Partner = GlobalRegent.TaobaoPartner;
+                this.requestReturn.MD5Key = GlobalRegent.TaobaoMD5Key;
 
-                App_Config_Change();
-                this.nfORN1bixF = AliPayApi.AlipayAcquireRefund(this.AajR06aJpt);
-                if (this.nfORN1bixF.IsError)
+                InitalizeAlipayUrl();
+                this.responseReturn = AliPayApi.AlipayAcquireRefund(this.requestReturn);
+                if (this.responseReturn.IsError)
                 {
                     if (dialogForm != null)
                         dialogForm.Close();
                     Utility.ShowMessage("支付宝当面付退款失败", "");
                     string errorMessage = string.Format("当面付退款失败，错误码：{0}，错误描述：{1}，详细错误码：{2}，详细错误原因：{3}",
-                        this.nfORN1bixF.ErrCode,
-                        this.nfORN1bixF.DetailErrorCode,
-                        this.nfORN1bixF.DetailErrorDes,
-                        this.nfORN1bixF.ResultCode);
+                        this.responseReturn.ErrCode,
+                        this.responseReturn.DetailErrorCode,
+                        this.responseReturn.DetailErrorDes,
+                        this.responseReturn.ResultCode);
                     GenericObject.WriteTextLog(errorMessage);
                     return false;
                 }
@@ -123,11 +124,11 @@ namespace Dorvitec.PosOne
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SaveTaobaoAlipayAcquireCancel_1debug(string tradeNo)
+        private void SaveTaobaoAlipayAcquireCancel(string tradeNo)
         {
             AlipayAcquireCancelRequest request = new AlipayAcquireCancelRequest();
             request.OutTradeNo = tradeNo;
-            request.OperatorId = SmKR4vreeD.UserID;
+            request.OperatorId = global.UserID;
             request.Partner = GlobalRegent.TaobaoPartner;
             request.MD5Key = GlobalRegent.TaobaoMD5Key;
             try
@@ -152,8 +153,8 @@ namespace Dorvitec.PosOne
             DevExpress.Utils.WaitDialogForm dialogForm = null;
             try
             {
-                this.JtxEWqfTSG.PostEditor();
-                DataTable dt_Table = (DataTable)this.QiaEQixaA5.DataSource;
+                this.gridView1.PostEditor();
+                DataTable dt_Table = (DataTable)this.dgvList.DataSource;
                 DataRow dataRow = GenericObject.GetDataRowByDataTableSelect(dt_Table, GenericObject.ConstFly[3]);
                 if (dataRow == null)
                 {
@@ -187,19 +188,19 @@ namespace Dorvitec.PosOne
                 builder.scene = "bar_code";//条码支付场景,声波支付场景:wave_code
                 builder.auth_code = inputTabaoBarcodeForm.Barcode;//买家的支付宝收钱码
                 builder.total_amount = payCash.ToString();//订单总金额，单位：元，精确到小数点后两位，取值范围：[0.01,100000000] 
-                string customerName = BusinessCommon.GetCustomerName(this.SmKR4vreeD.ShopID);
+                string customerName = BusinessCommon.GetCustomerName(this.global.ShopID);
                 builder.subject = string.Format("收{0}铺货款", customerName);
                 builder.out_trade_no = System.Guid.NewGuid().ToString();
-                builder.operator_id = SmKR4vreeD.UserID;
+                builder.operator_id = global.UserID;
                 builder.body = customerName;
-                builder.store_id = SmKR4vreeD.ShopID;
-                builder.terminal_id = SmKR4vreeD.Machine;
+                builder.store_id = global.ShopID;
+                builder.terminal_id = global.Machine;
 
                 if (string.IsNullOrEmpty(GlobalRegent.TaobaoPartner))
                 {
                     string taobaoPartner = "";
                     DataTable dt_1 = Torvoza.Com.Agent.Common.SelectTableDataByID(GenericObject.ConstFly[2],
-                        "", "CUSTOMERID", this.HVyvZlwg6T);
+                        "", "CUSTOMERID", this.ToCustomerID);
                     if (GenericObject.IsHasRow(dt_1))
                     {
                         taobaoPartner = GenericObject.ConvertToString(dt_1.Rows[0]["TaobaoCode"]);
@@ -223,7 +224,7 @@ namespace Dorvitec.PosOne
                 builder.seller_id = GlobalRegent.TaobaoPartner;
                 if(!string.IsNullOrEmpty(GlobalRegent.AlipayStoreID)) builder.alipay_store_id = GlobalRegent.AlipayStoreID;
 
-                App_Config_Change();
+                InitalizeAlipayUrl();
                 Alipay2F2FPayResult result = null;
                 bool isError = false;
                 try
@@ -287,15 +288,15 @@ namespace Dorvitec.PosOne
                     GenericObject.IsOffline = !_RegentGeneric.CanConnected();
                 }
 
-                this.H5qRkZv55P = new AlipayAcquireCreateandpayResponse();
+                this.response = new AlipayAcquireCreateandpayResponse();
                 if (result != null)
                 {
-                    H5qRkZv55P.TradeNo = result.response.trade_no;
-                    H5qRkZv55P.BuyerLogonId = result.response.buyer_logon_id;
+                    response.TradeNo = result.response.trade_no;
+                    response.BuyerLogonId = result.response.buyer_logon_id;
                 }
-                this.EZcRVlWfKg = new AlipayAcquireCreateandpayRequest();
-                this.EZcRVlWfKg.TotalFee = GenericObject.ConvertToDecimal(builder.total_amount);
-                this.EZcRVlWfKg.OutTradeNo = builder.out_trade_no;
+                this.request = new AlipayAcquireCreateandpayRequest();
+                this.request.TotalFee = GenericObject.ConvertToDecimal(builder.total_amount);
+                this.request.OutTradeNo = builder.out_trade_no;
 
                 if (result == null || string.IsNullOrEmpty(result.response.trade_no) || string.IsNullOrEmpty(result.response.buyer_logon_id) ||
                     !(result.response.code == "10000" || isError))
@@ -307,7 +308,7 @@ namespace Dorvitec.PosOne
                     dialogForm.TopMost = false;
                     if (posPayConfirmForm.ShowDialog() == DialogResult.OK)
                     {
-                        H5qRkZv55P.TradeNo = posPayConfirmForm.TradeNo;
+                        response.TradeNo = posPayConfirmForm.TradeNo;
                     }
                     else
                     {
@@ -328,7 +329,7 @@ namespace Dorvitec.PosOne
         {
             if (!GenericObject.IsOffline)
             {
-                var qresult = Alipay2API.alipay_trade_query(this.EZcRVlWfKg.OutTradeNo, new Dictionary<string, string> { { "md5", GlobalRegent.TaobaoMD5Key } });
+                var qresult = Alipay2API.alipay_trade_query(this.request.OutTradeNo, new Dictionary<string, string> { { "md5", GlobalRegent.TaobaoMD5Key } });
                 if (qresult.response.code == "10000" && qresult.response.trade_status.Equals("TRADE_SUCCESS", StringComparison.OrdinalIgnoreCase)
                     && qresult.response.trade_no.Equals(GenericObject.ConvertToString(e.Value), StringComparison.OrdinalIgnoreCase))
                 {

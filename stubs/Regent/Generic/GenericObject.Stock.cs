@@ -12,34 +12,6 @@ namespace Regent.Generic
         public const string YES = "1";
 
         /// <summary>
-        /// 是否脱机运行（连不上总部）。替身库总是在线。
-        /// </summary>
-        public static bool IsOffline { get; set; }
-
-        public static string ConvertToString(object value)
-        {
-            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
-        }
-
-        public static int ConvertToInt(object value)
-        {
-            int result;
-            return int.TryParse(ConvertToString(value).Trim(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out result) ? result : (int)ConvertToDecimal(value);
-        }
-
-        public static decimal ConvertToDecimal(object value)
-        {
-            decimal result;
-            return decimal.TryParse(ConvertToString(value).Trim(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out result) ? result : 0m;
-        }
-
-        public static bool ConvertToBoolean(object value)
-        {
-            string text = ConvertToString(value).Trim();
-            return text == "1" || string.Equals(text, "true", StringComparison.OrdinalIgnoreCase);
-        }
-
-        /// <summary>
         /// "编号-名称" 形式的文字取分隔符前的编号；没有分隔符时取整段。
         /// </summary>
         public static string SplitID(string text, string separator)
@@ -49,10 +21,6 @@ namespace Regent.Generic
             return (index < 0 ? text : text.Substring(0, index)).Trim();
         }
 
-        public static bool IsHasRow(DataTable table)
-        {
-            return table != null && table.Rows.Count > 0;
-        }
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ namespace Regent.Generic
         /// 上一次调用的结果编号与消息。
         /// </summary>
         public int ReturnID { get; set; }
-        public string ReturnMessage { get; set; }
+        public string ReturnMessage { get; set; } = "";
 
         /// <summary>
         /// 按条码或商品编号取商品：编号、名称、颜色、尺码、条码、单价。
@@ -26,6 +26,14 @@ namespace Regent.Generic
                 table = Store.Query(select + " where b.GoodsID=@p0 order by b.Barcode limit 1", code);
             }
             return table;
+        }
+    
+        /// <summary>
+        /// 商品图片：一行（GoodsID, Picture），Picture 为 base64 编码的图片；没有图片时为空表。
+        /// </summary>
+        public DataTable GetGoodsPicture(string goodsID)
+        {
+            return Store.Query("select GoodsID, Picture from GoodsPicture where GoodsID=@p0", goodsID);
         }
     }
 }

@@ -8,25 +8,6 @@ namespace Torvoza.Fgs.Agent
     public static partial class Generic
     {
         /// <summary>
-        /// 取表 tableName 中满足 where（调用者给出的 " and …" 条件）的行。替身库没有该表时为空表。
-        /// </summary>
-        public static DataSet GetTableData(string tableName, string idName, string where)
-        {
-            DataSet dataSet = new DataSet();
-            dataSet.Tables.Add(HasTable(tableName) ? Store.Query("select * from " + tableName + " where 1=1 " + where) : new DataTable(tableName));
-            return dataSet;
-        }
-
-        /// <summary>
-        /// 取表 tableName 中字段 idName 等于 value 的行。替身库没有该表或字段时为空表。
-        /// </summary>
-        public static DataTable SelectTableDataByID(string tableName, string idName, string fieldName, object value)
-        {
-            if (!HasColumn(tableName, idName)) return new DataTable(tableName);
-            return Store.Query("select * from " + tableName + " where " + idName + "=@p0", value);
-        }
-
-        /// <summary>
         /// 取表 tableName 中字段 fieldName 等于 value 的行。替身库没有该表或字段时为空表。
         /// </summary>
         public static DataTable GetDataTable(string tableName, string fieldName, object value)

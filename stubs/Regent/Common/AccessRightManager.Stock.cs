@@ -1,7 +1,7 @@
-// 替身：Eip 的权限管理：登记"兼容"的权限编号（随后以同一编号检查模块权限）。
+// 替身：框架的权限管理：登记"兼容"的权限编号（随后以同一编号检查模块权限）。
 using System.Collections.Generic;
 
-namespace Torvoza.Eip
+namespace Regent.Common
 {
     public static partial class AccessRightManager
     {

@@ -1,7 +1,7 @@
 // 替身：框架通用方法：按字段编号与标题两组数组设置表格列标题，并可按一列分组。
 using DevExpress.XtraGrid.Views.Grid;
 
-namespace Torvoza.Common
+namespace Regent.Common
 {
     public static partial class GenericCommon
     {
