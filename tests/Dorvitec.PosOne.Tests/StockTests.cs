@@ -170,5 +170,35 @@ namespace Dorvitec.PosOne.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ASaleSavedOnTheShopDayIsTakenOffTheShopStock()
+        {
+            Dorvitec.Generic.GlobalDorvitec session = TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(session))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "6901001010001");
+                DataTable cash = new DataTable("Payment");
+                cash.Columns.Add("PayWayID", typeof(string));
+                cash.Columns.Add("PayWayName", typeof(string));
+                cash.Columns.Add("Amount", typeof(decimal));
+                cash.Rows.Add("01", "现金", 99m);
+                DataTable head = ShopSales.NewCheckHead();
+                DataRow check = head.NewRow();
+                check["ChangeAmount"] = 0m;
+                head.Rows.Add(check);
+                Assert.NotNull(ShopSales.Business2(main.SaleInfo.SaleDetail, cash, check, null, null, null, null, null, null, null, null, 1, null));
+            }
+            using (PostCustomerStock form = new PostCustomerStock(session))
+            {
+                form.Show();
+                ((QuabeNia.InputGoodsNoBarcode)Ui.Field(form, "inputGoodsNoBarcode")).txtGoodsID.Text = "G1001";
+                Messages.During(() => Ui.Find<Button>(form, "btnSure").PerformClick(), form);
+                GridView view = View(form, "gvComputerPageCurrent");
+                Assert.Equal("01", Cell(view, 0, "ColorId"));
+                Assert.Equal("4", Cell(view, 0, "GoodsQty"));
+                Assert.Equal(7m, Sum(view, "GoodsQty"));
+            }
+        }
     }
 }
