@@ -86,6 +86,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        /// <summary>
+        /// 编辑框的右键菜单。
+        /// </summary>
+        public ContextMenu ContextMenu { get; set; }
+
         private char passwordChar;
         private int maxLength;
         private CharacterCasing characterCasing;
@@ -315,8 +320,8 @@ namespace DevExpress.XtraEditors.Repository
             this.EditFormat.FormatType = FormatType.DateTime;
             this.EditFormat.FormatString = "yyyy-MM-dd";
         }
-        public RepositoryItemTextEdit CalendarTimeProperties { get; } = new RepositoryItemTextEdit();
-        public RepositoryItemTextEdit VistaTimeProperties { get; } = new RepositoryItemTextEdit();
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemButtonEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
         public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; } = true;
         public bool ShowWeekNumbers { get; set; }

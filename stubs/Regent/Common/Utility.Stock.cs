@@ -17,16 +17,6 @@ namespace Regent.Common
             return int.TryParse(option, out length) && length > 0 && barcode.Length > length ? barcode.Substring(0, length) : barcode;
         }
 
-        public static DataSet GetFilterDataSet()
-        {
-            return Torvoza.Eip.BusinessCommon.GetFilterDataSet();
-        }
-
-        public static void AddFilter(string fieldName, object value, DataTable filterTable)
-        {
-            Torvoza.Eip.BusinessCommon.AddFilter(fieldName, value, filterTable);
-        }
-
         /// <summary>
         /// 从门店库存表 stock（列 ShopId、GoodsId、ColorId、SizeId、GoodsQty）中扣去本店在营业日 shopDate、班次 userShift
         /// 已存入本机的销售数量（表 ShopCheck / ShopCheckDetail，收银保存销售时写入）。goodsFilter 第一列限定商品。

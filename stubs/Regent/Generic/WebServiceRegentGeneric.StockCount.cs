@@ -1,4 +1,4 @@
-// 替身：总部通用 Web 服务代理中盘点用到的方法（客户、尺码组、模块、POS 日结、未记账单据）。都在替身库上执行 SQL。
+// 替身：总部通用 Web 服务代理中盘点用到的方法（尺码组、模块、POS 日结、未记账单据）。都在替身库上执行 SQL。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,23 +9,6 @@ namespace Regent.Generic
 {
     public partial class WebServiceRegentGeneric
     {
-        /// <summary>
-        /// 按编号取客户；没有时返回 null，ReturnID 为 0。
-        /// </summary>
-        public Customer GetCustomer(string customerID)
-        {
-            DataTable table = Store.Query("select CustomerID, CustomerAbbrev from Customer where CustomerID=@p0", customerID);
-            this.ReturnID = table.Rows.Count;
-            if (table.Rows.Count == 0)
-            {
-                return null;
-            }
-            Customer customer = new Customer();
-            customer.CustomerId = Convert.ToString(table.Rows[0]["CustomerID"]);
-            customer.CustomerAbbrev = Convert.ToString(table.Rows[0]["CustomerAbbrev"]);
-            return customer;
-        }
-
         /// <summary>
         /// 各尺码组的横排尺码（按 SizeNo 顺序）。
         /// </summary>

@@ -21,7 +21,7 @@ namespace Regent.Windows
         public string SetKeyTitleName { get; set; }
     }
 
-    public class PanelRegent : Panel, ISupportInitialize
+    public class PanelRegent : PanelControl, ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
