@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Dorvitec.Generic;
 using StandIn;
 using Xunit;
 
@@ -66,6 +67,19 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(0, StockOf("C001", "G1002", "01", "M"));
                 Assert.Equal(2, StockOf("C001", "G1003", "03", "S"));
                 Assert.Equal(2, StockOf("C002", "G1001", "02", "L"));
+            }
+
+            // 库存查询（专柜库存）随之列出过账后的库存。
+            using (PosshopCustom stock = new PosshopCustom(GlobalDorvitec.GlobalDorvitecObject))
+            {
+                stock.Show();
+                ((QuabeNia.InputGoodsNoBarcode)Ui.Field(stock, "ctlInputGoodsNoBarcode")).txtGoodsID.Text = "G1003";
+                Button ok = Ui.Find<Button>(stock, "btnOK");
+                Messages.During(() => { ok.PerformClick(); Messages.WaitUntil(() => ok.Enabled); }, stock);
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Ui.Field(stock, "grvStock");
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal("万达专柜", Convert.ToString(view.GetRowCellValue(0, "FLD_CUSTOMER_ABBREV")));
+                Assert.Equal(2m, Convert.ToDecimal(view.GetRowCellValue(0, "FLD_STOCK_QTY")));
             }
         }
 
