@@ -82,7 +82,11 @@ namespace DevExpress.XtraTab
         public int SelectedTabPageIndex
         {
             get { return this.SelectedTabPage == null ? this.SelectedIndex : this.pages.IndexOf(this.SelectedTabPage); }
-            set { if (value >= 0 && value < this.pages.Count && this.TabPages.Contains(this.pages[value])) this.SelectedTab = this.pages[value]; }
+            set
+            {
+                if (this.pages.Count == 0) this.SelectedIndex = value;
+                else if (value >= 0 && value < this.pages.Count && this.TabPages.Contains(this.pages[value])) this.SelectedTab = this.pages[value];
+            }
         }
 
         /// <summary>
