@@ -9,7 +9,7 @@ namespace Regent.Generic
         /// <summary>
         /// 上一次调用的结果编号与消息。
         /// </summary>
-        public string ReturnID { get; set; }
+        public int ReturnID { get; set; }
         public string ReturnMessage { get; set; }
 
         /// <summary>

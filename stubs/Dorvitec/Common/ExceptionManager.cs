@@ -1,0 +1,7 @@
+// 替身：框架异常提示的另一个名字；成员都在 Regent.Common.ExceptionManager。
+namespace Dorvitec.Common
+{
+    public partial class ExceptionManager : Regent.Common.ExceptionManager
+    {
+    }
+}
