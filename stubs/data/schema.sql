@@ -34,3 +34,6 @@ create view GoodsColor as select distinct b.GoodsID, b.ColorID, c.ColorName as C
 create view GoodsSize as select distinct b.GoodsID, b.SizeID, s.SizeName as SizeNameReal, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
 create table GoodsLong (GoodsID text, LongID integer, LongNameReal text, Valid text, primary key (GoodsID, LongID));
 create table if not exists VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
+create table if not exists PayWay (PayWayID text primary key, PayWayName text, Sorter integer, FisCash integer, FisChange integer,
+  FRelationName text, FRelationSign text, RegisterGUID integer, Display integer);
+create table PosWay (WayType text, WayKey text, WayValue text);

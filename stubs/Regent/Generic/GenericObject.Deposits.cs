@@ -1,0 +1,47 @@
+// 替身：框架通用方法中补货、选项画面所用的部分：取编号、编号配名称、服务器库是否有时间戳列。
+using System;
+using System.Data;
+using StandIn;
+
+namespace Regent.Generic
+{
+    public partial class GenericObject
+    {
+        /// <summary>
+        /// 服务器库的表是否有时间戳列（替身库中任一表有名为 Timestamp 的列）。
+        /// </summary>
+        public static bool IsHasTimestampColumn
+        {
+            get
+            {
+                return Convert.ToInt32(Store.Scalar("select count(*) from sqlite_master m join pragma_table_info(m.name) c where m.type='table' and lower(c.name)='timestamp'")) > 0;
+            }
+        }
+
+        /// <summary>
+        /// 分隔符前的编号，如 "01:现金" 按 ":" 得 "01"；没有分隔符时为原文。
+        /// </summary>
+        public static string SplitID(string text, string separator)
+        {
+            text = text ?? "";
+            int index = string.IsNullOrEmpty(separator) ? -1 : text.IndexOf(separator, StringComparison.Ordinal);
+            return index < 0 ? text : text.Substring(0, index);
+        }
+
+        /// <summary>
+        /// 输入的编号（"/" 前）在表第一列中找到时给回 "编号/名称"（名称为第二列），找不到时给回原文。
+        /// </summary>
+        public static string GetTheName(DataTable table, string text)
+        {
+            string code = (text ?? "").Split('/')[0].Trim();
+            foreach (DataRow row in table.Rows)
+            {
+                if (Convert.ToString(row[0]).Trim().Equals(code, StringComparison.OrdinalIgnoreCase))
+                {
+                    return Convert.ToString(row[0]).Trim() + "/" + Convert.ToString(row[1]).Trim();
+                }
+            }
+            return text;
+        }
+    }
+}
