@@ -158,6 +158,39 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 订金单列表：从主窗口打开时管理订金单（可取消），不作选择。
+        /// </summary>
+        private void buttonDepositList_Click(object sender, EventArgs e)
+        {
+            using (FormDepositList form = new FormDepositList(this.globalDorvitec, true))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 门店向总仓申请补货。
+        /// </summary>
+        private void buttonRetailOrder_Click(object sender, EventArgs e)
+        {
+            using (FormRetailOrder form = new FormRetailOrder(this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 收银选项与报表模板：本门店为客户。
+        /// </summary>
+        private void buttonOption_Click(object sender, EventArgs e)
+        {
+            using (FindOption form = new FindOption(this.globalDorvitec.ShopID, this.globalDorvitec.UserID, this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -228,6 +261,9 @@ namespace Dorvitec.PosOne
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonDepositList", "订金单", new EventHandler(this.buttonDepositList_Click));
+            this.AddButton("buttonRetailOrder", "补货申请", new EventHandler(this.buttonRetailOrder_Click));
+            this.AddButton("buttonOption", "选项", new EventHandler(this.buttonOption_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
