@@ -7,6 +7,18 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 界面与用户（ui）：系统日志、系统选项、历史密码。
+create table SysLog (UserID text, Module text, Action text, Detail text, Remark text, LogTime text);
+create table Options (OptionName text primary key, OptionValue text);
+create table PasswordHistory (UserID text, Password text, ChangedAt text);
+-- 界面与用户（ui）：字典（Dictionary.cs）用到的售货员、付款方式、固定字典项、商品的长度/颜色/尺码。
+create table SalesMan (SalesManID text primary key, SalesManName text, CustID text, Valid text);
+create table PayWay (ClassID text primary key, ClassName text, Display integer);
+create table DictItem (DictName text, ItemKey text, ItemValue text, primary key (DictName, ItemKey));
+create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid text);
+create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
+create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
+create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
 -- 订金、补货、选项 (deposits, replenishment, options)
 create table CheckSeries (SeriesID text primary key, SeriesName text);
 create table DepositCustomer (CustomerID text primary key, CustomerName text, Phone text);
@@ -16,7 +28,6 @@ create table CheckOrderDetail (CheckOrderID text, SeriesID text, GoodsID text, C
 create table UserRightAdd (UserID text, ModuleID text, AddNew integer, Modify integer, DeleteRec integer, ReadRec integer, Post integer, primary key (UserID, ModuleID));
 create table if not exists LocalGeneric (GenericKey text primary key, GenericValue text);
 create table LocalOptions (OptionID text primary key, OptionValue text);
-create table if not exists Options (OptionID text primary key, OptionValue text);
 create table OptionsCombo (OptionID text, ItemID text, ItemName text, primary key (OptionID, ItemID));
 create table ServerObject (ObjectName text, ObjectType text, primary key (ObjectName, ObjectType));
 create table Machine (CustomerID text, MachineID text, MachineName text, primary key (CustomerID, MachineID));
@@ -26,14 +37,5 @@ create table UserWarehouse (UserID text, WarehouseID text, primary key (UserID, 
 create table ShopReplenish (SendBillNo text, ShopID text, WarehouseID text, BillDate text, GoodsID text, ColorID text, SizeID text, SuggestQty integer, WaitSendQty integer, AssistantName text);
 create table BuOrder (BillNo text primary key, WarehouseID text, BillDate text, UserID text, Comment text, IsDraft integer, Confirmed integer, CreateTime text);
 create table BuOrderDetail (BillNo text, RowNo integer, RefuseBillNo text, GoodsID text, ColorSizeNo text, SizeNo integer, Quantity integer, ExpectArriveDate text);
-create table if not exists SysLog (UserID text, ModuleID text, Program text, Content text, Remark text, LogTime text);
-create table if not exists SalesMan (SalesManID text, SalesManName text, CustID text, Department text, Valid text, Fingerprint text, primary key (SalesManID, CustID));
 create table RechargeTurnCard (ID text primary key, ShopID text, OldCardID text, NewCardID text, Amount numeric, TurnDate text, UserID text);
 create table IntegralTurnCard (ID text primary key, ShopID text, OldCardID text, NewCardID text, Integral numeric, TurnDate text, UserID text);
-create view GoodsColor as select distinct b.GoodsID, b.ColorID, c.ColorName as ColorNameReal, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
-create view GoodsSize as select distinct b.GoodsID, b.SizeID, s.SizeName as SizeNameReal, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
-create table GoodsLong (GoodsID text, LongID integer, LongNameReal text, Valid text, primary key (GoodsID, LongID));
-create table if not exists VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
-create table if not exists PayWay (PayWayID text primary key, PayWayName text, Sorter integer, FisCash integer, FisChange integer,
-  FRelationName text, FRelationSign text, RegisterGUID integer, Display integer);
-create table PosWay (WayType text, WayKey text, WayValue text);

@@ -1,4 +1,4 @@
-// 替身：通用 Web 服务代理中订金、补货、选项所用的方法（服务器参数、收银机、尺码、仓库、字典），在替身库上执行。
+// 替身：通用 Web 服务代理中订金、补货、选项所用的方法（服务器参数、收银机、尺码、仓库），在替身库上执行。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,6 +9,14 @@ namespace Regent.Generic
 {
     public partial class WebServiceRegentGeneric
     {
+        /// <summary>
+        /// 服务器的当前时间（替身库的时钟）。
+        /// </summary>
+        public DateTime GetServerDate()
+        {
+            return Convert.ToDateTime(Store.Scalar("select datetime('now','localtime')"));
+        }
+
         /// <summary>
         /// 保存服务器参数（表 Options）。
         /// </summary>
@@ -94,56 +102,6 @@ namespace Regent.Generic
             this.ReturnID = list.Length;
             this.ReturnMessage = "";
             return list;
-        }
-
-        /// <summary>
-        /// 字典：商品长度（表 GoodsLong）。
-        /// </summary>
-        public Dictionary<int, string> getDictLong(string table, string nameField, WsRegentModule.ConditionValueService[] conditions)
-        {
-            Dictionary<int, string> result = new Dictionary<int, string>();
-            foreach (KeyValuePair<string, string> each in this.getDict(table, "LongID", nameField, nameField, conditions))
-            {
-                result[Convert.ToInt32(each.Key)] = each.Value;
-            }
-            return result;
-        }
-
-        /// <summary>
-        /// 字典：商品尺码（表 GoodsSize）。
-        /// </summary>
-        public Dictionary<string, string> getDictSize(string table, string nameField, WsRegentModule.ConditionValueService[] conditions)
-        {
-            return this.getDict(table, "SizeID", nameField, nameField, conditions);
-        }
-
-        /// <summary>
-        /// 字典：商品颜色（表 GoodsColor）。
-        /// </summary>
-        public Dictionary<string, string> getDictColor(string table, string nameField, WsRegentModule.ConditionValueService[] conditions)
-        {
-            return this.getDict(table, "ColorID", nameField, nameField, conditions);
-        }
-
-        /// <summary>
-        /// 字典：表 table 的 keyField 到 nameField，按条件数组（字段、运算符、值、…、且或）筛选，按 orderField 排序。
-        /// </summary>
-        public Dictionary<string, string> getDict(string table, string keyField, string nameField, string orderField, WsRegentModule.ConditionValueService[] conditions)
-        {
-            List<object> values = new List<object>();
-            string where = WsRegentModule.ConditionValueService.ToWhere(conditions, values);
-            foreach (string name in new string[] { table, keyField, nameField, orderField })
-            {
-                WsRegentModule.ConditionValueService.CheckName(name);
-            }
-            DataTable rows = Store.Query("select " + keyField + ", " + nameField + " from " + table + where + " order by " + orderField, values.ToArray());
-            Dictionary<string, string> result = new Dictionary<string, string>();
-            foreach (DataRow row in rows.Rows)
-            {
-                result[Convert.ToString(row[0])] = Convert.ToString(row[1]);
-            }
-            this.ReturnID = result.Count;
-            return result;
         }
     }
 }

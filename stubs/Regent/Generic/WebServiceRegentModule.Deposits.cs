@@ -1,4 +1,4 @@
-// 替身：业务模块 Web 服务中门店补货（待补汇总、补货明细）与售货员列表，在替身库上执行。
+// 替身：业务模块 Web 服务中门店补货（待补汇总、补货明细），在替身库上执行。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -132,24 +132,6 @@ namespace Regent.Generic
             this.ReturnID = detail.Rows.Count;
             this.ReturnMessage = "";
             return result;
-        }
-
-        /// <summary>
-        /// 按调用方给出的 SQL 取售货员（编号、姓名）。
-        /// </summary>
-        public Dorvitec.Generic.WsDorvitecModule.SalesMan[] SalesManList(string sql)
-        {
-            DataTable table = Store.Query(sql);
-            Dorvitec.Generic.WsDorvitecModule.SalesMan[] list = new Dorvitec.Generic.WsDorvitecModule.SalesMan[table.Rows.Count];
-            for (int i = 0; i < list.Length; i++)
-            {
-                list[i] = new Dorvitec.Generic.WsDorvitecModule.SalesMan();
-                list[i].SalesManID = Convert.ToString(table.Rows[i]["SalesManID"]);
-                list[i].SalesManName = Convert.ToString(table.Rows[i]["SalesManName"]);
-            }
-            this.ReturnID = list.Length;
-            this.ReturnMessage = "";
-            return list;
         }
     }
 }
