@@ -1210,7 +1210,7 @@ namespace Dorvitec.PosOne
 			btnDesign.Text = "41480".R();
 			btnDesign.Click += new EventHandler(this.btnDesign_Click);
 			cboReport.dictSel = true;
-			cboReport.dictType = WsDorvitecGeneric.DictType.eNonDict;
+			cboReport.dictType = Regent.Generic.WsRegentGeneric.DictType.eNonDict;
 			cboReport.IsInited = false;
 			cboReport.Location = new Point(96, 9);
 			cboReport.Name = "41826".R();

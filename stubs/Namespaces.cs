@@ -3,3 +3,8 @@ namespace Torvoza.Controls { internal class NamespaceMarker { } }
 namespace Regent.WinCom.Lib { internal class NamespaceMarker { } }
 namespace Torvoza.Eip.BusinessControl { internal class NamespaceMarker { } }
 namespace Torvoza.Eip.BusinessControl.Common { internal class NamespaceMarker { } }
+namespace Regent.Controls { internal class NamespaceMarker { } }
+namespace Regent.General { internal class NamespaceMarker { } }
+namespace Regent.Localisation { internal class NamespaceMarker { } }
+namespace Regent.Popups { internal class NamespaceMarker { } }
+namespace Regent.Popup { internal class NamespaceMarker { } }

@@ -306,6 +306,13 @@ namespace DevExpress.XtraEditors.Repository
     {
     }
 
+    /// <summary>
+    /// 日期框下拉日历中的时间编辑（带按钮）。
+    /// </summary>
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+    }
+
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemDateEdit()
@@ -315,8 +322,8 @@ namespace DevExpress.XtraEditors.Repository
             this.EditFormat.FormatType = FormatType.DateTime;
             this.EditFormat.FormatString = "yyyy-MM-dd";
         }
-        public RepositoryItemTextEdit CalendarTimeProperties { get; } = new RepositoryItemTextEdit();
-        public RepositoryItemTextEdit VistaTimeProperties { get; } = new RepositoryItemTextEdit();
+        public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; } = true;
         public bool ShowWeekNumbers { get; set; }

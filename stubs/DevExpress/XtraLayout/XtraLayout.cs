@@ -93,6 +93,7 @@ namespace DevExpress.XtraLayout
     {
         public LayoutGroupItemCollection Items { get; } = new LayoutGroupItemCollection();
         public bool GroupBordersVisible { get; set; } = true;
+        public bool ExpandButtonVisible { get; set; }
         public bool EnableIndentsWithoutBorders2 { get; set; }
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public LayoutType DefaultLayoutType { get; set; }
