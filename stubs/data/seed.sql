@@ -58,3 +58,9 @@ insert into ShopReplenish values ('FH2026120002', 'S001', 'W02', '2026-12-08', '
 insert into ShopReplenish values ('FH2026120003', 'S002', 'W01', '2026-12-08', 'G1003', '03', 'S', 1, 3, '刘洋');
 insert into RechargeTurnCard values ('ZK0001', 'S001', 'V1001', 'V2001', 500.00, '2026-12-01', '0001');
 insert into IntegralTurnCard values ('JK0001', 'S001', 'V1001', 'V2001', 1200, '2026-12-01', '0001');
+-- 选项画面（FindOption）按语言键取的几项文字：下拉列表的两列名、编号与名称的分隔符、改名所用的筛选（没有相符的行）。
+insert into Language values ('zh-CN', '39260', 'ID');
+insert into Language values ('zh-CN', '39282', 'Name');
+insert into Language values ('zh-CN', '37168', ':');
+insert into Language values ('zh-CN', '41514', ':');
+insert into Language values ('zh-CN', '39420', 'ID IS NULL');

@@ -69,8 +69,10 @@ namespace Dorvitec.PosOne.Tests
                 DataTable shown = Shown(form);
                 DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Ui.Field(form, "gridView");
                 view.FocusedRowHandle = shown.Rows.IndexOf(shown.Select("ID='DJ2026120001'")[0]);
-                Assert.Contains("该订单已经被取消，不能被选择。", Dialogs.Answer(DialogResult.OK, () => Ui.Call(form, "btnOK_Click", null, EventArgs.Empty)));
+                string messages = string.Join("\n", Dialogs.Answer(DialogResult.OK, () => Ui.Call(form, "btnOK_Click", null, EventArgs.Empty)));
+                Assert.Equal("DJ2026120001", view.GetFocusedRowCellValue("ID"));
                 Assert.Equal("", form.SelectID);
+                Assert.Contains("该订单已经被取消，不能被选择。", messages);
             }
         }
     }

@@ -18,12 +18,13 @@ namespace Dorvitec.PosOne.Tests
                 {
                     foreach (Form form in new List<Form>(OpenForms()))
                     {
-                        if (!form.Modal) continue;
-                        seen.Add(form.Text + ": " + Texts(form));
+                        if (!form.Modal || !form.Visible) continue;
+                        seen.Add(form.Text + ": " + MessageText(form) + Texts(form));
                         form.DialogResult = answer;
-                        form.Close();
                     }
                 };
+                // 先处理掉队列中前面窗体留下的消息，免得它们结束下一个模态循环。
+                Application.DoEvents();
                 timer.Start();
                 action();
             }
@@ -33,6 +34,15 @@ namespace Dorvitec.PosOne.Tests
         private static IEnumerable<Form> OpenForms()
         {
             foreach (Form f in Application.OpenForms) yield return f;
+        }
+
+        /// <summary>
+        /// Mono 的消息框把消息画在窗体上（字段 msgbox_text），不放在子控件里。
+        /// </summary>
+        private static string MessageText(Form form)
+        {
+            System.Reflection.FieldInfo field = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return field == null ? "" : Convert.ToString(field.GetValue(form)) + " ";
         }
 
         private static string Texts(Control c)

@@ -38,7 +38,7 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal("02", ((DevExpress.XtraEditors.ComboBoxEdit)Ui.Field(form, "cboMachine")).Text);
                 Assert.Equal("欢迎光临", ((Control)Ui.Field(form, "txtServerText1")).Text);
             }
-            Assert.Equal("True", Store.Scalar("select OptionValue from Options where OptionID='38192'"));
+            Assert.Equal("True", Store.Scalar("select OptionValue from Options where OptionName='38192'"));
         }
     }
 }

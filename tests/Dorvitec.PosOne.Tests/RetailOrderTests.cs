@@ -42,7 +42,8 @@ namespace Dorvitec.PosOne.Tests
                 // 第 2 个尺码是 M，第 3 个是 L。
                 detail.Select("GoodsNo='G1001' and ColorSizeNo='01'")[0]["OrderSizeQty2"] = 3;
                 detail.Select("GoodsNo='G1002' and ColorSizeNo='01'")[0]["OrderSizeQty2"] = 2;
-                Dialogs.Answer(DialogResult.Yes, () => Ui.Call(form, "btnOrder_Click", null, EventArgs.Empty));
+                string messages = string.Join("\n", Dialogs.Answer(DialogResult.Yes, () => Ui.Call(form, "btnOrder_Click", null, EventArgs.Empty)));
+                Assert.True(messages.Contains("IsSubmitted"), "[" + messages + "]");
             }
             DataTable orders = Store.Query("select * from BuOrder");
             Assert.Equal(1, orders.Rows.Count);
@@ -62,7 +63,7 @@ namespace Dorvitec.PosOne.Tests
             GlobalDorvitec session = TestStore.Fresh();
             using (FormRetailOrder form = Queried(session))
             {
-                Assert.Contains("NotDataOrder", Dialogs.Answer(DialogResult.OK, () => Ui.Call(form, "btnOrder_Click", null, EventArgs.Empty)));
+                Assert.Contains("NotDataOrder", string.Join("\n", Dialogs.Answer(DialogResult.OK, () => Ui.Call(form, "btnOrder_Click", null, EventArgs.Empty))));
             }
             Assert.Equal(0L, Store.Scalar("select count(*) from BuOrder"));
         }

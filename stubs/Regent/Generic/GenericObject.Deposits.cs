@@ -8,13 +8,13 @@ namespace Regent.Generic
     public partial class GenericObject
     {
         /// <summary>
-        /// 服务器库的表是否有时间戳列（替身库中任一表有名为 Timestamp 的列）。
+        /// 服务器库的表是否有时间戳列（替身库中任一表的定义含 timestamp）。
         /// </summary>
         public static bool IsHasTimestampColumn
         {
             get
             {
-                return Convert.ToInt32(Store.Scalar("select count(*) from sqlite_master m join pragma_table_info(m.name) c where m.type='table' and lower(c.name)='timestamp'")) > 0;
+                return Convert.ToInt32(Store.Scalar("select count(*) from sqlite_master where type='table' and lower(sql) like '%timestamp%'")) > 0;
             }
         }
 

@@ -20,9 +20,9 @@ namespace Regent.Generic
         /// <summary>
         /// 保存服务器参数（表 Options）。
         /// </summary>
-        public void SaveOptions(string optionID, string optionValue)
+        public void SaveOptions(string optionName, string optionValue)
         {
-            Store.Execute("insert or replace into Options (OptionID, OptionValue) values (@p0, @p1)", optionID, optionValue);
+            Store.Execute("insert or replace into Options (OptionName, OptionValue) values (@p0, @p1)", optionName, optionValue);
             this.ReturnID = 1;
             this.ReturnMessage = "";
         }
@@ -52,12 +52,12 @@ namespace Regent.Generic
         }
 
         /// <summary>
-        /// 参数的可选项（表 OptionsCombo）：编号、名称两列。
+        /// 参数的可选项（表 OptionsCombo）：编号 ID、名称 Name 两列。
         /// </summary>
         public DataSet GetOptionsComboList(string optionID)
         {
             DataSet result = new DataSet();
-            result.Tables.Add(Store.Query("select ItemID, ItemName from OptionsCombo where OptionID=@p0 order by ItemID", optionID));
+            result.Tables.Add(Store.Query("select ItemID as ID, ItemName as Name from OptionsCombo where OptionID=@p0 order by ItemID", optionID));
             this.ReturnID = result.Tables[0].Rows.Count;
             this.ReturnMessage = "";
             return result;

@@ -13,7 +13,12 @@ namespace Regent.LocalBusiness
         /// </summary>
         public int GetColumnLength(string tableName, string columnName)
         {
-            DataTable columns = Store.Query("select name, type from pragma_table_info(@p0)", tableName);
+            // 表名只许字母、数字、下划线（pragma 不能带参数）；本机的 SQLite 没有表值函数 pragma_table_info。
+            if (!Regex.IsMatch(tableName ?? "", @"^\w+$"))
+            {
+                return 0;
+            }
+            DataTable columns = Store.Query("pragma table_info(" + tableName + ")");
             foreach (DataRow row in columns.Rows)
             {
                 if (string.Equals(Convert.ToString(row["name"]), columnName, StringComparison.OrdinalIgnoreCase))

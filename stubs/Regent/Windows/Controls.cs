@@ -21,8 +21,10 @@ namespace Regent.Windows
         public string SetKeyTitleName { get; set; }
     }
 
-    public class PanelRegent : Panel
+    public class PanelRegent : Panel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class GroupBoxRegent : GroupControl
