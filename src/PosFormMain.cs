@@ -80,6 +80,10 @@ namespace Dorvitec.PosOne
             saleDetail.Columns.Add("Price", typeof(decimal));
             saleDetail.Columns.Add("RetailPrice", typeof(decimal));
             saleDetail.Columns.Add("Amount", typeof(decimal));
+            // 收银窗口按这些列判断高低换货与储值付款的行
+            saleDetail.Columns.Add("Relationrowguid", typeof(string));
+            saleDetail.Columns.Add("Relationbillcode", typeof(string));
+            saleDetail.Columns.Add(ModelColumnName.SaleDetail.PaymentID, typeof(string));
             this.saleInfo = new SaleInfo();
             this.saleInfo.SaleDetail = saleDetail;
             this.gridSale.DataSource = saleDetail;
@@ -155,6 +159,90 @@ namespace Dorvitec.PosOne
                 }
                 e.Handled = true;
             }
+        }
+
+        private void buttonLock_Click(object sender, EventArgs e)
+        {
+            new FormLock(this.globalDorvitec.LanguageID, this.globalDorvitec.UserID).ShowDialog(this);
+        }
+
+        private void buttonModifyPwd_Click(object sender, EventArgs e)
+        {
+            new FormModifyPwd(this.globalDorvitec.LanguageID, this.globalDorvitec.UserID).ShowDialog(this);
+        }
+
+        private void buttonAbout_Click(object sender, EventArgs e)
+        {
+            new FormAbout().ShowDialog(this);
+        }
+
+        /// <summary>
+        /// 选中销售行的商品图片：取自库，存为图片窗口读取的 XML 文件后显示。
+        /// </summary>
+        private void buttonPicture_Click(object sender, EventArgs e)
+        {
+            if (this.gridSale.CurrentRow == null)
+            {
+                return;
+            }
+            string goodsID = Convert.ToString(((DataRowView)this.gridSale.CurrentRow.DataBoundItem)["Goods"]);
+            DataTable picture = this.wsDorvitecGeneric.GetGoodsPicture(goodsID);
+            if (picture.Rows.Count == 0)
+            {
+                this.labelMessage.Text = "商品没有图片: " + goodsID;
+                return;
+            }
+            DataSet ds = new DataSet("GoodsPicture");
+            ds.Tables.Add(picture);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GoodsPicture_" + goodsID + ".xml");
+            ds.WriteXml(file);
+            new FormGoodsPicture().ShowPicture(file);
+        }
+
+        /// <summary>
+        /// 收银：把这笔销售交给收银窗口；收银确认后保存销售并开始新的一笔，取消时销售留在主窗口。
+        /// </summary>
+        private void buttonCheckout_Click(object sender, EventArgs e)
+        {
+            if (this.saleInfo.SaleDetail.Rows.Count == 0)
+            {
+                this.labelMessage.Text = "没有要收银的商品";
+                return;
+            }
+            using (PosCheck posCheck = this.NewCheck())
+            {
+                if (posCheck.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.SaveSale(posCheck);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 收银窗口：应收为销售合计，门店即客户，语言、会话与销售取自主窗口。
+        /// </summary>
+        internal PosCheck NewCheck()
+        {
+            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
+                this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID);
+        }
+
+        /// <summary>
+        /// 保存收过银的销售：明细、付款与找零，营业日期与收银员取自会话。保存不了时销售留在主窗口。
+        /// </summary>
+        public string SaveSale(PosCheck posCheck)
+        {
+            string checkID = ShopSales.Business2(this.saleInfo.SaleDetail, posCheck.dt, this.globalDorvitec.ShopID, posCheck.Remark, this.globalDorvitec.UserID, "",
+                posCheck.cheng, posCheck.dataTableReturnTokin, this.globalDorvitec.UserShift, posCheck.dataTableVipPayment, this.globalDorvitec.Machine,
+                DateTime.Parse(this.globalDorvitec.ShopDate), "", "", 0m, null);
+            if (checkID == null)
+            {
+                MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+            this.NewSale();
+            this.labelMessage.Text = "已保存小票 " + checkID;
+            return checkID;
         }
 
         /// <summary>
@@ -261,6 +349,11 @@ namespace Dorvitec.PosOne
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonCheckout", "收银", new EventHandler(this.buttonCheckout_Click));
+            this.AddButton("buttonPicture", "商品图片", new EventHandler(this.buttonPicture_Click));
+            this.AddButton("buttonLock", "锁屏", new EventHandler(this.buttonLock_Click));
+            this.AddButton("buttonModifyPwd", "修改密码", new EventHandler(this.buttonModifyPwd_Click));
+            this.AddButton("buttonAbout", "关于", new EventHandler(this.buttonAbout_Click));
             this.AddButton("buttonDepositList", "订金单", new EventHandler(this.buttonDepositList_Click));
             this.AddButton("buttonRetailOrder", "补货申请", new EventHandler(this.buttonRetailOrder_Click));
             this.AddButton("buttonOption", "选项", new EventHandler(this.buttonOption_Click));

@@ -24,7 +24,7 @@ namespace Dorvitec.PosOne.Tests
                 DataTable shown = Shown(form);
                 Assert.Equal(new object[] { "DJ2026120002", "DJ2026120001" }, new object[] { shown.Rows[0]["ID"], shown.Rows[1]["ID"] });
                 Assert.Equal(2, shown.Rows.Count);
-                Assert.Equal("孙立", shown.Rows[0]["CustomerName"]);
+                Assert.Equal("孙立", shown.Rows[0]["Column4"]);
 
                 DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Ui.Field(form, "gridView");
                 view.FocusedRowHandle = 0;

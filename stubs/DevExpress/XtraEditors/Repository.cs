@@ -86,6 +86,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        /// <summary>
+        /// 编辑框的右键菜单。
+        /// </summary>
+        public ContextMenu ContextMenu { get; set; }
+
         private char passwordChar;
         private int maxLength;
         private CharacterCasing characterCasing;
@@ -306,13 +311,6 @@ namespace DevExpress.XtraEditors.Repository
     {
     }
 
-    /// <summary>
-    /// 日期框下拉日历中的时间编辑（带按钮）。
-    /// </summary>
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
-    {
-    }
-
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemDateEdit()
@@ -322,8 +320,8 @@ namespace DevExpress.XtraEditors.Repository
             this.EditFormat.FormatType = FormatType.DateTime;
             this.EditFormat.FormatString = "yyyy-MM-dd";
         }
-        public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemButtonEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
         public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; } = true;
         public bool ShowWeekNumbers { get; set; }

@@ -1,6 +1,5 @@
-// 替身：框架的公共工具类（Regent.Common.Utility）。系统日志写入替身库的 SysLog 表；提示框。
+// 替身：框架的公共工具类（Regent.Common.Utility）。系统日志写入替身库的 SysLog 表。
 using System;
-using System.Windows.Forms;
 using StandIn;
 
 namespace Regent.Common
@@ -14,14 +13,6 @@ namespace Regent.Common
         {
             Store.Execute("insert into SysLog (UserID, Module, Action, Detail, Remark, LogTime) values (@p0, @p1, @p2, @p3, @p4, @p5)",
                 userID, module, action, detail, remark, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-        }
-
-        /// <summary>
-        /// 提示框。
-        /// </summary>
-        public static void ShowMessage(string message, string caption)
-        {
-            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

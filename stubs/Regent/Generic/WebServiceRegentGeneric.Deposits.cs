@@ -10,14 +10,6 @@ namespace Regent.Generic
     public partial class WebServiceRegentGeneric
     {
         /// <summary>
-        /// 服务器的当前时间（替身库的时钟）。
-        /// </summary>
-        public DateTime GetServerDate()
-        {
-            return Convert.ToDateTime(Store.Scalar("select datetime('now','localtime')"));
-        }
-
-        /// <summary>
         /// 保存服务器参数（表 Options）。
         /// </summary>
         public void SaveOptions(string optionName, string optionValue)

@@ -1,4 +1,4 @@
-// 替身：通用 Web 服务的实体：仓库、客户、模块权限（订金、补货、选项所用）。
+// 替身：通用 Web 服务的实体：仓库、客户编号与简称、模块权限（订金、补货、选项所用）。
 namespace Regent.Generic.WsRegentGeneric
 {
     /// <summary>
@@ -11,7 +11,7 @@ namespace Regent.Generic.WsRegentGeneric
     }
 
     /// <summary>
-    /// 客户（门店）。
+    /// 客户（门店）的编号与简称（试穿查询窗体按这两个名字读）。
     /// </summary>
     public partial class Customer
     {

@@ -23,8 +23,16 @@ namespace Torvoza.Fgs.Agent
     /// </summary>
     public static class CheckOrder
     {
-        private const string ListSelect = "select P.ID, P.CheckSeriesID, P.ShopID, P.Date, P.TakeDate, P.CustomerID, C.CustomerName, P.VipCardID, P.SalesMan,"
+        private const string HeadSelect = "select P.ID, P.CheckSeriesID, P.ShopID, P.Date, P.TakeDate, P.CustomerID, C.CustomerName, P.VipCardID, P.SalesMan,"
             + " P.Amount, P.Deposit, P.Canceled, P.CancelRecord, P.SourceID, P.ModifyDate"
+            + " from CheckOrder P left join DepositCustomer C on C.CustomerID=P.CustomerID";
+
+        /// <summary>
+        /// 列表的列：订金单列表只显示 ID 与 Column2…Column7（日期、预计提货日、顾客、营业员、金额、订金），
+        /// 取消与冲销两个标志列随行读取。
+        /// </summary>
+        private const string ListSelect = "select P.ID, P.Date as Column2, P.TakeDate as Column3, C.CustomerName as Column4, P.SalesMan as Column5,"
+            + " P.Amount as Column6, P.Deposit as Column7, P.Canceled, P.CancelRecord"
             + " from CheckOrder P left join DepositCustomer C on C.CustomerID=P.CustomerID";
 
         /// <summary>
@@ -99,7 +107,7 @@ namespace Torvoza.Fgs.Agent
         public static DataSet SelectByID(string checkOrderID)
         {
             DataSet result = new DataSet();
-            DataTable head = Store.Query(ListSelect + " where P.ID=@p0", checkOrderID);
+            DataTable head = Store.Query(HeadSelect + " where P.ID=@p0", checkOrderID);
             head.TableName = "CheckOrder";
             result.Tables.Add(head);
             DataTable goods = Store.Query("select D.GoodsID, G.GoodsName, D.SeriesID, ifnull(R.SeriesName, D.SeriesID) as SeriesName, D.ColorID, C.ColorName, D.SizeID, S.SizeName,"

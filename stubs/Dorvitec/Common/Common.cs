@@ -1,0 +1,13 @@
+// 替身：框架通用工具类的另一个名字；成员都在 Regent.Common.Utility。
+namespace Dorvitec.Common
+{
+    public class Utility : Regent.Common.Utility { }
+}
+
+namespace Dorvitec.Common
+{
+    /// <summary>
+    /// 异常提示的另一个名字；成员都在 Regent.Common.ExceptionManager。
+    /// </summary>
+    public class ExceptionManager : Regent.Common.ExceptionManager { }
+}
