@@ -8,11 +8,11 @@ namespace StandIn
     public static class Tables
     {
         /// <summary>
-        /// 库中是否有该表。
+        /// 库中是否有该表（或视图）。
         /// </summary>
         public static bool Exists(string table)
         {
-            return Convert.ToInt32(Store.Scalar("select count(*) from sqlite_master where type='table' and name=@p0", table)) > 0;
+            return Convert.ToInt32(Store.Scalar("select count(*) from sqlite_master where type in ('table','view') and name=@p0", table)) > 0;
         }
 
         private static DataTable Empty(string fields)

@@ -19,6 +19,8 @@ create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid t
 create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
 create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
 create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
+-- 会员 (VIP)：会员卡（卡号、加密卡号、姓名、等级、折扣、积分、余额、有效期、发卡门店、生日）
+create table Vip (VipID text primary key, EncryptVIP text, VipName text, VipGrade text, Discount numeric, Points numeric, Balance numeric, BeginDate text, EndDate text, ShopID text, BirthDate text);
 -- 收银 (checkout)
 -- 付款方式（表 PayWay 见 ui 一段）在收银用到的标志，按 ClassID 对应：Sorter 排序（大者在前），FisCash 是现金，
 -- FisChange 可找零，FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，FlagYy 不计积分，NoSPromo 不参与促销。
@@ -95,13 +97,23 @@ create table UserDiscount (UserID text primary key, Discount numeric);
 create table PrintSetting (TemplateName text primary key, PaperWidth integer, Copies integer, FontName text, PrinterName text);
 -- 赠送促销券的规则：小票金额达到 MinAmount 送面额 TokenAmount 的券。
 create table PromoTokenCoilRule (CustomerID text, MinAmount numeric, TokenAmount numeric);
--- 短信：Mobile 手机，Content 内容，Code 校验码（校验码短信才有），SendTime 发送时刻。
-create table SmsMessage (Mobile text, Content text, Code text, SendTime text);
 -- 会员储值账户：VipID 会员卡，SerialID 账户编号，VipBalance 余额。短信模板：TemplateID 编号，Content 内容。
 create table VipStoredValue (VipID text, SerialID text primary key, VipBalance numeric);
 create table SmsTemplate (TemplateID text primary key, Content text);
 -- 商品图片 (goods picture)：主窗口为选中的销售行显示商品图片（base64 PNG）
 create table GoodsPicture (GoodsID text primary key, Picture text);
+-- 考勤、消息 (attendance, messages)
+-- 门店人员（营业员，表 SalesMan 见上）的指纹。
+create table SalesManFingerprint (SalesManID text primary key, Fingerprint text);
+-- 考勤记录：一条记录为一名人员某天某类签到（OnDutyTime）与签退（OffDutyTime）；签退后 IsCloseCheck='1'。
+create table CheckWork (RecordID integer primary key autoincrement, ShopID text, EmployeeID text, CheckType text, WorkDate text, OnDutyTime text, OffDutyTime text, Machine text, OperatorID text, IsCloseCheck text default '0');
+-- 短信（收银的校验码短信与考勤、消息一段的短信共用）：Mobile 手机，Content 内容，Code 校验码（校验码短信才有），
+-- UserID/OperatorID 发送人，VipID/VipName 收信会员，SendType 发送类别，SendTime 发送时刻。
+create table SmsMessage (MessageID integer primary key autoincrement, Mobile text, Content text, Code text, UserID text, VipID text, VipName text, SendType text, OperatorID text, SendTime text);
+-- 小票的补打记录（WebServiceRegentGeneric.BillPrint / GetBillPrintQuantity）。
+create table BillPrint (ShopID text, CheckID text, UserID text, PrintTime text);
+-- 总部的小票表名（按小票打印用）：收银保存的小票，SalesCheck 为小票号。
+create view Shop_SalesCheck as select CheckID, ShopID, CheckID as SalesCheck, ManualID, OperDate, UserID, VipID, TotalAmount from ShopCheck;
 -- 订金、补货、选项 (deposits, replenishment, options)
 create table CheckSeries (SeriesID text primary key, SeriesName text);
 create table DepositCustomer (CustomerID text primary key, CustomerName text, Phone text);

@@ -844,24 +844,24 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// 面板（System.Windows.Forms.Panel）。
     /// </summary>
-    public class PanelControl : Panel, System.ComponentModel.ISupportInitialize
+    public class PanelControl : Panel, ISupportInitialize
     {
-        public void BeginInit() { }
-        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public ContentAlignment ContentImageAlignment { get; set; }
         public Image ContentImage { get; set; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     /// <summary>
     /// 带标题的面板（System.Windows.Forms.GroupBox）。
     /// </summary>
-    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
+    public class GroupControl : GroupBox, ISupportInitialize
     {
-        public void BeginInit() { }
-        public void EndInit() { }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }

@@ -53,9 +53,10 @@ namespace DevExpress.XtraTab
     /// </summary>
     public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        private XtraTabPage previous;
+
         public void BeginInit() { }
         public void EndInit() { }
-        private XtraTabPage previous;
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();

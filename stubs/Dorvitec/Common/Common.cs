@@ -3,11 +3,3 @@ namespace Dorvitec.Common
 {
     public class Utility : Regent.Common.Utility { }
 }
-
-namespace Dorvitec.Common
-{
-    /// <summary>
-    /// 异常提示的另一个名字；成员都在 Regent.Common.ExceptionManager。
-    /// </summary>
-    public class ExceptionManager : Regent.Common.ExceptionManager { }
-}

@@ -85,16 +85,6 @@ namespace Regent.Generic
     public partial class WebServiceRegentModule
     {
         /// <summary>
-        /// 会员卡可用：卡存在且未锁定；不可用时 error 为原因。
-        /// </summary>
-        public bool VerifyVip(bool isReturn, string vip, System.DateTime shopDate, string shopID, out string error)
-        {
-            object locked = StandIn.Store.Scalar("select ifnull(Locked,0) from VipCard where VipID=@p0", vip);
-            error = locked == null ? "会员卡不存在: " + vip : GenericObject.ConvertToInt(locked) != 0 ? "会员卡已锁定: " + vip : "";
-            return error == "";
-        }
-
-        /// <summary>
         /// 会员储值账户（表 VipStoredValue：SerialID 账户编号，VipBalance 余额）；ReturnID 为找到的账户数。
         /// </summary>
         public System.Data.DataSet GetVipAmount(string vip)

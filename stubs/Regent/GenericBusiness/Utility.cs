@@ -1,11 +1,7 @@
-// 替身：框架业务工具类中的系统日志，与 Regent.Common.Utility 写同一张 SysLog 表。
+// 替身：框架业务层的工具类的另一个名字；成员都在 Regent.Common.Utility。
 namespace Regent.GenericBusiness
 {
-    public partial class Utility
+    public partial class Utility : Regent.Common.Utility
     {
-        public static void WriteSysLog(string userID, string moduleID, string program, string content, string remark)
-        {
-            Regent.Common.Utility.WriteSysLog(userID, moduleID, program, content, remark);
-        }
     }
 }

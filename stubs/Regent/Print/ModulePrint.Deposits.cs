@@ -1,5 +1,5 @@
 // 替身：框架报表的模板设计。没有设计器：打开设计时在替身库 ReportTemplate 中记下（没有时建立）该模块与打印类型的模板，
-// 并把模板写成文本文件放在 print 目录；另一个名字 Dorvitec.Print 的模块与打印类。
+// 并把模板写成文本文件放在 print 目录。
 using System;
 using System.Data;
 using System.IO;
@@ -29,30 +29,5 @@ namespace Regent.Print
             data.Tables[0].TableName = "ReportTemplate";
             return Write("Design_" + module, "ShowDesign " + printType, data);
         }
-    }
-}
-
-namespace Dorvitec.Print
-{
-    /// <summary>
-    /// 选项画面可设计的报表模块。
-    /// </summary>
-    public enum Module
-    {
-        CZListTable,
-        Guest,
-        TurnCard,
-        Account,
-        DailyBalanceCheckCase,
-        DailyBalanceCheckList,
-        DailyBalanceCheck,
-        ShoppingList
-    }
-
-    /// <summary>
-    /// 报表打印类的另一个名字；成员都在 Regent.Print.ModulePrint。
-    /// </summary>
-    public partial class ModulePrint : Regent.Print.ModulePrint
-    {
     }
 }

@@ -1,20 +1,8 @@
-// 替身：Fgs 代理的订金单（定单）与补货申请：查询、取消（冲销）、明细，补货单保存，都在替身库上执行。
+// 替身：Fgs 代理的订金单（定单）与补货申请：查询、取消（冲销）、明细，补货单保存；收银保存的小票按补打所用的表名给出。都在替身库上执行。
 using System;
 using System.Data;
 using System.Text.RegularExpressions;
 using StandIn;
-
-namespace Torvoza.Fgs.Agent.FgsService
-{
-    /// <summary>
-    /// 单据类别。
-    /// </summary>
-    public enum OrderType
-    {
-        DepositOrder,
-        BuOrder
-    }
-}
 
 namespace Torvoza.Fgs.Agent
 {
@@ -120,9 +108,49 @@ namespace Torvoza.Fgs.Agent
         }
 
         /// <summary>
-        /// 打印用数据：单头与按尺码横排的明细（尺码列 s1…sN，N 为尺码数）。
+        /// 打印用数据：订金单（DepositOrder）为单头与按尺码横排的明细；其它类别为收银保存的小票。
         /// </summary>
-        public static DataSet GetDataForSizeVertical(string checkOrderID, FgsService.OrderType orderType)
+        public static DataSet GetDataForSizeVertical(string checkID, FgsService.OrderType orderType)
+        {
+            return orderType == FgsService.OrderType.DepositOrder ? DepositForSizeVertical(checkID, orderType) : SalesCheckForSizeVertical(checkID);
+        }
+
+        /// <summary>
+        /// 小票数据：Shop_SalesCheck 表头、Check_Order 明细（ProductID、ColorID、SizeID、Type 条码类型）、Check_Payment 付款。
+        /// </summary>
+        private static DataSet SalesCheckForSizeVertical(string checkID)
+        {
+            DataSet result = new DataSet();
+            DataTable master = Store.Query("select c.CheckID, c.ShopID, s.ShopName, c.MachineID, c.CheckDate, c.OperDate, c.UserID, u.UserName, c.VipID, c.ManualID,"
+                + " c.TotalCount, c.TotalAmount, c.DiscountAmount, c.PayAmount, c.ChangeAmount, '' as ReponseINFO"
+                + " from ShopCheck c left join Shop s on s.ShopID=c.ShopID left join Users u on u.UserID=c.UserID where c.CheckID=@p0", checkID);
+            master.TableName = "Shop_SalesCheck";
+            DataTable order = Store.Query("select d.RowNo, d.GoodsID as ProductID, d.GoodsName as ProductName, d.ColorID, c.ColorName, d.SizeID, z.SizeName, '1' as Type,"
+                + " d.Count as Quantity, d.RetailPrice, d.Price, d.Amount, d.SalesManID"
+                + " from ShopCheckDetail d left join Color c on c.ColorID=d.ColorID left join Size z on z.SizeID=d.SizeID where d.CheckID=@p0 order by d.RowNo", checkID);
+            order.TableName = "Check_Order";
+            DataTable payment = Store.Query("select RowNo, PayWayID, PayWayName, Amount, CardNo from ShopCheckPayment where CheckID=@p0 order by RowNo", checkID);
+            payment.TableName = "Check_Payment";
+            result.Tables.Add(master);
+            result.Tables.Add(order);
+            result.Tables.Add(payment);
+            return result;
+        }
+
+        /// <summary>
+        /// 门店最近的 count 张小票，供选择补打。
+        /// </summary>
+        public static DataSet GetCheckOrderListForRePrint(string shopID, int count)
+        {
+            DataSet result = new DataSet();
+            result.Tables.Add(Store.Query("select CheckID, ManualID, OperDate, UserID, TotalCount, TotalAmount from ShopCheck where ShopID=@p0 order by OperDate desc, CheckID desc limit @p1", shopID, count));
+            return result;
+        }
+
+        /// <summary>
+        /// 订金单的打印数据：单头与按尺码横排的明细（尺码列 s1…sN，N 为尺码数）。
+        /// </summary>
+        private static DataSet DepositForSizeVertical(string checkOrderID, FgsService.OrderType orderType)
         {
             DataSet source = SelectByID(checkOrderID);
             DataTable sizes = Store.Query("select SizeID from Size order by rowid");
