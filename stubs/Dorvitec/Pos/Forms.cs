@@ -81,6 +81,14 @@ namespace Dorvitec.Pos
         }
 
         /// <summary>
+        /// 确定时焦点所在的行；没有时为 null。
+        /// </summary>
+        public DataRow DataRowReturn
+        {
+            get { return this.gridViewTable.GetDataRow(this.gridViewTable.FocusedRowHandle); }
+        }
+
+        /// <summary>
         /// 所选的行（同 FilterTable 的列）。
         /// </summary>
         public DataTable DataTabelReturn
