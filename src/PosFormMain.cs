@@ -196,6 +196,14 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 云仓库存查询（无模式窗口）。
+        /// </summary>
+        private void buttonCloudWarehouseStock_Click(object sender, EventArgs e)
+        {
+            new PosCloudWarehouseStock(this.globalDorvitec).Show();
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -270,6 +278,7 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonLock", "锁屏", new EventHandler(this.buttonLock_Click));
             this.AddButton("buttonModifyPwd", "修改密码", new EventHandler(this.buttonModifyPwd_Click));
             this.AddButton("buttonAbout", "关于", new EventHandler(this.buttonAbout_Click));
+            this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

@@ -1,5 +1,5 @@
-// 替身：框架报表组件（Regent.Report.Component）：多选弹出框 PopupEditM2、单选弹出框 PopupEditS、
-// 扩展表格 GridControlEx、带勾选的日期框 DateEdit，及其定义（Regent.Report.Define）。
+// 替身：框架报表组件（Regent.Report.Component）：单选弹出框 PopupEditS、扩展表格 GridControlEx、带勾选的日期框 DateEdit、
+// 弹出框的过滤条件 SelectFilter（多选弹出框 PopupEditM2 与报表定义在 PopupEditM2.cs）。
 // 弹出框在调用者给的 DataTable 中选择；选中的行（或值）即 ResultValue，变化时发 ValueChangedEvents。
 using System;
 using System.Collections;
@@ -8,27 +8,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-
-namespace Regent.Report.Define
-{
-    public class ReportEvents
-    {
-        public delegate void ValueChangedEventHandler(object sender, object oldValue, object newValue);
-    }
-
-    public class ReportHelper
-    {
-        public enum DataValueType
-        {
-            String,
-            AsInt,
-            EN,
-            EN_UC,
-            AppID,
-            PrimaryKey
-        }
-    }
-}
 
 namespace Regent.Report.Component
 {
@@ -39,17 +18,6 @@ namespace Regent.Report.Component
         public System.Collections.Generic.List<Control> FilterControls { get; } = new System.Collections.Generic.List<Control>();
         public event EventHandler AfterInitFilterControlEvents;
         public void AddFilterControl(Control control) { this.FilterControls.Add(control); this.AfterInitFilterControlEvents?.Invoke(this, EventArgs.Empty); }
-    }
-
-    public class MultiSelect
-    {
-        public bool RetainData2 { get; set; }
-        public SelectFilter SelectFilter { get; } = new SelectFilter();
-    }
-
-    public class PopupForm
-    {
-        public MultiSelect MultiSelect2 { get; } = new MultiSelect();
     }
 
     /// <summary>
@@ -117,7 +85,7 @@ namespace Regent.Report.Component
             {
                 object old = this.resultValue;
                 this.resultValue = value;
-                this.ValueChangedEvents?.Invoke(this, old, value);
+                this.ValueChangedEvents?.Invoke(this, value, old);
             }
         }
 
@@ -133,59 +101,6 @@ namespace Regent.Report.Component
         }
 
         public abstract void ShowPopup();
-    }
-
-    /// <summary>
-    /// 多选弹出框：ResultValue 是选中行组成的表，没有选时为 null。
-    /// </summary>
-    public class PopupEditM2 : PopupEditBase
-    {
-        public PopupForm PopupForm { get; } = new PopupForm();
-
-        public DataTable ResultValue
-        {
-            get { return this.ResultCore as DataTable; }
-            set { this.ResultCore = value; }
-        }
-
-        /// <summary>
-        /// 选中给定的行（界面选择走同一路径）。
-        /// </summary>
-        public void SelectRows(DataRow[] rows)
-        {
-            if (rows == null || rows.Length == 0 || this.DataTable == null) { this.SelectedText = ""; this.EditText = ""; this.ResultValue = null; return; }
-            DataTable result = this.DataTable.Clone();
-            string[] names = new string[rows.Length];
-            for (int i = 0; i < rows.Length; i++) { result.ImportRow(rows[i]); names[i] = this.DisplayOf(rows[i]); }
-            this.SelectedText = string.Join(",", names);
-            this.EditText = this.SelectedText;
-            this.ResultValue = result;
-        }
-
-        public override void ShowPopup()
-        {
-            if (this.DataTable == null) return;
-            using (Form form = new Form { Text = this.Caption, StartPosition = FormStartPosition.CenterParent, ClientSize = new System.Drawing.Size(360, 420) })
-            {
-                CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
-                foreach (DataRow r in this.DataTable.Rows) list.Items.Add(new RowItem(r, this.DisplayOf(r)));
-                Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-                form.Controls.Add(list);
-                form.Controls.Add(ok);
-                if (form.ShowDialog(this.FindForm()) != DialogResult.OK) return;
-                ArrayList rows = new ArrayList();
-                foreach (RowItem i in list.CheckedItems) rows.Add(i.Row);
-                this.SelectRows((DataRow[])rows.ToArray(typeof(DataRow)));
-            }
-        }
-
-        private class RowItem
-        {
-            public RowItem(DataRow row, string text) { this.Row = row; this.Text = text; }
-            public DataRow Row;
-            public string Text;
-            public override string ToString() { return this.Text; }
-        }
     }
 
     /// <summary>
