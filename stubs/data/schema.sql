@@ -31,3 +31,5 @@ create table Admin_Warehouse (Warehouse_ID text primary key, Warehouse_Name text
 create view Admin_Goods as select GoodsID Goods_No, GoodsName Goods_Name, UnitPrice Price, Unit Unit_Name_Stock, null Date_Arrive from Goods;
 create table Goods_GoodsArriveBatch (Goods_No text, ColorID text, SizeID text, GoodsLong text, Warehouse_ID text, Account_Month text, Account_Term text, Stock_Quantity integer, Date_PO text, Cost_USD numeric);
 create table LocalGeneric (GenericKey text primary key, GenericValue text);
+-- 会员 (VIP)：会员卡（卡号、加密卡号、姓名、等级、折扣、积分、余额、有效期、发卡门店、生日）
+create table Vip (VipID text primary key, EncryptVIP text, VipName text, VipGrade text, Discount numeric, Points numeric, Balance numeric, BeginDate text, EndDate text, ShopID text, BirthDate text);
