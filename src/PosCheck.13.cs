@@ -18,7 +18,7 @@ namespace Dorvitec.PosOne
             // Direct refund is offered only when the dialog's check object exists and the focused
             // row's sale type is between 200 and 250 inclusive; any other or unreadable value
             // returns false.
-            if (ouTRFVqgYr != null && Regent.Generic.GenericObject.ConvertToInt(JtxEWqfTSG.GetFocusedRowCellValue(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(26380))) >= 200 && Regent.Generic.GenericObject.ConvertToInt(JtxEWqfTSG.GetFocusedRowCellValue(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(26380))) <= 250)
+            if (sale != null && Regent.Generic.GenericObject.ConvertToInt(gridView1.GetFocusedRowCellValue(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(26380))) >= 200 && Regent.Generic.GenericObject.ConvertToInt(gridView1.GetFocusedRowCellValue(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(26380))) <= 250)
             {
                 return true;
             }
@@ -39,8 +39,8 @@ namespace Dorvitec.PosOne
             {
                 // Commit any pending grid edit first, so the selection read from the data source
                 // includes the latest click.
-                JtxEWqfTSG.PostEditor();
-                DataTable dtList = (DataTable)QiaEQixaA5.DataSource;
+                gridView1.PostEditor();
+                DataTable dtList = (DataTable)dgvList.DataSource;
                 // No selected row means nothing to refund, and this counts as success so the
                 // caller carries on.
                 DataRow drData = GenericObject.GetDataRowByDataTableSelect(dtList, xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34678));
@@ -65,7 +65,7 @@ namespace Dorvitec.PosOne
 
                 // The original payment record for this check must exist; without it there is
                 // nothing to refund against.
-                DataTable dtwx = Torvoza.Com.Agent.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35294), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(2080), this.ouTRFVqgYr.CheckID);
+                DataTable dtwx = Torvoza.Com.Agent.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35294), "", xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(2080), this.sale.CheckID);
                 if (GenericObject.IsHasRow(dtwx) == false)
                 {
                     Utility.ShowMessage(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35326), "");
@@ -90,7 +90,7 @@ namespace Dorvitec.PosOne
                 // again.
                 if (GlobalRegent.DtWeiXinPartner == null)
                 {
-                    DataTable dt = Torvoza.Com.Agent.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34816), "", "ISHOPID", this.SmKR4vreeD.ShopID);
+                    DataTable dt = Torvoza.Com.Agent.Common.SelectTableDataByID(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(34816), "", "ISHOPID", this.global.ShopID);
 
                     if (GenericObject.IsHasRow(dt) == true)
                     {
@@ -121,31 +121,31 @@ namespace Dorvitec.PosOne
 
                 // The request table is built once and reused across calls. Clearing its rows keeps
                 // exactly one request row per refund.
-                if (NWGRoVTJjg == null)
+                if (weixindt == null)
                 {
-                    NWGRoVTJjg = new System.Data.DataTable();
-                    NWGRoVTJjg.Columns.Add("VPOSPARTNERID", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("VPOSWEIPAYKEY", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("VPOSALIPAYKEY", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("EALIPARTNERIDSTATUS", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("IPOSTIME", typeof(int));
-                    NWGRoVTJjg.Columns.Add("VOUTTRADENO", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002), System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024), System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("VMCHSERVERKEY", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("DINVOICEDATE", typeof(DateTime));
-                    NWGRoVTJjg.Columns.Add("VINVOICENO", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("VTRADENO", System.Type.GetType("System.String"));
-                    NWGRoVTJjg.Columns.Add("IMONEY", typeof(int));
-                    NWGRoVTJjg.Columns.Add("ISHOPID", System.Type.GetType("System.String"));
+                    weixindt = new System.Data.DataTable();
+                    weixindt.Columns.Add("VPOSPARTNERID", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VPOSWEIPAYKEY", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VPOSALIPAYKEY", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("EALIPARTNERIDSTATUS", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("IPOSTIME", typeof(int));
+                    weixindt.Columns.Add("VOUTTRADENO", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002), System.Type.GetType("System.String"));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024), System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VMCHSERVERKEY", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("DINVOICEDATE", typeof(DateTime));
+                    weixindt.Columns.Add("VINVOICENO", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VTRADENO", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("IMONEY", typeof(int));
+                    weixindt.Columns.Add("ISHOPID", System.Type.GetType("System.String"));
                 }
                 else
                 {
-                    NWGRoVTJjg.Rows.Clear();
+                    weixindt.Rows.Clear();
                 }
 
-                DataRow drFK = NWGRoVTJjg.NewRow();
-                NWGRoVTJjg.Rows.Add(drFK);
+                DataRow drFK = weixindt.NewRow();
+                weixindt.Rows.Add(drFK);
                 drFK["VPOSPARTNERID"] = partnerId;
                 drFK["VPOSWEIPAYKEY"] = WeiPayKEY;
                 drFK["VPOSALIPAYKEY"] = ALiPayKEY;
@@ -162,15 +162,15 @@ namespace Dorvitec.PosOne
                 drFK["VTRADENO"] = System.Guid.NewGuid().ToString().Replace("-", "");
                 drFK["DINVOICEDATE"] = _RegentGeneric.GetServerDate();
                 drFK["VINVOICENO"] = dtwx.Rows[0]["VINVOICENO"];
-                drFK["ISHOPID"] = this.SmKR4vreeD.ShopID;
+                drFK["ISHOPID"] = this.global.ShopID;
                 DataTable dt1 = null;
                 try
                 {
-                    dJNvSQkxAc();
+                    weixininit();
                     // The service reply replaces the request table, so the next call reuses the
                     // returned table.
-                    dt1 = Torvoza.WeiXin.Agent.AliPayApi.Refund(NWGRoVTJjg).Tables[0];
-                    NWGRoVTJjg = dt1;
+                    dt1 = Torvoza.WeiXin.Agent.AliPayApi.Refund(weixindt).Tables[0];
+                    weixindt = dt1;
                 }
                 catch (Exception ex)
                 {
@@ -202,9 +202,9 @@ namespace Dorvitec.PosOne
         protected override void Dispose(bool disposing)
         {
             // Release the owned component before the base form disposes its own resources.
-            if (disposing && OOURd3NBip != null)
+            if (disposing && components != null)
             {
-                OOURd3NBip.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

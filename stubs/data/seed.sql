@@ -86,3 +86,16 @@ insert into Options (OptionName, OptionValue) values ('AntiCard', 'false');
 insert into Options (OptionName, OptionValue) values ('ShowCardNo', '1');
 insert into Options (OptionName, OptionValue) values ('EditCardNO', '0');
 insert into UserModuleRight values ('0002', 'VipDiscountAuthorize');
+-- 收银 (checkout)
+insert into PayWayFlag values ('01', 100, 1, 1, null, null, 0, 1, 0, 'CASH');
+insert into PayWayFlag values ('02', 90, 0, 0, null, null, 0, 0, 0, 'CARD');
+insert into PayWayFlag values ('03', 80, 0, 0, '会员卡', 'V', 0, 0, 1, 'VIP');
+insert into Options values ('PriceDigit', '2');
+insert into Options values ('DiscountDigit', '2');
+insert into Options values ('MinDiscount', '0.5');
+insert into Options values ('CardReaderPort', 'COM1');
+insert into Options values ('ShowVipCardNo', '1');
+insert into SaleStatus values ('0', '销售', 0);
+insert into SaleStatus values ('1', '退货', 1);
+insert into SaleStatus values ('2', '换货', 1);
+insert into PrintSetting values ('ConsumePrintPayment', 80, 1, '宋体', 'POS58');

@@ -1,16 +1,5 @@
-// 替身：框架的异常提示：显示消息（细节不另记录）。
+// 替身：框架的异常提示的另一个名字（成员在 Regent.Common.ExceptionManager，见 Utility.Checkout.cs），及库存画面的模块与选项名称。
 using System.Windows.Forms;
-
-namespace Regent.Common
-{
-    public partial class ExceptionManager
-    {
-        public static void ShowMessage(string message, string caption, string detail)
-        {
-            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-    }
-}
 
 namespace Dorvitec.Common
 {

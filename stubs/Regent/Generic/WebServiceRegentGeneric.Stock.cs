@@ -69,14 +69,6 @@ namespace Regent.Generic
             return Convert.ToDateTime(Store.Scalar("select datetime('now','localtime')"));
         }
 
-        /// <summary>
-        /// 表 tableName 是否有列 columnName。
-        /// </summary>
-        public bool IsExistColumn(string tableName, string columnName)
-        {
-            return Convert.ToInt32(Store.Scalar("select count(*) from pragma_table_info(@p0) where name=@p1 collate nocase", tableName, columnName)) > 0;
-        }
-
         private void SetReturn(int count, string emptyMessage)
         {
             this.ReturnID = count > 0 ? 1 : 0;
