@@ -6,6 +6,7 @@ using Regent.Generic;
 using Regent.Windows;
 using Torvoza.Fgs.Agent;
 using Torvoza.Vip.Agent;
+using CustomerVip = Torvoza.Fgs.Agent.CustomerVip;
 
 namespace Dorvitec.PosOne
 {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Dorvitec.Generic;
+using WsDorvitecGeneric = Dorvitec.Generic.WsDorvitecGeneric;
 using Dorvitec.Windows;
 using Dorvitec.Manager;
 using Dorvitec.LocalBusiness;

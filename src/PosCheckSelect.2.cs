@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Regent.Generic;
+using WsRegentGeneric = Regent.Generic.WsRegentGeneric;
 using Regent.LocalBusiness;
 using Regent.Windows;
 using Torvoza.Common;

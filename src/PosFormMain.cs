@@ -507,6 +507,14 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 查询菜单：各查询画面按收银员的模块权限可用。
+        /// </summary>
+        private void buttonQuery_Click(object sender, EventArgs e)
+        {
+            new PosGoodsSelect(this.globalDorvitec).ShowDialog(this);
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -592,6 +600,7 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonPark", "挂单", new EventHandler(this.buttonPark_Click));
             this.AddButton("buttonRecall", "取单", new EventHandler(this.buttonRecall_Click));
             this.AddButton("buttonCheckout", "收银", new EventHandler(this.buttonCheckout_Click));
+            this.AddButton("buttonQuery", "查询", new EventHandler(this.buttonQuery_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

@@ -1,6 +1,7 @@
 namespace Dorvitec.PosOne
 {
 	using Generic;
+	using WsDorvitecGeneric = Dorvitec.Generic.WsDorvitecGeneric;
 	using Dorvitec.Windows;
 	using System;
 	using System.ComponentModel;
@@ -86,9 +87,9 @@ namespace Dorvitec.PosOne
                 // label5 sits in column 1 beside the first caption, label7 in column 3, label8 in
                 // column 5 and label13 in column 7, so each value lands to the right of its
                 // caption.
-                label5.Text = posC.DiscountAmount.ToString();
-                label7.Text = posC.SaleTargetAmount.ToString();
-                label8.Text = posC.BalanceAmount.ToString();
+                label5.Text = posC.SaleTargetAmount.ToString();
+                label7.Text = posC.BalanceAmount.ToString();
+                label8.Text = posC.DiscountAmount.ToString();
                 // CompleteRate is a fraction, so 0.85 shows as "85%"; the value is not rounded, so
                 // a rate such as 0.8333 shows every digit the type carries.
                 label13.Text = (posC.CompleteRate * 100).ToString() + "%";

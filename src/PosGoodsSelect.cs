@@ -3,7 +3,6 @@ namespace Dorvitec.PosOne
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
-    using PluginManager;
     using Dorvitec.Generic;
     using Dorvitec.Generic.WsDorvitecGeneric;
     using Dorvitec.LocalBusiness;
@@ -465,7 +464,7 @@ namespace Dorvitec.PosOne
 
         private void buttonInOutStock_Click(object sender, EventArgs e)
         {
-            FormInShopCount form = new FormInShopCount(this.globalDorvitec);
+            PosInShopCount form = new PosInShopCount(this.globalDorvitec);
             form.ShowDialog();
         }
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using Torvoza.Fgs.Agent;
 using Dorvitec.Generic;
 using Dorvitec.Windows;
-using Torvoza.Eip.BusinessCommon;
 using System.Windows.Forms;
 
 namespace Dorvitec.PosOne

@@ -114,3 +114,7 @@ create table SmsMessage (Mobile text, Content text, Code text, SendTime text);
 -- 会员储值账户：VipID 会员卡，SerialID 账户编号，VipBalance 余额。短信模板：TemplateID 编号，Content 内容。
 create table VipStoredValue (VipID text, SerialID text primary key, VipBalance numeric);
 create table SmsTemplate (TemplateID text primary key, Content text);
+-- 查询菜单 (query)：进店客流每次登记一行（ShopID 门店，CountTime 时刻 yyyy-MM-dd HH:mm:ss，Tickets 人数，ServiceAdd 1=手输人数）；
+-- 销售目标（ShopID 门店，TargetMonth yyyy-MM，TargetAmount 目标金额）。
+create table InShopCount (ShopID text, CountTime text, Tickets integer, ServiceAdd integer);
+create table SaleTarget (ShopID text, TargetMonth text, TargetAmount numeric, primary key (ShopID, TargetMonth));

@@ -99,3 +99,18 @@ insert into SaleStatus values ('0', '销售', 0);
 insert into SaleStatus values ('1', '退货', 1);
 insert into SaleStatus values ('2', '换货', 1);
 insert into PrintSetting values ('ConsumePrintPayment', 80, 1, '宋体', 'POS58');
+-- 查询菜单 (query)：收银员 0001 的查询权限（不给 Form_DailyReportQueryByPosId，菜单的“会员查询”按钮因此不可用）；
+-- 中心店本月销售目标；会员 V0001 的代金券（一张今天发的，一张已用过）。小票由收银保存（测试各自存入）。
+insert into UserModuleRight values ('0001', 'FormGoodsDetail');
+insert into UserModuleRight values ('0001', 'Form_PosFormChange');
+insert into UserModuleRight values ('0001', 'FormOffLineonsumedetail');
+insert into UserModuleRight values ('0001', 'PosSalemanAchievement');
+insert into UserModuleRight values ('0001', 'PosCashReceiveInquire');
+insert into UserModuleRight values ('0001', 'PosStatistics');
+insert into UserModuleRight values ('0001', 'PosVipRegister');
+insert into UserModuleRight values ('0001', 'FormInShopCount');
+insert into UserModuleRight values ('0001', 'PosVipAlternative');
+insert into UserModuleRight values ('0001', 'PosCashStockChange');
+insert into SaleTarget values ('S001', '2026-12', 10000);
+insert into TokenCoil values ('DJQ0001', '04', '代金券', 20, '满200减20', 'A', 'FQ2026110001', '2026-11-01', '2026-12-31', 'S001', '中心店', 'V0001', '200', 0, 1);
+insert into TokenCoil values ('DJQ0002', '04', '代金券', 50, '满500减50', 'B', 'FQ2026120001', date('now','localtime'), '2027-03-31', 'S001', '中心店', 'V0001', '500', 0, 0);

@@ -247,6 +247,15 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>
+        /// 一并设置统计方式与显示格式。
+        /// </summary>
+        public void SetSummary(SummaryItemType summaryType, string displayFormat)
+        {
+            this.SummaryType = summaryType;
+            this.DisplayFormat = displayFormat;
+        }
+
         public string SummaryText
         {
             get

@@ -5,6 +5,7 @@ namespace Torvoza.Core
     {
         public static string ConvertToString(object value) { return Regent.Generic.GenericObject.ConvertToString(value); }
         public static int ConvertToInt(object value) { return Regent.Generic.GenericObject.ConvertToInt(value); }
+        public static decimal ConvertToDecimal(object value) { return Regent.Generic.GenericObject.ConvertToDecimal(value); }
         public static bool ConvertToBool(object value) { return Regent.Generic.GenericObject.ConvertToBoolean(value); }
     }
 

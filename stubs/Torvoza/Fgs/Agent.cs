@@ -76,7 +76,7 @@ namespace Torvoza.Fgs.Agent
         }
     }
 
-    public static class TokenCoil
+    public static partial class TokenCoil
     {
         private static FgsService.TokenCoil[] Read(DataTable table)
         {
@@ -95,14 +95,14 @@ namespace Torvoza.Fgs.Agent
             return list.ToArray();
         }
 
-        private const string Valid = " and ifnull(Used,0)=0 and (FinishDate is null or FinishDate >= date('now','localtime'))";
+        private const string ValidCondition = " and ifnull(Used,0)=0 and (FinishDate is null or FinishDate >= date('now','localtime'))";
 
         /// <summary>
         /// 客户可用的代币券（tokenCoilId 为空时全部）；会员券只给该会员。
         /// </summary>
         public static FgsService.TokenCoil[] GetValidTokenCoilList2(string customerID, string tokenCoilId, string vip)
         {
-            return Read(Store.Query("select * from TokenCoil where (CustomerId=@p0 or ifnull(CustomerId,'')='') and (@p1='' or TokenCoilId=@p1) and (ifnull(Vip,'')='' or Vip=@p2)" + Valid,
+            return Read(Store.Query("select * from TokenCoil where (CustomerId=@p0 or ifnull(CustomerId,'')='') and (@p1='' or TokenCoilId=@p1) and (ifnull(Vip,'')='' or Vip=@p2)" + ValidCondition,
                 customerID ?? "", tokenCoilId ?? "", vip ?? ""));
         }
 
