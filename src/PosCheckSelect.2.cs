@@ -171,6 +171,7 @@ namespace Dorvitec.PosOne
 				tbSaleData.Columns.Add("client_Money", typeof(decimal));
 				tbSaleData.Columns.Add("CHECK_AMT", typeof(decimal));
 				tbSaleData.Columns.Add("PRICE_VIP_AMT", typeof(decimal)).Expression = "COUNT * PRICE_VIP";
+				tbSaleData.Columns.Add("purchase_price", typeof(decimal));
 				tbSaleData.Columns.Add("COST_AMT", typeof(decimal)).Expression = "CHECK_AMT - (Account_COUNT * purchase_price)";
 				tbSaleData.Columns.Add("ACCOUNT_BATCH_NO", typeof(string));
 				tbSaleData.Columns.Add("AMT_ADJUSTMENT", typeof(decimal));

@@ -920,6 +920,8 @@ namespace DevExpress.XtraGrid.Views.Base
             DataTable layout = new DataTable("Layout");
             layout.Columns.Add("FieldName"); layout.Columns.Add("VisibleIndex", typeof(int)); layout.Columns.Add("Width", typeof(int));
             foreach (GridColumn c in this.Columns) layout.Rows.Add(c.FieldName, c.VisibleIndex, c.Width);
+            // 布局文件夹（程序目录下的 PosViewLayout 等）不存在时建立。
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(xmlFile)));
             layout.WriteXml(xmlFile, XmlWriteMode.WriteSchema);
         }
 

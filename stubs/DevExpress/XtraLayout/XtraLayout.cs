@@ -37,8 +37,10 @@ namespace DevExpress.XtraLayout
         public TextAlignMode TextAlignMode { get; set; }
     }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public string Name { get; set; } = "";
         public string Text { get; set; } = "";
         public string CustomizationFormText { get; set; }

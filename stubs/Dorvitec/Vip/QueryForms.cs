@@ -132,7 +132,7 @@ namespace Dorvitec.Vip
 
         protected override DataTable Find(string text)
         {
-            return Store.Query("select ifnull(gc.TypeName,'(未分类)') as TypeName, sum(d.Count) as Quantity, sum(d.Amount) as Amount, count(distinct c.CheckID) as Checks"
+            return Store.Query("select ifnull(gc.TypeName,'(未分类)') as TypeName, total(d.Count) as Quantity, total(d.Amount) as Amount, count(distinct c.CheckID) as Checks"
                 + " from ShopCheck c join ShopCheckDetail d on d.CheckID=c.CheckID left join GoodsClass gc on gc.GoodsID=d.GoodsID"
                 + " where c.VipID=@p0 group by gc.TypeName order by Amount desc", text);
         }

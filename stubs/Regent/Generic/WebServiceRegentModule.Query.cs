@@ -31,13 +31,13 @@ namespace Regent.Generic
                 this.ReturnMessage = "门店 " + customerID + " 没有 " + month + " 的销售目标";
                 return rate;
             }
-            DataRow sales = Store.Query("select ifnull(sum(TotalAmount),0) as Actual, ifnull(sum(DiscountAmount),0) as Discount from ShopCheck where ShopID=@p0 and substr(CheckDate,1,7)=@p1",
+            DataRow sales = Store.Query("select total(TotalAmount) as Actual, total(DiscountAmount) as Discount from ShopCheck where ShopID=@p0 and substr(CheckDate,1,7)=@p1",
                 customerID, month).Rows[0];
             decimal actual = Convert.ToDecimal(sales["Actual"]);
             rate.SaleTargetAmount = Convert.ToDecimal(target);
             rate.DiscountAmount = Convert.ToDecimal(sales["Discount"]);
             rate.BalanceAmount = rate.SaleTargetAmount - actual;
-            rate.CompleteRate = rate.SaleTargetAmount == 0m ? 0m : Math.Round(actual / rate.SaleTargetAmount, 4);
+            rate.CompleteRate = rate.SaleTargetAmount == 0m ? 0m : actual / rate.SaleTargetAmount;
             this.ReturnID = 1;
             this.ReturnMessage = "";
             return rate;
@@ -73,7 +73,7 @@ namespace Regent.Generic
         }
 
         /// <summary>
-        /// 门店一个营业日的收款统计：一行，ShopID、E_ReceiptNo（小票数），再每种付款方式一列（现金已减去找零）。
+        /// 门店一个营业日的收款统计：一行，ShopID、E_ReceiptNo（小票数），再每种付款方式一列（收银保存的付款额，现金已除去找零）。
         /// 当日有小票时 ReturnID 为 1，否则为 0。
         /// </summary>
         public DataSet GetPosPayment(string shopID, string shopDate)
@@ -100,8 +100,8 @@ namespace Regent.Generic
             row["ShopID"] = shopID;
             row["E_ReceiptNo"] = receipts;
             decimal total = 0m;
-            foreach (DataRow pay in Store.Query("select p.PayWayName, sum(p.Amount - case when ifnull(f.FisCash,0)=1 then ifnull(c.ChangeAmount,0) else 0 end) as Amount"
-                + " from ShopCheckPayment p join ShopCheck c on c.CheckID=p.CheckID left join PayWayFlag f on f.ClassID=p.PayWayID"
+            foreach (DataRow pay in Store.Query("select p.PayWayName, total(p.Amount) as Amount"
+                + " from ShopCheckPayment p join ShopCheck c on c.CheckID=p.CheckID"
                 + " where c.ShopID=@p0 and c.CheckDate=@p1 group by p.PayWayID, p.PayWayName order by p.PayWayID", shopID, day).Rows)
             {
                 string name = Convert.ToString(pay["PayWayName"]);

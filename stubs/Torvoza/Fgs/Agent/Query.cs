@@ -169,9 +169,9 @@ namespace Torvoza.Fgs.Agent
         public static DataTable GetSalesManPerformance(string shopID, DateTime shopDate, string salesManID)
         {
             return Store.Query("select d.SalesManID, sm.SalesManName,"
-                + " sum(case when d.Count>0 then d.Count else 0 end) as XSSL, sum(case when d.Count>0 then d.Amount else 0 end) as XSJE,"
-                + " sum(case when d.Count<0 then d.Count else 0 end) as THSL, sum(case when d.Count<0 then d.Amount else 0 end) as THJE,"
-                + " sum(d.Amount) as HJJE"
+                + " total(case when d.Count>0 then d.Count else 0 end) as XSSL, total(case when d.Count>0 then d.Amount else 0 end) as XSJE,"
+                + " total(case when d.Count<0 then d.Count else 0 end) as THSL, total(case when d.Count<0 then d.Amount else 0 end) as THJE,"
+                + " total(d.Amount) as HJJE"
                 + " from ShopCheck c join ShopCheckDetail d on d.CheckID=c.CheckID left join SalesMan sm on sm.SalesManID=d.SalesManID"
                 + " where c.ShopID=@p0 and c.CheckDate=@p1 and (@p2='' or d.SalesManID=@p2)"
                 + " group by d.SalesManID, sm.SalesManName order by d.SalesManID",
