@@ -19,6 +19,7 @@ using Regent.Windows;
 using Torvoza.Controls;
 using Torvoza.Eip.BusinessControl;
 using Torvoza.Eip.PriceAdjust;
+using Torvoza.Eip.AccessRightManager;
 using Torvoza.Eip.Interfaces;
 using QuabeNia;
 using Regent.LocalBusiness;

@@ -10,7 +10,9 @@ using Regent.LocalBusiness;
 using ScreenKeyboard;
 using DevExpress.XtraEditors;
 using System.Security.Cryptography;
+using Torvoza.Common.GenericCommon;
 using System.Data.SqlClient;
+using Torvoza.Eip.AccessRightManager;
 using MessageManager;
 using RegentPrint;
 using QuabeNia;
@@ -452,7 +454,7 @@ namespace Dorvitec.PosOne
             // installed, it passes.
             if (vip)
             {
-                DataTable dtCustomerVip = CustomerVip.Select(vipCode, "VipID,VipMobile");
+                DataTable dtCustomerVip = Torvoza.Vip.Agent.CustomerVip.Select(vipCode, "VipID,VipMobile");
                 if (dtCustomerVip != null)
                 {
                     if (dtCustomerVip.Rows.Count > 0)

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Regent.Generic;
 using WsRegentGeneric = Regent.Generic.WsRegentGeneric;
+using GenericCommon = Regent.Common.GenericCommon;
 using Regent.LocalBusiness;
 using Regent.Windows;
 using Torvoza.Common;

@@ -265,11 +265,65 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 云仓库存查询（无模式窗口）。
+        /// 收银：把这笔销售交给收银窗口；收银确认后保存销售并开始新的一笔，取消时销售留在主窗口。
         /// </summary>
-        private void buttonCloudWarehouseStock_Click(object sender, EventArgs e)
+        private void buttonCheckout_Click(object sender, EventArgs e)
         {
-            new PosCloudWarehouseStock(this.globalDorvitec).Show();
+            if (this.saleInfo.SaleDetail.Rows.Count == 0)
+            {
+                this.labelMessage.Text = "没有要收银的商品";
+                return;
+            }
+            using (PosCheck posCheck = this.NewCheck())
+            {
+                if (posCheck.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.SaveSale(posCheck);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 收银窗口：应收为销售合计，门店即客户，语言、会话与销售取自主窗口。
+        /// </summary>
+        internal PosCheck NewCheck()
+        {
+            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
+                this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID);
+        }
+
+        /// <summary>
+        /// 保存收过银的销售：明细、付款与找零，营业日期与收银员取自会话。保存不了时销售留在主窗口。
+        /// </summary>
+        public string SaveSale(PosCheck posCheck)
+        {
+            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存。
+            DataTable head = ShopSales.NewCheckHead();
+            DataRow drCheck = head.NewRow();
+            drCheck["CustomerID"] = this.globalDorvitec.ShopID;
+            drCheck["Remark"] = posCheck.Remark;
+            drCheck["UserID"] = this.globalDorvitec.UserID;
+            drCheck["VipID"] = "";
+            drCheck["ChangeAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(posCheck.cheng);
+            drCheck["ClassName"] = this.globalDorvitec.UserShift;
+            drCheck["MachineID"] = this.globalDorvitec.Machine;
+            drCheck["CheckDate"] = DateTime.Parse(this.globalDorvitec.ShopDate).ToString("yyyy-MM-dd");
+            drCheck["ManualID"] = "";
+            drCheck["CounteractIntegral"] = 0m;
+            head.Rows.Add(drCheck);
+            string checkID = ShopSales.Business2(this.saleInfo.SaleDetail, posCheck.dt, drCheck, posCheck.dataTableReturnTokin, posCheck.dataTableVipPayment,
+                posCheck.dtCheckScale, null, null, null, null, null, 1, new DataSet());
+            if (checkID == null)
+            {
+                MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+            // 打印小票：与补打小票同一份销售数据、同一个小票格式
+            Regent.Print.ModulePrint.DirectPrint(Regent.Print.Module.QuabeNia, "SaleBill",
+                new Regent.Generic.WebServiceRegentModule().GetShopSalesForSizeVertical2(checkID, "", Regent.Generic.WsRegentModule.OrderType.PreOrder));
+            this.NewSale();
+            this.labelMessage.Text = "已保存小票 " + checkID;
+            return checkID;
         }
 
         /// <summary>
@@ -469,41 +523,59 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 收银：把这笔销售交给收银窗口；收银确认后保存销售并开始新的一笔，取消时销售留在主窗口。
+        /// 考勤：人员签到、签退；考勤查询由考勤窗口打开。
         /// </summary>
-        private void buttonCheckout_Click(object sender, EventArgs e)
+        private void buttonCheckWork_Click(object sender, EventArgs e)
         {
-            if (this.saleInfo.SaleDetail.Rows.Count == 0)
+            using (PosCheckWork form = new PosCheckWork(this.globalDorvitec))
             {
-                this.labelMessage.Text = "没有要收银的商品";
-                return;
-            }
-            using (PosCheck posCheck = new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
-                this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID))
-            {
-                if (posCheck.ShowDialog(this) == DialogResult.OK)
-                {
-                    this.SaveSale(posCheck);
-                }
+                form.ShowDialog(this);
             }
         }
 
         /// <summary>
-        /// 保存收过银的销售：明细、付款与找零，营业日期与收银员取自会话。保存不了时销售留在主窗口。
+        /// 短信：发给一个号码（或所选会员），或发给列出的多个号码与会员。
         /// </summary>
-        public string SaveSale(PosCheck posCheck)
+        private void buttonMessageSend_Click(object sender, EventArgs e)
         {
-            string checkID = ShopSales.Business2(this.saleInfo.SaleDetail, posCheck.dt, this.globalDorvitec.ShopID, posCheck.Remark, this.globalDorvitec.UserID, "",
-                posCheck.cheng, posCheck.dataTableReturnTokin, this.globalDorvitec.UserShift, posCheck.dataTableVipPayment, this.globalDorvitec.Machine,
-                DateTime.Parse(this.globalDorvitec.ShopDate), "", "", 0m, null);
-            if (checkID == null)
+            using (FormMessageSend form = new FormMessageSend(this.globalDorvitec))
             {
-                MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return null;
+                form.ShowDialog(this);
             }
-            this.NewSale();
-            this.labelMessage.Text = "已保存小票 " + checkID;
-            return checkID;
+        }
+
+        /// <summary>
+        /// 补打小票：按小票号或手工单号再打印一张已保存的小票；补打窗口的门店与操作员由这里交给它。
+        /// </summary>
+        private void buttonPrintBill_Click(object sender, EventArgs e)
+        {
+            using (PrintBill form = new PrintBill(this.globalDorvitec))
+            {
+                form.ShopID = this.globalDorvitec.ShopID;
+                form.UserID = this.globalDorvitec.UserID;
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 按单补打：按小票号（或流水号）再打印一张已保存的小票。
+        /// </summary>
+        private void buttonPrintBillByCheckOrder_Click(object sender, EventArgs e)
+        {
+            using (PrintBillByCheckOrder form = new PrintBillByCheckOrder(this.globalDorvitec))
+            {
+                form.ShopID = this.globalDorvitec.ShopID;
+                form.UserID = this.globalDorvitec.UserID;
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 云仓库存查询（无模式窗口）。
+        /// </summary>
+        private void buttonCloudWarehouseStock_Click(object sender, EventArgs e)
+        {
+            new PosCloudWarehouseStock(this.globalDorvitec).Show();
         }
 
         /// <summary>
@@ -591,15 +663,19 @@ namespace Dorvitec.PosOne
             this.labelVip.Name = "labelVip";
             this.labelVip.Size = new Size(540, 24);
             // 各功能按钮（每个功能一行）
+            this.AddButton("buttonCheckout", "收银", new EventHandler(this.buttonCheckout_Click));
             this.AddButton("buttonPicture", "商品图片", new EventHandler(this.buttonPicture_Click));
             this.AddButton("buttonLock", "锁屏", new EventHandler(this.buttonLock_Click));
             this.AddButton("buttonModifyPwd", "修改密码", new EventHandler(this.buttonModifyPwd_Click));
             this.AddButton("buttonAbout", "关于", new EventHandler(this.buttonAbout_Click));
-            this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
             this.AddButton("buttonVip", "会员", new EventHandler(this.buttonVip_Click));
             this.AddButton("buttonPark", "挂单", new EventHandler(this.buttonPark_Click));
             this.AddButton("buttonRecall", "取单", new EventHandler(this.buttonRecall_Click));
-            this.AddButton("buttonCheckout", "收银", new EventHandler(this.buttonCheckout_Click));
+            this.AddButton("buttonCheckWork", "考勤", new EventHandler(this.buttonCheckWork_Click));
+            this.AddButton("buttonMessageSend", "短信", new EventHandler(this.buttonMessageSend_Click));
+            this.AddButton("buttonPrintBill", "补打小票", new EventHandler(this.buttonPrintBill_Click));
+            this.AddButton("buttonPrintBillByCheckOrder", "按单补打", new EventHandler(this.buttonPrintBillByCheckOrder_Click));
+            this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
             this.AddButton("buttonQuery", "查询", new EventHandler(this.buttonQuery_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);

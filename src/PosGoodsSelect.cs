@@ -11,6 +11,7 @@ namespace Dorvitec.PosOne
     using Dorvitec.Vip;
     using Dorvitec.Windows;
     using Torvoza.Eip;
+    using AccessRightManager = Regent.Common.AccessRightManager;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -6,6 +6,8 @@ namespace Torvoza.Eip.BusinessControl.Common { internal class NamespaceMarker { 
 namespace RegentCommon { internal class NamespaceMarker { } }
 namespace RegentCommon.Business { internal class NamespaceMarker { } }
 namespace RegentCommon.Security { internal class NamespaceMarker { } }
+namespace Torvoza.Eip.AccessRightManager { internal class NamespaceMarker { } }
+namespace Torvoza.Eip.AccessRightManager.Local { internal class NamespaceMarker { } }
 namespace Torvoza.Eip.Interfaces { internal class NamespaceMarker { } }
 namespace RegentVip { internal class NamespaceMarker { } }
 namespace RegentFgsClient { internal class NamespaceMarker { } }
@@ -14,6 +16,7 @@ namespace RegentLibrary.Animation { internal class NamespaceMarker { } }
 namespace ReportManager { internal class NamespaceMarker { } }
 namespace QuabeNia { internal class NamespaceMarker { } }
 namespace DevExpress.XtraEditors { internal class NamespaceMarker { } }
+namespace Torvoza.WeiXin.Agent { internal class NamespaceMarker { } }
 namespace Regent.Core.Service.Print.Models { internal class NamespaceMarker { } }
 namespace Regent.Core.Common { internal class NamespaceMarker { } }
 namespace Regent.Core.Common.Channel { internal class NamespaceMarker { } }
@@ -35,12 +38,15 @@ namespace Regent.Plugin.Component.DepositCard { internal class NamespaceMarker {
 namespace Dorvitec.LocalBusiness { internal class NamespaceMarker { } }
 namespace RegentLibWindows { internal class NamespaceMarker { } }
 namespace MessageManager { internal class NamespaceMarker { } }
+namespace Torvoza.Common.GenericCommon { internal class NamespaceMarker { } }
 namespace Regent.DAL { internal class NamespaceMarker { } }
 namespace Regent.CommonUI { internal class NamespaceMarker { } }
 namespace Torvoza.XtraBusinessControl { internal class NamespaceMarker { } }
 namespace Regent.Printer { internal class NamespaceMarker { } }
 namespace Torvoza.BusinessComponent { internal class NamespaceMarker { } }
 namespace Dorvitec.Report.Generic { internal class NamespaceMarker { } }
+namespace Regent.IO { internal class NamespaceMarker { } }
+namespace Dorvitec.Controls { internal class NamespaceMarker { } }
 namespace Regent.Windows.Dialog { internal class NamespaceMarker { } }
 namespace Dorvitec.Print.DevExpressGridPrint { internal class NamespaceMarker { } }
 namespace Dorvitec.SingleSign.Peculiarity.OnLine { internal class NamespaceMarker { } }

@@ -48,6 +48,8 @@ namespace Dorvitec.PosOne.Tests
                 Ui.Find<TextEdit>(form, "teNewPassword2").Text = "abc789";
                 try { Ui.Call(form, "btnOK_Click", null, null); }
                 catch (System.ComponentModel.Win32Exception) { }
+                // ExitThread 投出的退出消息由一个空的模态循环接住，免得它结束之后别的测试的对话框。
+                using (Form sink = new Form()) Dialogs.Answer(DialogResult.OK, () => sink.ShowDialog());
                 Assert.Equal("abc789", Store.Scalar("select Password from Users where UserID='0001'"));
                 Assert.Equal("修改密码", Store.Scalar("select Action from SysLog where UserID='0001'"));
             }

@@ -14,10 +14,13 @@ namespace Dorvitec.PosOne.Tests
         public static List<string> Answer(Action action, Action<Form> answer = null)
         {
             List<string> shown = new List<string>();
+            bool running = true;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
+                // 停下后仍可能到来的一次已排队的 Tick 不再处理窗口。
+                if (!running) return;
                 foreach (Form form in Application.OpenForms)
                 {
                     if (!form.Modal || !form.Visible)
@@ -44,6 +47,7 @@ namespace Dorvitec.PosOne.Tests
             }
             finally
             {
+                running = false;
                 timer.Stop();
                 timer.Dispose();
             }

@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using StandIn;
 
-namespace Dorvitec.LocalBusiness
+namespace Regent.LocalBusiness
 {
     public partial class GenericBusiness
     {

@@ -1,4 +1,4 @@
-// 替身：框架的通用换算与判断（GenericObject）中库存查询画面所用的成员（换算与脱机状态见 GenericObject.cs）。
+// 替身：框架的通用换算与判断（GenericObject）中库存查询画面所用的成员。
 using System;
 using System.Data;
 
@@ -20,6 +20,7 @@ namespace Regent.Generic
             int index = text.IndexOf(separator, StringComparison.Ordinal);
             return (index < 0 ? text : text.Substring(0, index)).Trim();
         }
+
     }
 
     /// <summary>

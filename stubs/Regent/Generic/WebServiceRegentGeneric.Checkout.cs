@@ -1,4 +1,4 @@
-// 替身：通用 Web 服务代理中收银用到的成员：文字、连接、客户（服务器时间与界面文字见 WebServiceRegentGeneric.Stock.cs）。数据取自替身库。
+// 替身：通用 Web 服务代理中收银用到的成员：文字、服务器时间、连接、客户、界面文字。数据取自替身库。
 using System;
 using System.Data;
 using StandIn;
@@ -21,6 +21,14 @@ namespace Regent.Generic
         }
 
         /// <summary>
+        /// 服务器时间：替身库所在机器的时间。
+        /// </summary>
+        public DateTime GetServerDate()
+        {
+            return Convert.ToDateTime(Store.Scalar("select datetime('now','localtime')"));
+        }
+
+        /// <summary>
         /// 能否连上服务器：替身库能打开即可。
         /// </summary>
         public bool CanConnected()
@@ -40,6 +48,18 @@ namespace Regent.Generic
                 customer.CustomerName = Convert.ToString(table.Rows[0]["ShopName"]);
             customer.NotIntegral = GetOptions("NotIntegral:" + customerID) == "1";
             return customer;
+        }
+
+        /// <summary>
+        /// 窗体的界面文字（表 Language 中键以 "窗体编号." 开头的行）：键去掉前缀。
+        /// </summary>
+        public Dorvitec.Generic.WsDorvitecGeneric.Property[] GetLocaleString(string formID, string languageID)
+        {
+            DataTable table = Store.Query("select Key, Text from Language where LanguageID=@p0 and Key like @p1", languageID, formID + ".%");
+            Dorvitec.Generic.WsDorvitecGeneric.Property[] result = new Dorvitec.Generic.WsDorvitecGeneric.Property[table.Rows.Count];
+            for (int i = 0; i < result.Length; i++)
+                result[i] = new Dorvitec.Generic.WsDorvitecGeneric.Property { key = Convert.ToString(table.Rows[i]["Key"]).Substring(formID.Length + 1), value = Convert.ToString(table.Rows[i]["Text"]) };
+            return result;
         }
     }
 }

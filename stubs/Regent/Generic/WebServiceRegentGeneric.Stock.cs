@@ -9,21 +9,6 @@ namespace Regent.Generic
     public partial class WebServiceRegentGeneric
     {
         /// <summary>
-        /// 窗体 formId 在语言 languageId 下的标签：表 Language 中键为 "formId.控件" 的行，键去掉窗体前缀。
-        /// </summary>
-        public Dorvitec.Generic.WsDorvitecGeneric.Property[] GetLocaleString(string formId, string languageId)
-        {
-            DataTable table = Store.Query("select Key, Text from Language where LanguageID=@p0 and substr(Key, 1, length(@p1) + 1) = @p1 || '.'", languageId, formId);
-            List<Dorvitec.Generic.WsDorvitecGeneric.Property> list = new List<Dorvitec.Generic.WsDorvitecGeneric.Property>();
-            foreach (DataRow row in table.Rows)
-            {
-                list.Add(new Dorvitec.Generic.WsDorvitecGeneric.Property { key = Convert.ToString(row["Key"]).Substring(formId.Length + 1), value = Convert.ToString(row["Text"]) });
-            }
-            this.ReturnID = 1;
-            return list.ToArray();
-        }
-
-        /// <summary>
         /// 用户可查的商品（编号、名称）。
         /// </summary>
         public Dorvitec.Generic.WsDorvitecGeneric.Goods[] GetGoodsListByUser(string userId)
@@ -59,14 +44,6 @@ namespace Regent.Generic
             }
             this.SetReturn(list.Count, "没有可查询的客户");
             return list.ToArray();
-        }
-
-        /// <summary>
-        /// 服务器时间（替身库所在机器的时间）。
-        /// </summary>
-        public DateTime GetServerDate()
-        {
-            return Convert.ToDateTime(Store.Scalar("select datetime('now','localtime')"));
         }
 
         private void SetReturn(int count, string emptyMessage)

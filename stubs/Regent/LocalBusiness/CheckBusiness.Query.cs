@@ -30,13 +30,3 @@ namespace Regent.LocalBusiness
         }
     }
 }
-
-namespace Dorvitec.LocalBusiness
-{
-    /// <summary>
-    /// CheckBusiness 的另一个名字；成员都在 Regent.LocalBusiness.CheckBusiness。
-    /// </summary>
-    public partial class CheckBusiness : Regent.LocalBusiness.CheckBusiness
-    {
-    }
-}

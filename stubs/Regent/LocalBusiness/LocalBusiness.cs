@@ -14,6 +14,14 @@ namespace Regent.LocalBusiness
         }
     }
 
+    public partial class GenericBusiness
+    {
+        public static DataTable GetTableData(string table, string fields, string where)
+        {
+            return Tables.Where(table, fields, where);
+        }
+    }
+
     /// <summary>
     /// 付款方式（或促销）的扩展属性：表 PayWayProp。
     /// </summary>
@@ -112,14 +120,6 @@ namespace Dorvitec.LocalBusiness
 {
     // 本地业务库的另一个名字；成员都在 Regent.LocalBusiness。
     public class ChannelOptions : Regent.LocalBusiness.ChannelOptions { }
+    public partial class GenericBusiness : Regent.LocalBusiness.GenericBusiness { }
     public class SPromoEx11 : Regent.LocalBusiness.SPromoEx11 { }
-
-    // 本地业务 GenericBusiness 的成员在这个名字下（GenericBusiness.Stock.cs），Regent.LocalBusiness.GenericBusiness 派生自它。
-    public partial class GenericBusiness
-    {
-        public static DataTable GetTableData(string table, string fields, string where)
-        {
-            return Tables.Where(table, fields, where);
-        }
-    }
 }

@@ -1,5 +1,5 @@
 // 替身：框架 Torvoza.Controls 的窗体与控件：基窗体 Form、事件参数、表格（DevGridControl/DevGridView）、
-// 下拉选择（SelectControl）、多选的数据（SelectProperties）与勾选多选按钮框（ButtonEditCheckedMultiSelect；多选按钮框本身在 ButtonEditMultiSelect.cs）。
+// 下拉选择（SelectControl）与多选按钮框（ButtonEditMultiSelect、ButtonEditCheckedMultiSelect）。
 // 各自建在 DevExpress 替身上；选择窗口列出数据源的行，勾选的行即选中的数据。
 using System;
 using System.Collections.Generic;
@@ -172,6 +172,78 @@ namespace Torvoza.Controls
         }
     }
 
+    public class FilterProperties
+    {
+        public List<Control> AlFilterControls { get; } = new List<Control>();
+    }
+
+    /// <summary>
+    /// 多选窗口：列出数据源的行，勾选后确定。
+    /// </summary>
+    public class FormMultiSelect : System.Windows.Forms.Form
+    {
+        private readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+
+        public FormMultiSelect()
+        {
+            this.Text = "选择";
+            this.ClientSize = new Size(360, 420);
+            this.StartPosition = FormStartPosition.CenterParent;
+            Button ok = new Button { Text = "确定", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            this.Controls.Add(this.list);
+            this.Controls.Add(ok);
+            this.AcceptButton = ok;
+        }
+
+        public FilterProperties FilterProperties { get; } = new FilterProperties();
+
+        /// <summary>
+        /// 让用户在数据源的行中勾选；确定后改写 properties 的已选行。
+        /// </summary>
+        public bool Select(IWin32Window owner, SelectProperties properties)
+        {
+            this.list.Items.Clear();
+            if (properties.DataSource == null) return false;
+            foreach (DataRow r in properties.DataSource.Rows)
+            {
+                string text = properties.DisplayFieldName != null && r.Table.Columns.Contains(properties.DisplayFieldName) ? Convert.ToString(r[properties.DisplayFieldName]) : Convert.ToString(r[0]);
+                this.list.Items.Add(new Item { Row = r, Text = text }, properties.Selected.Contains(r));
+            }
+            if (this.ShowDialog(owner) != DialogResult.OK) return false;
+            properties.Selected.Clear();
+            foreach (Item i in this.list.CheckedItems) properties.Selected.Add(i.Row);
+            return true;
+        }
+
+        private class Item
+        {
+            public DataRow Row;
+            public string Text;
+            public override string ToString() { return this.Text; }
+        }
+    }
+
+    /// <summary>
+    /// 多选按钮框：按钮打开多选窗口，框内显示选中的名称。
+    /// </summary>
+    public class ButtonEditMultiSelect : ButtonEdit
+    {
+        public ButtonEditMultiSelect()
+        {
+            this.ButtonClick += (s, e) => this.ShowSelect();
+        }
+
+        public SelectProperties SelectProperties { get; } = new SelectProperties();
+        public FormMultiSelect FormMultiSelect { get; private set; } = new FormMultiSelect();
+        public string Caption { get; set; }
+
+        public void ShowSelect()
+        {
+            if (this.FormMultiSelect.IsDisposed) this.FormMultiSelect = new FormMultiSelect();
+            if (this.FormMultiSelect.Select(this.FindForm(), this.SelectProperties)) this.EditValue = this.SelectProperties.DisplayText();
+        }
+    }
+
     public class ButtonEditCheckedMultiSelect : ButtonEditMultiSelect
     {
         /// <summary>
@@ -179,7 +251,7 @@ namespace Torvoza.Controls
         /// </summary>
         public void NewMultiFrom()
         {
-            // 勾选列表每次弹出时都新建（MultiSelectPopup.Choose），这里没有旧窗口要换。
+            this.FormMultiSelect.Dispose();
         }
     }
 }

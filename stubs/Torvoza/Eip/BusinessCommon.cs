@@ -1,55 +1,18 @@
-// 替身：Eip 业务公共方法：查询条件表（字段、值）与提示信息；渠道选项、客户名称、异常消息与语言文字服务（取自替身库）。
-using System.Data;
+// 替身：业务公共方法（提示、渠道选项、客户名称、异常消息）与语言文字服务。数据取自替身库。
+using System;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using StandIn;
 
 namespace Torvoza.Eip
 {
     public static partial class BusinessCommon
     {
-        /// <summary>
-        /// 空的查询条件集：一张表，每行一个条件（字段 FieldName、值 FieldValue）。
-        /// </summary>
-        public static DataSet GetFilterDataSet()
-        {
-            DataTable table = new DataTable("Filter");
-            table.Columns.Add("FieldName", typeof(string));
-            table.Columns.Add("FieldValue", typeof(object));
-            DataSet dataSet = new DataSet();
-            dataSet.Tables.Add(table);
-            return dataSet;
-        }
-
-        public static void AddFilter(string fieldName, object value, DataTable filterTable)
-        {
-            filterTable.Rows.Add(fieldName, value);
-        }
-
         public static void ShowMessage(string message, string caption)
         {
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
-    }
 
-    public static partial class CacheManager
-    {
-        /// <summary>
-        /// 选项值（表 Options）；没有设置时为空串。
-        /// </summary>
-        public static string GetOption(string optionId)
-        {
-            return new Regent.Generic.WebServiceRegentGeneric().GetOptions(optionId);
-        }
-    }
-}
-
-namespace Torvoza.Eip
-{
-    using System;
-    using System.Text.RegularExpressions;
-    using StandIn;
-
-    public static partial class BusinessCommon
-    {
         /// <summary>
         /// 渠道（客户）选项：表 ChannelOption；没有时为空串。
         /// </summary>

@@ -38,9 +38,6 @@ namespace Torvoza.Fgs.Agent
         /// </summary>
         public static DataSet GetTableData(string table, string fields, string where)
         {
-            // 库存画面给的条件以 " and …" 开头：前面补上 1=1。
-            if (System.Text.RegularExpressions.Regex.IsMatch(where ?? "", @"^\s*and\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
-                where = "1=1 " + where;
             DataSet ds = new DataSet();
             ds.Tables.Add(Tables.Where(table, fields, where));
             return ds;

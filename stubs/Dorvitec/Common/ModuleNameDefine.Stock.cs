@@ -1,15 +1,6 @@
-// 替身：框架的异常提示的另一个名字（成员在 Regent.Common.ExceptionManager，见 Utility.Checkout.cs），及库存画面的模块与选项名称。
-using System.Windows.Forms;
-
+// 替身：框架的模块与选项名称（库存查询画面所用的）。
 namespace Dorvitec.Common
 {
-    /// <summary>
-    /// ExceptionManager 的另一个名字；成员都在 Regent.Common.ExceptionManager。
-    /// </summary>
-    public partial class ExceptionManager : Regent.Common.ExceptionManager
-    {
-    }
-
     /// <summary>
     /// 模块与窗体名称。
     /// </summary>

@@ -1,7 +1,7 @@
 // 替身：框架通用方法：表是否有行。
 using System.Data;
 
-namespace Torvoza.Common
+namespace Regent.Common
 {
     public static partial class GenericCommon
     {
