@@ -267,5 +267,20 @@ namespace Dorvitec.PosOne.Tests
             ThroughMenu<PosInShopCount>(global, "buttonInOutStock", form => Assert.Equal("6", ((Control)Ui.Field(form, "lblInShopCount")).Text));
             Assert.Equal(6, Convert.ToInt32(Store.Scalar("select sum(Tickets) from InShopCount where ShopID='S001'")));
         }
+        [Fact]
+        public void VipConsumptionByCategoryGroupsTheVipsPurchases()
+        {
+            GlobalDorvitec global = TestStore.Fresh();
+            TwoSales();
+            ThroughMenu<Dorvitec.Vip.FormVipOneConsumerCategory>(global, "buttonVipConsume", form =>
+            {
+                Ui.Find<TextBox>(form, "textFind").Text = "V0001";
+                Ui.Find<Button>(form, "buttonFind").PerformClick();
+                DataTable categories = (DataTable)Ui.Find<DataGridView>(form, "gridResult").DataSource;
+                Assert.Equal(2, categories.Rows.Count);
+                Assert.Equal("裤装", categories.Rows[0]["TypeName"]);
+                Assert.Equal(259m, Convert.ToDecimal(categories.Rows[0]["Amount"]));
+            });
+        }
     }
 }
