@@ -579,6 +579,27 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 盘点：门店盘点与账面的差异，过账校正库存。
+        /// </summary>
+        private void buttonStockCount_Click(object sender, EventArgs e)
+        {
+            using (FormGoodsAnalyse form = this.NewGoodsAnalyse())
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 按会话的收银员建立盘点窗口（它只列该收银员可见的机构）。
+        /// </summary>
+        internal FormGoodsAnalyse NewGoodsAnalyse()
+        {
+            FormGoodsAnalyse form = new FormGoodsAnalyse();
+            form.userID = this.globalDorvitec.UserID;
+            return form;
+        }
+
+        /// <summary>
         /// 查询菜单：各查询画面按收银员的模块权限可用。
         /// </summary>
         private void buttonQuery_Click(object sender, EventArgs e)
@@ -676,6 +697,7 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonPrintBill", "补打小票", new EventHandler(this.buttonPrintBill_Click));
             this.AddButton("buttonPrintBillByCheckOrder", "按单补打", new EventHandler(this.buttonPrintBillByCheckOrder_Click));
             this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
+            this.AddButton("buttonStockCount", "盘点", new EventHandler(this.buttonStockCount_Click));
             this.AddButton("buttonQuery", "查询", new EventHandler(this.buttonQuery_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);

@@ -124,6 +124,19 @@ create table Admin_Warehouse (Warehouse_ID text primary key, Warehouse_Name text
 create view Admin_Goods as select GoodsID Goods_No, GoodsName Goods_Name, UnitPrice Price, Unit Unit_Name_Stock, null Date_Arrive from Goods;
 create table Goods_GoodsArriveBatch (Goods_No text, ColorID text, SizeID text, GoodsLong text, Warehouse_ID text, Account_Month text, Account_Term text, Stock_Quantity integer, Date_PO text, Cost_USD numeric);
 create table LocalGeneric (GenericKey text primary key, GenericValue text);
+-- 盘点 (stock count)：客户（专柜）的盘点单、库存校正、POS 日结日期、单据、尺码组；账面库存即 CustomerStock（库存查询读它）。
+create table Module (ModuleID text primary key, ModuleName text);
+-- 尺码组：每组的尺码按顺序横排（SizeQty1、SizeQty2…）；商品所属尺码组。
+create table SizeClassSize (SizeClass text, SizeNo integer, SizeID text, primary key (SizeClass, SizeNo));
+create table GoodsSizeClass (GoodsID text primary key, SizeClass text);
+-- 盘点单：客户某停盘日期的实盘数量。
+create table ShopStocktake (CustomerID text, StocktakeDate text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, primary key (CustomerID, StocktakeDate, GoodsID, ColorID, SizeID, GoodsLong));
+-- 库存校正：过账时每款的账面与实盘数量。
+create table StockCorrection (CustomerID text, CorrectDate text, GoodsID text, ColorID text, SizeID text, GoodsLong text, BookQuantity integer, CountQuantity integer, UserID text, CorrectTime text);
+-- POS 日结（同步）日期。
+create table PosBalance (ShopID text, BalanceDate text, primary key (ShopID, BalanceDate));
+-- 单据：Posted=0 为未记账。
+create table Bill (BillNo text primary key, BillType text, BillTypeName text, CustomerID text, BillDate text, Posted integer);
 -- 查询菜单 (query)：进店客流每次登记一行（ShopID 门店，CountTime 时刻 yyyy-MM-dd HH:mm:ss，Tickets 人数，ServiceAdd 1=手输人数）；
 -- 销售目标（ShopID 门店，TargetMonth yyyy-MM，TargetAmount 目标金额）。
 create table InShopCount (ShopID text, CountTime text, Tickets integer, ServiceAdd integer);

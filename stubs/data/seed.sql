@@ -117,6 +117,24 @@ insert into Goods_GoodsArriveBatch values ('G1001', '01', 'M', '', 'W900', '2026
 insert into Goods_GoodsArriveBatch values ('G1001', '02', 'L', '', 'W900', '202612', '01', 8, '2026-12-01', 45.00);
 insert into Goods_GoodsArriveBatch values ('G1002', '01', 'M', '', 'W900', '202612', '01', 9, '2026-12-01', 120.00);
 insert into Options values ('显示成本价', '1');
+-- 盘点 (stock count)
+insert into Options values ('CheckBalanceByPosSale', 'N');
+insert into Module values ('158018', '盘点重新读取库存流水');
+insert into UserModuleRight values ('0001', '158018');
+insert into SizeClassSize values ('A', 1, 'S');
+insert into SizeClassSize values ('A', 2, 'M');
+insert into SizeClassSize values ('A', 3, 'L');
+insert into GoodsSizeClass values ('G1001', 'A');
+insert into GoodsSizeClass values ('G1002', 'A');
+insert into GoodsSizeClass values ('G1003', 'A');
+insert into ShopStocktake values ('C001', '2026-12-12', 'G1001', '01', 'M', '', 3);
+insert into ShopStocktake values ('C001', '2026-12-12', 'G1001', '01', 'L', '', 1);
+insert into ShopStocktake values ('C001', '2026-12-12', 'G1003', '03', 'S', '', 2);
+insert into PosBalance values ('S001', '2026-12-12');
+insert into StockCorrection values ('C001', '2026-11-30', 'G1001', '01', 'M', '', 5, 4, '0001', '2026-11-30 20:00:00');
+insert into Language values ('zh-CN', '158PosOne.btnExec1', '校正库存');
+insert into Language values ('zh-CN', '158PosOne.158181', '请选择盘点日期');
+insert into Language values ('zh-CN', '158PosOne.158187', '请选择盘点机构');
 -- 查询菜单 (query)：收银员 0001 的查询权限（不给 Form_DailyReportQueryByPosId，菜单的“会员查询”按钮因此不可用）；
 -- 中心店本月销售目标；会员 V0001 的代金券（一张今天发的，一张已用过）。小票由收银保存（测试各自存入）。
 insert into UserModuleRight values ('0001', 'FormGoodsDetail');
