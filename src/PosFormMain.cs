@@ -633,6 +633,14 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 查询菜单：各查询画面按收银员的模块权限可用。
+        /// </summary>
+        private void buttonQuery_Click(object sender, EventArgs e)
+        {
+            new PosGoodsSelect(this.globalDorvitec).ShowDialog(this);
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -726,6 +734,7 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonDepositList", "订金单", new EventHandler(this.buttonDepositList_Click));
             this.AddButton("buttonRetailOrder", "补货申请", new EventHandler(this.buttonRetailOrder_Click));
             this.AddButton("buttonOption", "选项", new EventHandler(this.buttonOption_Click));
+            this.AddButton("buttonQuery", "查询", new EventHandler(this.buttonQuery_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

@@ -157,3 +157,7 @@ create table BuOrder (BillNo text primary key, WarehouseID text, BillDate text, 
 create table BuOrderDetail (BillNo text, RowNo integer, RefuseBillNo text, GoodsID text, ColorSizeNo text, SizeNo integer, Quantity integer, ExpectArriveDate text);
 create table RechargeTurnCard (ID text primary key, ShopID text, OldCardID text, NewCardID text, Amount numeric, TurnDate text, UserID text);
 create table IntegralTurnCard (ID text primary key, ShopID text, OldCardID text, NewCardID text, Integral numeric, TurnDate text, UserID text);
+-- 查询菜单 (query)：进店客流每次登记一行（ShopID 门店，CountTime 时刻 yyyy-MM-dd HH:mm:ss，Tickets 人数，ServiceAdd 1=手输人数）；
+-- 销售目标（ShopID 门店，TargetMonth yyyy-MM，TargetAmount 目标金额）。
+create table InShopCount (ShopID text, CountTime text, Tickets integer, ServiceAdd integer);
+create table SaleTarget (ShopID text, TargetMonth text, TargetAmount numeric, primary key (ShopID, TargetMonth));

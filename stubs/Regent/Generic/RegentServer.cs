@@ -1,5 +1,6 @@
-// 替身：框架的服务器对象：服务器的当前时间（替身库的时钟）。
+// 替身：框架取服务器时间的类；服务器由替身库代替，时间取自替身库。
 using System;
+using System.Globalization;
 using StandIn;
 
 namespace Regent.Generic
@@ -8,7 +9,7 @@ namespace Regent.Generic
     {
         public DateTime GetServerDateTime()
         {
-            return Convert.ToDateTime(Store.Scalar("select datetime('now','localtime')"));
+            return DateTime.ParseExact(Convert.ToString(Store.Scalar("select datetime('now','localtime')")), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
     }
 }
