@@ -571,6 +571,25 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 云仓库存查询（无模式窗口）。
+        /// </summary>
+        private void buttonCloudWarehouseStock_Click(object sender, EventArgs e)
+        {
+            new PosCloudWarehouseStock(this.globalDorvitec).Show();
+        }
+
+        /// <summary>
+        /// 盘点：门店盘点与账面的差异，过账校正库存。
+        /// </summary>
+        private void buttonStockCount_Click(object sender, EventArgs e)
+        {
+            using (FormGoodsAnalyse form = this.NewGoodsAnalyse())
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// 日结：交接班、结账并打印日结单；重打日结单与删除日结由日结窗口打开。
         /// </summary>
         private void buttonDayBalance_Click(object sender, EventArgs e)
@@ -579,6 +598,57 @@ namespace Dorvitec.PosOne
             {
                 form.ShowDialog(this);
             }
+        }
+
+        /// <summary>
+        /// 按会话的收银员建立盘点窗口（它只列该收银员可见的机构）。
+        /// </summary>
+        internal FormGoodsAnalyse NewGoodsAnalyse()
+        {
+            FormGoodsAnalyse form = new FormGoodsAnalyse();
+            form.userID = this.globalDorvitec.UserID;
+            return form;
+        }
+
+        /// <summary>
+        /// 订金单列表：从主窗口打开时管理订金单（可取消），不作选择。
+        /// </summary>
+        private void buttonDepositList_Click(object sender, EventArgs e)
+        {
+            using (FormDepositList form = new FormDepositList(this.globalDorvitec, true))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 门店向总仓申请补货。
+        /// </summary>
+        private void buttonRetailOrder_Click(object sender, EventArgs e)
+        {
+            using (FormRetailOrder form = new FormRetailOrder(this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 收银选项与报表模板：本门店为客户。
+        /// </summary>
+        private void buttonOption_Click(object sender, EventArgs e)
+        {
+            using (FindOption form = new FindOption(this.globalDorvitec.ShopID, this.globalDorvitec.UserID, this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 查询菜单：各查询画面按收银员的模块权限可用。
+        /// </summary>
+        private void buttonQuery_Click(object sender, EventArgs e)
+        {
+            new PosGoodsSelect(this.globalDorvitec).ShowDialog(this);
         }
 
         /// <summary>
@@ -670,6 +740,12 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonMessageSend", "短信", new EventHandler(this.buttonMessageSend_Click));
             this.AddButton("buttonPrintBill", "补打小票", new EventHandler(this.buttonPrintBill_Click));
             this.AddButton("buttonPrintBillByCheckOrder", "按单补打", new EventHandler(this.buttonPrintBillByCheckOrder_Click));
+            this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
+            this.AddButton("buttonStockCount", "盘点", new EventHandler(this.buttonStockCount_Click));
+            this.AddButton("buttonDepositList", "订金单", new EventHandler(this.buttonDepositList_Click));
+            this.AddButton("buttonRetailOrder", "补货申请", new EventHandler(this.buttonRetailOrder_Click));
+            this.AddButton("buttonOption", "选项", new EventHandler(this.buttonOption_Click));
+            this.AddButton("buttonQuery", "查询", new EventHandler(this.buttonQuery_Click));
             this.AddButton("buttonDayBalance", "日结", new EventHandler(this.buttonDayBalance_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);

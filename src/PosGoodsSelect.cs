@@ -3,7 +3,6 @@ namespace Dorvitec.PosOne
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
-    using PluginManager;
     using Dorvitec.Generic;
     using Dorvitec.Generic.WsDorvitecGeneric;
     using Dorvitec.LocalBusiness;
@@ -12,6 +11,7 @@ namespace Dorvitec.PosOne
     using Dorvitec.Vip;
     using Dorvitec.Windows;
     using Torvoza.Eip;
+    using AccessRightManager = Regent.Common.AccessRightManager;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -465,7 +465,7 @@ namespace Dorvitec.PosOne
 
         private void buttonInOutStock_Click(object sender, EventArgs e)
         {
-            FormInShopCount form = new FormInShopCount(this.globalDorvitec);
+            PosInShopCount form = new PosInShopCount(this.globalDorvitec);
             form.ShowDialog();
         }
 

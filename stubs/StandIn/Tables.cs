@@ -1,5 +1,6 @@
 // 替身库的通用表查询：按表名、列、条件取数据（代理类 SelectTableDataByID / GetTableData 共用）。
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Text.RegularExpressions;
 
@@ -32,13 +33,31 @@ namespace StandIn
         }
 
         /// <summary>
-        /// select fields from table where keyField = keyValue；库中没有该表时为只有所问列的空表。
+        /// 所问的列；表中没有的列读作空值（总部的表列比替身库多）。
+        /// </summary>
+        private static string Columns(string table, string fields)
+        {
+            string columns = Columns(fields);
+            if (columns == "*") return columns;
+            DataTable info = Store.Query("select name from pragma_table_info(@p0)", table);
+            List<string> list = new List<string>();
+            foreach (string field in columns.Split(','))
+            {
+                string name = field.Trim();
+                if (name == "") continue;
+                list.Add(info.Select("name='" + name + "'").Length > 0 ? "\"" + name + "\"" : "null as \"" + name + "\"");
+            }
+            return string.Join(", ", list);
+        }
+
+        /// <summary>
+        /// select fields from table where keyField = keyValue；库中没有该表时为只有所问列的空表，表中没有的列为空值。
         /// </summary>
         public static DataTable ByID(string table, string fields, string keyField, object keyValue)
         {
             if (!Exists(table) || !Regex.IsMatch(keyField ?? "", @"^\w+$"))
                 return Empty(fields);
-            return Store.Query("select " + Columns(fields) + " from \"" + table + "\" where \"" + keyField + "\"=@p0", keyValue);
+            return Store.Query("select " + Columns(table, fields) + " from \"" + table + "\" where \"" + keyField + "\"=@p0", keyValue);
         }
 
         /// <summary>

@@ -114,15 +114,12 @@ namespace Dorvitec.PosOne.Tests
         }
 
         /// <summary>
-        /// 门店之前的两个日结（总部与本地的记录）。
+        /// 门店再早一天（2026-12-11）的日结（总部与本地的记录）；种子数据里 2026-12-12 已日结。
         /// </summary>
-        private static void ClosedDays(params string[] dates)
+        private static void ClosedTheDayBefore()
         {
-            foreach (string date in dates)
-            {
-                Store.Execute("insert into PosBalance (ShopID, BalanceDate) values ('S001', @p0)", date);
-                Store.Execute("insert into PosDayBalanceLocal (ShopID, BalanceDate, ReserveMoney) values ('S001', @p0, 0)", date);
-            }
+            Store.Execute("insert into PosBalance (ShopID, BalanceDate) values ('S001', '2026-12-11')");
+            Store.Execute("insert into PosDayBalanceLocal (ShopID, BalanceDate, ReserveMoney) values ('S001', '2026-12-11', 0)");
         }
 
         [Fact]
@@ -139,7 +136,7 @@ namespace Dorvitec.PosOne.Tests
             }
 
             Assert.Equal(new[] { "有未过账的单据需要过账", "未过账的餐饮单据", "请先过账才能进行销售结账" }, seen.Skip(1));
-            Assert.Equal(0L, Store.Scalar("select count(*) from PosBalance"));
+            Assert.Equal(0L, Store.Scalar("select count(*) from PosBalance where BalanceDate='2026-12-13'"));
             Assert.Equal("2026-12-13", Store.Scalar("select ShopDate from Shop where ShopID='S001'"));
             Assert.Empty(Directory.GetFiles(Store.Folder("print"), "POS日结算账单_*"));
         }
@@ -148,7 +145,7 @@ namespace Dorvitec.PosOne.Tests
         public void ReprintFromDayEndListsTheShopsClosedDaysNewestFirst()
         {
             TestStore.Fresh();
-            ClosedDays("2026-12-11", "2026-12-12");
+            ClosedTheDayBefore();
             List<string> listed = null;
             Form opened = null;
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
@@ -171,7 +168,7 @@ namespace Dorvitec.PosOne.Tests
         public void DeleteFromDayEndRemovesTheNewestClosedDayAndReopensIt()
         {
             TestStore.Fresh();
-            ClosedDays("2026-12-11", "2026-12-12");
+            ClosedTheDayBefore();
             List<string> seen = new List<string>();
             Form opened = null;
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))

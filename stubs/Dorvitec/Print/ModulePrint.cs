@@ -7,7 +7,16 @@ namespace Dorvitec.Print
     public enum Module
     {
         PosOne,
-        QuabeNia
+        QuabeNia,
+        // 选项画面可设计的报表模块
+        CZListTable,
+        Guest,
+        TurnCard,
+        Account,
+        DailyBalanceCheckCase,
+        DailyBalanceCheckList,
+        DailyBalanceCheck,
+        ShoppingList
     }
 
     public partial class ModulePrint : Regent.Print.ModulePrint

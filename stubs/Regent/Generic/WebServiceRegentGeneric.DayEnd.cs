@@ -1,5 +1,5 @@
-// 替身：通用 Web 服务代理中日结用到的成员：交接班、日结日期（写入、最后一次、列表、删除）、未过账单据。
-// 数据在替身库：PosClass（交接班）、PosBalance（总部的日结日期）、Bill（单据，Posted=0 未过账）、Shop.ShopDate（营业日期）。
+// 替身：通用 Web 服务代理中日结用到的成员：交接班、日结日期（写入、最后一次、列表、删除）。
+// 数据在替身库：PosClass（交接班）、PosBalance（总部的日结日期）、Shop.ShopDate（营业日期）。
 using System;
 using System.Data;
 using StandIn;
@@ -87,18 +87,6 @@ namespace Regent.Generic
                     Store.Command(cn, "update Shop set ShopDate=@p1 where ShopID=@p0", new object[] { shopID, date }).ExecuteNonQuery();
             });
             this.ReturnID = removed;
-        }
-
-        /// <summary>
-        /// 客户（门店）到该日期为止未过账的单据（表 Bill，Posted=0）。
-        /// </summary>
-        public DataSet GetUnPostedBillByCustomer(string customerID, DateTime date)
-        {
-            DataSet ds = new DataSet();
-            ds.Tables.Add(Store.Query("select @p0 as ShopID, BillNo, BillType, CustomerID, BillDate from Bill where CustomerID=@p0 and BillDate<=@p1 and Posted=0 order by BillDate, BillNo",
-                customerID, date.ToString("yyyy-MM-dd")));
-            this.ReturnID = ds.Tables[0].Rows.Count;
-            return ds;
         }
     }
 }

@@ -11,15 +11,6 @@ namespace Regent.Generic.WsRegentGeneric
     }
 
     /// <summary>
-    /// 客户（门店）的编号与简称（试穿查询窗体按这两个名字读）。
-    /// </summary>
-    public partial class Customer
-    {
-        public string CustomerId { get; set; }
-        public string CustomerAbbrev { get; set; }
-    }
-
-    /// <summary>
     /// 收银员对一个模块的增、改、删、查、过账权限。
     /// </summary>
     public partial class RightAdd

@@ -1,5 +1,5 @@
 // 替身：本地业务库中日结用到的部分：本地的日结记录（PosDayBalanceLocal：日期与备用金）、按最后日结日期处理的小票
-// （ShopCheckBalanced：已日结的小票）、本地保存的值（LocalGeneric，如登录时输入的备用金）。数据在替身库。
+// （ShopCheckBalanced：已日结的小票）、删除本地保存的值（LocalGeneric，如登录时输入的备用金）。数据在替身库。
 using System;
 using System.Data;
 using StandIn;
@@ -58,20 +58,11 @@ namespace Regent.LocalBusiness
     public partial class GenericBusiness
     {
         /// <summary>
-        /// 本地保存的值（表 LocalGeneric，键为 "节.键"）；没有时为 defaultValue。
+        /// 删除某客户名下保存的值（键为 名称|客户，同 GetValue）。
         /// </summary>
-        public object GetValue(string section, string key, object defaultValue)
+        public void DeleteGeneric(string key, string customerID)
         {
-            object value = Store.Scalar("select GenericValue from LocalGeneric where GenericKey=@p0", section + "." + key);
-            return value == null || value == DBNull.Value ? defaultValue : value;
-        }
-
-        /// <summary>
-        /// 删除本地保存的值。
-        /// </summary>
-        public void DeleteGeneric(string section, string key)
-        {
-            Store.Execute("delete from LocalGeneric where GenericKey=@p0", section + "." + key);
+            Store.Execute("delete from LocalGeneric where GenericKey=@p0", key + "|" + customerID);
         }
     }
 }

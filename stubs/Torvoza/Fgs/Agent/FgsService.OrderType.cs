@@ -4,6 +4,7 @@ namespace Torvoza.Fgs.Agent.FgsService
     public enum OrderType
     {
         Unknown,
-        SalesCheck
+        SalesCheck,
+        DepositOrder
     }
 }
