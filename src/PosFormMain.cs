@@ -284,11 +284,11 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 收银窗口：应收为销售合计，门店即客户，语言、会话与销售取自主窗口。
+        /// 收银窗口：应收为销售合计，门店即客户，会员卡、语言、会话与销售取自主窗口。
         /// </summary>
         internal PosCheck NewCheck()
         {
-            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
+            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, this.Vip,
                 this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID);
         }
 
@@ -303,7 +303,7 @@ namespace Dorvitec.PosOne
             drCheck["CustomerID"] = this.globalDorvitec.ShopID;
             drCheck["Remark"] = posCheck.Remark;
             drCheck["UserID"] = this.globalDorvitec.UserID;
-            drCheck["VipID"] = "";
+            drCheck["VipID"] = this.Vip;
             drCheck["ChangeAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(posCheck.cheng);
             drCheck["ClassName"] = this.globalDorvitec.UserShift;
             drCheck["MachineID"] = this.globalDorvitec.Machine;

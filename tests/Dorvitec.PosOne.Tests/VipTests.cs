@@ -56,6 +56,41 @@ namespace Dorvitec.PosOne.Tests
         }
 
         [Fact]
+        public void CheckoutSavesTheSaleWithTheVipOfMain()
+        {
+            using (PosFormMain main = new PosFormMain(TestStore.Fresh()))
+            {
+                PosVIP posVip = OpenVip(main, "V0002");
+                Assert.Equal(DialogResult.OK, Confirm(posVip, new List<string>()));
+                Ui.Call(main, "AttachVip", posVip);
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                using (PosCheck posCheck = main.NewCheck())
+                {
+                    posCheck.Show();
+                    DevExpress.XtraGrid.Views.Grid.GridView grid = (DevExpress.XtraGrid.Views.Grid.GridView)Ui.Field(posCheck, "gridView1");
+                    grid.SetRowCellValue(0, "Amount", 100m);
+                    Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, posCheck.DialogResult);
+                    // 收银确认后在另一线程打开的收银结果窗口
+                    Form posSale = null;
+                    for (int i = 0; i < 100 && posSale == null; i++)
+                    {
+                        foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                        {
+                            if (form is PosSale) posSale = form;
+                        }
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    Assert.NotNull(posSale);
+                    posSale.Invoke(new MethodInvoker(posSale.Close));
+                    string checkID = main.SaveSale(posCheck);
+                    Assert.Equal("V0002", StandIn.Store.Scalar("select VipID from ShopCheck where CheckID=@p0", checkID));
+                }
+                Assert.Equal("", main.Vip);
+            }
+        }
+
+        [Fact]
         public void UnknownCardIsRefused()
         {
             using (PosFormMain main = new PosFormMain(TestStore.Fresh()))
