@@ -33,7 +33,7 @@ namespace Dorvitec.PosOne
         private ScreenKeyboard.ScreenKeyboard screenKeyboard = null;
         private GlobalRegent globalObject;
         private Regent.Generic.WsRegentModule.GoodsStock goodsDataFirst = null;
-        private LocalBusiness.GenericBusiness objGB = new Regent.LocalBusiness.GenericBusiness();
+        private Regent.LocalBusiness.GenericBusiness objGB = new Regent.LocalBusiness.GenericBusiness();
         private string userIdStr = "";
         private string shopIdStr = "";
         private Regent.Generic.WsRegentGeneric.Property[] myPropertyList;

@@ -114,3 +114,46 @@ create table SmsMessage (MessageID integer primary key autoincrement, Mobile tex
 create table BillPrint (ShopID text, CheckID text, UserID text, PrintTime text);
 -- 总部的小票表名（按小票打印用）：收银保存的小票，SalesCheck 为小票号。
 create view Shop_SalesCheck as select CheckID, ShopID, CheckID as SalesCheck, ManualID, OperDate, UserID, VipID, TotalAmount from ShopCheck;
+-- 库存 (stock)：门店、客户（专柜）、仓库与批次、附近门店、云仓的库存，及其所需的选项与商品资料。
+create table GoodsClass (GoodsID text primary key, BrandName text, SeasonName text, YearName text, LinesName text, TypeName text, CostPrice numeric, DpPrice numeric);
+create table ShopStock (ShopID text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, primary key (ShopID, GoodsID, ColorID, SizeID, GoodsLong));
+create table Customer (CustomerID text primary key, CustomerAbbrev text, ShopID text, SupplierID text, SupplierAbbrev text);
+create table CustomerStock (CustomerID text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, BillNo text, primary key (CustomerID, GoodsID, ColorID, SizeID, GoodsLong));
+create table NearShop (ShopID text, NearShopID text, primary key (ShopID, NearShopID));
+create table Admin_Warehouse (Warehouse_ID text primary key, Warehouse_Name text, Manager numeric, Address text, Phone text, Memo text, Warehouse_Status integer, IsChildShop integer);
+create view Admin_Goods as select GoodsID Goods_No, GoodsName Goods_Name, UnitPrice Price, Unit Unit_Name_Stock, null Date_Arrive from Goods;
+create table Goods_GoodsArriveBatch (Goods_No text, ColorID text, SizeID text, GoodsLong text, Warehouse_ID text, Account_Month text, Account_Term text, Stock_Quantity integer, Date_PO text, Cost_USD numeric);
+create table LocalGeneric (GenericKey text primary key, GenericValue text);
+-- 盘点 (stock count)：客户（专柜）的盘点单、库存校正、POS 日结日期、单据、尺码组；账面库存即 CustomerStock（库存查询读它）。
+create table Module (ModuleID text primary key, ModuleName text);
+-- 尺码组：每组的尺码按顺序横排（SizeQty1、SizeQty2…）；商品所属尺码组。
+create table SizeClassSize (SizeClass text, SizeNo integer, SizeID text, primary key (SizeClass, SizeNo));
+create table GoodsSizeClass (GoodsID text primary key, SizeClass text);
+-- 盘点单：客户某停盘日期的实盘数量。
+create table ShopStocktake (CustomerID text, StocktakeDate text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, primary key (CustomerID, StocktakeDate, GoodsID, ColorID, SizeID, GoodsLong));
+-- 库存校正：过账时每款的账面与实盘数量。
+create table StockCorrection (CustomerID text, CorrectDate text, GoodsID text, ColorID text, SizeID text, GoodsLong text, BookQuantity integer, CountQuantity integer, UserID text, CorrectTime text);
+-- POS 日结（同步）日期。
+create table PosBalance (ShopID text, BalanceDate text, primary key (ShopID, BalanceDate));
+-- 单据：Posted=0 为未记账。
+create table Bill (BillNo text primary key, BillType text, BillTypeName text, CustomerID text, BillDate text, Posted integer);
+-- 订金、补货、选项 (deposits, replenishment, options)
+create table CheckSeries (SeriesID text primary key, SeriesName text);
+create table DepositCustomer (CustomerID text primary key, CustomerName text, Phone text);
+create table CheckOrder (ID text primary key, CheckSeriesID text, ShopID text, Date text, TakeDate text, ModifyDate text, CustomerID text, VipCardID text,
+  SalesMan text, Amount numeric, Deposit numeric, Canceled integer default 0, CancelRecord integer default 0, SourceID text, UserID text);
+create table CheckOrderDetail (CheckOrderID text, SeriesID text, GoodsID text, ColorID text, SizeID text, Quantity integer, RetailPrice numeric);
+create table UserRightAdd (UserID text, ModuleID text, AddNew integer, Modify integer, DeleteRec integer, ReadRec integer, Post integer, primary key (UserID, ModuleID));
+create table if not exists LocalGeneric (GenericKey text primary key, GenericValue text);
+create table LocalOptions (OptionID text primary key, OptionValue text);
+create table OptionsCombo (OptionID text, ItemID text, ItemName text, primary key (OptionID, ItemID));
+create table ServerObject (ObjectName text, ObjectType text, primary key (ObjectName, ObjectType));
+create table Machine (CustomerID text, MachineID text, MachineName text, primary key (CustomerID, MachineID));
+create table ReportTemplate (Module text, PrintType text, Title text, Layout text, ModifyDate text, primary key (Module, PrintType));
+create table if not exists Admin_Warehouse (Warehouse_ID text primary key, Warehouse_Name text, Manager numeric, Address text, Phone text, Memo text, Warehouse_Status integer, IsChildShop integer);
+create table UserWarehouse (UserID text, WarehouseID text, primary key (UserID, WarehouseID));
+create table ShopReplenish (SendBillNo text, ShopID text, WarehouseID text, BillDate text, GoodsID text, ColorID text, SizeID text, SuggestQty integer, WaitSendQty integer, AssistantName text);
+create table BuOrder (BillNo text primary key, WarehouseID text, BillDate text, UserID text, Comment text, IsDraft integer, Confirmed integer, CreateTime text);
+create table BuOrderDetail (BillNo text, RowNo integer, RefuseBillNo text, GoodsID text, ColorSizeNo text, SizeNo integer, Quantity integer, ExpectArriveDate text);
+create table RechargeTurnCard (ID text primary key, ShopID text, OldCardID text, NewCardID text, Amount numeric, TurnDate text, UserID text);
+create table IntegralTurnCard (ID text primary key, ShopID text, OldCardID text, NewCardID text, Integral numeric, TurnDate text, UserID text);

@@ -14,7 +14,7 @@ namespace Regent.LocalBusiness
         }
     }
 
-    public class GenericBusiness
+    public partial class GenericBusiness
     {
         public static DataTable GetTableData(string table, string fields, string where)
         {
@@ -120,6 +120,6 @@ namespace Dorvitec.LocalBusiness
 {
     // 本地业务库的另一个名字；成员都在 Regent.LocalBusiness。
     public class ChannelOptions : Regent.LocalBusiness.ChannelOptions { }
-    public class GenericBusiness : Regent.LocalBusiness.GenericBusiness { }
+    public partial class GenericBusiness : Regent.LocalBusiness.GenericBusiness { }
     public class SPromoEx11 : Regent.LocalBusiness.SPromoEx11 { }
 }

@@ -6,7 +6,7 @@ using StandIn;
 
 namespace Torvoza.Eip
 {
-    public static class BusinessCommon
+    public static partial class BusinessCommon
     {
         public static void ShowMessage(string message, string caption)
         {
