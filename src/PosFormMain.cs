@@ -710,7 +710,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.panelButtons.Location = new Point(12, 408);
             this.panelButtons.Name = "panelButtons";
-            this.panelButtons.Size = new Size(760, 70);
+            this.panelButtons.Size = new Size(760, 150);
             this.labelVip.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.labelVip.ForeColor = Color.DarkBlue;
             this.labelVip.Location = new Point(12, 376);
@@ -735,7 +735,7 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonRetailOrder", "补货申请", new EventHandler(this.buttonRetailOrder_Click));
             this.AddButton("buttonOption", "选项", new EventHandler(this.buttonOption_Click));
             this.AddButton("buttonQuery", "查询", new EventHandler(this.buttonQuery_Click));
-            this.ClientSize = new Size(784, 490);
+            this.ClientSize = new Size(784, 570);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
             this.Controls.Add(this.labelDate);
