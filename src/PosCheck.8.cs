@@ -18,11 +18,11 @@ namespace Dorvitec.PosOne
                 // When sale is null, the dialog opens only if WaJRK3pX06 is empty.
                 if (sale == null && WaJRK3pX06 != "") return;
 
-                var dPaymentMoney = gridView1.GetFocusedRowCellValue("PaymentMoney").ConvertToDecimal();
+                var dPaymentMoney = gridView1.GetFocusedRowCellValue(PaymentColumns.PaymentMoney).ConvertToDecimal();
                 // The focused row is set to the amount due (paidAmount) while the stored-value
                 // dialog is open. The old amount is kept in dPaymentMoney so it can be restored if
                 // the dialog is cancelled.
-                gridView1.SetFocusedRowCellValue("PaymentMoney", paidAmount);
+                gridView1.SetFocusedRowCellValue(PaymentColumns.PaymentMoney, paidAmount);
                 System.Windows.Forms.Form frmCardPayment = null;
                 PluginManager.PluginManager pluginManager = new PluginManager.PluginManager();
                 // A replacement module, if one is registered, takes the place of PosVipPayment. It
@@ -52,7 +52,7 @@ namespace Dorvitec.PosOne
                     // The focused row handle is recorded before the returned amount is written
                     // into the row and ShowPayMoney recalculates.
                     yHxR6UBumk = gridView1.FocusedRowHandle;
-                    gridView1.SetFocusedRowCellValue(gridView1.Columns["PaymentMoney"], frmCardPayment.GetType().GetProperty("ReturnAmount").GetValue(frmCardPayment, null));
+                    gridView1.SetFocusedRowCellValue(gridView1.Columns[PaymentColumns.PaymentMoney], frmCardPayment.GetType().GetProperty("ReturnAmount").GetValue(frmCardPayment, null));
                     ShowPayMoney();
                     btnCurrency.Select();
                 }
@@ -99,7 +99,7 @@ namespace Dorvitec.PosOne
                 DataRow drs = GenericObject.GetDataRowByDataTableSelect((System.Data.DataTable)gridView1.GridControl.DataSource, "and paymentitemid='022'");
                 decimal PaymentMoney = paidAmount;
                 if (drs != null)
-                    PaymentMoney = GenericObject.ConvertToDecimal(drs["PaymentMoney"]);
+                    PaymentMoney = GenericObject.ConvertToDecimal(drs[PaymentColumns.PaymentMoney]);
 
                 CardPaymentForm frm = new CardPaymentForm(PaymentMoney, strPaymentItemID, gridView1.GetFocusedRowCellValue(PaymentColumns.PaymentItemName).ConvertToString(), gridView1.GetFocusedRowCellValue("PaymentItemType").ConvertToString(), sale, dsD);
 
@@ -171,17 +171,17 @@ namespace Dorvitec.PosOne
         {
             // Pressing Enter in the last row's PaymentMoney cell sends two Shift+Tab key presses
             // and then focuses btnCurrency. In any other row, Enter moves down one row.
-            if (e.KeyCode == Keys.Enter && gridView1.FocusedRowHandle == gridView1.RowCount - 1 && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName.ToLower() == "paymentmoney".ToLower())
+            if (e.KeyCode == Keys.Enter && gridView1.FocusedRowHandle == gridView1.RowCount - 1 && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName.ToLower() == PaymentColumns.PaymentMoney.ToLower())
             {
                 System.Windows.Forms.SendKeys.Send("+{TAB}");
                 System.Windows.Forms.SendKeys.Send("+{TAB}");
                 btnCurrency.Focus();
             }
-            else if (e.KeyCode == Keys.Enter && gridView1.FocusedRowHandle != gridView1.RowCount - 1 && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName.ToLower() == "paymentmoney".ToLower())
+            else if (e.KeyCode == Keys.Enter && gridView1.FocusedRowHandle != gridView1.RowCount - 1 && gridView1.FocusedColumn != null && gridView1.FocusedColumn.FieldName.ToLower() == PaymentColumns.PaymentMoney.ToLower())
             {
                 gridView1.FocusedRowHandle++;
             }
-            else if (gridView1.FocusedColumn.FieldName == "PaymentMoney" && e.KeyCode == Keys.F4)
+            else if (gridView1.FocusedColumn.FieldName == PaymentColumns.PaymentMoney && e.KeyCode == Keys.F4)
             {
                 // F4 calls the same handler with null args; PaymentForm does not read them.
                 PaymentForm(null, null);

@@ -205,6 +205,7 @@ namespace Dorvitec.PosOne
             dt.Columns.Add("PaymentID", typeof(string));
             dt.Columns.Add("PaymentTime", typeof(DateTime));
             dt.Columns.Add("ModeName", typeof(string), "PayWayName");
+            dt.Columns.Add("PaymentItemID", typeof(string), "PayWayID");
             foreach (DataRow row in dt.Rows)
             {
                 // 会员卡一类（有关联名称的）付款方式在付款时打开它的付款窗口。

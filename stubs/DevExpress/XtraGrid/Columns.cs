@@ -106,7 +106,11 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
-        public RepositoryItem RealColumnEdit { get { return this.ColumnEdit; } }
+        private RepositoryItem defaultEdit;
+        /// <summary>
+        /// 列实际用的编辑器：没有指定 ColumnEdit 时为列的默认文本编辑器（同一个，设置会保留）。
+        /// </summary>
+        public RepositoryItem RealColumnEdit { get { return this.ColumnEdit ?? (this.defaultEdit ?? (this.defaultEdit = new RepositoryItemTextEdit())); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo GroupFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();

@@ -63,6 +63,8 @@ namespace Regent.Generic
         public static DataRow GetDataRowByDataTableSelect(DataTable table, string filter)
         {
             if (table == null) return null;
+            // 框架的条件串常以 "and" 开头（接在调用者的条件之后），单独使用时去掉它。
+            filter = System.Text.RegularExpressions.Regex.Replace(filter ?? "", @"^\s*and\s+", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             DataRow[] rows = table.Select(filter);
             return rows.Length > 0 ? rows[0] : null;
         }
