@@ -14,7 +14,7 @@ namespace Dorvitec.PosOne
         public const string BLINDCARDNOTFOUND = "PosVipPayment.BLINDCARDNOTFOUND";
         public const string CARDNO = "CardNo";
         public const string CARDNOCAPTION = "PosVipPayment.CARDNOCAPTION";
-        public const string CARDNOFIELDS = "UserID,CardNo,SerialID";
+        public const string CARDNOFIELDS = "UserID,CardNo,VipSerialID";
         public const string CARDNONOTEXIST = "PosVipPayment.CARDNONOTEXIST";
         public const string CHANGEBLINDNO = "PosVipPayment.CHANGEBLINDNO";
         public const string FORBIDALLPAYTYPE = "ForbidAllPayType";
@@ -40,7 +40,7 @@ namespace Dorvitec.PosOne
         public const string SMSVERIFYVIPPAY = "PosVipPayment.SMSVERIFYVIPPAY";
         public const string TITLE = "PosVipPayment.TITLE";
         public const string USERID = "UserID";
-        public const string USERIDFIELDS = "UserID,CardNo,SerialID";
+        public const string USERIDFIELDS = "UserID,CardNo,VipSerialID";
         public const string VERIFYCANCELLED = "PosVipPayment.VERIFYCANCELLED";
         public const string VERIFYINFOEMPTY = "PosVipPayment.VERIFYINFOEMPTY";
         public const string VIPALREADYEXISTS = "PosVipPayment.VIPALREADYEXISTS";

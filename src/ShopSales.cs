@@ -226,8 +226,17 @@ namespace Dorvitec.PosOne
                         StandIn.Store.Command(cn, "insert into ShopCheckPayment (CheckID, RowNo, PayWayID, PayWayName, Amount, CardNo) values (@p0, @p1, @p2, @p3, @p4, @p5)",
                             new object[] { checkID, ++rowNo, payment[0], payment[1], payment[2], payment[3] }).ExecuteNonQuery();
                     }
+                    // 会员卡付款（PosVipPayment 的表：UserID 卡号，SerialID 储值账户，PayVip 金额）：记下并从账户余额扣去。
                     SaveRows(cn, checkID, dtVipPayment, "insert into ShopCheckVipPayment (CheckID, RowNo, CardNo, PayWayID, Amount) values (@p0, @p1, @p2, @p3, @p4)",
-                        row => new object[] { Text(row, "CardNo", Text(row, "VipID", "")), Text(row, "PayWayID", Text(row, "PaymentID", "")), Number(row, "Amount", "PayAmount") });
+                        row => new object[] { Text(row, "UserID", Text(row, "CardNo", Text(row, "VipID", ""))), Text(row, "PayWayID", Text(row, "PaymentID", "")), Number(row, "PayVip", "Amount", "PayAmount") });
+                    if (dtVipPayment != null)
+                    {
+                        foreach (DataRow row in dtVipPayment.Rows)
+                        {
+                            if (row.RowState != DataRowState.Deleted && Text(row, "SerialID", "") != "")
+                                StandIn.Store.Command(cn, "update VipStoredValue set VipBalance=VipBalance-@p1 where SerialID=@p0", new object[] { Text(row, "SerialID", ""), Number(row, "PayVip", "Amount", "PayAmount") }).ExecuteNonQuery();
+                        }
+                    }
                     SaveRows(cn, checkID, dtTokenCoil, "insert into ShopCheckTokenCoil (CheckID, RowNo, TokenID, Amount) values (@p0, @p1, @p2, @p3)",
                         row => new object[] { Text(row, "TokenID", Text(row, "TokenCoilId", "")), Number(row, "Amount", "AMOUNT") });
                     SaveRows(cn, checkID, dtCheckScale, "insert into ShopCheckScale (CheckID, RowNo, SalesManID, UserID, UserName, PayAmount) values (@p0, @p1, @p2, @p3, @p4, @p5)",

@@ -12,7 +12,7 @@ namespace StandIn
         /// </summary>
         public static bool Exists(string table)
         {
-            return Convert.ToInt32(Store.Scalar("select count(*) from sqlite_master where type='table' and name=@p0", table)) > 0;
+            return Convert.ToInt32(Store.Scalar("select count(*) from sqlite_master where type in ('table','view') and name=@p0", table)) > 0;
         }
 
         private static DataTable Empty(string fields)

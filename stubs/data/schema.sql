@@ -102,3 +102,9 @@ create table VipStoredValue (VipID text, SerialID text primary key, VipBalance n
 create table SmsTemplate (TemplateID text primary key, Content text);
 -- 商品图片 (goods picture)：主窗口为选中的销售行显示商品图片（base64 PNG）
 create table GoodsPicture (GoodsID text primary key, Picture text);
+-- 付款 (payments)：会员卡付款窗口读的会员视图 V_VIP（UserID 卡号，CardNo 手机（校验码发往它），VipSerialID/SerialID 储值账户，
+-- PayType 会员付款类型，PosID 发卡门店）；付款类型 PayType（ForbidAllPayType 整单禁用其它付款）。
+alter table VipCard add column PayType text;
+create table PayType (PayType text primary key, PayTypeName text, ForbidAllPayType integer);
+create view V_VIP as select c.VipID as UserID, c.VipMobile as CardNo, s.SerialID as VipSerialID, s.SerialID as SerialID,
+  ifnull(c.PayType, '') as PayType, '' as PosID from VipCard c left join VipStoredValue s on s.VipID = c.VipID;

@@ -27,14 +27,61 @@ namespace Dorvitec.PosOne.Tests
         }
 
         /// <summary>
-        /// 在付款表格中该付款方式的金额格按 F4（打开它的付款窗口），窗口由 answer 处理。
+        /// 处理 action 中弹出的各个模态窗口（含一个窗口里再弹出的）：每个新弹出的交给 answer（返回 false 表示不认得它），
+        /// 不认得的（消息框）记下文字后关掉。返回记下的消息。
         /// </summary>
-        private static List<string> PressF4(PosCheck posCheck, string payWayID, Action<Form> answer)
+        private static List<string> Answer(Action action, Func<Form, bool> answer)
+        {
+            List<string> messages = new List<string>();
+            List<Form> handled = new List<Form>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    Form newest = null;
+                    foreach (Form form in Application.OpenForms)
+                        if (form.Modal && form.Visible && !handled.Contains(form)) newest = form;
+                    if (newest == null) return;
+                    handled.Add(newest);
+                    // 在消息循环里（计时器的处理之外）处理它，这样它里面再弹出的窗口也能由计时器找到。
+                    newest.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        if (!answer(newest))
+                        {
+                            System.Reflection.FieldInfo text = newest.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                            messages.Add(text != null ? Convert.ToString(text.GetValue(newest)) : newest.Text + " " + Texts(newest));
+                            newest.Close();
+                        }
+                    }));
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        private static string Texts(Control c)
+        {
+            string text = "";
+            foreach (Control child in c.Controls) text += child.Text + " " + Texts(child);
+            return text;
+        }
+
+        /// <summary>
+        /// 在付款表格中该付款方式的金额格按 F4（打开它的付款窗口），弹出的窗口由 answer 处理。
+        /// </summary>
+        private static List<string> PressF4(PosCheck posCheck, string payWayID, Func<Form, bool> answer)
         {
             GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
             grid.FocusedRowHandle = grid.LocateByValue(0, grid.Columns["PayWayID"], payWayID);
             grid.FocusedColumn = grid.Columns["Amount"];
-            return Modal.Answer(() => Ui.Call(posCheck, "PaymentKeyUp", grid, new KeyEventArgs(Keys.F4)), answer);
+            return Answer(() => Ui.Call(posCheck, "PaymentKeyUp", grid, new KeyEventArgs(Keys.F4)), answer);
+        }
+
+        private static decimal PaymentOf(PosCheck posCheck, string payWayID)
+        {
+            GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
+            return Convert.ToDecimal(grid.GetDataRow(grid.LocateByValue(0, grid.Columns["PayWayID"], payWayID))["Amount"]);
         }
 
         /// <summary>
@@ -66,14 +113,60 @@ namespace Dorvitec.PosOne.Tests
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
             using (PosCheck posCheck = OpenCheckout(main))
             {
-                PressF4(posCheck, "02", form => Ui.Call(form, "btnOK_Click", null, EventArgs.Empty));
+                PressF4(posCheck, "02", form => Ui.Call(form, "btnOK_Click", null, EventArgs.Empty) == null);
 
-                GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
-                Assert.Equal(358m, Convert.ToDecimal(grid.GetDataRow(grid.LocateByValue(0, grid.Columns["PayWayID"], "02"))["Amount"]));
+                Assert.Equal(358m, PaymentOf(posCheck, "02"));
                 string checkID = Confirm(main, posCheck);
 
                 Assert.Equal(358m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckPayment where CheckID=@p0 and PayWayID='02'", checkID)));
                 Assert.Equal(0L, Store.Scalar("select count(*) from ShopCheckPayment where CheckID=@p0 and PayWayID='01'", checkID));
+            }
+        }
+    
+        [Fact]
+        public void VipBalancePaysAfterTheSmsCodeAndAWrongCodeIsRefused()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = OpenCheckout(main))
+            {
+                bool refused = false;
+                decimal suggested = 0;
+                List<string> messages = PressF4(posCheck, "03", form =>
+                {
+                    if (form is PosVipPayment)
+                    {
+                        // 收银员在第一行输入会员卡号
+                        GridView grid = (GridView)Ui.Field(form, "gridView1");
+                        grid.FocusedRowHandle = 0;
+                        grid.FocusedColumn = grid.Columns["UserID"];
+                        Ui.Call(form, "DataRowsValidated", grid, new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs("V0001"));
+                        suggested = Convert.ToDecimal(grid.GetRowCellValue(0, "PayVip"));
+                        Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                        return true;
+                    }
+                    if (form is CheckByMsmForm)
+                    {
+                        Ui.Call(form, "sendSmsBtn_Click", null, EventArgs.Empty);
+                        Control code = Ui.Find<Control>(form, "validationCode");
+                        code.Text = "000000";
+                        Ui.Call(form, "confirmBtn_Click", null, EventArgs.Empty);
+                        refused = form.DialogResult == DialogResult.None;
+                        code.Text = Convert.ToString(Store.Scalar("select Code from SmsMessage where Mobile='13800000001' and Code is not null order by rowid desc limit 1"));
+                        Ui.Call(form, "confirmBtn_Click", null, EventArgs.Empty);
+                        return true;
+                    }
+                    return false;
+                });
+
+                Assert.Equal(358m, suggested);
+                Assert.True(refused);
+                Assert.Contains(messages, m => m.Contains("验证失败"));
+                Assert.Equal(358m, PaymentOf(posCheck, "03"));
+                string checkID = Confirm(main, posCheck);
+
+                Assert.Equal(142m, Convert.ToDecimal(Store.Scalar("select VipBalance from VipStoredValue where SerialID='SV0001'")));
+                Assert.Equal(358m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckVipPayment where CheckID=@p0 and CardNo='V0001'", checkID)));
             }
         }
     }

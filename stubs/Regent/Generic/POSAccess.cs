@@ -91,7 +91,8 @@ namespace Regent.Generic
         public bool IsExistColumn(string table, string column)
         {
             if (!StandIn.Tables.Exists(table)) return false;
-            foreach (DataRow row in Store.Query("select name from pragma_table_info(@p0)", table).Rows)
+            // 表名已知存在（上一行），才拼进 pragma（这个 SQLite 没有 pragma_table_info 表函数）。
+            foreach (DataRow row in Store.Query("pragma table_info(\"" + table.Replace("\"", "") + "\")").Rows)
                 if (string.Equals(Convert.ToString(row["name"]), column, StringComparison.OrdinalIgnoreCase)) return true;
             return false;
         }
