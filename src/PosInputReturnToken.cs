@@ -113,7 +113,7 @@ namespace Dorvitec.PosOne
             this.dgToken.DataSource = tbReturnToken;
             this.gvToken.Columns["TokenCode"].Caption = "CouponNO";
             this.gvToken.Columns["TokenCoilAmount"].Caption = "InputFaceValue";
-            this.gvToken.Columns["TokenCoilAmount"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
+            this.gvToken.Columns["TokenCoilAmount"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
 
             this.txtTokenCode.Select();
         }

@@ -237,8 +237,17 @@ namespace Dorvitec.PosOne
                                 StandIn.Store.Command(cn, "update VipStoredValue set VipBalance=VipBalance-@p1 where SerialID=@p0", new object[] { Text(row, "SerialID", ""), Number(row, "PayVip", "Amount", "PayAmount") }).ExecuteNonQuery();
                         }
                     }
+                    // 券（退回券窗口的表：TokenCode 券号，TokenCoilAmount 面额）：记下并把券记为已使用。
                     SaveRows(cn, checkID, dtTokenCoil, "insert into ShopCheckTokenCoil (CheckID, RowNo, TokenID, Amount) values (@p0, @p1, @p2, @p3)",
-                        row => new object[] { Text(row, "TokenID", Text(row, "TokenCoilId", "")), Number(row, "Amount", "AMOUNT") });
+                        row => new object[] { Text(row, "TokenID", Text(row, "TokenCoilId", Text(row, "TokenCode", ""))), Number(row, "Amount", "AMOUNT", "TokenCoilAmount") });
+                    if (dtTokenCoil != null)
+                    {
+                        foreach (DataRow row in dtTokenCoil.Rows)
+                        {
+                            if (row.RowState != DataRowState.Deleted)
+                                StandIn.Store.Command(cn, "update TokenCoil set Used=1 where TokenCoilId=@p0", new object[] { Text(row, "TokenID", Text(row, "TokenCoilId", Text(row, "TokenCode", ""))) }).ExecuteNonQuery();
+                        }
+                    }
                     SaveRows(cn, checkID, dtCheckScale, "insert into ShopCheckScale (CheckID, RowNo, SalesManID, UserID, UserName, PayAmount) values (@p0, @p1, @p2, @p3, @p4, @p5)",
                         row => new object[] { Text(row, "SalesManID", ""), Text(row, "UserID", ""), Text(row, "UserName", ""), Number(row, "PayAmount") });
                     SaveRows(cn, checkID, dtDepositCardUse, "insert into ShopCheckDepositCard (CheckID, RowNo, CardNo, Amount) values (@p0, @p1, @p2, @p3)",

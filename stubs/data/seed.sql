@@ -53,3 +53,7 @@ insert into Options values ('PosVipPayment.MSMVERTYVIP', 'Y');
 insert into Options values ('PosVipControlUserId', 'pos');
 insert into Options values ('PosVipControlPwd', 'pos');
 insert into SmsTemplate values ('PosVipPayment.SMSVERIFYVIPPAY', '会员卡账户 @@@@ 付款校验码 ####');
+-- 付款 (payments)：小票满 300 送 50 元的促销券（退货时要退回）；两张券，一张已使用。
+insert into PromoTokenCoilRule values ('S001', 300, 50);
+insert into TokenCoil (TokenCoilId, PaymentId, PaymentName, Amount, Remark, TokenCoilType, PostedDate, CustomerId, IsOverlay, Used) values ('T0001', '04', '代金券', 30, '满300送', '1', '2026-12-01', 'S001', 0, 0);
+insert into TokenCoil (TokenCoilId, PaymentId, PaymentName, Amount, Remark, TokenCoilType, PostedDate, CustomerId, IsOverlay, Used) values ('T0002', '04', '代金券', 20, '满300送', '1', '2026-12-01', 'S001', 0, 1);

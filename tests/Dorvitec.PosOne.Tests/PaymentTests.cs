@@ -169,5 +169,43 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(358m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckVipPayment where CheckID=@p0 and CardNo='V0001'", checkID)));
             }
         }
+    
+        [Fact]
+        public void AReturnedVoucherOfTheStoreCountsAndAnUnknownOneIsRefused()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = OpenCheckout(main))
+            {
+                string balance = null;
+                bool unknownRefused = false;
+                List<string> messages = Answer(() => Ui.Call(posCheck, "btnToken_Click", null, EventArgs.Empty), form =>
+                {
+                    if (!(form is PosInputReturnToken)) return false;
+                    Control code = Ui.Find<Control>(form, "txtTokenCode");
+                    code.Text = "T0001";
+                    Ui.Call(form, "txtTokenCode_Validating", code, new System.ComponentModel.CancelEventArgs());
+                    Ui.Call(form, "btnInput_Click", null, EventArgs.Empty);
+                    balance = Ui.Find<Control>(form, "txtAmountCoilBalance").Text;
+                    code.Text = "T9999";
+                    System.ComponentModel.CancelEventArgs check = new System.ComponentModel.CancelEventArgs();
+                    Ui.Call(form, "txtTokenCode_Validating", code, check);
+                    unknownRefused = check.Cancel;
+                    form.DialogResult = DialogResult.OK;
+                    return true;
+                });
+
+                // 满 300 送 50 的券可退 50，退回 30 的券后余 20；不存在的券被拒。
+                Assert.Equal("20", balance);
+                Assert.True(unknownRefused);
+                Assert.Contains(messages, m => m.Contains("T9999"));
+                Assert.Single(posCheck.dataTableReturnTokin.Rows);
+                ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 358m);
+                string checkID = Confirm(main, posCheck);
+
+                Assert.Equal(30m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckTokenCoil where CheckID=@p0 and TokenID='T0001'", checkID)));
+                Assert.Equal(1L, Store.Scalar("select Used from TokenCoil where TokenCoilId='T0001'"));
+            }
+        }
     }
 }
