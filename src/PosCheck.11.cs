@@ -247,7 +247,7 @@ namespace Dorvitec.PosOne
                     // checkout continues.
                     return true;
                 }
-                decimal decTotalFee = GenericObject.ConvertToDecimal(rowAlipay["SaleValue"]);
+                decimal decTotalFee = GenericObject.ConvertToDecimal(rowAlipay[PaymentColumns.PaymentMoney]);
                 if (decTotalFee == 0)
                 {
                     return true;

@@ -108,3 +108,5 @@ alter table VipCard add column PayType text;
 create table PayType (PayType text primary key, PayTypeName text, ForbidAllPayType integer);
 create view V_VIP as select c.VipID as UserID, c.VipMobile as CardNo, s.SerialID as VipSerialID, s.SerialID as SerialID,
   ifnull(c.PayType, '') as PayType, '' as PosID from VipCard c left join VipStoredValue s on s.VipID = c.VipID;
+-- 付款 (payments)：门店的支付宝接口（商户号 PartnerID、MD5 密钥 MD5Secret）。
+create table "支付宝接口信息" (ShopID text primary key, PartnerID text, MD5Secret text);

@@ -57,3 +57,8 @@ insert into SmsTemplate values ('PosVipPayment.SMSVERIFYVIPPAY', '会员卡账�
 insert into PromoTokenCoilRule values ('S001', 300, 50);
 insert into TokenCoil (TokenCoilId, PaymentId, PaymentName, Amount, Remark, TokenCoilType, PostedDate, CustomerId, IsOverlay, Used) values ('T0001', '04', '代金券', 30, '满300送', '1', '2026-12-01', 'S001', 0, 0);
 insert into TokenCoil (TokenCoilId, PaymentId, PaymentName, Amount, Remark, TokenCoilType, PostedDate, CustomerId, IsOverlay, Used) values ('T0002', '04', '代金券', 20, '满300送', '1', '2026-12-01', 'S001', 0, 1);
+-- 付款 (payments)：支付宝付款码；本店的支付宝接口；付款码免密额度（超过时要买家确认）。
+insert into PayWay values ('04', '支付宝', 1);
+insert into PayWayFlag values ('04', 70, 0, 0, null, null, 0, 0, 0, 'ALIPAY');
+insert into "支付宝接口信息" values ('S001', '2088000000000001', 'posone-md5');
+insert into Options values ('PayCodeNoPasswordLimit', '1000');

@@ -89,7 +89,12 @@ namespace Dorvitec.PosOne.Tests
         /// </summary>
         private static string Confirm(PosFormMain main, PosCheck posCheck)
         {
-            Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
+            return Confirm(main, posCheck, form => false);
+        }
+
+        private static string Confirm(PosFormMain main, PosCheck posCheck, Func<Form, bool> answer)
+        {
+            Answer(() => Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty), answer);
             Assert.Equal(DialogResult.OK, posCheck.DialogResult);
             for (int i = 0; i < 100; i++)
             {
@@ -205,6 +210,65 @@ namespace Dorvitec.PosOne.Tests
 
                 Assert.Equal(30m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckTokenCoil where CheckID=@p0 and TokenID='T0001'", checkID)));
                 Assert.Equal(1L, Store.Scalar("select Used from TokenCoil where TokenCoilId='T0001'"));
+            }
+        }
+    
+        /// <summary>
+        /// 收银员扫顾客的付款码（付款码窗口）。
+        /// </summary>
+        private static bool ScanPayCode(Form form)
+        {
+            if (!(form is Dorvitec.Pos.InputTabaoBarcodeForm)) return false;
+            ((Dorvitec.Pos.InputTabaoBarcodeForm)form).Barcode = "286501234567890123";
+            form.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        [Fact]
+        public void APaymentCodePaysThroughTheGatewayAndTheSaleIsSavedWithIt()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = OpenCheckout(main))
+            {
+                GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
+                grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);
+                string checkID = Confirm(main, posCheck, ScanPayCode);
+
+                DataRow trade = Store.Query("select * from PayTrade").Rows[0];
+                Assert.Equal("TRADE_FINISHED", trade["Status"]);
+                Assert.Equal(358m, Convert.ToDecimal(trade["Amount"]));
+                Assert.Equal("286501234567890123", trade["AuthCode"]);
+                Assert.Equal(posCheck.Response.TradeNo, trade["TradeNo"]);
+                Assert.Equal(358m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckPayment where CheckID=@p0 and PayWayID='04'", checkID)));
+            }
+        }
+
+        [Fact]
+        public void CancellingAPaymentCodeTradeThatWaitsForTheBuyerClosesIt()
+        {
+            TestStore.Fresh();
+            Store.Execute("update Options set OptionValue='100' where OptionName='PayCodeNoPasswordLimit'");
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = OpenCheckout(main))
+            {
+                GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
+                grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);
+                bool confirmAsked = false;
+                Answer(() => Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty), form =>
+                {
+                    if (ScanPayCode(form)) return true;
+                    if (!(form is PosPayConfirmForm)) return false;
+                    // 超过免密额度，买家没有确认：收银员取消。
+                    confirmAsked = true;
+                    form.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+
+                Assert.True(confirmAsked);
+                Assert.Equal("TRADE_CLOSED", Store.Scalar("select Status from PayTrade"));
+                Assert.NotEqual(DialogResult.OK, posCheck.DialogResult);
+                Assert.Equal(0L, Store.Scalar("select count(*) from ShopCheck"));
             }
         }
     }

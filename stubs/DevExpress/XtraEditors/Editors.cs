@@ -856,8 +856,10 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// 带标题的面板（System.Windows.Forms.GroupBox）。
     /// </summary>
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }

@@ -74,11 +74,17 @@ namespace Torvoza.Taobao.Agent
     /// </summary>
     internal static class Trades
     {
+        /// <summary>
+        /// 付款码记一笔交易（交易号 28 位数字，如网关所给）。金额超过免密额度（选项 PayCodeNoPasswordLimit，大于 0 时）的交易
+        /// 要买家在手机上确认，状态为 WAIT_BUYER_PAY；其余即时完成（TRADE_FINISHED）。
+        /// </summary>
         public static DataRow Pay(string gateway, string outTradeNo, string authCode, decimal amount)
         {
-            string tradeNo = gateway + DateTime.Now.ToString("yyyyMMddHHmmss") + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Store.Execute("insert into PayTrade (TradeNo, OutTradeNo, Gateway, AuthCode, Amount, RefundAmount, Status, BuyerLogonId, CreateTime) values (@p0, @p1, @p2, @p3, @p4, 0, 'TRADE_FINISHED', @p5, datetime('now','localtime'))",
-                tradeNo, outTradeNo, gateway, authCode, amount, authCode);
+            string tradeNo = DateTime.Now.ToString("yyyyMMddHHmmss") + ((long)(new Random().NextDouble() * 1e14)).ToString("00000000000000");
+            decimal limit = Regent.Generic.GenericObject.ConvertToDecimal(Store.Scalar("select OptionValue from Options where OptionName='PayCodeNoPasswordLimit'"));
+            string status = limit > 0 && amount > limit ? "WAIT_BUYER_PAY" : "TRADE_FINISHED";
+            Store.Execute("insert into PayTrade (TradeNo, OutTradeNo, Gateway, AuthCode, Amount, RefundAmount, Status, BuyerLogonId, CreateTime) values (@p0, @p1, @p2, @p3, @p4, 0, @p6, @p5, datetime('now','localtime'))",
+                tradeNo, outTradeNo, gateway, authCode, amount, authCode, status);
             return Find(outTradeNo);
         }
 
@@ -101,7 +107,8 @@ namespace Torvoza.Taobao.Agent
             if (string.IsNullOrEmpty(request.DynamicId))
                 return new AlipayAcquireCreateandpayResponse { IsError = true, ErrCode = "INVALID_PARAMETER", DetailErrorDes = "付款码为空", ResultCode = "FAIL" };
             DataRow trade = Trades.Pay("ALI", request.OutTradeNo, request.DynamicId, request.TotalFee);
-            return new AlipayAcquireCreateandpayResponse { TradeNo = Convert.ToString(trade["TradeNo"]), BuyerLogonId = Convert.ToString(trade["BuyerLogonId"]), ResultCode = "ORDER_SUCCESS_PAY_SUCCESS" };
+            return new AlipayAcquireCreateandpayResponse { TradeNo = Convert.ToString(trade["TradeNo"]), BuyerLogonId = Convert.ToString(trade["BuyerLogonId"]),
+                ResultCode = Convert.ToString(trade["Status"]) == "TRADE_FINISHED" ? "ORDER_SUCCESS_PAY_SUCCESS" : "ORDER_SUCCESS_PAY_INPROCESS" };
         }
 
         public static AlipayAcquireQueryResponse AlipayAcquireQuery(AlipayAcquireQueryRequest request)
