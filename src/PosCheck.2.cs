@@ -10,7 +10,7 @@ using Regent.LocalBusiness;
 using ScreenKeyboard;
 using DevExpress.XtraEditors;
 using System.Security.Cryptography;
-using Torvoza.Common.GenericCommon;
+using static Torvoza.Common.GenericCommon;
 using System.Data.SqlClient;
 using Torvoza.Eip.AccessRightManager;
 using MessageManager;

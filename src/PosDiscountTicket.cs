@@ -33,17 +33,17 @@ namespace Dorvitec.PosOne
         #region ========Properties========
 
         /// <summary>
-        /// Always reads null and ignores writes. It exists only to satisfy the interface.
+        /// 使用中的代币券（调用者给出，可整个替换）。
         /// </summary>
         public DataSet DsTokencoil
         {
             get
             {
-                return null;
+                return dsTokencoil;
             }
             set
             {
-                
+                dsTokencoil = value;
             }
         }
 
@@ -196,6 +196,8 @@ namespace Dorvitec.PosOne
                     priceType = GenericObject.ConvertToInt(dt.Rows[0]["UnitPriceType"]);
                     // The holder from the ticket replaces the member passed in through Vip.
                     vip = GenericObject.ConvertToString(dt.Rows[0]["Vip"]);
+                    priceOrder = GenericObject.ConvertToInt(dt.Rows[0]["PriceOrder"]);
+                    goodsQuantity = GenericObject.ConvertToInt(dt.Rows[0]["GoodsQuantity"]);
                 }
                 else
                 {

@@ -25,6 +25,10 @@ namespace Dorvitec.PosOne
         private Label labelTotalCaption;
         private Label labelTotal;
         private FlowLayoutPanel panelButtons;
+        /// <summary>
+        /// 这笔销售用的折扣券所抵扣的金额（收银窗口的折扣）。
+        /// </summary>
+        private decimal ticketDiscount;
 
         public PosFormMain(GlobalDorvitec globalDorvitec)
         {
@@ -86,6 +90,7 @@ namespace Dorvitec.PosOne
             saleDetail.Columns.Add(ModelColumnName.SaleDetail.PaymentID, typeof(string));
             this.saleInfo = new SaleInfo();
             this.saleInfo.SaleDetail = saleDetail;
+            this.ticketDiscount = 0m;
             this.gridSale.DataSource = saleDetail;
             this.labelMessage.Text = "";
             this.ShowTotal();
@@ -223,7 +228,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         internal PosCheck NewCheck()
         {
-            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
+            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, this.ticketDiscount, false, "",
                 this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID);
         }
 
@@ -243,6 +248,112 @@ namespace Dorvitec.PosOne
             this.NewSale();
             this.labelMessage.Text = "已保存小票 " + checkID;
             return checkID;
+        }
+
+        /// <summary>
+        /// 折扣券：按这笔销售的商品查券；券的抵扣按金额比例分到各销售行，收银时应收随之降低，抵扣额作收银窗口的折扣。
+        /// </summary>
+        private void buttonDiscountTicket_Click(object sender, EventArgs e)
+        {
+            if (this.saleInfo.SaleDetail.Rows.Count == 0)
+            {
+                this.labelMessage.Text = "没有要收银的商品";
+                return;
+            }
+            using (Form form = this.NewDiscountTicket())
+            {
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.ApplyDiscountTicket((IDiscountTicket)form);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 折扣券窗口（IDiscountTicket），带这笔销售的商品行。
+        /// </summary>
+        internal Form NewDiscountTicket()
+        {
+            PosDiscountTicket form = new PosDiscountTicket(this.globalDorvitec);
+            IDiscountTicket ticket = form;
+            ticket.GoodsTable = this.saleInfo.SaleDetail;
+            ticket.Vip = "";
+            return form;
+        }
+
+        /// <summary>
+        /// 券的抵扣额按各行金额的比例分摊（末行取余数），成交价随之改为金额除以数量。
+        /// </summary>
+        internal void ApplyDiscountTicket(IDiscountTicket ticket)
+        {
+            decimal total = this.Total;
+            decimal discount = Math.Min(ticket.Discount, total);
+            if (discount <= 0)
+            {
+                return;
+            }
+            decimal left = discount;
+            DataRowCollection rows = this.saleInfo.SaleDetail.Rows;
+            for (int i = 0; i < rows.Count; i++)
+            {
+                decimal amount = Convert.ToDecimal(rows[i]["Amount"]);
+                decimal share = i == rows.Count - 1 ? left : Math.Round(discount * amount / total, 2);
+                left -= share;
+                rows[i]["Amount"] = amount - share;
+                decimal count = Convert.ToDecimal(rows[i]["Count"]);
+                if (count != 0)
+                {
+                    rows[i]["Price"] = Math.Round((amount - share) / count, 2);
+                }
+            }
+            this.ticketDiscount += discount;
+            this.ShowTotal();
+            this.labelMessage.Text = "折扣券 " + ticket.DiscountTicketNo + " 抵扣 " + discount.ToString("0.00");
+        }
+
+        /// <summary>
+        /// 积分兑换：会员卡号取自商品编号框；勾选的商品所需积分记入销售（收银窗口显示它）。
+        /// </summary>
+        private void buttonExchangeGoods_Click(object sender, EventArgs e)
+        {
+            string vip = this.textGoodsCode.Text.Trim();
+            if (vip == "" || this.saleInfo.SaleDetail.Rows.Count == 0)
+            {
+                this.labelMessage.Text = "请先录入商品，并在编号框输入会员卡号";
+                return;
+            }
+            using (SelectExchangeGoods form = this.NewExchangeGoods(vip))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.saleInfo.PromoExchangeIntegral = form.ExchangeIntegral;
+                    this.textGoodsCode.Text = "";
+                    this.labelMessage.Text = "兑换积分 " + form.ExchangeIntegral.ToString("0");
+                }
+            }
+        }
+
+        /// <summary>
+        /// 积分兑换窗口：销售行（tblPosSalesDetail）、可兑换的商品（tblPosIntegralExchange）与会员的积分。
+        /// </summary>
+        internal SelectExchangeGoods NewExchangeGoods(string vip)
+        {
+            DataTable detail = new DataTable("tblPosSalesDetail");
+            foreach (string name in new string[] { "GoodsCode", "GoodsTxt" })
+                detail.Columns.Add(name, typeof(string));
+            detail.Columns.Add("AssistQuantity", typeof(int));
+            foreach (string name in new string[] { "RealPay", "SalesMoney", "UnitCoefficientTxt", "Discount", "Option", "BalanceMoney", "DpRate", "BasicMoney" })
+                detail.Columns.Add(name, typeof(decimal));
+            foreach (DataRow row in this.saleInfo.SaleDetail.Rows)
+            {
+                detail.Rows.Add(row["Goods"], row["Goodsname"], Convert.ToInt32(row["Count"]), row["Amount"], row["Amount"], row["RetailPrice"], 1m, row["Amount"], 1m, 1m, row["Amount"]);
+            }
+            DataSet ds = new DataSet();
+            ds.Tables.Add(detail);
+            DataTable exchange = Torvoza.Fgs.Agent.Generic.GetTableData("tblPosIntegralExchange", "ExchangeGoodsCode,CreditRatio", "").Tables[0].Copy();
+            exchange.TableName = "tblPosIntegralExchange";
+            ds.Tables.Add(exchange);
+            return new SelectExchangeGoods(ds, Torvoza.Vip.Agent.CustomerVip.GetIntegral(vip));
         }
 
         /// <summary>
@@ -317,6 +428,8 @@ namespace Dorvitec.PosOne
             this.panelButtons.Size = new Size(760, 70);
             // 各功能按钮（每个功能一行）
             this.AddButton("buttonCheckout", "收银", new EventHandler(this.buttonCheckout_Click));
+            this.AddButton("buttonDiscountTicket", "折扣券", new EventHandler(this.buttonDiscountTicket_Click));
+            this.AddButton("buttonExchangeGoods", "积分兑换", new EventHandler(this.buttonExchangeGoods_Click));
             this.AddButton("buttonPicture", "商品图片", new EventHandler(this.buttonPicture_Click));
             this.AddButton("buttonLock", "锁屏", new EventHandler(this.buttonLock_Click));
             this.AddButton("buttonModifyPwd", "修改密码", new EventHandler(this.buttonModifyPwd_Click));

@@ -37,7 +37,6 @@ namespace Regent.Plugin.Component.DepositCard { internal class NamespaceMarker {
 namespace Dorvitec.LocalBusiness { internal class NamespaceMarker { } }
 namespace RegentLibWindows { internal class NamespaceMarker { } }
 namespace MessageManager { internal class NamespaceMarker { } }
-namespace Torvoza.Common.GenericCommon { internal class NamespaceMarker { } }
 namespace Regent.DAL { internal class NamespaceMarker { } }
 namespace Regent.CommonUI { internal class NamespaceMarker { } }
 namespace Torvoza.XtraBusinessControl { internal class NamespaceMarker { } }

@@ -110,3 +110,9 @@ create view V_VIP as select c.VipID as UserID, c.VipMobile as CardNo, s.SerialID
   ifnull(c.PayType, '') as PayType, '' as PosID from VipCard c left join VipStoredValue s on s.VipID = c.VipID;
 -- 付款 (payments)：门店的支付宝接口（商户号 PartnerID、MD5 密钥 MD5Secret）。
 create table "支付宝接口信息" (ShopID text primary key, PartnerID text, MD5Secret text);
+-- 付款 (payments)：折扣券：券号 DiscountTicketNo、手工单号 ManualID、适用门店 ShopID 与会员 Vip（空为不限）、
+-- 抵扣金额 DiscountTicketBalance、只按单价 CheckOnlyPrice、价格类型 UnitPriceType、按价取货顺序 PriceOrder、
+-- 适用件数 GoodsQuantity、有效期 BeginDate..EndDate、已使用 Used。积分兑换商品：ExchangeGoodsCode 商品，CreditRatio 每件所需积分。
+create table DiscountTicket (DiscountTicketNo text primary key, ManualID text, ShopID text, Vip text, DiscountTicketBalance numeric,
+  CheckOnlyPrice integer, UnitPriceType integer, PriceOrder integer, GoodsQuantity integer, BeginDate text, EndDate text, Used integer);
+create table tblPosIntegralExchange (ExchangeGoodsCode text, CreditRatio numeric);

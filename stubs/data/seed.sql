@@ -62,3 +62,7 @@ insert into PayWay values ('04', '支付宝', 1);
 insert into PayWayFlag values ('04', 70, 0, 0, null, null, 0, 0, 0, 'ALIPAY');
 insert into "支付宝接口信息" values ('S001', '2088000000000001', 'posone-md5');
 insert into Options values ('PayCodeNoPasswordLimit', '1000');
+-- 付款 (payments)：一张本店 50 元的折扣券；两种可用积分兑换的商品。
+insert into DiscountTicket values ('DT0001', 'M0001', 'S001', null, 50, 0, 0, 0, 0, '2026-01-01', '2027-12-31', 0);
+insert into tblPosIntegralExchange values ('G1001', 500);
+insert into tblPosIntegralExchange values ('G1002', 900);

@@ -271,5 +271,83 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(0L, Store.Scalar("select count(*) from ShopCheck"));
             }
         }
+    
+        [Fact]
+        public void ADiscountTicketOfTheStoreLowersTheAmountCheckoutAsksForAndAnEmptyNumberIsRefused()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
+                bool emptyRefused = false;
+                List<string> messages = Answer(() => Ui.Call(main, "buttonDiscountTicket_Click", null, EventArgs.Empty), form =>
+                {
+                    if (!(form is PosDiscountTicket)) return false;
+                    Control number = Ui.Find<Control>(form, "tbTicketNO");
+                    number.Text = " ";
+                    Ui.Call(form, "btnOk_Click", null, EventArgs.Empty);
+                    emptyRefused = form.Visible && form.DialogResult == DialogResult.None;
+                    number.Text = "DT0001";
+                    Ui.Call(form, "btnOk_Click", null, EventArgs.Empty);
+                    return true;
+                });
+
+                Assert.True(emptyRefused);
+                Assert.Contains("posmsg020", messages);
+                using (PosCheck posCheck = main.NewCheck())
+                {
+                    posCheck.Show();
+                    Assert.Equal("308.00", Ui.Find<Control>(posCheck, "ugPaid").Text);
+                    Assert.Equal("50", Ui.Find<Control>(posCheck, "lblDiscountAmount").Text);
+                    ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 308m);
+                    string checkID = Confirm(main, posCheck);
+                    Assert.Equal(308m, Convert.ToDecimal(Store.Scalar("select TotalAmount from ShopCheck where CheckID=@p0", checkID)));
+                }
+            }
+        }
+
+        [Fact]
+        public void PointsExchangeAddsUpTheTickedGoodsAndRefusesMoreThanTheVipHas()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
+                Ui.Find<Control>(main, "textGoodsCode").Text = "V0001";
+                decimal both = 0;
+                bool refused = false;
+                List<string> messages = Answer(() => Ui.Call(main, "buttonExchangeGoods_Click", null, EventArgs.Empty), form =>
+                {
+                    if (!(form is SelectExchangeGoods)) return false;
+                    GridView grid = (GridView)Ui.Field(form, "gridViewGoods");
+                    Action<int, bool> tick = (row, on) =>
+                    {
+                        Ui.Call(form, "gridViewGoods_CellValueChanging", grid, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(row, grid.Columns["IsSelected"], on));
+                        grid.SetRowCellValue(row, "IsSelected", on);
+                    };
+                    // 两件都兑换要 500 + 900 积分，会员只有 1200：拒绝；只兑换牛仔裤（900）可以。
+                    tick(0, true);
+                    tick(1, true);
+                    both = ((SelectExchangeGoods)form).ExchangeIntegral;
+                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    refused = form.DialogResult == DialogResult.None;
+                    tick(0, false);
+                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    return true;
+                });
+
+                Assert.Equal(1400m, both);
+                Assert.True(refused);
+                Assert.Contains("IntegralNotEnough", messages);
+                Assert.Equal(900m, main.SaleInfo.PromoExchangeIntegral);
+                using (PosCheck posCheck = main.NewCheck())
+                {
+                    posCheck.Show();
+                    Assert.Equal("900", Ui.Find<Control>(posCheck, "ugIntegral").Text);
+                }
+            }
+        }
     }
 }
