@@ -244,8 +244,8 @@ namespace Dorvitec.PosOne
             {
                 foreach (Customer customer in aCustomer)
                 {
-                    // Items are added as "id=abbrev".
-                    this.lokCustomerID.Properties.Items.Add(customer.CustomerId.Trim() + "=" + customer.CustomerAbbrev.Trim());
+                    // Items are added as "id abbrev", so the handlers below cut the id at the first space.
+                    this.lokCustomerID.Properties.Items.Add(customer.CustomerId.Trim() + " " + customer.CustomerAbbrev.Trim());
                 }
             }
             else if (wsDorvitecGeneric.ReturnID < 0)
@@ -383,6 +383,9 @@ namespace Dorvitec.PosOne
                 // Success or failure is then read from me.ReturnID, and a system log line is
                 // written in both branches.
                 Torvoza.Fgs.Agent.Stock.UpdateShopStocktakeToStockEx(lokCustomerID.Text, lookUp1.Text, ckPicIns.Checked, ds1, userID, !ckReloadData.Checked, !ckDateCheck.Checked);
+                // 过账的结果在代理 Stock 上，交给 me，下面按 me.ReturnID 判断。
+                me.ReturnID = Torvoza.Fgs.Agent.Stock.ReturnID;
+                me.ReturnMessage = Torvoza.Fgs.Agent.Stock.ReturnMessage;
                 if (me.ReturnID < 0)
                 {
                     Dorvitec.GenericBusiness.Utility.WriteSysLog(userID, "9806", "PosOne", "校正库存：客户[" + lokCustomerID.Text + "],停盘日期[" + lookUp1.Text + "]", "");

@@ -10,7 +10,7 @@ using Regent.LocalBusiness;
 using ScreenKeyboard;
 using DevExpress.XtraEditors;
 using System.Security.Cryptography;
-using static Torvoza.Common.GenericCommon;
+using Torvoza.Common.GenericCommon;
 using System.Data.SqlClient;
 using Torvoza.Eip.AccessRightManager;
 using MessageManager;
@@ -454,7 +454,7 @@ namespace Dorvitec.PosOne
             // installed, it passes.
             if (vip)
             {
-                DataTable dtCustomerVip = CustomerVip.Select(vipCode, "VipID,VipMobile");
+                DataTable dtCustomerVip = Torvoza.Vip.Agent.CustomerVip.Select(vipCode, "VipID,VipMobile");
                 if (dtCustomerVip != null)
                 {
                     if (dtCustomerVip.Rows.Count > 0)

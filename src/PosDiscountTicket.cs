@@ -8,7 +8,7 @@ using Torvoza.Eip.Interfaces;
 using Torvoza.Common;
 using Torvoza.Fgs.Agent;
 using Dorvitec.PosOne.Properties;
-using GenericCommon = Torvoza.Common.GenericCommon;
+using GenericCommon = Regent.Common.GenericCommon;
 
 namespace Dorvitec.PosOne
 {

@@ -8,7 +8,7 @@ namespace StandIn
     public static class Tables
     {
         /// <summary>
-        /// 库中是否有该表。
+        /// 库中是否有该表（或视图）。
         /// </summary>
         public static bool Exists(string table)
         {

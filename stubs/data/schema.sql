@@ -19,6 +19,8 @@ create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid t
 create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
 create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
 create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
+-- 会员 (VIP)：会员卡（卡号、加密卡号、姓名、等级、折扣、积分、余额、有效期、发卡门店、生日）
+create table Vip (VipID text primary key, EncryptVIP text, VipName text, VipGrade text, Discount numeric, Points numeric, Balance numeric, BeginDate text, EndDate text, ShopID text, BirthDate text);
 -- 收银 (checkout)
 -- 付款方式（表 PayWay 见 ui 一段）在收银用到的标志，按 ClassID 对应：Sorter 排序（大者在前），FisCash 是现金，
 -- FisChange 可找零，FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，FlagYy 不计积分，NoSPromo 不参与促销。
@@ -95,13 +97,46 @@ create table UserDiscount (UserID text primary key, Discount numeric);
 create table PrintSetting (TemplateName text primary key, PaperWidth integer, Copies integer, FontName text, PrinterName text);
 -- 赠送促销券的规则：小票金额达到 MinAmount 送面额 TokenAmount 的券。
 create table PromoTokenCoilRule (CustomerID text, MinAmount numeric, TokenAmount numeric);
--- 短信：Mobile 手机，Content 内容，Code 校验码（校验码短信才有），SendTime 发送时刻。
-create table SmsMessage (Mobile text, Content text, Code text, SendTime text);
 -- 会员储值账户：VipID 会员卡，SerialID 账户编号，VipBalance 余额。短信模板：TemplateID 编号，Content 内容。
 create table VipStoredValue (VipID text, SerialID text primary key, VipBalance numeric);
 create table SmsTemplate (TemplateID text primary key, Content text);
 -- 商品图片 (goods picture)：主窗口为选中的销售行显示商品图片（base64 PNG）
 create table GoodsPicture (GoodsID text primary key, Picture text);
+-- 考勤、消息 (attendance, messages)
+-- 门店人员（营业员，表 SalesMan 见上）的指纹。
+create table SalesManFingerprint (SalesManID text primary key, Fingerprint text);
+-- 考勤记录：一条记录为一名人员某天某类签到（OnDutyTime）与签退（OffDutyTime）；签退后 IsCloseCheck='1'。
+create table CheckWork (RecordID integer primary key autoincrement, ShopID text, EmployeeID text, CheckType text, WorkDate text, OnDutyTime text, OffDutyTime text, Machine text, OperatorID text, IsCloseCheck text default '0');
+-- 短信（收银的校验码短信与考勤、消息一段的短信共用）：Mobile 手机，Content 内容，Code 校验码（校验码短信才有），
+-- UserID/OperatorID 发送人，VipID/VipName 收信会员，SendType 发送类别，SendTime 发送时刻。
+create table SmsMessage (MessageID integer primary key autoincrement, Mobile text, Content text, Code text, UserID text, VipID text, VipName text, SendType text, OperatorID text, SendTime text);
+-- 小票的补打记录（WebServiceRegentGeneric.BillPrint / GetBillPrintQuantity）。
+create table BillPrint (ShopID text, CheckID text, UserID text, PrintTime text);
+-- 总部的小票表名（按小票打印用）：收银保存的小票，SalesCheck 为小票号。
+create view Shop_SalesCheck as select CheckID, ShopID, CheckID as SalesCheck, ManualID, OperDate, UserID, VipID, TotalAmount from ShopCheck;
+-- 库存 (stock)：门店、客户（专柜）、仓库与批次、附近门店、云仓的库存，及其所需的选项与商品资料。
+create table GoodsClass (GoodsID text primary key, BrandName text, SeasonName text, YearName text, LinesName text, TypeName text, CostPrice numeric, DpPrice numeric);
+create table ShopStock (ShopID text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, primary key (ShopID, GoodsID, ColorID, SizeID, GoodsLong));
+create table Customer (CustomerID text primary key, CustomerAbbrev text, ShopID text, SupplierID text, SupplierAbbrev text);
+create table CustomerStock (CustomerID text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, BillNo text, primary key (CustomerID, GoodsID, ColorID, SizeID, GoodsLong));
+create table NearShop (ShopID text, NearShopID text, primary key (ShopID, NearShopID));
+create table Admin_Warehouse (Warehouse_ID text primary key, Warehouse_Name text, Manager numeric, Address text, Phone text, Memo text, Warehouse_Status integer, IsChildShop integer);
+create view Admin_Goods as select GoodsID Goods_No, GoodsName Goods_Name, UnitPrice Price, Unit Unit_Name_Stock, null Date_Arrive from Goods;
+create table Goods_GoodsArriveBatch (Goods_No text, ColorID text, SizeID text, GoodsLong text, Warehouse_ID text, Account_Month text, Account_Term text, Stock_Quantity integer, Date_PO text, Cost_USD numeric);
+create table LocalGeneric (GenericKey text primary key, GenericValue text);
+-- 盘点 (stock count)：客户（专柜）的盘点单、库存校正、POS 日结日期、单据、尺码组；账面库存即 CustomerStock（库存查询读它）。
+create table Module (ModuleID text primary key, ModuleName text);
+-- 尺码组：每组的尺码按顺序横排（SizeQty1、SizeQty2…）；商品所属尺码组。
+create table SizeClassSize (SizeClass text, SizeNo integer, SizeID text, primary key (SizeClass, SizeNo));
+create table GoodsSizeClass (GoodsID text primary key, SizeClass text);
+-- 盘点单：客户某停盘日期的实盘数量。
+create table ShopStocktake (CustomerID text, StocktakeDate text, GoodsID text, ColorID text, SizeID text, GoodsLong text, Quantity integer, primary key (CustomerID, StocktakeDate, GoodsID, ColorID, SizeID, GoodsLong));
+-- 库存校正：过账时每款的账面与实盘数量。
+create table StockCorrection (CustomerID text, CorrectDate text, GoodsID text, ColorID text, SizeID text, GoodsLong text, BookQuantity integer, CountQuantity integer, UserID text, CorrectTime text);
+-- POS 日结（同步）日期。
+create table PosBalance (ShopID text, BalanceDate text, primary key (ShopID, BalanceDate));
+-- 单据：Posted=0 为未记账。
+create table Bill (BillNo text primary key, BillType text, BillTypeName text, CustomerID text, BillDate text, Posted integer);
 -- 付款 (payments)：会员卡付款窗口读的会员视图 V_VIP（UserID 卡号，CardNo 手机（校验码发往它），VipSerialID/SerialID 储值账户，
 -- PayType 会员付款类型，PosID 发卡门店）；付款类型 PayType（ForbidAllPayType 整单禁用其它付款）。
 alter table VipCard add column PayType text;

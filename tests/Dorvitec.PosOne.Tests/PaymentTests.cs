@@ -57,6 +57,11 @@ namespace Dorvitec.PosOne.Tests
                 timer.Start();
                 action();
             }
+            // 程序不释放它打开的对话框；在这里释放，免得终结器在别的线程里释放它们（Mono 那时要重排属主窗口）。
+            foreach (Form form in handled)
+            {
+                if (!form.IsDisposed) form.Dispose();
+            }
             return messages;
         }
 
@@ -318,7 +323,14 @@ namespace Dorvitec.PosOne.Tests
             {
                 Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
                 Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
+                // 本单的会员（如主窗口“会员”按钮）：V0001 有 1200 积分。
                 Ui.Find<Control>(main, "textGoodsCode").Text = "V0001";
+                using (PosVIP posVip = (PosVIP)Ui.Call(main, "CreatePosVip"))
+                {
+                    posVip.Show();
+                    Modal.Answer(() => Ui.Call(posVip, "btnOK_Click", null, EventArgs.Empty));
+                    Ui.Call(main, "AttachVip", posVip);
+                }
                 decimal both = 0;
                 bool refused = false;
                 List<string> messages = Answer(() => Ui.Call(main, "buttonExchangeGoods_Click", null, EventArgs.Empty), form =>

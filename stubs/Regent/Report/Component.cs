@@ -18,6 +18,14 @@ namespace Regent.Report.Define
 
     public class ReportHelper
     {
+        /// <summary>
+        /// 报表服务的连接设置（操作员、报表服务账号、语言）。报表在本机按模板打印，这些值只是记下。
+        /// </summary>
+        public static string Operator { get; set; }
+        public static string WebUser { get; set; }
+        public static string WebPassword { get; set; }
+        public static string Locale { get; set; }
+
         public enum DataValueType
         {
             String,
@@ -107,8 +115,11 @@ namespace Regent.Report.Component
         public string SelectedText { get; protected set; } = "";
 
         public event ReportEvents.ValueChangedEventHandler ValueChangedEvents;
-        public event CancelEventHandler OnEditTextValidating;
-        public event KeyEventHandler OnEditKeyDown;
+        public delegate void EditTextValidating(object sender, CancelEventArgs e);
+        public delegate void EditKeyDown(object sender, KeyEventArgs e);
+
+        public event EditTextValidating OnEditTextValidating;
+        public event EditKeyDown OnEditKeyDown;
 
         protected object ResultCore
         {

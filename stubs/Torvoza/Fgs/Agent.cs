@@ -26,7 +26,7 @@ namespace Torvoza.Fgs.Agent.FgsService
 
 namespace Torvoza.Fgs.Agent
 {
-    public static class Generic
+    public static partial class Generic
     {
         public static DataTable SelectTableDataByID(string table, string fields, string keyField, object keyValue)
         {
@@ -115,7 +115,7 @@ namespace Torvoza.Fgs.Agent
         }
     }
 
-    public static class CustomerVip
+    public static partial class CustomerVip
     {
         /// <summary>
         /// 会员可兑换：卡存在且未锁定。

@@ -1,7 +1,7 @@
 // 替身：框架通用方法中折扣券窗口用到的部分：把一张表放进数据集（交给服务的参数）。
 using System.Data;
 
-namespace Torvoza.Common
+namespace Regent.Common
 {
     public static partial class GenericCommon
     {
