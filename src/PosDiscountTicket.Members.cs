@@ -13,7 +13,7 @@ namespace Dorvitec.PosOne
         private int goodsQuantity;
 
         /// <summary>
-        /// 按价格取商品的顺序（券资料的 PriceOrder：0 由高到低，1 由低到高）。
+        /// 按价格取商品的顺序（券资料的 PriceOrder）。
         /// </summary>
         public int PriceOrder
         {
@@ -21,7 +21,7 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 券适用的商品件数（券资料的 GoodsQuantity；0 为不限）。
+        /// 券适用的商品件数（券资料的 GoodsQuantity）。
         /// </summary>
         public int GoodsQuantity
         {

@@ -778,7 +778,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.panelButtons.Location = new Point(12, 408);
             this.panelButtons.Name = "panelButtons";
-            this.panelButtons.Size = new Size(760, 70);
+            this.panelButtons.Size = new Size(760, 106);
             this.labelVip.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.labelVip.ForeColor = Color.DarkBlue;
             this.labelVip.Location = new Point(12, 376);
@@ -801,7 +801,7 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonStockCount", "盘点", new EventHandler(this.buttonStockCount_Click));
             this.AddButton("buttonDiscountTicket", "折扣券", new EventHandler(this.buttonDiscountTicket_Click));
             this.AddButton("buttonExchangeGoods", "积分兑换", new EventHandler(this.buttonExchangeGoods_Click));
-            this.ClientSize = new Size(784, 490);
+            this.ClientSize = new Size(784, 526);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
             this.Controls.Add(this.labelDate);
