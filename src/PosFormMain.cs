@@ -289,11 +289,11 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 收银窗口：应收为销售合计，门店即客户，语言、会话与销售取自主窗口。
+        /// 收银窗口：应收为销售合计，门店即客户，会员卡、语言、会话与销售取自主窗口。
         /// </summary>
         internal PosCheck NewCheck()
         {
-            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, this.ticketDiscount, false, "",
+            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, this.ticketDiscount, false, this.Vip,
                 this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID);
         }
 
@@ -308,7 +308,7 @@ namespace Dorvitec.PosOne
             drCheck["CustomerID"] = this.globalDorvitec.ShopID;
             drCheck["Remark"] = posCheck.Remark;
             drCheck["UserID"] = this.globalDorvitec.UserID;
-            drCheck["VipID"] = "";
+            drCheck["VipID"] = this.Vip;
             drCheck["ChangeAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(posCheck.cheng);
             drCheck["ClassName"] = this.globalDorvitec.UserShift;
             drCheck["MachineID"] = this.globalDorvitec.Machine;
@@ -605,6 +605,47 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 订金单列表：从主窗口打开时管理订金单（可取消），不作选择。
+        /// </summary>
+        private void buttonDepositList_Click(object sender, EventArgs e)
+        {
+            using (FormDepositList form = new FormDepositList(this.globalDorvitec, true))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 门店向总仓申请补货。
+        /// </summary>
+        private void buttonRetailOrder_Click(object sender, EventArgs e)
+        {
+            using (FormRetailOrder form = new FormRetailOrder(this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 收银选项与报表模板：本门店为客户。
+        /// </summary>
+        private void buttonOption_Click(object sender, EventArgs e)
+        {
+            using (FindOption form = new FindOption(this.globalDorvitec.ShopID, this.globalDorvitec.UserID, this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 查询菜单：各查询画面按收银员的模块权限可用。
+        /// </summary>
+        private void buttonQuery_Click(object sender, EventArgs e)
+        {
+            new PosGoodsSelect(this.globalDorvitec).ShowDialog(this);
+        }
+
+        /// <summary>
         /// 折扣券：按这笔销售的商品与会员查券；券的抵扣按金额比例分到各销售行，收银时应收随之降低，抵扣额作收银窗口的折扣。
         /// </summary>
         private void buttonDiscountTicket_Click(object sender, EventArgs e)
@@ -778,7 +819,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.panelButtons.Location = new Point(12, 408);
             this.panelButtons.Name = "panelButtons";
-            this.panelButtons.Size = new Size(760, 106);
+            this.panelButtons.Size = new Size(760, 150);
             this.labelVip.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.labelVip.ForeColor = Color.DarkBlue;
             this.labelVip.Location = new Point(12, 376);
@@ -799,9 +840,13 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonPrintBillByCheckOrder", "按单补打", new EventHandler(this.buttonPrintBillByCheckOrder_Click));
             this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
             this.AddButton("buttonStockCount", "盘点", new EventHandler(this.buttonStockCount_Click));
+            this.AddButton("buttonDepositList", "订金单", new EventHandler(this.buttonDepositList_Click));
+            this.AddButton("buttonRetailOrder", "补货申请", new EventHandler(this.buttonRetailOrder_Click));
+            this.AddButton("buttonOption", "选项", new EventHandler(this.buttonOption_Click));
+            this.AddButton("buttonQuery", "查询", new EventHandler(this.buttonQuery_Click));
             this.AddButton("buttonDiscountTicket", "折扣券", new EventHandler(this.buttonDiscountTicket_Click));
             this.AddButton("buttonExchangeGoods", "积分兑换", new EventHandler(this.buttonExchangeGoods_Click));
-            this.ClientSize = new Size(784, 526);
+            this.ClientSize = new Size(784, 570);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
             this.Controls.Add(this.labelDate);

@@ -137,6 +137,30 @@ create table StockCorrection (CustomerID text, CorrectDate text, GoodsID text, C
 create table PosBalance (ShopID text, BalanceDate text, primary key (ShopID, BalanceDate));
 -- 单据：Posted=0 为未记账。
 create table Bill (BillNo text primary key, BillType text, BillTypeName text, CustomerID text, BillDate text, Posted integer);
+-- 订金、补货、选项 (deposits, replenishment, options)
+create table CheckSeries (SeriesID text primary key, SeriesName text);
+create table DepositCustomer (CustomerID text primary key, CustomerName text, Phone text);
+create table CheckOrder (ID text primary key, CheckSeriesID text, ShopID text, Date text, TakeDate text, ModifyDate text, CustomerID text, VipCardID text,
+  SalesMan text, Amount numeric, Deposit numeric, Canceled integer default 0, CancelRecord integer default 0, SourceID text, UserID text);
+create table CheckOrderDetail (CheckOrderID text, SeriesID text, GoodsID text, ColorID text, SizeID text, Quantity integer, RetailPrice numeric);
+create table UserRightAdd (UserID text, ModuleID text, AddNew integer, Modify integer, DeleteRec integer, ReadRec integer, Post integer, primary key (UserID, ModuleID));
+create table if not exists LocalGeneric (GenericKey text primary key, GenericValue text);
+create table LocalOptions (OptionID text primary key, OptionValue text);
+create table OptionsCombo (OptionID text, ItemID text, ItemName text, primary key (OptionID, ItemID));
+create table ServerObject (ObjectName text, ObjectType text, primary key (ObjectName, ObjectType));
+create table Machine (CustomerID text, MachineID text, MachineName text, primary key (CustomerID, MachineID));
+create table ReportTemplate (Module text, PrintType text, Title text, Layout text, ModifyDate text, primary key (Module, PrintType));
+create table if not exists Admin_Warehouse (Warehouse_ID text primary key, Warehouse_Name text, Manager numeric, Address text, Phone text, Memo text, Warehouse_Status integer, IsChildShop integer);
+create table UserWarehouse (UserID text, WarehouseID text, primary key (UserID, WarehouseID));
+create table ShopReplenish (SendBillNo text, ShopID text, WarehouseID text, BillDate text, GoodsID text, ColorID text, SizeID text, SuggestQty integer, WaitSendQty integer, AssistantName text);
+create table BuOrder (BillNo text primary key, WarehouseID text, BillDate text, UserID text, Comment text, IsDraft integer, Confirmed integer, CreateTime text);
+create table BuOrderDetail (BillNo text, RowNo integer, RefuseBillNo text, GoodsID text, ColorSizeNo text, SizeNo integer, Quantity integer, ExpectArriveDate text);
+create table RechargeTurnCard (ID text primary key, ShopID text, OldCardID text, NewCardID text, Amount numeric, TurnDate text, UserID text);
+create table IntegralTurnCard (ID text primary key, ShopID text, OldCardID text, NewCardID text, Integral numeric, TurnDate text, UserID text);
+-- 查询菜单 (query)：进店客流每次登记一行（ShopID 门店，CountTime 时刻 yyyy-MM-dd HH:mm:ss，Tickets 人数，ServiceAdd 1=手输人数）；
+-- 销售目标（ShopID 门店，TargetMonth yyyy-MM，TargetAmount 目标金额）。
+create table InShopCount (ShopID text, CountTime text, Tickets integer, ServiceAdd integer);
+create table SaleTarget (ShopID text, TargetMonth text, TargetAmount numeric, primary key (ShopID, TargetMonth));
 -- 付款 (payments)：会员卡付款窗口读的会员视图 V_VIP（UserID 卡号，CardNo 手机（校验码发往它），VipSerialID/SerialID 储值账户，
 -- PayType 会员付款类型，PosID 发卡门店）；付款类型 PayType（ForbidAllPayType 整单禁用其它付款）。
 alter table VipCard add column PayType text;

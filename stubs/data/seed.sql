@@ -135,6 +135,58 @@ insert into StockCorrection values ('C001', '2026-11-30', 'G1001', '01', 'M', ''
 insert into Language values ('zh-CN', '158PosOne.btnExec1', '校正库存');
 insert into Language values ('zh-CN', '158PosOne.158181', '请选择盘点日期');
 insert into Language values ('zh-CN', '158PosOne.158187', '请选择盘点机构');
+-- 订金、补货、选项 (deposits, replenishment, options)
+insert into CheckSeries values ('DJ', '订金单');
+insert into DepositCustomer values ('C001', '周晓梅', '13800010001');
+insert into DepositCustomer values ('C002', '孙立', '13800010002');
+insert into DepositCustomer values ('C003', '吴迪', '13800010003');
+insert into CheckOrder values ('DJ2026120001', 'DJ', 'S001', '2026-12-10', '2026-12-20', '2026-12-10 10:15:00', 'C001', null, '0001', 358.00, 100.00, 0, 0, null, '0001');
+insert into CheckOrder values ('DJ2026120002', 'DJ', 'S001', '2026-12-12', '2026-12-22', '2026-12-12 16:40:00', 'C002', null, '0002', 259.00, 50.00, 0, 0, null, '0002');
+insert into CheckOrder values ('DJ2026120003', 'DJ', 'S002', '2026-12-11', '2026-12-21', '2026-12-11 11:05:00', 'C003', null, '0001', 188.50, 80.00, 0, 0, null, '0001');
+insert into CheckOrderDetail values ('DJ2026120001', 'DJ', 'G1001', '02', 'L', 1, 99.00);
+insert into CheckOrderDetail values ('DJ2026120001', 'DJ', 'G1002', '01', 'M', 1, 259.00);
+insert into CheckOrderDetail values ('DJ2026120002', 'DJ', 'G1002', '01', 'M', 1, 259.00);
+insert into CheckOrderDetail values ('DJ2026120003', 'DJ', 'G1003', '03', 'S', 1, 188.50);
+insert into UserRightAdd values ('0001', '349030117011110002', 1, 1, 1, 1, 1);
+insert into UserRightAdd values ('0002', '349030117011110002', 0, 0, 0, 1, 0);
+insert into Machine values ('S001', '01', '收银一号机');
+insert into Machine values ('S001', '02', '收银二号机');
+insert into Machine values ('S002', '01', '东门收银机');
+insert into ReportTemplate values ('ShoppingList', '', '购物小票', 'GoodsName Quantity RetailPrice Amount', '2026-12-01 09:00:00');
+insert into ReportTemplate values ('FormCheckOrderPrintPreview', '', '订金单', 'ID Date TakeDate CustomerName Amount Deposit', '2026-12-01 09:00:00');
+insert or ignore into Admin_Warehouse values ('W01', '总仓', 0, '杭州市余杭区仓前街道', '0571-88880001', '', 0, 1);
+insert or ignore into Admin_Warehouse values ('W02', '东区仓', 0, '宁波市鄞州区', '0574-88880002', '', 0, 1);
+insert into UserWarehouse values ('0001', 'W01');
+insert into UserWarehouse values ('0001', 'W02');
+insert into UserWarehouse values ('0002', 'W01');
+insert into ShopReplenish values ('FH2026120001', 'S001', 'W01', '2026-12-05', 'G1001', '01', 'M', 3, 5, '王芳');
+insert into ShopReplenish values ('FH2026120001', 'S001', 'W01', '2026-12-05', 'G1001', '02', 'L', 2, 4, '王芳');
+insert into ShopReplenish values ('FH2026120001', 'S001', 'W01', '2026-12-05', 'G1002', '01', 'M', 4, 6, '王芳');
+insert into ShopReplenish values ('FH2026120002', 'S001', 'W02', '2026-12-08', 'G1003', '03', 'S', 2, 2, '陈静');
+insert into ShopReplenish values ('FH2026120003', 'S002', 'W01', '2026-12-08', 'G1003', '03', 'S', 1, 3, '刘洋');
+insert into RechargeTurnCard values ('ZK0001', 'S001', 'V1001', 'V2001', 500.00, '2026-12-01', '0001');
+insert into IntegralTurnCard values ('JK0001', 'S001', 'V1001', 'V2001', 1200, '2026-12-01', '0001');
+-- 选项画面（FindOption）按语言键取的几项文字：下拉列表的两列名、编号与名称的分隔符、改名所用的筛选（没有相符的行）。
+insert into Language values ('zh-CN', '39260', 'ID');
+insert into Language values ('zh-CN', '39282', 'Name');
+insert into Language values ('zh-CN', '37168', ':');
+insert into Language values ('zh-CN', '41514', ':');
+insert into Language values ('zh-CN', '39420', 'ID IS NULL');
+-- 查询菜单 (query)：收银员 0001 的查询权限（不给 Form_DailyReportQueryByPosId，菜单的“会员查询”按钮因此不可用）；
+-- 中心店本月销售目标；会员 V0001 的代金券（一张今天发的，一张已用过）。小票由收银保存（测试各自存入）。
+insert into UserModuleRight values ('0001', 'FormGoodsDetail');
+insert into UserModuleRight values ('0001', 'Form_PosFormChange');
+insert into UserModuleRight values ('0001', 'FormOffLineonsumedetail');
+insert into UserModuleRight values ('0001', 'PosSalemanAchievement');
+insert into UserModuleRight values ('0001', 'PosCashReceiveInquire');
+insert into UserModuleRight values ('0001', 'PosStatistics');
+insert into UserModuleRight values ('0001', 'PosVipRegister');
+insert into UserModuleRight values ('0001', 'FormInShopCount');
+insert into UserModuleRight values ('0001', 'PosVipAlternative');
+insert into UserModuleRight values ('0001', 'PosCashStockChange');
+insert into SaleTarget values ('S001', '2026-12', 10000);
+insert into TokenCoil values ('DJQ0001', '04', '代金券', 20, '满200减20', 'A', 'FQ2026110001', '2026-11-01', '2026-12-31', 'S001', '中心店', 'V0001', '200', 0, 1);
+insert into TokenCoil values ('DJQ0002', '04', '代金券', 50, '满500减50', 'B', 'FQ2026120001', date('now','localtime'), '2027-03-31', 'S001', '中心店', 'V0001', '500', 0, 0);
 -- 付款 (payments)：会员卡 V0001 的储值账户与积分（同 Vip 表的余额与积分）、付款类型、已确认入会（ClientToken）；会员卡付款要短信校验（会员中心的账号）；校验码短信模板。
 insert into PayType values ('1', '储值卡', 0);
 update VipCard set ClientToken='c0ffee01', PayType='1' where VipID='V0001';

@@ -5,7 +5,7 @@ using StandIn;
 
 namespace Regent.LocalBusiness
 {
-    public class CheckBusiness
+    public partial class CheckBusiness
     {
         /// <summary>
         /// 本地库有这张小票（小票号或手工单号）。

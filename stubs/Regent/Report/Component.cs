@@ -265,6 +265,15 @@ namespace Regent.Report.Component
             get { return this.MainView as GridView; }
         }
 
+        /// <summary>
+        /// 表格的数据表。
+        /// </summary>
+        public new DataTable DataSource
+        {
+            get { return base.DataSource as DataTable; }
+            set { base.DataSource = value; }
+        }
+
         public string GoodsNoFieldName { get; set; } = "";
         public string GoodsNo { get; set; } = "";
         public string GoodsTable { get; set; } = "";

@@ -5,19 +5,6 @@ namespace Torvoza.Eip
 {
     public static partial class BusinessCommon
     {
-        /// <summary>
-        /// 空的查询条件集：一张表，每行一个条件（字段 FieldName、值 FieldValue）。
-        /// </summary>
-        public static DataSet GetFilterDataSet()
-        {
-            DataTable table = new DataTable("Filter");
-            table.Columns.Add("FieldName", typeof(string));
-            table.Columns.Add("FieldValue", typeof(object));
-            DataSet dataSet = new DataSet();
-            dataSet.Tables.Add(table);
-            return dataSet;
-        }
-
         public static void AddFilter(string fieldName, object value, DataTable filterTable)
         {
             filterTable.Rows.Add(fieldName, value);
