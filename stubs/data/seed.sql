@@ -194,3 +194,25 @@ insert into UserRightAdd values ('0002', 'PosDayBalance', 0, 0, 0, 1, 0);
 insert into Language values ('zh-CN', 'PosDayBalanceDel.PosDayBalanceDeleteErroText1', '请选择要删除的日结日期');
 insert into Language values ('zh-CN', 'PosDayBalanceDel.DeleteDateSucceedMessage', '日结日期已删除，系统将重新启动');
 insert into PosDayBalanceLocal values ('S001', '2026-12-12', 0, '2026-12-12 22:00:00');
+-- 付款 (payments)：会员卡 V0001 的储值账户与积分（同 Vip 表的余额与积分）、付款类型、已确认入会（ClientToken）；会员卡付款要短信校验（会员中心的账号）；校验码短信模板。
+insert into PayType values ('1', '储值卡', 0);
+update VipCard set ClientToken='c0ffee01', PayType='1' where VipID='V0001';
+insert into VipStoredValue values ('V0001', 'SV0001', 500);
+insert into VipIntegral values ('V0001', 1200);
+insert into Options values ('PosVipPayment.MSMVERTYVIP', 'Y');
+insert into Options values ('PosVipControlUserId', 'pos');
+insert into Options values ('PosVipControlPwd', 'pos');
+insert into SmsTemplate values ('PosVipPayment.SMSVERIFYVIPPAY', '会员卡账户 @@@@ 付款校验码 ####');
+-- 付款 (payments)：小票满 300 送 50 元的促销券（退货时要退回）；两张券，一张已使用。
+insert into PromoTokenCoilRule values ('S001', 300, 50);
+insert into TokenCoil (TokenCoilId, PaymentId, PaymentName, Amount, Remark, TokenCoilType, PostedDate, CustomerId, IsOverlay, Used) values ('T0001', '04', '代金券', 30, '满300送', '1', '2026-12-01', 'S001', 0, 0);
+insert into TokenCoil (TokenCoilId, PaymentId, PaymentName, Amount, Remark, TokenCoilType, PostedDate, CustomerId, IsOverlay, Used) values ('T0002', '04', '代金券', 20, '满300送', '1', '2026-12-01', 'S001', 0, 1);
+-- 付款 (payments)：支付宝付款码；本店的支付宝接口；付款码免密额度（超过时要买家确认）。
+insert into PayWay values ('04', '支付宝', 1);
+insert into PayWayFlag values ('04', 70, 0, 0, null, null, 0, 0, 0, 'ALIPAY');
+insert into "支付宝接口信息" values ('S001', '2088000000000001', 'posone-md5');
+insert into Options values ('PayCodeNoPasswordLimit', '1000');
+-- 付款 (payments)：一张本店 50 元的折扣券；两种可用积分兑换的商品。
+insert into DiscountTicket values ('DT0001', 'M0001', 'S001', null, 50, 0, 0, 0, 0, '2026-01-01', '2027-12-31', 0);
+insert into tblPosIntegralExchange values ('G1001', 500);
+insert into tblPosIntegralExchange values ('G1002', 900);
