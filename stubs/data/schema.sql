@@ -7,3 +7,14 @@ create table Color (ColorID text primary key, ColorName text);
 create table Size (SizeID text primary key, SizeName text);
 create table Goods (GoodsID text primary key, GoodsName text, UnitPrice numeric, Unit text, PicturePath text);
 create table Barcode (Barcode text primary key, GoodsID text, ColorID text, SizeID text);
+-- 商场 (mall)：模特、营销活动、商品电商说明、后场盘点单。
+create table EMWSHOP (NAME text primary key);
+create table EMULANT (IID text primary key, NAME varchar(50), CHI varchar(50), WZ varchar(50), DAT datetime, IMEM varchar(200), X numeric, Y numeric, MCX numeric, MCY numeric, SHOP text, EmployeeID text);
+create table MarketActivity (ActivityID text primary key, ActivityName varchar(50), ActivityDescription varchar(200), BeginDate datetime, EndDate datetime, MaxPrice numeric, CustomerID text, EmployeeID text);
+create table MarketActivityDetail (ActivityID text, ProductID text, ProductStatus integer);
+create table Marketplace (MarketplaceID text primary key, MarketplaceName text);
+create table USER_Explain (Explain_id text primary key, Explain_name varchar(50), Explain_content varchar(500), company_id text, company_name text, marketplaceId text, VALID text, EmployeeID text);
+create table ScBackstoreApply (BillID text primary key, ShopID text, ShopName text, OperateDate datetime, make_Qty numeric, CreateDate datetime, ScCheckName text, DiffQty numeric, CheckCode text, customer text, salesman text, place text, Check_Qty numeric, Remark varchar(200), Posted boolean, Reviewed boolean, UserID text, ReviewedOperatorID text);
+create table ScBackstoreApplyGoods (BillID text, DetailId text, Item_No text, ItemName text, Make_Qty numeric, ItemPrice numeric, StatusCode integer, Remark text);
+create table ScBackstoreApplySize (BillID text, DetailId text, ColorId text, SizeId text, SizeNo integer, Qty numeric);
+create table StockDate (ShopID text primary key, StockDate datetime);
