@@ -18,3 +18,7 @@ create table ScBackstoreApply (BillID text primary key, ShopID text, ShopName te
 create table ScBackstoreApplyGoods (BillID text, DetailId text, Item_No text, ItemName text, Make_Qty numeric, ItemPrice numeric, StatusCode integer, Remark text);
 create table ScBackstoreApplySize (BillID text, DetailId text, ColorId text, SizeId text, SizeNo integer, Qty numeric);
 create table StockDate (ShopID text primary key, StockDate datetime);
+create table KeyDefine (KeyName text primary key, KeyLabel text);
+create table CustomerStock (CustomerID text, GoodsID text, ColorID text, LongID text, SizeNo integer, Qty integer, OrderQty integer);
+create table CustomerExchange (ShopID text, GoodsID text, ColorID text, LongID text, SizeColumn text, Qty integer);
+create table BillMessage (BillID text, Page text, BillType text, UserID text, UserName text, SendTime text, Message text);

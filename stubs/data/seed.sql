@@ -33,3 +33,5 @@ insert into ScBackstoreApplyGoods values ('SBA-S001-0001', '1', 'G1001', '棉质
 insert into ScBackstoreApplySize values ('SBA-S001-0001', '1', '01', '', 2, 2);
 insert into ScBackstoreApplySize values ('SBA-S001-0001', '1', '02', '', 3, 1);
 insert into StockDate values ('S001', '2026-12-01 00:00:00');
+insert into KeyDefine values ('filter', '模特查询');
+insert into CustomerStock values ('S001', 'G1001', '01', '', 2, 5, 1);
