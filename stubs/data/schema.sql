@@ -14,7 +14,7 @@ create table MarketActivity (ActivityID text primary key, ActivityName varchar(5
 create table MarketActivityDetail (ActivityID text, ProductID text, ProductStatus integer);
 create table Marketplace (MarketplaceID text primary key, MarketplaceName text);
 create table USER_Explain (Explain_id text primary key, Explain_name varchar(50), Explain_content varchar(500), company_id text, company_name text, marketplaceId text, VALID text, EmployeeID text);
-create table ScBackstoreApply (BillID text primary key, ShopID text, ShopName text, OperateDate datetime, make_Qty numeric, CreateDate datetime, ScCheckName text, DiffQty numeric, CheckCode text, customer text, salesman text, place text, Check_Qty numeric, Remark varchar(200), Posted boolean, Reviewed boolean, UserID text, ReviewedOperatorID text);
+create table ScBackstoreApply (BillID text primary key, ShopID text, ShopName text, OperateDate datetime, make_Qty numeric, CreateDate datetime, ScCheckName text, DiffQty numeric, CheckCode text, customer text, salesman text, place text, Check_Qty numeric, Remark varchar(200), Posted boolean, Reviewed boolean, UserID text, ReviewedOperatorID text, PrintTimes integer);
 create table ScBackstoreApplyGoods (BillID text, DetailId text, Item_No text, ItemName text, Make_Qty numeric, ItemPrice numeric, StatusCode integer, Remark text);
 create table ScBackstoreApplySize (BillID text, DetailId text, ColorId text, SizeId text, SizeNo integer, Qty numeric);
 create table StockDate (ShopID text primary key, StockDate datetime);

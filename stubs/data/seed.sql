@@ -28,7 +28,7 @@ insert into MarketActivityDetail values ('MA0001', 'G1002', 0);
 insert into Marketplace values ('TMALL', '天猫');
 insert into Marketplace values ('JD', '京东');
 insert into USER_Explain values ('EX0001', '洗涤说明', '冷水手洗', 'C01', '总公司', 'TMALL', 'Y', '0001');
-insert into ScBackstoreApply values ('SBA-S001-0001', 'S001', '中心店', '2026-12-10 00:00:00', 3, '2026-12-10 00:00:00', '张敏', 0, '', '', '', '后场', 0, '月中盘点', 0, 0, '0001', '');
+insert into ScBackstoreApply values ('SBA-S001-0001', 'S001', '中心店', '2026-12-10 00:00:00', 3, '2026-12-10 00:00:00', '张敏', 0, '', '', '', '后场', 0, '月中盘点', 0, 0, '0001', '', 0);
 insert into ScBackstoreApplyGoods values ('SBA-S001-0001', '1', 'G1001', '棉质T恤', 3, 99.00, 0, '');
 insert into ScBackstoreApplySize values ('SBA-S001-0001', '1', '01', '', 2, 2);
 insert into ScBackstoreApplySize values ('SBA-S001-0001', '1', '02', '', 3, 1);

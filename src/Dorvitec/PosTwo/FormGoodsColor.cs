@@ -287,7 +287,7 @@ namespace Dorvitec.PosTwo
         {
             if (colName.Length > 1)
             {
-                if ((colName.Substring(0, 1).ToLower() == "SizeValue#") && Regex.IsMatch(colName.Substring(1), "^[0-9]+$"))
+                if (colName.StartsWith("SizeValue#") && Regex.IsMatch(colName.Substring("SizeValue#".Length), "^[0-9]+$"))
                 {
                     return true;
                 }

@@ -360,6 +360,10 @@ namespace Dorvitec.PosTwo
             this.textBox_Explain_id.Enabled = false;
             ClearControlValues();
             GetComobox();
+            // 过滤器的条件表（每次查询在其中加一行 FilterID）
+            DataSet filterSet = new DataSet();
+            filterSet.Tables.Add().Columns.Add("FilterID", typeof(string));
+            this.filterControl1.FilterTable = filterSet;
         }
 
         #region 查询
