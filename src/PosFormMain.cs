@@ -9,7 +9,7 @@ namespace Dorvitec.PosOne
     /// <summary>
     /// 收银主窗口：会话信息、正在录入的销售（商品编号框、销售明细、合计），以及打开各功能的按钮。
     /// </summary>
-    public class PosFormMain : Form
+    public class PosFormMain : Regent.Windows.FormConsoleBase
     {
         private GlobalDorvitec globalDorvitec;
         private SaleInfo saleInfo;
@@ -195,6 +195,26 @@ namespace Dorvitec.PosOne
             new FormGoodsPicture().ShowPicture(file);
         }
 
+        private void buttonEmulant_Click(object sender, EventArgs e)
+        {
+            new Dorvitec.PosTwo.FormEmulant(this).Show(this);
+        }
+
+        private void buttonMarketActivity_Click(object sender, EventArgs e)
+        {
+            new Dorvitec.PosTwo.FormMarketActivity(this).Show(this);
+        }
+
+        private void buttonMarketPlaceExplain_Click(object sender, EventArgs e)
+        {
+            new Dorvitec.PosTwo.FormMarketPlaceExplain(this).Show(this);
+        }
+
+        private void buttonScBackstoreApply_Click(object sender, EventArgs e)
+        {
+            new Dorvitec.PosTwo.FormScBackstoreApply(this).Show(this);
+        }
+
         /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
@@ -270,6 +290,10 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonLock", "锁屏", new EventHandler(this.buttonLock_Click));
             this.AddButton("buttonModifyPwd", "修改密码", new EventHandler(this.buttonModifyPwd_Click));
             this.AddButton("buttonAbout", "关于", new EventHandler(this.buttonAbout_Click));
+            this.AddButton("buttonEmulant", "模特管理", new EventHandler(this.buttonEmulant_Click));
+            this.AddButton("buttonMarketActivity", "营销活动", new EventHandler(this.buttonMarketActivity_Click));
+            this.AddButton("buttonMarketPlaceExplain", "商品电商说明", new EventHandler(this.buttonMarketPlaceExplain_Click));
+            this.AddButton("buttonScBackstoreApply", "后场盘点", new EventHandler(this.buttonScBackstoreApply_Click));
             this.ClientSize = new Size(784, 490);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);

@@ -435,7 +435,7 @@ namespace Dorvitec.PosTwo
             this.cmbEmulant0Name = new DevExpress.XtraEditors.ComboBoxEdit();
             this.panelQuery = new DevExpress.XtraEditors.PanelControl();
             this.btnQuery = new DevExpress.XtraEditors.SimpleButton();
-            this.emulantFilter1 = new Regent.PosOne.EmulantFilter();
+            this.emulantFilter1 = new Dorvitec.PosOne.EmulantFilter();
             this.panelDetail = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();

@@ -51,8 +51,10 @@ namespace DevExpress.XtraTab
     /// <summary>
     /// 标签页控件：SelectedTabPage、SelectedTabPageIndex 与 SelectedPageChanged 事件。
     /// </summary>
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private XtraTabPage previous;
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -35,7 +35,7 @@ namespace Torvoza.Controls
     }
 
     /// <summary>
-    /// 表格视图：AllowAddRow/AllowDeleteRow 决定 AddNewRow/DeleteRow 是否生效；NewRow 即 InitNewRow。
+    /// 表格视图：AllowAddRow/AllowDeleteRow 决定 AddNewRow/DeleteRow 是否生效；NewRow 即 AddNewRow。
     /// </summary>
     public class DevGridView : GridView
     {
@@ -43,10 +43,12 @@ namespace Torvoza.Controls
         public bool AllowAddRow { get; set; } = true;
         public bool AllowDeleteRow { get; set; } = true;
 
-        public event InitNewRowEventHandler NewRow
+        /// <summary>
+        /// 加一行新行（同 AddNewRow，引发 InitNewRow）。
+        /// </summary>
+        public void NewRow()
         {
-            add { this.InitNewRow += value; }
-            remove { this.InitNewRow -= value; }
+            this.AddNewRow();
         }
 
         public override void AddNewRow()
@@ -85,20 +87,28 @@ namespace Torvoza.Controls
 
         public string Separator { get; set; } = ",";
 
-        public object Value
+        public string Value
         {
-            get { return this.EditValue; }
+            get { return Convert.ToString(this.EditValue); }
             set { this.EditValue = value; }
         }
 
+        /// <summary>
+        /// 显示的文字；没有数据源可查时由调用方直接给出。
+        /// </summary>
         public string Display
         {
             get { return this.Text; }
+            set { this.Text = value; }
         }
 
+        /// <summary>
+        /// 选中的行；设为某行时值取该行的 ValueMember，设为 null 时保留现有的值。
+        /// </summary>
         public DataRow CurrentRow
         {
             get { DataRowView drv = this.GetSelectedDataRow() as DataRowView; return drv == null ? null : drv.Row; }
+            set { if (value != null && !string.IsNullOrEmpty(this.ValueMember)) this.EditValue = value[this.ValueMember]; }
         }
     }
 

@@ -10,6 +10,17 @@ namespace Torvoza.Controls
         protected GroupControl groupControl2;
         protected GroupControl groupControl3;
 
+        /// <summary>
+        /// 所属模块与使用者（过滤条件按它们保存与读取）。
+        /// </summary>
+        public string ModuleID { get; set; }
+        public string UserID { get; set; }
+        /// <summary>
+        /// 过滤器的数据（给派生过滤器的下拉框等用）。
+        /// </summary>
+        public System.Data.DataSet FilterData { get; set; }
+        public bool EnableIXtraResizeableControlInterfaceProxy { get; set; }
+
         public ModuleFilter()
         {
             this.groupControl1 = new GroupControl();
