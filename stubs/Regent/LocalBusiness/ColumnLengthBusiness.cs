@@ -1,6 +1,5 @@
 // 替身：框架取数据库字段长度的业务类。长度取自替身库表结构中 varchar(n) 的 n。
 using System;
-using System.Data;
 using System.Text.RegularExpressions;
 using StandIn;
 
@@ -13,16 +12,9 @@ namespace Regent.LocalBusiness
         /// </summary>
         public int GetColumnLength(string tableName, string columnName)
         {
-            DataTable columns = Store.Query("select name, type from pragma_table_info(@p0)", tableName);
-            foreach (DataRow row in columns.Rows)
-            {
-                if (string.Equals(Convert.ToString(row["name"]), columnName, StringComparison.OrdinalIgnoreCase))
-                {
-                    Match m = Regex.Match(Convert.ToString(row["type"]), @"\((\d+)\)");
-                    return m.Success ? int.Parse(m.Groups[1].Value) : 0;
-                }
-            }
-            return 0;
+            string create = Convert.ToString(Store.Scalar("select sql from sqlite_master where type='table' and lower(name)=lower(@p0)", tableName));
+            Match m = Regex.Match(create, @"[(,]\s*" + Regex.Escape(columnName) + @"\s+\w+\s*\((\d+)\)", RegexOptions.IgnoreCase);
+            return m.Success ? int.Parse(m.Groups[1].Value) : 0;
         }
     }
 }
