@@ -146,6 +146,129 @@ namespace Dorvitec.PosOne.Tests
             }
         }
 
+        [Fact]
+        public void BackstoreCountFilterFindsSavesTwoGoodsWithColourSizeQuantitiesAndRefusesAnEmptyBill()
+        {
+            using (PosFormMain main = new PosFormMain(TestStore.Fresh()))
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                FormScBackstoreApply form = Open<FormScBackstoreApply>(main, "buttonScBackstoreApply_Click");
+                GridView list = (GridView)Ui.Field(form, "devGridView1");
+                GridView goods = (GridView)Ui.Field(form, "devGridView2");
+
+                Ui.Call(form, "btnReportQuery_Click", null, EventArgs.Empty);
+                Assert.Equal(1, list.RowCount);
+                Assert.Equal(1, goods.RowCount);
+                Assert.Equal(3m, Convert.ToDecimal(goods.GetDataRow(0)["Make_Qty"]));
+
+                // 空单：拒绝
+                Click(form, "toolBarManager_New_ItemClick");
+                Click(form, "toolBarManager_Save_ItemClick");
+                Assert.Contains("单据明细不能为空！", boxes.Shown);
+                Assert.Equal(1L, Store.Scalar("select count(*) from ScBackstoreApply"));
+
+                // 两行货品，各自在色码窗口里录入数量
+                EnterGoods(form, goods, "G1001");
+                SizeQuantities(form, goods, new[] { 2, 0 }, new[] { 0, 1 });
+                Assert.Equal(3m, Convert.ToDecimal(goods.GetFocusedDataRow()["Make_Qty"]));
+                Ui.Call(form, "devGridView2_KeyDown", goods, new KeyEventArgs(Keys.Down));
+                EnterGoods(form, goods, "G1003");
+                SizeQuantities(form, goods, new[] { 4 });
+                Assert.Equal(4m, Convert.ToDecimal(goods.GetFocusedDataRow()["Make_Qty"]));
+                Assert.Equal(188.50m, Convert.ToDecimal(goods.GetFocusedDataRow()["ItemPrice"]));
+
+                ((Control)Ui.Field(form, "txtRemark")).Text = "年末盘点";
+                Click(form, "toolBarManager_Save_ItemClick");
+                Assert.Contains("Token0007", boxes.Shown);
+                Assert.Equal("SBA-S001-0002", Ui.Find<Control>(form, "txtBillNumber").Text);
+                Assert.Equal(7L, Store.Scalar("select sum(Qty) from ScBackstoreApplySize where BillID='SBA-S001-0002'"));
+                Assert.Equal(2L, Store.Scalar("select count(*) from ScBackstoreApplyGoods where BillID='SBA-S001-0002'"));
+
+                Ui.Call(form, "btnReportQuery_Click", null, EventArgs.Empty);
+                Assert.Equal(2, list.RowCount);
+                BusinessCommonFocus(list, "BillID", "SBA-S001-0002");
+                Assert.Equal(2, goods.RowCount);
+                Assert.Equal("年末盘点", ((Control)Ui.Field(form, "txtRemark")).Text);
+                DataRow bill = Store.Query("select ShopID, date(OperateDate) as OperateDate, UserID from ScBackstoreApply where BillID='SBA-S001-0002'").Rows[0];
+                Assert.Equal("S001", bill["ShopID"]);
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), bill["OperateDate"]);
+            }
+        }
+
+        /// <summary>
+        /// 在明细表格的货号格里输入货号（如同键入后离开该格）。
+        /// </summary>
+        private static void EnterGoods(Form form, GridView goods, string goodsID)
+        {
+            if (goods.RowCount == 0 || goods.FocusedRowHandle < 0)
+            {
+                goods.AddNewRow();
+            }
+            goods.FocusedRowHandle = goods.RowCount - 1;
+            goods.FocusedColumn = goods.Columns["Item_No"];
+            goods.ShowEditor();
+            goods.EditingValue = goodsID;
+            DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(goodsID);
+            Ui.Call(form, "devGridView2_ValidatingEditor", goods, e);
+            Assert.True(e.Valid, e.ErrorText);
+            goods.PostEditor();
+            goods.SetFocusedRowCellValue(goods.Columns["Item_No"], goodsID);
+        }
+
+        /// <summary>
+        /// 双击数量格打开色码窗口；按颜色行依次填各尺码的数量（0 不填），确认关闭。
+        /// </summary>
+        private static void SizeQuantities(Form form, GridView goods, params int[][] quantities)
+        {
+            goods.FocusedColumn = goods.Columns["Make_Qty"];
+            WhenShown<FormGoodsColor>(dialog =>
+            {
+                GridView sizes = (GridView)Ui.Field(dialog, "_goodsColorSizeGridView");
+                Assert.Equal(quantities.Length, sizes.RowCount);
+                for (int row = 0; row < quantities.Length; row++)
+                {
+                    for (int size = 0; size < quantities[row].Length; size++)
+                    {
+                        if (quantities[row][size] == 0)
+                        {
+                            continue;
+                        }
+                        sizes.FocusedRowHandle = row;
+                        sizes.FocusedColumn = sizes.Columns["SizeValue#" + (size + 1)];
+                        DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(quantities[row][size]);
+                        Ui.Call(dialog, "DetailControl_ValidatingEditor", sizes, e);
+                        Assert.True(e.Valid, e.ErrorText);
+                        sizes.SetFocusedValue(e.Value);
+                    }
+                }
+                Ui.Call(dialog, "btnOK_Click", null, null);
+            });
+            Ui.Call(form, "devGridView2_DoubleClick", goods, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 模态窗口显示后（在它的消息循环里）对它做 act。
+        /// </summary>
+        private static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    T found = open as T;
+                    if (found != null && found.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        act(found);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
         private static void BusinessCommonFocus(GridView list, string column, string value)
         {
             Torvoza.Eip.BusinessCommon.SetGirdViewFocusRow(list, column, value);

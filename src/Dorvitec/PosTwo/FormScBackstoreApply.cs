@@ -861,6 +861,16 @@ namespace Dorvitec.PosTwo
         private void OpenSizeDetailFormEvent(object sender, CommonCustomerEventArgs e)
         {
             string colColor = ConvertService.ConvertToString(this.devGridView2.GetFocusedRowCellValue(ScBackstoreApply.SchemaKey.Item_No));
+            // 色码窗口：焦点货品行各颜色的尺码数量（e.Value 为尺码名称），浏览时只读
+            FormGoodsColor form = new FormGoodsColor(this);
+            form.IsModal = true;
+            form.GoodsID = colColor;
+            form.ViewState = this.CurrentEditStatus == EditStatus.Browse ? 0 : 1;
+            form.TableToDisplay = dsSever.Tables[ScBackstoreApply.dtSizeDetailName];
+            form.SetGoodsFilter(ScBackstoreApply.Item_No + " = '" + ConvertService.ConvertToString(this.devGridView2.GetFocusedRowCellValue(ScBackstoreApply.Item_No)) + "'");
+            form.SetGoodsSizeHeader((string[])e.Value, this.serialNoEnabled);
+            form.SetGridState();
+            e.Cancel = form.ShowDialog(this) != DialogResult.OK;
         }
         #endregion
 

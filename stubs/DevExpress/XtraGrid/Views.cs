@@ -753,7 +753,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PostEditor() { if (this.GridControl != null) this.GridControl.EndEdit(); return true; }
         public void CloseEditor() { if (this.GridControl != null && this.GridControl.IsCurrentCellInEditMode) this.GridControl.EndEdit(); }
         public void HideEditor() { if (this.GridControl != null && this.GridControl.IsCurrentCellInEditMode) this.GridControl.CancelEdit(); }
-        public void ShowEditor() { if (this.GridControl != null && this.GridControl.CurrentCell != null) this.GridControl.BeginEdit(true); }
+        public void ShowEditor()
+        {
+            if (this.GridControl == null || this.GridControl.CurrentCell == null) return;
+            // 列的只读按视图现在的可编辑设置（建列之后 Editable 可能已改）
+            DataGridViewColumn column = this.GridControl.CurrentCell.OwningColumn;
+            GridColumn c = column.Tag as GridColumn;
+            if (c != null) column.ReadOnly = !(this.OptionsBehavior.Editable && !this.OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly);
+            this.GridControl.BeginEdit(true);
+        }
 
         /// <summary>
         /// 结束当前行的编辑并写回数据源。

@@ -80,6 +80,14 @@ namespace Torvoza.Controls
         }
 
         /// <summary>
+        /// 单据数据的绑定：EndCurrentEdit 先把各绑定控件的值写回数据（如 .NET 的 CurrencyManager，Mono 的不做这一步），再结束编辑。
+        /// </summary>
+        public new BillBindingContext BindingContext
+        {
+            get { return new BillBindingContext(base.BindingContext); }
+        }
+
+        /// <summary>
         /// 是否在表头右键时弹出右键菜单。
         /// </summary>
         public bool ShowContextMenu { get; set; } = true;
@@ -147,6 +155,62 @@ namespace Torvoza.Controls
             };
             this.ClientSize = new Size(800, 500);
             this.ResumeLayout(false);
+        }
+    }
+
+    public class BillBindingContext
+    {
+        private readonly System.Windows.Forms.BindingContext context;
+
+        public BillBindingContext(System.Windows.Forms.BindingContext context)
+        {
+            this.context = context;
+        }
+
+        public BillBindingManager this[object dataSource]
+        {
+            get { return new BillBindingManager(this.context[dataSource]); }
+        }
+    }
+
+    public class BillBindingManager
+    {
+        private readonly BindingManagerBase manager;
+
+        public BillBindingManager(BindingManagerBase manager)
+        {
+            this.manager = manager;
+        }
+
+        public void EndCurrentEdit()
+        {
+            DataRowView current = this.manager.Count > 0 ? this.manager.Current as DataRowView : null;
+            if (current != null)
+            {
+                // 先读出全部控件的值再一起写入当前行，免得写一列时数据回推把别的控件的值冲掉
+                current.BeginEdit();
+                foreach (Binding binding in this.manager.Bindings)
+                {
+                    string field = binding.BindingMemberInfo.BindingField;
+                    DataColumn column = current.Row.Table.Columns[field];
+                    PropertyDescriptor property = TypeDescriptor.GetProperties(binding.Control)[binding.PropertyName];
+                    if (column == null || property == null || column.ReadOnly || column.Expression != "")
+                    {
+                        continue;
+                    }
+                    object value = property.GetValue(binding.Control);
+                    try
+                    {
+                        current[field] = value == null || Convert.ToString(value) == "" ? (object)DBNull.Value : Convert.ChangeType(value, column.DataType);
+                    }
+                    catch (Exception e) when (e is FormatException || e is InvalidCastException || e is ArgumentException)
+                    {
+                        // 控件里的文字不是该列的类型：该列保持原值
+                    }
+                }
+                current.EndEdit();
+            }
+            this.manager.EndCurrentEdit();
         }
     }
 }

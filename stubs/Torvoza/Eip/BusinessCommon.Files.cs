@@ -136,7 +136,7 @@ namespace Torvoza.Eip
                     row2["TotalCount"] = sizeTable.Rows.Count + 1;
                     row2[colorField] = item["ColorId"];
                     row2["ColorName"] = item["ColorName"];
-                    row2["SizeId"] = "";
+                    row2["SizeId"] = "-";
                     foreach (DataColumn column in sizeTable.Columns)
                     {
                         if (column.ColumnName.StartsWith("SizeValue#") || column.ColumnName == "total") row2[column] = 0;

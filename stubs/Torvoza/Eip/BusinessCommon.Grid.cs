@@ -98,7 +98,7 @@ namespace Torvoza.Eip
         }
 
         /// <summary>
-        /// 货号录入：库中没有的货号不通过；通过时焦点行得到单号、明细号、品名，并按该货品的颜色（条码表）建色码行。
+        /// 货号录入：库中没有的货号不通过；通过时焦点行得到单号、明细号、品名，并按该货品的颜色（条码表）与长度建色码行。
         /// </summary>
         public bool BillGoodsNoValidatingEditor(DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e, GridView view,
             DataTable goodsTable, DataTable sizeTable, string billID, string keyColumn, string detailIDField, bool allowRepeat, string shopID)
@@ -153,7 +153,9 @@ namespace Torvoza.Eip
             {
                 size.Delete();
             }
-            DataTable colors = Store.Query("select distinct b.ColorID, c.ColorName from Barcode b left join Color c on c.ColorID=b.ColorID where b.GoodsID=@p0 order by b.ColorID", goodsID);
+            // 每个颜色、每个长度一行；货品没有长度时长度为 "-"
+            DataTable colors = Store.Query("select distinct b.ColorID, c.ColorName, ifnull(l.LongID, '-') as LongID from Barcode b left join Color c on c.ColorID=b.ColorID"
+                + " left join GoodsLong l on l.GoodsID=b.GoodsID and l.Valid='1' where b.GoodsID=@p0 order by b.ColorID, l.LongID", goodsID);
             foreach (DataRow color in colors.Rows)
             {
                 DataRow size = sizeTable.NewRow();
@@ -162,7 +164,7 @@ namespace Torvoza.Eip
                 size["TotalCount"] = sizeTable.Rows.Count + 1;
                 size["ColorId"] = color["ColorID"];
                 size["ColorName"] = color["ColorName"];
-                size["SizeId"] = "";
+                size["SizeId"] = Convert.ToString(color["LongID"]);
                 foreach (DataColumn column in sizeTable.Columns)
                 {
                     if (column.ColumnName.StartsWith("SizeValue#") || column.ColumnName == "total")
