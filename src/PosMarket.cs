@@ -10,6 +10,7 @@ using Dorvitec.PosOne;
 using Dorvitec.PosOne.Properties;
 using Regent.Windows;
 using Torvoza.Eip;
+using LanguageManager = Regent.Common.LanguageManager;
 
 namespace Dorvitec.PosOne
 {

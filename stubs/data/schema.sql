@@ -37,3 +37,4 @@ create table CustomerStock (CustomerID text, GoodsID text, ColorID text, LongID 
 create table CustomerExchange (ShopID text, GoodsID text, ColorID text, LongID text, SizeColumn text, Qty integer);
 create table BillMessage (BillID text, Page text, BillType text, UserID text, UserName text, SendTime text, Message text);
 create table GridLayout (FormName text, UserID text, ViewName text, ColumnName text, VisibleIndex integer, Width integer, Visible integer);
+create table CheckRule (ModuleID text, ControlName text, Rule text, Message text);
