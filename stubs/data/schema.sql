@@ -19,8 +19,101 @@ create table GoodsLong (LongID integer, LongNameReal text, GoodsID text, Valid t
 create table VipValueClass (VipValueClass text primary key, VipValueName text, GradeType text);
 create view GoodsColor as select distinct b.ColorID, c.ColorName as ColorNameReal, b.GoodsID, '1' as Valid from Barcode b join Color c on c.ColorID=b.ColorID;
 create view GoodsSize as select distinct b.SizeID, s.SizeName as SizeNameReal, b.GoodsID, '1' as Valid from Barcode b join Size s on s.SizeID=b.SizeID;
+-- 会员 (VIP)：会员卡（卡号、加密卡号、姓名、等级、折扣、积分、余额、有效期、发卡门店、生日）
+create table Vip (VipID text primary key, EncryptVIP text, VipName text, VipGrade text, Discount numeric, Points numeric, Balance numeric, BeginDate text, EndDate text, ShopID text, BirthDate text);
+-- 收银 (checkout)
+-- 付款方式（表 PayWay 见 ui 一段）在收银用到的标志，按 ClassID 对应：Sorter 排序（大者在前），FisCash 是现金，
+-- FisChange 可找零，FRelationName/FRelationSign 关联名称与标志，RegisterGUID 登记号，FlagYy 不计积分，NoSPromo 不参与促销。
+create table PayWayFlag (ClassID text primary key, Sorter integer, FisCash integer, FisChange integer, FRelationName text,
+  FRelationSign text, RegisterGUID integer, FlagYy integer, NoSPromo integer, PosPayCode text);
+-- 销售状态：IsReturn=1 表示退货类状态（Utility.IsReturnSaleStatus）。
+create table SaleStatus (SaleStatusID text primary key, SaleStatusName text, IsReturn integer);
+-- 小票（一笔销售的表头），由 ShopSales.Business2 在一个事务中写入：
+--   CheckID 小票号（门店+机器+营业日期+流水），ShopID 门店，MachineID 机器，CheckDate 营业日期 yyyy-MM-dd，
+--   OperDate 保存时刻 yyyy-MM-dd HH:mm:ss，UserID 收银员，UserShift 班次，CustomerID 客户，VipID 会员卡，
+--   ManualID 手工单号，SaleStatusID 销售状态，PaymentStatusID 付款状态（1 已付），TotalCount 数量合计，
+--   TotalAmount 应收金额，PayAmount 实收（付款合计），ChangeAmount 找零，DiscountAmount 折让，
+--   CounteractIntegral 抵充积分，ClassName 班组，Remark 备注。
+create table ShopCheck (CheckID text primary key, ShopID text, MachineID text, CheckDate text, OperDate text, UserID text,
+  UserShift text, CustomerID text, VipID text, ManualID text, SaleStatusID text, PaymentStatusID integer, TotalCount numeric,
+  TotalAmount numeric, PayAmount numeric, ChangeAmount numeric, DiscountAmount numeric, CounteractIntegral numeric,
+  ClassName text, Remark text);
+-- 小票明细：RowNo 行号，GoodsID 商品，GoodsName 名称，ColorID/SizeID 颜色尺码，Barcode 条码，Count 数量（退货为负），
+--   RetailPrice 零售价，Price 成交价，Amount 金额，SalesManID 营业员。
+create table ShopCheckDetail (CheckID text, RowNo integer, GoodsID text, GoodsName text, ColorID text, SizeID text, Barcode text,
+  Count numeric, RetailPrice numeric, Price numeric, Amount numeric, SalesManID text, primary key (CheckID, RowNo));
+-- 小票付款：每种付款方式一行（金额为 0 的不存）。PayWayID/PayWayName 付款方式，Amount 付款金额（现金含找零前的收款），
+--   CardNo 卡号/券号/交易号（有时）。
+create table ShopCheckPayment (CheckID text, RowNo integer, PayWayID text, PayWayName text, Amount numeric, CardNo text,
+  primary key (CheckID, RowNo));
+-- 会员储值卡付款：CardNo 卡号，PayWayID 付款方式，Amount 金额。
+create table ShopCheckVipPayment (CheckID text, RowNo integer, CardNo text, PayWayID text, Amount numeric, primary key (CheckID, RowNo));
+-- 用券（代币券/抵用券）：TokenID 券号，Amount 金额。
+create table ShopCheckTokenCoil (CheckID text, RowNo integer, TokenID text, Amount numeric, primary key (CheckID, RowNo));
+-- 营业员分成（PosCheckScale 的表）：SalesManID 营业员，UserID/UserName 营业员编号姓名，PayAmount 分得金额。
+create table ShopCheckScale (CheckID text, RowNo integer, SalesManID text, UserID text, UserName text, PayAmount numeric,
+  primary key (CheckID, RowNo));
+-- 储值卡（定金卡）使用：CardNo 卡号，Amount 金额。
+create table ShopCheckDepositCard (CheckID text, RowNo integer, CardNo text, Amount numeric, primary key (CheckID, RowNo));
+-- 参与的促销：PromoID 促销编号，Amount 优惠金额。
+create table ShopCheckPromo (CheckID text, RowNo integer, PromoID text, Amount numeric, primary key (CheckID, RowNo));
+-- 银行卡刷卡：CardNo 卡号，TradeNo 交易参考号，Amount 金额。
+create table ShopCheckBankCard (CheckID text, RowNo integer, CardNo text, TradeNo text, Amount numeric, primary key (CheckID, RowNo));
+-- 商场信息（PosMarket 的表）：Field1..Field3 商场小票号等。
+create table ShopCheckMarket (CheckID text, RowNo integer, Field1 text, Field2 text, Field3 text, primary key (CheckID, RowNo));
+-- 收货人：ReceiverName 姓名，Mobile 电话，Address 地址。
+create table ShopCheckReceiver (CheckID text primary key, ReceiverName text, Mobile text, Address text);
+-- 其它附表（标签、扩展数据集）：TableName 原表名，RowNo 行号，Content 该行各列 "列=值" 以 ; 连接。
+create table ShopCheckExtra (CheckID text, TableName text, RowNo integer, Content text, primary key (CheckID, TableName, RowNo));
+-- 微信消息模板与已推送的消息（ShopSales.SendSmsMsgByAddIntegral）；会员积分与等级（会员部分可另行补全）。
+create table WxMsgTemplate (MsgID text primary key, MsgType text, Content text);
+create table WxMessage (MsgID text, MsgType text, Content text, SendTime text);
+create table VipIntegral (VipID text primary key, Integral numeric);
+create table VipLevel (VipLevelID integer primary key, VipLevelName text, MinIntegral numeric);
+-- 支付网关替身的交易表：TradeNo 网关交易号，OutTradeNo 商户订单号，Gateway 网关（ALI/WX），AuthCode 付款码，
+-- Amount 金额，RefundAmount 已退金额，Status 状态（TRADE_FINISHED/TRADE_REFUND/TRADE_CLOSED），BuyerLogonId 买家账号。
+create table PayTrade (TradeNo text primary key, OutTradeNo text, Gateway text, AuthCode text, Amount numeric, RefundAmount numeric,
+  Status text, BuyerLogonId text, CreateTime text);
+-- 代币券：TokenCoilId 券号，PaymentId/PaymentName 适用付款方式，Amount 面额，LowerLimit 最低消费，IsOverlay 可叠加，
+-- Vip 限用会员，FinishDate 有效期止，Used 已使用。
+create table TokenCoil (TokenCoilId text primary key, PaymentId text, PaymentName text, Amount numeric, Remark text, TokenCoilType text,
+  ManualId text, PostedDate text, FinishDate text, CustomerId text, CustomerAbbrev text, Vip text, LowerLimit text, IsOverlay integer, Used integer);
+-- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Password 密码，Locked 锁定。
+create table VipCard (VipID text primary key, VipName text, VipMobile text, Password text, Locked integer, ClientToken text, UseGroup text);
+-- 积分政策：每 Score 元积 Integral 分（GoodsID 为空为通用）。
+create table IntegralPolicy (GoodsID text, Score numeric, Integral numeric);
+-- 渠道（客户）选项：CustomerID 门店/客户，OptionID 选项，OptionValue 值。
+create table ChannelOption (CustomerID text, OptionID text, OptionValue text, primary key (CustomerID, OptionID));
+-- 付款方式扩展属性（PropName 如 isstored、SETAMOUNTTODISVAL、NUMBERCOUNT）。
+create table PayWayProp (PayWayID text, PropName text, PropValue text, primary key (PayWayID, PropName));
+-- 支付方式特价（促销类型 18）与支付方式折扣券。
+create table PaymentSpecialPrice (spid text, PaymentID text, spType integer, Points numeric, ShopID text, BeginDate text, EndDate text);
+create table PaymentDiscount (PaymentID text, Amount numeric, ShopID text, Vip text, BeginDate text, EndDate text);
+-- 门店结算折扣。
+create table ShopSettleRate (ShopID text primary key, Rate numeric);
+-- 收银员可让价的比例。
+create table UserDiscount (UserID text primary key, Discount numeric);
+-- 打印设置：模板名、纸宽、份数、字体、打印机名（打印件写进 print 目录，打印机名只记在文件里）。
+create table PrintSetting (TemplateName text primary key, PaperWidth integer, Copies integer, FontName text, PrinterName text);
+-- 赠送促销券的规则：小票金额达到 MinAmount 送面额 TokenAmount 的券。
+create table PromoTokenCoilRule (CustomerID text, MinAmount numeric, TokenAmount numeric);
+-- 会员储值账户：VipID 会员卡，SerialID 账户编号，VipBalance 余额。短信模板：TemplateID 编号，Content 内容。
+create table VipStoredValue (VipID text, SerialID text primary key, VipBalance numeric);
+create table SmsTemplate (TemplateID text primary key, Content text);
 -- 商品图片 (goods picture)：主窗口为选中的销售行显示商品图片（base64 PNG）
 create table GoodsPicture (GoodsID text primary key, Picture text);
+-- 考勤、消息 (attendance, messages)
+-- 门店人员（营业员，表 SalesMan 见上）的指纹。
+create table SalesManFingerprint (SalesManID text primary key, Fingerprint text);
+-- 考勤记录：一条记录为一名人员某天某类签到（OnDutyTime）与签退（OffDutyTime）；签退后 IsCloseCheck='1'。
+create table CheckWork (RecordID integer primary key autoincrement, ShopID text, EmployeeID text, CheckType text, WorkDate text, OnDutyTime text, OffDutyTime text, Machine text, OperatorID text, IsCloseCheck text default '0');
+-- 短信（收银的校验码短信与考勤、消息一段的短信共用）：Mobile 手机，Content 内容，Code 校验码（校验码短信才有），
+-- UserID/OperatorID 发送人，VipID/VipName 收信会员，SendType 发送类别，SendTime 发送时刻。
+create table SmsMessage (MessageID integer primary key autoincrement, Mobile text, Content text, Code text, UserID text, VipID text, VipName text, SendType text, OperatorID text, SendTime text);
+-- 小票的补打记录（WebServiceRegentGeneric.BillPrint / GetBillPrintQuantity）。
+create table BillPrint (ShopID text, CheckID text, UserID text, PrintTime text);
+-- 总部的小票表名（按小票打印用）：收银保存的小票，SalesCheck 为小票号。
+create view Shop_SalesCheck as select CheckID, ShopID, CheckID as SalesCheck, ManualID, OperDate, UserID, VipID, TotalAmount from ShopCheck;
 -- 商场 (mall)：模特、营销活动、商品电商说明、后场盘点单。
 create table EMWSHOP (NAME text primary key);
 create table EMULANT (IID text primary key, NAME varchar(50), CHI varchar(50), WZ varchar(50), DAT datetime, IMEM varchar(200), X numeric, Y numeric, MCX numeric, MCY numeric, SHOP text, EmployeeID text);

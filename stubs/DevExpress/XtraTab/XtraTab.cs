@@ -57,6 +57,9 @@ namespace DevExpress.XtraTab
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         private XtraTabPage previous;
 
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public TabHeaderLocation HeaderLocation { get; set; }

@@ -8,6 +8,13 @@ namespace Torvoza.Eip
     public static partial class AccessRightManager
     {
         /// <summary>
+        /// 本地权限（代码以 using 引入，不用其中成员）。
+        /// </summary>
+        public static class Local
+        {
+        }
+
+        /// <summary>
         /// 没有模块权限时，工具条上改动单据的按钮都不可用。
         /// </summary>
         public static void SetAccessRight(ToolbarManager toolbar, string moduleID)

@@ -129,23 +129,5 @@ namespace Torvoza.Eip
             }
             return false;
         }
-
-        /// <summary>
-        /// 提示：消息与标题（按语言表取文字，没有时用键本身）。
-        /// </summary>
-        public static void ShowMessage(string message, string caption)
-        {
-            MessageBox.Show(Text(message), Text(caption), MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
-        private static string Text(string key)
-        {
-            if (string.IsNullOrEmpty(key))
-            {
-                return "";
-            }
-            object text = Store.Scalar("select Text from Language where Key=@p0 limit 1", key);
-            return text == null || text == DBNull.Value ? key : Convert.ToString(text);
-        }
     }
 }

@@ -1,4 +1,4 @@
-// 替身：总部通用服务（Fgs 代理）中商场单据用到的方法：执行查询、取新单号、查单据是否已执行。
+// 替身：总部通用服务（Fgs 代理）中商场单据用到的方法：取新单号、查单据是否已执行。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,14 +15,6 @@ namespace Torvoza.Fgs.Agent
         {
             { ScBackstoreApply.BillTypeCode, ScBackstoreApply.dtMainName },
         };
-
-        /// <summary>
-        /// 执行调用方给的查询语句（经替身库的方言转换）。
-        /// </summary>
-        public static DataTable GetTableData(string sql)
-        {
-            return Store.Query(sql);
-        }
 
         /// <summary>
         /// 新单号：类型代码-门店-四位顺序号，顺序号取该门店已有单号的最大号加一。
