@@ -37,6 +37,8 @@ namespace Dorvitec.PosOne
         private decimal vipDiscount = 1m;
         private decimal vipPoints = 0m;
         private string vipRemark = "";
+        // 商场会员（会员卡对话框的商场选项）：收银保存前录入商场信息（PosMarket），随销售保存
+        private bool isMarketVip;
 
         public PosFormMain(GlobalDorvitec globalDorvitec)
         {
@@ -144,6 +146,7 @@ namespace Dorvitec.PosOne
             this.vipDiscount = 1m;
             this.vipPoints = 0m;
             this.vipRemark = "";
+            this.isMarketVip = false;
             this.ShowVip();
             this.ShowTotal();
         }
@@ -317,7 +320,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         public string SaveSale(PosCheck posCheck)
         {
-            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存。
+            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存；商场会员的商场信息（PosMarket 的表）放在 dsEx 中一起保存。
             DataTable head = ShopSales.NewCheckHead();
             DataRow drCheck = head.NewRow();
             drCheck["CustomerID"] = this.globalDorvitec.ShopID;
@@ -331,8 +334,17 @@ namespace Dorvitec.PosOne
             drCheck["ManualID"] = "";
             drCheck["CounteractIntegral"] = 0m;
             head.Rows.Add(drCheck);
+            DataSet dsEx = new DataSet();
+            if (this.isMarketVip)
+            {
+                PosMarket posMarket = new PosMarket();
+                if (posMarket.ShowDialog(this) == DialogResult.OK && posMarket.DataSource != null)
+                {
+                    dsEx.Tables.Add(posMarket.DataSource);
+                }
+            }
             string checkID = ShopSales.Business2(this.saleInfo.SaleDetail, posCheck.dt, drCheck, posCheck.dataTableReturnTokin, posCheck.dataTableVipPayment,
-                posCheck.dtCheckScale, null, null, null, null, null, 1, new DataSet());
+                posCheck.dtCheckScale, null, null, null, null, null, 1, dsEx);
             if (checkID == null)
             {
                 MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -374,6 +386,7 @@ namespace Dorvitec.PosOne
             this.vipDiscount = posVip.IDiscount;
             this.vipPoints = posVip.VipObject.Points;
             this.vipRemark = posVip.sRemark;
+            this.isMarketVip = posVip.IsMarketVip;
             this.ShowVip();
         }
 

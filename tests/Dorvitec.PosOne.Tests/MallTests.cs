@@ -195,6 +195,50 @@ namespace Dorvitec.PosOne.Tests
             }
         }
 
+        [Fact]
+        public void MallVipSaleAsksForTheMallInfoAndSavesItWithTheSale()
+        {
+            using (PosFormMain main = new PosFormMain(TestStore.Fresh()))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                Ui.Find<TextBox>(main, "textGoodsCode").Text = "V0001";
+                PosVIP posVip = (PosVIP)Ui.Call(main, "CreatePosVip");
+                posVip.Show();
+                ((CheckBox)Ui.Field(posVip, "chkIsMarketVip")).Checked = true;
+                Ui.Call(posVip, "btnOK_Click", null, EventArgs.Empty);
+                Ui.Call(main, "AttachVip", posVip);
+
+                using (PosCheck posCheck = main.NewCheck())
+                {
+                    posCheck.Show();
+                    ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 100m);
+                    Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, posCheck.DialogResult);
+                    for (int i = 0; i < 100 && !Application.OpenForms.OfType<PosSale>().Any(); i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    PosSale posSale = Application.OpenForms.OfType<PosSale>().First();
+                    posSale.Invoke(new MethodInvoker(posSale.Close));
+
+                    // 保存前问商场信息
+                    WhenShown<PosMarket>(market =>
+                    {
+                        ((Control)Ui.Field(market, "textBoxFIELD1")).Text = " MK-20261213-07 ";
+                        ((Control)Ui.Field(market, "textBoxFIELD2")).Text = "3F-12";
+                        ((Control)Ui.Field(market, "textBoxFIELD3")).Text = "商场收银台";
+                        Ui.Call(market, "OkButton_Click", null, EventArgs.Empty);
+                    });
+                    string checkID = main.SaveSale(posCheck);
+
+                    DataRow saved = Store.Query("select Field1, Field2, Field3 from ShopCheckMarket where CheckID=@p0", checkID).Rows[0];
+                    Assert.Equal("MK-20261213-07", saved["Field1"]);
+                    Assert.Equal("3F-12", saved["Field2"]);
+                    Assert.Equal("商场收银台", saved["Field3"]);
+                }
+            }
+        }
+
         /// <summary>
         /// 在明细表格的货号格里输入货号（如同键入后离开该格）。
         /// </summary>
