@@ -239,6 +239,28 @@ namespace Dorvitec.PosOne.Tests
             }
         }
 
+        [Fact]
+        public void WithoutTheModuleRightABillCanBeListedButNotChanged()
+        {
+            Dorvitec.Generic.GlobalDorvitec session = TestStore.Fresh();
+            session.UserID = "0002";
+            using (PosFormMain main = new PosFormMain(session))
+            {
+                FormEmulant form = Open<FormEmulant>(main, "buttonEmulant_Click");
+                Torvoza.Controls.ToolbarManager toolbar = (Torvoza.Controls.ToolbarManager)Ui.Field(form, "_toolbarManager");
+                Assert.False(toolbar.GetBarItem(Torvoza.Controls.ToolbarItems.Add).Enabled);
+                Assert.False(toolbar.GetBarItem(Torvoza.Controls.ToolbarItems.Edit).Enabled);
+                Ui.Call(form, "BtnQuery_Click", null, EventArgs.Empty);
+                Assert.Equal(2, ((GridView)Ui.Field(form, "devGridView1")).RowCount);
+            }
+            using (PosFormMain main = new PosFormMain(TestStore.Fresh()))
+            {
+                FormEmulant form = Open<FormEmulant>(main, "buttonEmulant_Click");
+                Torvoza.Controls.ToolbarManager toolbar = (Torvoza.Controls.ToolbarManager)Ui.Field(form, "_toolbarManager");
+                Assert.True(toolbar.GetBarItem(Torvoza.Controls.ToolbarItems.Add).Enabled);
+            }
+        }
+
         /// <summary>
         /// 在明细表格的货号格里输入货号（如同键入后离开该格）。
         /// </summary>

@@ -60,11 +60,14 @@ namespace Torvoza.Eip
         }
 
         /// <summary>
-        /// 货品图片跟随焦点行：图片窗口开着时换成新焦点行货品的图片。
+        /// 货品图片跟随焦点行：图片窗口（右键菜单“货品图片”打开）开着时换成新焦点行货品的图片。
         /// </summary>
         public static void ShowPicture(bool follow, GridView goodsView)
         {
-            // 图片窗口由右键菜单（ContextMenuManager.InitShowPicture）以模态打开，焦点行改变时它已关闭，这里没有要换的图片。
+            if (follow && ContextMenuManager.PictureForm != null && !ContextMenuManager.PictureForm.IsDisposed && ContextMenuManager.PictureForm.Visible)
+            {
+                ContextMenuManager.LoadPicture(goodsView);
+            }
         }
     }
 }

@@ -48,27 +48,42 @@ namespace Torvoza.Eip
             this.menu.AddItem(item);
         }
 
+        /// <summary>
+        /// 打开着的货品图片窗口（非模态，跟随焦点行换图）。
+        /// </summary>
+        internal static Form PictureForm;
+
         public static void ShowPicture(GridView view, IWin32Window owner)
         {
-            System.Data.DataRow row = view.GetFocusedDataRow();
-            if (row == null || !row.Table.Columns.Contains("Item_No"))
+            if (PictureForm == null || PictureForm.IsDisposed)
             {
-                return;
+                PictureForm = new Form { Name = "GoodsPictureForm", ClientSize = new Size(320, 320), ShowInTaskbar = false };
+                PictureForm.Controls.Add(new PictureBox { Name = "picture", Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom });
+                PictureForm.Show(owner);
             }
-            object picture = Store.Scalar("select Picture from GoodsPicture where GoodsID=@p0", Convert.ToString(row["Item_No"]));
+            LoadPicture(view);
+        }
+
+        /// <summary>
+        /// 图片窗口显示表格焦点行货品（列 Item_No）的图片；没有图片时空白并在标题上说明。
+        /// </summary>
+        internal static void LoadPicture(GridView view)
+        {
+            System.Data.DataRow row = view.GetFocusedDataRow();
+            string goodsID = row == null || !row.Table.Columns.Contains("Item_No") ? "" : Convert.ToString(row["Item_No"]);
+            PictureBox box = (PictureBox)PictureForm.Controls["picture"];
+            object picture = Store.Scalar("select Picture from GoodsPicture where GoodsID=@p0", goodsID);
             if (picture == null || picture == DBNull.Value)
             {
-                MessageBox.Show("没有货品图片：" + row["Item_No"], "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                box.Image = null;
+                PictureForm.Text = "没有货品图片：" + goodsID;
                 return;
             }
-            using (Form form = new Form())
             using (MemoryStream stream = new MemoryStream(Convert.FromBase64String(Convert.ToString(picture))))
             {
-                form.Text = Convert.ToString(row["Item_No"]);
-                PictureBox box = new PictureBox { Dock = DockStyle.Fill, Image = Image.FromStream(stream), SizeMode = PictureBoxSizeMode.Zoom };
-                form.Controls.Add(box);
-                form.ShowDialog(owner);
+                box.Image = new Bitmap(Image.FromStream(stream));
             }
+            PictureForm.Text = goodsID;
         }
     }
 }
