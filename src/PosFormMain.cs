@@ -307,11 +307,11 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 收银窗口：应收为销售合计，门店即客户，语言、会话与销售取自主窗口。
+        /// 收银窗口：应收为销售合计，门店即客户，会员卡、语言、会话与销售取自主窗口。
         /// </summary>
         internal PosCheck NewCheck()
         {
-            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, "",
+            return new PosCheck(this.Total.ToString("0.00"), this.globalDorvitec.ShopID, this.globalDorvitec.LanguageID, 0m, false, this.Vip,
                 this.globalDorvitec, this.saleInfo, this.globalDorvitec.ShopID);
         }
 
@@ -326,7 +326,7 @@ namespace Dorvitec.PosOne
             drCheck["CustomerID"] = this.globalDorvitec.ShopID;
             drCheck["Remark"] = posCheck.Remark;
             drCheck["UserID"] = this.globalDorvitec.UserID;
-            drCheck["VipID"] = "";
+            drCheck["VipID"] = this.Vip;
             drCheck["ChangeAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(posCheck.cheng);
             drCheck["ClassName"] = this.globalDorvitec.UserShift;
             drCheck["MachineID"] = this.globalDorvitec.Machine;
@@ -350,6 +350,9 @@ namespace Dorvitec.PosOne
                 MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
             }
+            // 打印小票：与补打小票同一份销售数据、同一个小票格式
+            Regent.Print.ModulePrint.DirectPrint(Regent.Print.Module.QuabeNia, "SaleBill",
+                new Regent.Generic.WebServiceRegentModule().GetShopSalesForSizeVertical2(checkID, "", Regent.Generic.WsRegentModule.OrderType.PreOrder));
             this.NewSale();
             this.labelMessage.Text = "已保存小票 " + checkID;
             return checkID;
@@ -601,6 +604,76 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
+        /// 云仓库存查询（无模式窗口）。
+        /// </summary>
+        private void buttonCloudWarehouseStock_Click(object sender, EventArgs e)
+        {
+            new PosCloudWarehouseStock(this.globalDorvitec).Show();
+        }
+
+        /// <summary>
+        /// 盘点：门店盘点与账面的差异，过账校正库存。
+        /// </summary>
+        private void buttonStockCount_Click(object sender, EventArgs e)
+        {
+            using (FormGoodsAnalyse form = this.NewGoodsAnalyse())
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 按会话的收银员建立盘点窗口（它只列该收银员可见的机构）。
+        /// </summary>
+        internal FormGoodsAnalyse NewGoodsAnalyse()
+        {
+            FormGoodsAnalyse form = new FormGoodsAnalyse();
+            form.userID = this.globalDorvitec.UserID;
+            return form;
+        }
+
+        /// <summary>
+        /// 订金单列表：从主窗口打开时管理订金单（可取消），不作选择。
+        /// </summary>
+        private void buttonDepositList_Click(object sender, EventArgs e)
+        {
+            using (FormDepositList form = new FormDepositList(this.globalDorvitec, true))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 门店向总仓申请补货。
+        /// </summary>
+        private void buttonRetailOrder_Click(object sender, EventArgs e)
+        {
+            using (FormRetailOrder form = new FormRetailOrder(this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 收银选项与报表模板：本门店为客户。
+        /// </summary>
+        private void buttonOption_Click(object sender, EventArgs e)
+        {
+            using (FindOption form = new FindOption(this.globalDorvitec.ShopID, this.globalDorvitec.UserID, this.globalDorvitec))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 查询菜单：各查询画面按收银员的模块权限可用。
+        /// </summary>
+        private void buttonQuery_Click(object sender, EventArgs e)
+        {
+            new PosGoodsSelect(this.globalDorvitec).ShowDialog(this);
+        }
+
+        /// <summary>
         /// 功能按钮：放在主窗口底部的按钮区。
         /// </summary>
         private Button AddButton(string name, string text, EventHandler click)
@@ -670,7 +743,7 @@ namespace Dorvitec.PosOne
             this.panelButtons.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.panelButtons.Location = new Point(12, 408);
             this.panelButtons.Name = "panelButtons";
-            this.panelButtons.Size = new Size(760, 70);
+            this.panelButtons.Size = new Size(760, 150);
             this.labelVip.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.labelVip.ForeColor = Color.DarkBlue;
             this.labelVip.Location = new Point(12, 376);
@@ -693,7 +766,13 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonMessageSend", "短信", new EventHandler(this.buttonMessageSend_Click));
             this.AddButton("buttonPrintBill", "补打小票", new EventHandler(this.buttonPrintBill_Click));
             this.AddButton("buttonPrintBillByCheckOrder", "按单补打", new EventHandler(this.buttonPrintBillByCheckOrder_Click));
-            this.ClientSize = new Size(784, 490);
+            this.AddButton("buttonCloudWarehouseStock", "云仓库存", new EventHandler(this.buttonCloudWarehouseStock_Click));
+            this.AddButton("buttonStockCount", "盘点", new EventHandler(this.buttonStockCount_Click));
+            this.AddButton("buttonDepositList", "订金单", new EventHandler(this.buttonDepositList_Click));
+            this.AddButton("buttonRetailOrder", "补货申请", new EventHandler(this.buttonRetailOrder_Click));
+            this.AddButton("buttonOption", "选项", new EventHandler(this.buttonOption_Click));
+            this.AddButton("buttonQuery", "查询", new EventHandler(this.buttonQuery_Click));
+            this.ClientSize = new Size(784, 570);
             this.Controls.Add(this.labelShop);
             this.Controls.Add(this.labelCashier);
             this.Controls.Add(this.labelDate);

@@ -22,6 +22,8 @@ using QuabeNia;
 using ScreenKeyboard;
 
 using Regent.Windows;
+using GenericCommon = Regent.Common.GenericCommon;
+using AccessRightManager = Regent.Common.AccessRightManager;
 
 namespace Dorvitec.PosOne
 {
@@ -33,7 +35,7 @@ namespace Dorvitec.PosOne
         private ScreenKeyboard.ScreenKeyboard screenKeyboard = null;
         private GlobalRegent globalObject;
         private Regent.Generic.WsRegentModule.GoodsStock goodsDataFirst = null;
-        private LocalBusiness.GenericBusiness objGB = new Regent.LocalBusiness.GenericBusiness();
+        private Regent.LocalBusiness.GenericBusiness objGB = new Regent.LocalBusiness.GenericBusiness();
         private string userIdStr = "";
         private string shopIdStr = "";
         private Regent.Generic.WsRegentGeneric.Property[] myPropertyList;

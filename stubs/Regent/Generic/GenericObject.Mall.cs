@@ -1,4 +1,4 @@
-// 替身：框架通用方法中商场单据用到的部分：取“编号    名称”文字中的编号，软键盘的隐藏与再显示。
+// 替身：框架通用方法中色码录入用到的部分：软键盘的隐藏与再显示。
 using System;
 using System.Windows.Forms;
 
@@ -6,16 +6,6 @@ namespace Regent.Generic
 {
     public partial class GenericObject
     {
-        /// <summary>
-        /// 取分隔符之前的编号，如 "S001    中心店" 得 "S001"；没有分隔符时为整段文字。
-        /// </summary>
-        public static string SplitID(string text, string separator)
-        {
-            text = text ?? "";
-            int index = text.IndexOf(separator, StringComparison.Ordinal);
-            return (index < 0 ? text : text.Substring(0, index)).Trim();
-        }
-
         private static Form hiddenKeyboard;
 
         /// <summary>

@@ -40,10 +40,10 @@ namespace Regent.Generic
         /// <summary>
         /// 客户（门店）资料。
         /// </summary>
-        public WsRegentGeneric.Customer GetCustomer(string customerID)
+        public Dorvitec.Generic.WsDorvitecGeneric.Customer GetCustomer(string customerID)
         {
             DataTable table = Store.Query("select ShopID, ShopName from Shop where ShopID=@p0", customerID);
-            WsRegentGeneric.Customer customer = new WsRegentGeneric.Customer { CustomerID = customerID };
+            Dorvitec.Generic.WsDorvitecGeneric.Customer customer = new Dorvitec.Generic.WsDorvitecGeneric.Customer { CustomerID = customerID };
             if (table.Rows.Count > 0)
                 customer.CustomerName = Convert.ToString(table.Rows[0]["ShopName"]);
             customer.NotIntegral = GetOptions("NotIntegral:" + customerID) == "1";
@@ -66,7 +66,7 @@ namespace Regent.Generic
 
 namespace Regent.Generic.WsRegentGeneric
 {
-    public class Customer
+    public partial class Customer
     {
         public string CustomerID { get; set; }
         public string CustomerName { get; set; }

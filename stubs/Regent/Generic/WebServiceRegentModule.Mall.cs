@@ -1,4 +1,4 @@
-// 替身：业务模块 Web 服务中商场部分的方法：模特（EMULANT）与商品电商说明（USER_Explain），在替身库上读写。
+// 替身：业务模块 Web 服务中商场部分的方法：模特（EMULANT）与商品电商说明（USER_Explain），在替身库上读写；色码录入检查的客户库存（CustomerStock）。
 using System;
 using System.Data;
 using System.Text.RegularExpressions;
@@ -132,6 +132,31 @@ namespace Regent.Generic
                 sql += " where " + condition;
             }
             return this.Answer(Store.Query(sql + " order by Explain_id"));
+        }
+
+        #endregion
+
+        #region 色码库存
+
+        /// <summary>
+        /// 客户某货品某颜色、长度（"-" 为没有长度）、尺码列（SizeValue#n，第 n 个尺码）的库存数量（替身库 CustomerStock）。
+        /// </summary>
+        public int GetCustomerStockByGoods(string customerID, string goodsID, string colorID, string longID, string sizeColumn)
+        {
+            int sizeNo;
+            int.TryParse((sizeColumn ?? "").Replace("SizeValue#", ""), out sizeNo);
+            object qty = Store.Scalar("select sum(Quantity) from CustomerStock where CustomerID=@p0 and GoodsID=@p1 and ColorID=@p2 and ifnull(GoodsLong,'')=@p3"
+                + " and SizeID=(select SizeID from Size order by rowid limit 1 offset @p4)",
+                customerID, goodsID, colorID, longID == "-" ? "" : (longID ?? ""), sizeNo - 1);
+            return qty == null || qty == DBNull.Value ? 0 : Convert.ToInt32(qty);
+        }
+
+        /// <summary>
+        /// 同上，为可用量；替身库没有未发的订货，可用量即库存。
+        /// </summary>
+        public int GetCustomerStockByGoodsEx(string customerID, string goodsID, string colorID, string longID, string sizeColumn)
+        {
+            return this.GetCustomerStockByGoods(customerID, goodsID, colorID, longID, sizeColumn);
         }
 
         #endregion

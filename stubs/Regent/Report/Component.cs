@@ -115,8 +115,11 @@ namespace Regent.Report.Component
         public string SelectedText { get; protected set; } = "";
 
         public event ReportEvents.ValueChangedEventHandler ValueChangedEvents;
-        public event CancelEventHandler OnEditTextValidating;
-        public event KeyEventHandler OnEditKeyDown;
+        public delegate void EditTextValidating(object sender, CancelEventArgs e);
+        public delegate void EditKeyDown(object sender, KeyEventArgs e);
+
+        public event EditTextValidating OnEditTextValidating;
+        public event EditKeyDown OnEditKeyDown;
 
         protected object ResultCore
         {
@@ -260,6 +263,15 @@ namespace Regent.Report.Component
         public GridView GridView
         {
             get { return this.MainView as GridView; }
+        }
+
+        /// <summary>
+        /// 表格的数据表。
+        /// </summary>
+        public new DataTable DataSource
+        {
+            get { return base.DataSource as DataTable; }
+            set { base.DataSource = value; }
         }
 
         public string GoodsNoFieldName { get; set; } = "";

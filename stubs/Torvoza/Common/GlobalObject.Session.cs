@@ -1,23 +1,13 @@
-// 替身：框架全局值中的会话部分（门店、收银员、版本模式），取自程序启动时建立的会话对象。
+// 替身：框架全局值中的会话部分（门店名称、收银员姓名、版本模式），取自程序启动时建立的会话对象。
 using Regent.Generic;
 
 namespace Torvoza.Common
 {
     public static partial class GlobalObject
     {
-        public static string UserID
-        {
-            get { return GlobalRegent.GlobalRegentObject.UserID; }
-        }
-
         public static string UserName
         {
             get { return GlobalRegent.GlobalRegentObject.UserName; }
-        }
-
-        public static string ShopID
-        {
-            get { return GlobalRegent.GlobalRegentObject.ShopID; }
         }
 
         public static string ShopName

@@ -1,5 +1,5 @@
 // 替身：框架单据界面的公用业务方法（Torvoza.Eip.BusinessCommon）中不涉及控件的部分：
-// 过滤条件表、色码数量列、空明细行、单据列表加行、单据日期检查。数据取自替身库。
+// 色码数量列、空明细行、单据列表加行、单据日期检查。数据取自替身库。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,24 +10,6 @@ namespace Torvoza.Eip
 {
     public partial class BusinessCommon
     {
-        /// <summary>
-        /// 空的过滤条件集：一张表，每个条件一行（FilterName、FilterValue）。
-        /// </summary>
-        public static DataSet GetFilterDataSet()
-        {
-            DataTable table = new DataTable("Filter");
-            table.Columns.Add("FilterName", typeof(string));
-            table.Columns.Add("FilterValue", typeof(string));
-            DataSet ds = new DataSet();
-            ds.Tables.Add(table);
-            return ds;
-        }
-
-        public static void AddFilter(string filterName, string filterValue, DataTable table)
-        {
-            table.Rows.Add(filterName, filterValue);
-        }
-
         /// <summary>
         /// 给色码明细表加尺码数量列 SizeValue#1…SizeValue#sizeCount 与合计列 total（已有的不重复加）。
         /// </summary>

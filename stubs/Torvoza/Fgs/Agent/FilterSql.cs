@@ -1,4 +1,4 @@
-// 替身：把过滤条件表（BusinessCommon.GetFilterDataSet 建的 FilterName/FilterValue 行）变成带参数的 WHERE。
+// 替身：把过滤条件表（BusinessCommon.GetFilterDataSet 建的 FieldName/FieldValue 行）变成带参数的 WHERE。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -22,13 +22,13 @@ namespace Torvoza.Fgs.Agent
             }
             foreach (DataRow row in filter.Tables[0].Rows)
             {
-                string name = Convert.ToString(row["FilterName"]);
+                string name = Convert.ToString(row["FieldName"]);
                 string fragment;
                 if (!map.TryGetValue(name, out fragment))
                 {
                     continue;
                 }
-                object value = row["FilterValue"];
+                object value = row["FieldValue"];
                 if (fragment.Contains(" like "))
                 {
                     value = "%" + Convert.ToString(value).Trim() + "%";
