@@ -12,7 +12,7 @@ namespace Dorvitec.PosOne
     /// <summary>
     /// 收银主窗口：会话信息、正在录入的销售（商品编号框、销售明细、合计），以及打开各功能的按钮。
     /// </summary>
-    public class PosFormMain : Form
+    public class PosFormMain : Regent.Windows.FormConsoleBase
     {
         private GlobalDorvitec globalDorvitec;
         private SaleInfo saleInfo;
@@ -41,6 +41,8 @@ namespace Dorvitec.PosOne
         private decimal vipDiscount = 1m;
         private decimal vipPoints = 0m;
         private string vipRemark = "";
+        // 商场会员（会员卡对话框的商场选项）：收银保存前录入商场信息（PosMarket），随销售保存
+        private bool isMarketVip;
 
         public PosFormMain(GlobalDorvitec globalDorvitec)
         {
@@ -149,6 +151,7 @@ namespace Dorvitec.PosOne
             this.vipDiscount = 1m;
             this.vipPoints = 0m;
             this.vipRemark = "";
+            this.isMarketVip = false;
             this.ShowVip();
             this.ShowTotal();
         }
@@ -269,6 +272,26 @@ namespace Dorvitec.PosOne
             new FormGoodsPicture().ShowPicture(file);
         }
 
+        private void buttonEmulant_Click(object sender, EventArgs e)
+        {
+            new Dorvitec.PosTwo.FormEmulant(this).Show(this);
+        }
+
+        private void buttonMarketActivity_Click(object sender, EventArgs e)
+        {
+            new Dorvitec.PosTwo.FormMarketActivity(this).Show(this);
+        }
+
+        private void buttonMarketPlaceExplain_Click(object sender, EventArgs e)
+        {
+            new Dorvitec.PosTwo.FormMarketPlaceExplain(this).Show(this);
+        }
+
+        private void buttonScBackstoreApply_Click(object sender, EventArgs e)
+        {
+            new Dorvitec.PosTwo.FormScBackstoreApply(this).Show(this);
+        }
+
         /// <summary>
         /// 收银：把这笔销售交给收银窗口；收银确认后保存销售并开始新的一笔，取消时销售留在主窗口。
         /// </summary>
@@ -302,7 +325,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         public string SaveSale(PosCheck posCheck)
         {
-            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存。
+            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存；商场会员的商场信息（PosMarket 的表）放在 dsEx 中一起保存。
             DataTable head = ShopSales.NewCheckHead();
             DataRow drCheck = head.NewRow();
             drCheck["CustomerID"] = this.globalDorvitec.ShopID;
@@ -316,8 +339,17 @@ namespace Dorvitec.PosOne
             drCheck["ManualID"] = "";
             drCheck["CounteractIntegral"] = 0m;
             head.Rows.Add(drCheck);
+            DataSet dsEx = new DataSet();
+            if (this.isMarketVip)
+            {
+                PosMarket posMarket = new PosMarket();
+                if (posMarket.ShowDialog(this) == DialogResult.OK && posMarket.DataSource != null)
+                {
+                    dsEx.Tables.Add(posMarket.DataSource);
+                }
+            }
             string checkID = ShopSales.Business2(this.saleInfo.SaleDetail, posCheck.dt, drCheck, posCheck.dataTableReturnTokin, posCheck.dataTableVipPayment,
-                posCheck.dtCheckScale, null, null, null, null, null, 1, new DataSet());
+                posCheck.dtCheckScale, null, null, null, null, null, 1, dsEx);
             if (checkID == null)
             {
                 MessageBox.Show(ShopSales.ReturnMessage, "收银", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -362,6 +394,7 @@ namespace Dorvitec.PosOne
             this.vipDiscount = posVip.IDiscount;
             this.vipPoints = posVip.VipObject.Points;
             this.vipRemark = posVip.sRemark;
+            this.isMarketVip = posVip.IsMarketVip;
             this.ShowVip();
         }
 
@@ -842,6 +875,10 @@ namespace Dorvitec.PosOne
             this.AddButton("buttonLock", "锁屏", new EventHandler(this.buttonLock_Click));
             this.AddButton("buttonModifyPwd", "修改密码", new EventHandler(this.buttonModifyPwd_Click));
             this.AddButton("buttonAbout", "关于", new EventHandler(this.buttonAbout_Click));
+            this.AddButton("buttonEmulant", "模特管理", new EventHandler(this.buttonEmulant_Click));
+            this.AddButton("buttonMarketActivity", "营销活动", new EventHandler(this.buttonMarketActivity_Click));
+            this.AddButton("buttonMarketPlaceExplain", "商品电商说明", new EventHandler(this.buttonMarketPlaceExplain_Click));
+            this.AddButton("buttonScBackstoreApply", "后场盘点", new EventHandler(this.buttonScBackstoreApply_Click));
             this.AddButton("buttonVip", "会员", new EventHandler(this.buttonVip_Click));
             this.AddButton("buttonPark", "挂单", new EventHandler(this.buttonPark_Click));
             this.AddButton("buttonRecall", "取单", new EventHandler(this.buttonRecall_Click));

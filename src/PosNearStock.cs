@@ -22,6 +22,8 @@ using QuabeNia;
 using ScreenKeyboard;
 
 using Regent.Windows;
+using GenericCommon = Regent.Common.GenericCommon;
+using AccessRightManager = Regent.Common.AccessRightManager;
 
 namespace Dorvitec.PosOne
 {

@@ -11,7 +11,7 @@ using System.Xml.Serialization;
 using QuabeNia;
 using System.Windows.Forms;
 using Regent.Generic;
-using Torvoza.Eip.AccessRightManager.Local;
+using static Torvoza.Eip.AccessRightManager.Local;
 using RegentVip;
 using RegentFgsClient;
 using Torvoza.Fgs.Agent;
@@ -27,7 +27,7 @@ using Newtonsoft.Json;
 using Torvoza.SuperDog.Common;
 using ReportManager;
 using Torvoza.Eip.Interfaces;
-using Torvoza.Eip.AccessRightManager;
+using static Torvoza.Eip.AccessRightManager;
 using DevExpress.XtraEditors;
 
 namespace Dorvitec.PosOne

@@ -11,8 +11,6 @@ namespace Regent.Popup { internal class NamespaceMarker { } }
 namespace RegentCommon { internal class NamespaceMarker { } }
 namespace RegentCommon.Business { internal class NamespaceMarker { } }
 namespace RegentCommon.Security { internal class NamespaceMarker { } }
-namespace Torvoza.Eip.AccessRightManager { internal class NamespaceMarker { } }
-namespace Torvoza.Eip.AccessRightManager.Local { internal class NamespaceMarker { } }
 namespace Torvoza.Eip.Interfaces { internal class NamespaceMarker { } }
 namespace RegentVip { internal class NamespaceMarker { } }
 namespace RegentFgsClient { internal class NamespaceMarker { } }
@@ -43,7 +41,6 @@ namespace Regent.Plugin.Component.DepositCard { internal class NamespaceMarker {
 namespace Dorvitec.LocalBusiness { internal class NamespaceMarker { } }
 namespace RegentLibWindows { internal class NamespaceMarker { } }
 namespace MessageManager { internal class NamespaceMarker { } }
-namespace Torvoza.Common.GenericCommon { internal class NamespaceMarker { } }
 namespace Regent.DAL { internal class NamespaceMarker { } }
 namespace Regent.CommonUI { internal class NamespaceMarker { } }
 namespace Torvoza.XtraBusinessControl { internal class NamespaceMarker { } }

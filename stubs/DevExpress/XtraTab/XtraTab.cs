@@ -59,6 +59,8 @@ namespace DevExpress.XtraTab
     /// </summary>
     public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         private XtraTabPage previous;
 
         public void BeginInit() { }

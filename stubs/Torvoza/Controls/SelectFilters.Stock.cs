@@ -161,7 +161,7 @@ namespace Torvoza.Eip
         }
     }
 
-    public static partial class BusinessCommon
+    public partial class BusinessCommon
     {
         /// <summary>
         /// 多选框的每个所选行加一个条件：字段 fieldName，值为该行 idColumn 列。

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Torvoza.Eip
 {
-    public static partial class BusinessCommon
+    public partial class BusinessCommon
     {
         /// <summary>
         /// 空的查询条件集：一张表，每行一个条件（字段 FieldName、值 FieldValue、是否精确 Exact：1 为等于，0 为包含）。

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Torvoza.Eip
 {
-    public static partial class BusinessCommon
+    public partial class BusinessCommon
     {
         /// <summary>
         /// selected 每行的 column 列各加一个 fieldName 条件；selected 为空时不加。

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Torvoza.Eip
 {
-    public static partial class BusinessCommon
+    public partial class BusinessCommon
     {
         public static void AddFilter(string fieldName, object value, DataTable filterTable)
         {
