@@ -13,18 +13,6 @@ namespace Dorvitec.PosOne.Tests
     public class CheckoutTests
     {
         /// <summary>
-        /// 主窗口录入两件商品（99 + 259），打开收银窗口（如同按收银按钮）并让它载入。
-        /// </summary>
-        private static PosCheck OpenCheckout(PosFormMain main)
-        {
-            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
-            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
-            PosCheck posCheck = main.NewCheck();
-            posCheck.Show();
-            return posCheck;
-        }
-
-        /// <summary>
         /// 在付款表格的现金行输入收款。
         /// </summary>
         private static DataRow PayCash(PosCheck posCheck, decimal amount)
@@ -34,28 +22,12 @@ namespace Dorvitec.PosOne.Tests
             return grid.GetDataRow(0);
         }
 
-        /// <summary>
-        /// 收银确认后在另一线程打开的收银结果窗口。
-        /// </summary>
-        private static PosSale WaitForPosSale()
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                {
-                    if (form is PosSale) return (PosSale)form;
-                }
-                Thread.Sleep(50);
-            }
-            throw new TimeoutException("PosSale did not open");
-        }
-
         [Fact]
         public void CashSaleFromMainIsSavedPrintedAndMainStartsANewSale()
         {
             TestStore.Fresh();
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 Assert.Equal("358.00", Ui.Find<Control>(posCheck, "ugPaid").Text);
                 DataRow cash = PayCash(posCheck, 400m);
@@ -64,7 +36,7 @@ namespace Dorvitec.PosOne.Tests
 
                 Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, posCheck.DialogResult);
-                PosSale posSale = WaitForPosSale();
+                PosSale posSale = CheckoutSteps.WaitForPosSale();
                 Ui.Call(posSale, "btnprint_Click", null, EventArgs.Empty);
                 posSale.Invoke(new MethodInvoker(posSale.Close));
 
@@ -93,7 +65,7 @@ namespace Dorvitec.PosOne.Tests
         {
             TestStore.Fresh();
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 PayCash(posCheck, 300m);
 

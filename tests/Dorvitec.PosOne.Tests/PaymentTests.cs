@@ -15,18 +15,6 @@ namespace Dorvitec.PosOne.Tests
     public class PaymentTests
     {
         /// <summary>
-        /// 主窗口录入两件商品（99 + 259），如同按收银按钮打开收银窗口并让它载入。
-        /// </summary>
-        private static PosCheck OpenCheckout(PosFormMain main)
-        {
-            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
-            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
-            PosCheck posCheck = main.NewCheck();
-            posCheck.Show();
-            return posCheck;
-        }
-
-        /// <summary>
         /// 处理 action 中弹出的各个模态窗口（含一个窗口里再弹出的）：每个新弹出的交给 answer（返回 false 表示不认得它），
         /// 不认得的（消息框）记下文字后关掉。返回记下的消息。
         /// </summary>
@@ -124,7 +112,7 @@ namespace Dorvitec.PosOne.Tests
         {
             TestStore.Fresh();
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 PressF4(posCheck, "02", form => Ui.Call(form, "btnOK_Click", null, EventArgs.Empty) == null);
 
@@ -141,7 +129,7 @@ namespace Dorvitec.PosOne.Tests
         {
             TestStore.Fresh();
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 bool refused = false;
                 decimal suggested = 0;
@@ -188,7 +176,7 @@ namespace Dorvitec.PosOne.Tests
         {
             TestStore.Fresh();
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 string balance = null;
                 bool unknownRefused = false;
@@ -237,7 +225,7 @@ namespace Dorvitec.PosOne.Tests
         {
             TestStore.Fresh();
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
                 grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);
@@ -258,7 +246,7 @@ namespace Dorvitec.PosOne.Tests
             TestStore.Fresh();
             Store.Execute("update Options set OptionValue='100' where OptionName='PayCodeNoPasswordLimit'");
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
                 grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);

@@ -12,18 +12,6 @@ namespace Dorvitec.PosOne.Tests
     public class ScaleTests
     {
         /// <summary>
-        /// 主窗口录入两件商品，打开收银窗口（如同按收银按钮）。
-        /// </summary>
-        private static PosCheck OpenCheckout(PosFormMain main)
-        {
-            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
-            Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
-            PosCheck posCheck = main.NewCheck();
-            posCheck.Show();
-            return posCheck;
-        }
-
-        /// <summary>
         /// 收银窗口的“分成”按钮打开分成窗口：各营业员（门店的在职售货员，按编号）依次填 shares，按“提交”。返回其间的提示。
         /// </summary>
         private static List<string> Share(PosCheck posCheck, params decimal[] shares)
@@ -42,32 +30,19 @@ namespace Dorvitec.PosOne.Tests
             return said;
         }
 
-        private static PosSale WaitForPosSale()
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                {
-                    if (form is PosSale) return (PosSale)form;
-                }
-                Thread.Sleep(50);
-            }
-            throw new TimeoutException("PosSale did not open");
-        }
-
         [Fact]
         public void SharesOfTwoSalespeopleThatAddUpAreSavedWithTheSale()
         {
             TestStore.Fresh();
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 Assert.Empty(Share(posCheck, 0.6m, 0.4m));
                 Assert.Equal(2, posCheck.dtCheckScale.Rows.Count);
 
                 ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 358m);
                 Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
-                PosSale posSale = WaitForPosSale();
+                PosSale posSale = CheckoutSteps.WaitForPosSale();
                 posSale.Invoke(new MethodInvoker(posSale.Close));
                 string checkID = main.SaveSale(posCheck);
 
@@ -86,7 +61,7 @@ namespace Dorvitec.PosOne.Tests
         {
             TestStore.Fresh();
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
-            using (PosCheck posCheck = OpenCheckout(main))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
                 List<string> said = Share(posCheck, 0.5m, 0.3m);
                 Assert.Single(said);
