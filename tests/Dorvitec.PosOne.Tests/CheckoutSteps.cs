@@ -23,19 +23,30 @@ namespace Dorvitec.PosOne.Tests
         }
 
         /// <summary>
-        /// 收银确认后在另一线程打开的收银结果窗口。
+        /// 等收银确认后在另一线程打开的收银结果窗口，在它自己的线程上先做 before（可无）再关掉它，
+        /// 并等那个线程结束：Mono 的 libgdiplus（pango）经不起两个线程同时量字、画字，会破坏堆。
+        /// 用 BeginInvoke：Mono 尚未记下窗口所属线程时，Invoke 会在调用的线程上直接执行。
         /// </summary>
-        public static PosSale WaitForPosSale()
+        public static void ClosePosSale(Action<PosSale> before = null)
         {
-            for (int i = 0; i < 100; i++)
+            PosSale posSale = null;
+            for (int i = 0; i < 100 && posSale == null; i++)
             {
                 foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
                 {
-                    if (form is PosSale) return (PosSale)form;
+                    if (form is PosSale && form.IsHandleCreated) posSale = (PosSale)form;
                 }
-                Thread.Sleep(50);
+                if (posSale == null) Thread.Sleep(50);
             }
-            throw new TimeoutException("PosSale did not open");
+            if (posSale == null) throw new TimeoutException("PosSale did not open");
+            Thread owner = null;
+            posSale.EndInvoke(posSale.BeginInvoke(new MethodInvoker(() =>
+            {
+                owner = Thread.CurrentThread;
+                before?.Invoke(posSale);
+                posSale.Close();
+            })));
+            if (!owner.Join(10000)) throw new TimeoutException("PosSale's thread did not end");
         }
     }
 }

@@ -36,9 +36,7 @@ namespace Dorvitec.PosOne.Tests
 
                 Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, posCheck.DialogResult);
-                PosSale posSale = CheckoutSteps.WaitForPosSale();
-                Ui.Call(posSale, "btnprint_Click", null, EventArgs.Empty);
-                posSale.Invoke(new MethodInvoker(posSale.Close));
+                CheckoutSteps.ClosePosSale(posSale => Ui.Call(posSale, "btnprint_Click", null, EventArgs.Empty));
 
                 string checkID = main.SaveSale(posCheck);
 

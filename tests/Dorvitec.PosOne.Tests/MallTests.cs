@@ -214,12 +214,7 @@ namespace Dorvitec.PosOne.Tests
                     ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 100m);
                     Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
                     Assert.Equal(DialogResult.OK, posCheck.DialogResult);
-                    for (int i = 0; i < 100 && !Application.OpenForms.OfType<PosSale>().Any(); i++)
-                    {
-                        System.Threading.Thread.Sleep(50);
-                    }
-                    PosSale posSale = Application.OpenForms.OfType<PosSale>().First();
-                    posSale.Invoke(new MethodInvoker(posSale.Close));
+                    CheckoutSteps.ClosePosSale();
 
                     // 保存前问商场信息
                     WhenShown<PosMarket>(market =>

@@ -89,21 +89,7 @@ namespace Dorvitec.PosOne.Tests
         {
             Answer(() => Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty), answer);
             Assert.Equal(DialogResult.OK, posCheck.DialogResult);
-            // 收银结果窗口在另一线程打开：等它出现并关掉，直到它不再打开（留着它会挡住后面的窗口）。
-            bool seen = false;
-            for (int i = 0; i < 200; i++)
-            {
-                PosSale posSale = null;
-                foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                    if (form is PosSale) posSale = (PosSale)form;
-                if (posSale == null && seen) break;
-                if (posSale != null)
-                {
-                    seen = true;
-                    if (posSale.IsHandleCreated) posSale.BeginInvoke(new MethodInvoker(posSale.Close));
-                }
-                Thread.Sleep(50);
-            }
+            CheckoutSteps.ClosePosSale();
             return main.SaveSale(posCheck);
         }
 

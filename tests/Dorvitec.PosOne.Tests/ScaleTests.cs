@@ -42,8 +42,7 @@ namespace Dorvitec.PosOne.Tests
 
                 ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 358m);
                 Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
-                PosSale posSale = CheckoutSteps.WaitForPosSale();
-                posSale.Invoke(new MethodInvoker(posSale.Close));
+                CheckoutSteps.ClosePosSale();
                 string checkID = main.SaveSale(posCheck);
 
                 DataTable saved = Store.Query("select UserID, UserName, PayAmount from ShopCheckScale where CheckID=@p0 order by RowNo", checkID);

@@ -71,18 +71,7 @@ namespace Dorvitec.PosOne.Tests
                     grid.SetRowCellValue(0, "Amount", 100m);
                     Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
                     Assert.Equal(DialogResult.OK, posCheck.DialogResult);
-                    // 收银确认后在另一线程打开的收银结果窗口
-                    Form posSale = null;
-                    for (int i = 0; i < 100 && posSale == null; i++)
-                    {
-                        foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                        {
-                            if (form is PosSale) posSale = form;
-                        }
-                        System.Threading.Thread.Sleep(50);
-                    }
-                    Assert.NotNull(posSale);
-                    posSale.Invoke(new MethodInvoker(posSale.Close));
+                    CheckoutSteps.ClosePosSale();
                     string checkID = main.SaveSale(posCheck);
                     Assert.Equal("V0002", StandIn.Store.Scalar("select VipID from ShopCheck where CheckID=@p0", checkID));
                 }
