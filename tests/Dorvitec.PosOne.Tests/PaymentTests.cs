@@ -338,5 +338,28 @@ namespace Dorvitec.PosOne.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AnUnknownDiscountTicketIsRefusedWithItsReason()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                bool refused = false;
+                List<string> messages = Answer(() => Ui.Call(main, "buttonDiscountTicket_Click", null, EventArgs.Empty), form =>
+                {
+                    if (!(form is PosDiscountTicket)) return false;
+                    Ui.Find<Control>(form, "tbTicketNO").Text = "DT9999";
+                    Ui.Call(form, "btnOk_Click", null, EventArgs.Empty);
+                    refused = form.Visible && form.DialogResult == DialogResult.None;
+                    form.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+
+                Assert.True(refused);
+                Assert.Contains("折扣券不存在、已使用或不能在本店使用: DT9999", messages);
+            }
+        }
     }
 }

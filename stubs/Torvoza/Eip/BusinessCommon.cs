@@ -27,12 +27,12 @@ namespace Torvoza.Eip
         }
 
         /// <summary>
-        /// 服务器异常消息中的业务消息（"业务消息：" 之后的一行）；没有时为空串。
+        /// 服务器异常消息中的业务消息（"业务消息：" 之后的一行）；没有时为消息的第一行（替身的服务直接以消息说明原因）。
         /// </summary>
         public static string GetExceptionMessage(string message)
         {
             Match match = Regex.Match(message ?? "", "业务消息[:：](.*)");
-            return match.Success ? match.Groups[1].Value.Trim() : "";
+            return match.Success ? match.Groups[1].Value.Trim() : Regent.Common.Utility.GetExceptionMessage(message);
         }
     }
 
