@@ -129,12 +129,14 @@ namespace Dorvitec.PosOne
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // BeforeOK handlers run before DialogResult is set, so they see the confirmed code
-            // while the window is still open. The sender passed to them is null, not this form.
+            // BeforeOK handlers see the confirmed code while the window is still open. The sender
+            // passed to them is null, not this form. A handler that sets Cancel keeps the window
+            // open: the designer's DialogResult OK of btnOK is taken back.
             if (eventHandlerBeforeOK != null)
             {
                 var args = new CommonCustomerEventArgs(TradeNo);
                 eventHandlerBeforeOK(null, args);
+                if (args.Cancel) { this.DialogResult = DialogResult.None; return; }
             }
 
             // ResultObject returns this string, and it is set only on the OK path. After Cancel it

@@ -361,5 +361,38 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Contains("折扣券不存在、已使用或不能在本店使用: DT9999", messages);
             }
         }
+
+        [Fact]
+        public void AWrongTradeNumberKeepsThePaymentCodeConfirmationOpenAndTheRightOneSavesTheSale()
+        {
+            TestStore.Fresh();
+            Store.Execute("update Options set OptionValue='100' where OptionName='PayCodeNoPasswordLimit'");
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
+            {
+                GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
+                grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);
+                bool keptOpen = false;
+                string checkID = Confirm(main, posCheck, form =>
+                {
+                    if (ScanPayCode(form)) return true;
+                    if (!(form is PosPayConfirmForm)) return false;
+                    Control tradeNo = Ui.Find<Control>(form, "txtTradeNo");
+                    Button ok = Ui.Find<Button>(form, "btnOK");
+                    tradeNo.Text = new string('9', 28);
+                    ok.PerformClick();
+                    keptOpen = form.Visible && form.DialogResult == DialogResult.None;
+                    // 买家在手机上确认了付款，收银员录入正确的交易号。
+                    Store.Execute("update PayTrade set Status='TRADE_FINISHED'");
+                    tradeNo.Text = Convert.ToString(Store.Scalar("select TradeNo from PayTrade"));
+                    ok.PerformClick();
+                    return true;
+                });
+
+                Assert.True(keptOpen);
+                Assert.Equal(posCheck.Response.TradeNo, Store.Scalar("select TradeNo from PayTrade"));
+                Assert.Equal(358m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckPayment where CheckID=@p0 and PayWayID='04'", checkID)));
+            }
+        }
     }
 }
