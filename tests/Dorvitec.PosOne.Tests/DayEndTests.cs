@@ -21,7 +21,7 @@ namespace Dorvitec.PosOne.Tests
         }
 
         /// <summary>
-        /// 执行 action；其间弹出的模态窗口（消息框、表格查看窗，不含日结的几个窗口）的文字记进 seen，按“是”（只有确定时按“确定”）关掉；
+        /// 执行 action；其间弹出的模态窗口（消息框、表格查看窗，不含日结的几个窗口）的文字（表格查看窗另有它列出的各行）记进 seen，按“是”（只有确定时按“确定”）关掉；
         /// 文字含 stopAt 的那个关掉后停下（StopBeforeExit）。
         /// </summary>
         private static void Answer(List<string> seen, Action action, string stopAt = null)
@@ -37,6 +37,8 @@ namespace Dorvitec.PosOne.Tests
                         if (!form.Modal || !form.Visible || form is PosDayBalance || form is PosDayBalanceReprint || form is PosDayBalanceDel) continue;
                         FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         string text = field == null ? form.Text : Convert.ToString(field.GetValue(form));
+                        foreach (DataGridView grid in form.Controls.OfType<DataGridView>())
+                            foreach (DataGridViewRow row in grid.Rows) text += " | " + string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
                         seen.Add(text);
                         FieldInfo buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
                         bool okOnly = buttons == null || (MessageBoxButtons)buttons.GetValue(form) == MessageBoxButtons.OK;
@@ -135,7 +137,7 @@ namespace Dorvitec.PosOne.Tests
                 DayEnd(main, dayEnd => Answer(seen, () => Ui.Find<Button>(dayEnd, "deleteBut").PerformClick()));
             }
 
-            Assert.Equal(new[] { "有未过账的单据需要过账", "未过账的餐饮单据", "请先过账才能进行销售结账" }, seen.Skip(1));
+            Assert.Equal(new[] { "有未过账的单据需要过账", "未过账的餐饮单据 | RB0001 R01 S001 2026-12-13 2026-12-13", "请先过账才能进行销售结账" }, seen.Skip(1));
             Assert.Equal(0L, Store.Scalar("select count(*) from PosBalance where BalanceDate='2026-12-13'"));
             Assert.Equal("2026-12-13", Store.Scalar("select ShopDate from Shop where ShopID='S001'"));
             Assert.Empty(Directory.GetFiles(Store.Folder("print"), "POS日结算账单_*"));

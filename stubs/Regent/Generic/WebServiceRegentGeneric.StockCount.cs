@@ -59,11 +59,13 @@ namespace Regent.Generic
         }
 
         /// <summary>
-        /// 该客户到该日期为止未记账的单据。
+        /// 该客户到该日期为止未记账的单据：列有盘点所查的（bill_type_name, bill_no, bill_date, BILL_TYPE），
+        /// 也有日结所查的（ShopID 为客户所属的门店，门店自己时即客户本身；BillNo, BillType, CustomerID, BillDate）。
         /// </summary>
         public DataSet GetUnPostedBillByCustomer(string customerID, DateTime date)
         {
-            DataTable table = Store.Query("select BillTypeName as bill_type_name, BillNo as bill_no, BillDate as bill_date, BillType as BILL_TYPE"
+            DataTable table = Store.Query("select BillTypeName as bill_type_name, BillNo as bill_no, BillDate as bill_date, BillType as BILL_TYPE,"
+                + " ifnull((select ShopID from Customer where Customer.CustomerID=Bill.CustomerID), CustomerID) as ShopID, BillNo, BillType, CustomerID, BillDate"
                 + " from Bill where CustomerID=@p0 and BillDate<=@p1 and Posted=0 order by BillDate, BillNo", customerID, date.ToString("yyyy-MM-dd"));
             DataSet ds = new DataSet();
             ds.Tables.Add(table);
