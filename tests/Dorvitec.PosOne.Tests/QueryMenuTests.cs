@@ -282,5 +282,18 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(259m, Convert.ToDecimal(categories.Rows[0]["Amount"]));
             });
         }
+
+        [Fact]
+        public void FindSaleWithOnAccountTickedListsNoPaidSale()
+        {
+            GlobalDorvitec global = TestStore.Fresh();
+            TwoSales();
+            ThroughMenu<PosCheckSelect>(global, "buttonSales", form =>
+            {
+                ((DevExpress.XtraEditors.CheckEdit)Ui.Field(form, "chkIsHasAccount")).Checked = true;
+                Ui.Call(form, "btnToday_Click", null, EventArgs.Empty);
+                Assert.Equal(0, ((GridView)Ui.Field(form, "gridView")).RowCount);
+            });
+        }
     }
 }

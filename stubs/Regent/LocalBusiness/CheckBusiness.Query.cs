@@ -7,16 +7,13 @@ namespace Regent.LocalBusiness
     public partial class CheckBusiness
     {
         /// <summary>
-        /// 本地的销售单据明细（列同总部的单据列表，另有 UNIQUECODE、信用销售人）；条件同 Torvoza.Fgs.Agent.Check.GetSaleList。
+        /// 本地尚未上传总部的销售单据明细：替身库里没有这样的小票（本地与总部同库），所以是没有行的表（列 CHECK_ID）。
         /// </summary>
         public DataTable GetLocalCheckData(string shopID, DateTime beginDate, DateTime endDate, string userShift, bool isOffline)
         {
-            DataTable filter = Torvoza.Eip.BusinessCommon.GetFilterDataSet().Tables[0];
-            Torvoza.Eip.BusinessCommon.AddFilter("SHOP_ID", shopID, filter);
-            Torvoza.Eip.BusinessCommon.AddFilter("START_DATE", beginDate, filter);
-            Torvoza.Eip.BusinessCommon.AddFilter("END_DATE", endDate, filter);
-            Torvoza.Eip.BusinessCommon.AddFilter("USER_SHIFT", userShift, filter);
-            return Torvoza.Fgs.Agent.Check.SaleRows(filter);
+            DataTable table = new DataTable("LocalCheckData");
+            table.Columns.Add("CHECK_ID", typeof(string));
+            return table;
         }
 
         /// <summary>
