@@ -116,7 +116,7 @@ namespace Dorvitec.Vip
     }
 
     /// <summary>
-    /// 一个会员按品类的消费：卡号 → 各品类的数量与金额。
+    /// 一个会员按品类的消费：卡号 → 各品类的数量与金额；空卡号没有消费（不是没有会员的销售）。
     /// </summary>
     public class FormVipOneConsumerCategory : VipQueryForm
     {
@@ -134,7 +134,7 @@ namespace Dorvitec.Vip
         {
             return Store.Query("select ifnull(gc.TypeName,'(未分类)') as TypeName, total(d.Count) as Quantity, total(d.Amount) as Amount, count(distinct c.CheckID) as Checks"
                 + " from ShopCheck c join ShopCheckDetail d on d.CheckID=c.CheckID left join GoodsClass gc on gc.GoodsID=d.GoodsID"
-                + " where c.VipID=@p0 group by gc.TypeName order by Amount desc", text);
+                + " where c.VipID=@p0 and @p0<>'' group by gc.TypeName order by Amount desc", text);
         }
     }
 }
