@@ -96,10 +96,13 @@ namespace Torvoza.Controls
 
         public string Separator { get; set; } = ",";
 
+        /// <summary>
+        /// 值；数据源中有它的行时框里显示该行的文字，没有时框里仍是调用方给的 Display（不以值代替）。
+        /// </summary>
         public string Value
         {
             get { return Convert.ToString(this.EditValue); }
-            set { this.EditValue = value; }
+            set { this.SetEditValue(value, this.Properties.GetRowByKeyValue(value) != null); }
         }
 
         /// <summary>
