@@ -117,6 +117,9 @@ insert into Goods_GoodsArriveBatch values ('G1001', '01', 'M', '', 'W900', '2026
 insert into Goods_GoodsArriveBatch values ('G1001', '02', 'L', '', 'W900', '202612', '01', 8, '2026-12-01', 45.00);
 insert into Goods_GoodsArriveBatch values ('G1002', '01', 'M', '', 'W900', '202612', '01', 9, '2026-12-01', 120.00);
 insert into Options values ('显示成本价', '1');
+-- 仓库库存（PosWarehouseStock）两个框的标题：上面的框（lbBarcode 旁）是仓库，下面的（lbCustomer 旁）是货品编号或条码。
+insert into Language values ('zh-CN', 'PosWarehouseStock.lbBarcode', '仓库:');
+insert into Language values ('zh-CN', 'PosWarehouseStock.lbCustomer', '货品编号或条码:');
 -- 盘点 (stock count)
 insert into Options values ('CheckBalanceByPosSale', 'N');
 insert into Module values ('158018', '盘点重新读取库存流水');
