@@ -88,7 +88,6 @@ namespace Dorvitec.PosOne
             this.btnOK.BackColor = System.Drawing.SystemColors.Window;
             this.btnOK.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnOK.DataMode = Dorvitec.FormKeyEntryType.NoKeyEntry;
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.DoubleBuffering = false;
             this.btnOK.Enabled = false;
             this.btnOK.FlatAppearance.BorderSize = 0;

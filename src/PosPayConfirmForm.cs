@@ -129,21 +129,21 @@ namespace Dorvitec.PosOne
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // BeforeOK handlers see the confirmed code while the window is still open. The sender
-            // passed to them is null, not this form. A handler that sets Cancel keeps the window
-            // open: the designer's DialogResult OK of btnOK is taken back.
+            // BeforeOK handlers run before DialogResult is set, so they see the confirmed code
+            // while the window is still open. The sender passed to them is null, not this form.
+            // A handler that sets Cancel keeps the window open for another code.
             if (eventHandlerBeforeOK != null)
             {
                 var args = new CommonCustomerEventArgs(TradeNo);
                 eventHandlerBeforeOK(null, args);
-                if (args.Cancel) { this.DialogResult = DialogResult.None; return; }
+                if (args.Cancel) return;
             }
 
             // ResultObject returns this string, and it is set only on the OK path. After Cancel it
             // is still null.
             this.customer = TradeNo;
-            // Setting DialogResult closes the modal dialog. btnOK also has DialogResult OK in the
-            // designer, so this line keeps the result explicit for the click path.
+            // Setting DialogResult closes the modal dialog. btnOK has no DialogResult of its own
+            // in the designer (it would close the dialog before BeforeOK could refuse the code).
             this.DialogResult = DialogResult.OK;        // 结束
         }
 

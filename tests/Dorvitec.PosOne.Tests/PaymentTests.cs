@@ -379,9 +379,12 @@ namespace Dorvitec.PosOne.Tests
                     if (!(form is PosPayConfirmForm)) return false;
                     Control tradeNo = Ui.Find<Control>(form, "txtTradeNo");
                     Button ok = Ui.Find<Button>(form, "btnOK");
+                    bool closed = false;
+                    form.FormClosed += (s, e) => closed = true;
                     tradeNo.Text = new string('9', 28);
                     ok.PerformClick();
-                    keptOpen = form.Visible && form.DialogResult == DialogResult.None;
+                    keptOpen = !closed && form.DialogResult == DialogResult.None;
+                    if (!keptOpen) return true;
                     // 买家在手机上确认了付款，收银员录入正确的交易号。
                     Store.Execute("update PayTrade set Status='TRADE_FINISHED'");
                     tradeNo.Text = Convert.ToString(Store.Scalar("select TradeNo from PayTrade"));
