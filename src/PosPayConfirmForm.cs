@@ -131,17 +131,19 @@ namespace Dorvitec.PosOne
         {
             // BeforeOK handlers run before DialogResult is set, so they see the confirmed code
             // while the window is still open. The sender passed to them is null, not this form.
+            // A handler that sets Cancel keeps the window open for another code.
             if (eventHandlerBeforeOK != null)
             {
                 var args = new CommonCustomerEventArgs(TradeNo);
                 eventHandlerBeforeOK(null, args);
+                if (args.Cancel) return;
             }
 
             // ResultObject returns this string, and it is set only on the OK path. After Cancel it
             // is still null.
             this.customer = TradeNo;
-            // Setting DialogResult closes the modal dialog. btnOK also has DialogResult OK in the
-            // designer, so this line keeps the result explicit for the click path.
+            // Setting DialogResult closes the modal dialog. btnOK has no DialogResult of its own
+            // in the designer (it would close the dialog before BeforeOK could refuse the code).
             this.DialogResult = DialogResult.OK;        // 结束
         }
 
