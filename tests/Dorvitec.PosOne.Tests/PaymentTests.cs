@@ -338,5 +338,49 @@ namespace Dorvitec.PosOne.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ABankCardLineTypedInTheGridChangesItsAmountAndTheSaleIsSavedWithIt()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
+            {
+                PressF4(posCheck, "02", form =>
+                {
+                    if (!(form is CardPaymentForm)) return false;
+                    Ui.TypeIntoCell((DataGridView)Ui.Field(form, "gridControlGiftCardPayment"), 0, "Amount", "300");
+                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    return true;
+                });
+
+                Assert.Equal(300m, PaymentOf(posCheck, "02"));
+                string checkID = Confirm(main, posCheck);
+                Assert.Equal(300m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckPayment where CheckID=@p0 and PayWayID='02'", checkID)));
+            }
+        }
+
+        [Fact]
+        public void ABankCardAmountOverTheTotalIsRefusedAndTheLineKeepsItsEarlierAmount()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
+            {
+                decimal kept = 0;
+                List<string> messages = PressF4(posCheck, "02", form =>
+                {
+                    if (!(form is CardPaymentForm)) return false;
+                    Ui.TypeIntoCell((DataGridView)Ui.Field(form, "gridControlGiftCardPayment"), 0, "Amount", "458");
+                    kept = Convert.ToDecimal(((GridView)Ui.Field(form, "gridViewGiftCardPayment")).GetRowCellValue(0, "Amount"));
+                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    return true;
+                });
+
+                Assert.Contains("支付金额总和不能大于358.00！", messages);
+                Assert.Equal(358m, kept);
+                Assert.Equal(358m, PaymentOf(posCheck, "02"));
+            }
+        }
     }
 }

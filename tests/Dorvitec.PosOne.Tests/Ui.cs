@@ -64,5 +64,25 @@ namespace Dorvitec.PosOne.Tests
             Find<Control>(form, textBox).Text = text;
             Call(form, handler, Find<Control>(form, textBox), new KeyEventArgs(Keys.Enter));
         }
+
+        /// <summary>
+        /// 在表格的一格里输入：点到该格（字段 field 的列），开始编辑，在编辑框里打字，再离开编辑（如 Tab）。
+        /// </summary>
+        public static void TypeIntoCell(DataGridView grid, int row, string field, string text)
+        {
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                if (column.DataPropertyName == field)
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[column.Index];
+                }
+            }
+            if (!grid.BeginEdit(true))
+            {
+                throw new InvalidOperationException("the cell " + field + " cannot be edited");
+            }
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
     }
 }

@@ -288,6 +288,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly List<int> selected = new List<int>();
         private readonly Dictionary<object, Dictionary<string, object>> unbound = new Dictionary<object, Dictionary<string, object>>();
         private bool syncing;
+        private bool posting;
 
         public ColumnView()
         {
@@ -509,7 +510,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal void RaiseCellValueChanging(CellValueChangedEventArgs e) { this.CellValueChanging?.Invoke(this, e); }
-        internal void RaiseCellValueChanged(CellValueChangedEventArgs e) { this.OnCellValueChanged(e); }
+        internal void RaiseCellValueChanged(CellValueChangedEventArgs e) { this.posting = true; try { this.OnCellValueChanged(e); } finally { this.posting = false; } }
 
         /// <summary>
         /// 新增一行：加到绑定的表（或列表）末尾，成为焦点行，发 InitNewRow。
@@ -753,7 +754,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public Control ActiveEditor { get { return this.GridControl == null ? null : this.GridControl.EditingControl; } }
 
         public bool PostEditor() { if (this.GridControl != null) this.GridControl.EndEdit(); return true; }
-        public void CloseEditor() { if (this.GridControl != null && this.GridControl.IsCurrentCellInEditMode) this.GridControl.EndEdit(); }
+        // 编辑器的值正写回、发 CellValueChanged 时，编辑器已在关闭：不再结束编辑（否则又写回、又发事件）
+        public void CloseEditor() { if (this.GridControl != null && this.GridControl.IsCurrentCellInEditMode && !this.posting) this.GridControl.EndEdit(); }
         public void HideEditor() { if (this.GridControl != null && this.GridControl.IsCurrentCellInEditMode) this.GridControl.CancelEdit(); }
         public void ShowEditor()
         {
