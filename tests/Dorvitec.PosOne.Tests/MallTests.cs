@@ -168,11 +168,11 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(1L, Store.Scalar("select count(*) from ScBackstoreApply"));
 
                 // 两行货品，各自在色码窗口里录入数量
-                EnterGoods(form, goods, "G1001");
+                EnterGoods(goods, "G1001");
                 SizeQuantities(form, goods, new[] { 2, 0 }, new[] { 0, 1 });
                 Assert.Equal(3m, Convert.ToDecimal(goods.GetFocusedDataRow()["Make_Qty"]));
                 Ui.Call(form, "devGridView2_KeyDown", goods, new KeyEventArgs(Keys.Down));
-                EnterGoods(form, goods, "G1003");
+                EnterGoods(goods, "G1003");
                 SizeQuantities(form, goods, new[] { 4 });
                 Assert.Equal(4m, Convert.ToDecimal(goods.GetFocusedDataRow()["Make_Qty"]));
                 Assert.Equal(188.50m, Convert.ToDecimal(goods.GetFocusedDataRow()["ItemPrice"]));
@@ -259,21 +259,13 @@ namespace Dorvitec.PosOne.Tests
         /// <summary>
         /// 在明细表格的货号格里输入货号（如同键入后离开该格）。
         /// </summary>
-        private static void EnterGoods(Form form, GridView goods, string goodsID)
+        private static void EnterGoods(GridView goods, string goodsID)
         {
             if (goods.RowCount == 0 || goods.FocusedRowHandle < 0)
             {
                 goods.AddNewRow();
             }
-            goods.FocusedRowHandle = goods.RowCount - 1;
-            goods.FocusedColumn = goods.Columns["Item_No"];
-            goods.ShowEditor();
-            goods.EditingValue = goodsID;
-            DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(goodsID);
-            Ui.Call(form, "devGridView2_ValidatingEditor", goods, e);
-            Assert.True(e.Valid, e.ErrorText);
-            goods.PostEditor();
-            goods.SetFocusedRowCellValue(goods.Columns["Item_No"], goodsID);
+            Ui.TypeIntoCell(goods.GridControl, goods.RowCount - 1, "Item_No", goodsID);
         }
 
         /// <summary>

@@ -760,10 +760,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ShowEditor()
         {
             if (this.GridControl == null || this.GridControl.CurrentCell == null) return;
-            // 列的只读按视图现在的可编辑设置（建列之后 Editable 可能已改）
-            DataGridViewColumn column = this.GridControl.CurrentCell.OwningColumn;
-            GridColumn c = column.Tag as GridColumn;
-            if (c != null) column.ReadOnly = !(this.OptionsBehavior.Editable && !this.OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly);
             this.GridControl.BeginEdit(true);
         }
 
