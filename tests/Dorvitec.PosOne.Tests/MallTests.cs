@@ -81,21 +81,20 @@ namespace Dorvitec.PosOne.Tests
 
                 // 新活动：两行货品
                 Click(form, "Create");
-                DataTable lines = (DataTable)((DevExpress.XtraGrid.GridControl)Ui.Field(form, "grdcBillDetail")).DataSource;
+                DevExpress.XtraGrid.GridControl cells = (DevExpress.XtraGrid.GridControl)Ui.Field(form, "grdcBillDetail");
+                DataTable lines = (DataTable)cells.DataSource;
                 Assert.Equal(1, lines.Rows.Count);
-                lines.Rows[0]["ProductID"] = "G1001";
+                Ui.TypeIntoCell(cells, 0, "ProductID", "G1001");
                 Ui.Call(form, "devGridView2_KeyDown", detail, new KeyEventArgs(Keys.Down));
                 Assert.Equal(2, lines.Rows.Count);
-                lines.Rows[1]["ProductID"] = "G1003";
+                Ui.TypeIntoCell(cells, 1, "ProductID", "G1003");
 
-                // 没有货品编号的一行：表格拒绝，并在货品列上提示
-                detail.FocusedRowHandle = 1;
+                // 只填了状态、没有货品编号的一行：离开这一行时表格拒绝，并在货品列上提示
                 Ui.Call(form, "devGridView2_KeyDown", detail, new KeyEventArgs(Keys.Down));
-                detail.FocusedRowHandle = 2;
-                DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs check = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(2, lines.Rows[2]);
-                Ui.Call(form, "devGridView2_ValidateRow", detail, check);
-                Assert.False(check.Valid);
-                Assert.Equal("货品编号不能为空", ((DataGridView)Ui.Field(form, "grdcBillDetail")).Rows[2].ErrorText);
+                Ui.TypeIntoCell(cells, 2, "ProductStatus", "1");
+                cells.CurrentCell = cells.Rows[1].Cells[cells.CurrentCell.ColumnIndex];
+                Assert.Equal(2, cells.CurrentCell.RowIndex);
+                Assert.Equal("货品编号不能为空", cells.Rows[2].ErrorText);
 
                 Ui.Find<Control>(form, "edtActivityName").Text = "元旦促销";
                 Ui.Find<Control>(form, "edtActivityDescription").Text = "两件九折";
