@@ -81,21 +81,20 @@ namespace Dorvitec.PosOne.Tests
 
                 // 新活动：两行货品
                 Click(form, "Create");
-                DataTable lines = (DataTable)((DevExpress.XtraGrid.GridControl)Ui.Field(form, "grdcBillDetail")).DataSource;
+                DevExpress.XtraGrid.GridControl cells = (DevExpress.XtraGrid.GridControl)Ui.Field(form, "grdcBillDetail");
+                DataTable lines = (DataTable)cells.DataSource;
                 Assert.Equal(1, lines.Rows.Count);
-                lines.Rows[0]["ProductID"] = "G1001";
+                Ui.TypeIntoCell(cells, 0, "ProductID", "G1001");
                 Ui.Call(form, "devGridView2_KeyDown", detail, new KeyEventArgs(Keys.Down));
                 Assert.Equal(2, lines.Rows.Count);
-                lines.Rows[1]["ProductID"] = "G1003";
+                Ui.TypeIntoCell(cells, 1, "ProductID", "G1003");
 
-                // 没有货品编号的一行：表格拒绝，并在货品列上提示
-                detail.FocusedRowHandle = 1;
+                // 只填了状态、没有货品编号的一行：离开这一行时表格拒绝，并在货品列上提示
                 Ui.Call(form, "devGridView2_KeyDown", detail, new KeyEventArgs(Keys.Down));
-                detail.FocusedRowHandle = 2;
-                DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs check = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(2, lines.Rows[2]);
-                Ui.Call(form, "devGridView2_ValidateRow", detail, check);
-                Assert.False(check.Valid);
-                Assert.Equal("货品编号不能为空", ((DataGridView)Ui.Field(form, "grdcBillDetail")).Rows[2].ErrorText);
+                Ui.TypeIntoCell(cells, 2, "ProductStatus", "1");
+                cells.CurrentCell = cells.Rows[1].Cells[cells.CurrentCell.ColumnIndex];
+                Assert.Equal(2, cells.CurrentCell.RowIndex);
+                Assert.Equal("货品编号不能为空", cells.Rows[2].ErrorText);
 
                 Ui.Find<Control>(form, "edtActivityName").Text = "元旦促销";
                 Ui.Find<Control>(form, "edtActivityDescription").Text = "两件九折";
@@ -168,11 +167,11 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(1L, Store.Scalar("select count(*) from ScBackstoreApply"));
 
                 // 两行货品，各自在色码窗口里录入数量
-                EnterGoods(form, goods, "G1001");
+                EnterGoods(goods, "G1001");
                 SizeQuantities(form, goods, new[] { 2, 0 }, new[] { 0, 1 });
                 Assert.Equal(3m, Convert.ToDecimal(goods.GetFocusedDataRow()["Make_Qty"]));
                 Ui.Call(form, "devGridView2_KeyDown", goods, new KeyEventArgs(Keys.Down));
-                EnterGoods(form, goods, "G1003");
+                EnterGoods(goods, "G1003");
                 SizeQuantities(form, goods, new[] { 4 });
                 Assert.Equal(4m, Convert.ToDecimal(goods.GetFocusedDataRow()["Make_Qty"]));
                 Assert.Equal(188.50m, Convert.ToDecimal(goods.GetFocusedDataRow()["ItemPrice"]));
@@ -259,21 +258,13 @@ namespace Dorvitec.PosOne.Tests
         /// <summary>
         /// 在明细表格的货号格里输入货号（如同键入后离开该格）。
         /// </summary>
-        private static void EnterGoods(Form form, GridView goods, string goodsID)
+        private static void EnterGoods(GridView goods, string goodsID)
         {
             if (goods.RowCount == 0 || goods.FocusedRowHandle < 0)
             {
                 goods.AddNewRow();
             }
-            goods.FocusedRowHandle = goods.RowCount - 1;
-            goods.FocusedColumn = goods.Columns["Item_No"];
-            goods.ShowEditor();
-            goods.EditingValue = goodsID;
-            DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(goodsID);
-            Ui.Call(form, "devGridView2_ValidatingEditor", goods, e);
-            Assert.True(e.Valid, e.ErrorText);
-            goods.PostEditor();
-            goods.SetFocusedRowCellValue(goods.Columns["Item_No"], goodsID);
+            Ui.TypeIntoCell(goods.GridControl, goods.RowCount - 1, "Item_No", goodsID);
         }
 
         /// <summary>
