@@ -226,7 +226,7 @@ namespace Dorvitec.PosOne
                         StandIn.Store.Command(cn, "insert into ShopCheckPayment (CheckID, RowNo, PayWayID, PayWayName, Amount, CardNo) values (@p0, @p1, @p2, @p3, @p4, @p5)",
                             new object[] { checkID, ++rowNo, payment[0], payment[1], payment[2], payment[3] }).ExecuteNonQuery();
                     }
-                    // 会员卡付款（PosVipPayment 的表：UserID 卡号，SerialID 储值账户，PayVip 金额）：记下并从账户余额扣去。
+                    // 会员卡付款（PosVipPayment 的表：UserID 卡号，SerialID 储值账户，PayVip 金额）：记下并从账户所属会员的余额扣去。
                     SaveRows(cn, checkID, dtVipPayment, "insert into ShopCheckVipPayment (CheckID, RowNo, CardNo, PayWayID, Amount) values (@p0, @p1, @p2, @p3, @p4)",
                         row => new object[] { Text(row, "UserID", Text(row, "CardNo", Text(row, "VipID", ""))), Text(row, "PayWayID", Text(row, "PaymentID", "")), Number(row, "PayVip", "Amount", "PayAmount") });
                     if (dtVipPayment != null)
@@ -234,7 +234,7 @@ namespace Dorvitec.PosOne
                         foreach (DataRow row in dtVipPayment.Rows)
                         {
                             if (row.RowState != DataRowState.Deleted && Text(row, "SerialID", "") != "")
-                                StandIn.Store.Command(cn, "update VipStoredValue set VipBalance=VipBalance-@p1 where SerialID=@p0", new object[] { Text(row, "SerialID", ""), Number(row, "PayVip", "Amount", "PayAmount") }).ExecuteNonQuery();
+                                StandIn.Store.Command(cn, "update Vip set Balance=Balance-@p1 where VipID=(select VipID from VipStoredValue where SerialID=@p0)", new object[] { Text(row, "SerialID", ""), Number(row, "PayVip", "Amount", "PayAmount") }).ExecuteNonQuery();
                         }
                     }
                     // 券（退回券窗口的表：TokenCode 券号，TokenCoilAmount 面额）：记下并把券记为已使用。

@@ -1,5 +1,5 @@
 // 替身：框架的消息发布代理（微信/短信推送）。小票信息取自替身库 ShopCheck，消息模板取自 WxMsgTemplate，
-// 推送的消息记入 WxMessage；会员积分取自 VipIntegral（表中没有该会员时回答出错消息）。
+// 推送的消息记入 WxMessage；会员积分取自 Vip（表中没有该会员时回答出错消息）。
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -46,7 +46,7 @@ namespace RegentCommon.FunctionPublishes.PosOne
             if (check.Rows.Count == 0)
                 return "";
             DataRow r = check.Rows[0];
-            DataTable level = Store.Query("select VipLevelID, VipLevelName, MinIntegral from VipLevel where MinIntegral > ifnull((select Integral from VipIntegral where VipID=@p0),0) order by MinIntegral limit 1", r[3]);
+            DataTable level = Store.Query("select VipLevelID, VipLevelName, MinIntegral from VipLevel where MinIntegral > ifnull((select Points from Vip where VipID=@p0),0) order by MinIntegral limit 1", r[3]);
             string levelID = level.Rows.Count > 0 ? Convert.ToString(level.Rows[0]["VipLevelID"]) : "0";
             string levelName = level.Rows.Count > 0 ? Convert.ToString(level.Rows[0]["VipLevelName"]) : "";
             string levelIntegral = level.Rows.Count > 0 ? Convert.ToString(level.Rows[0]["MinIntegral"]) : "0";
@@ -59,7 +59,7 @@ namespace RegentCommon.FunctionPublishes.PosOne
         /// </summary>
         public string VipCurIntegral(string vipID, out string msg)
         {
-            object value = Store.Scalar("select Integral from VipIntegral where VipID=@p0", vipID);
+            object value = Store.Scalar("select Points from Vip where VipID=@p0", vipID);
             msg = value == null ? "会员不存在: " + vipID : "";
             return value == null ? "" : Convert.ToString(Convert.ToInt64(value));
         }

@@ -65,10 +65,9 @@ create table ShopCheckMarket (CheckID text, RowNo integer, Field1 text, Field2 t
 create table ShopCheckReceiver (CheckID text primary key, ReceiverName text, Mobile text, Address text);
 -- 其它附表（标签、扩展数据集）：TableName 原表名，RowNo 行号，Content 该行各列 "列=值" 以 ; 连接。
 create table ShopCheckExtra (CheckID text, TableName text, RowNo integer, Content text, primary key (CheckID, TableName, RowNo));
--- 微信消息模板与已推送的消息（ShopSales.SendSmsMsgByAddIntegral）；会员积分与等级（会员部分可另行补全）。
+-- 微信消息模板与已推送的消息（ShopSales.SendSmsMsgByAddIntegral）；会员等级（会员的积分在 Vip.Points）。
 create table WxMsgTemplate (MsgID text primary key, MsgType text, Content text);
 create table WxMessage (MsgID text, MsgType text, Content text, SendTime text);
-create table VipIntegral (VipID text primary key, Integral numeric);
 create table VipLevel (VipLevelID integer primary key, VipLevelName text, MinIntegral numeric);
 -- 支付网关替身的交易表：TradeNo 网关交易号，OutTradeNo 商户订单号，Gateway 网关（ALI/WX），AuthCode 付款码，
 -- Amount 金额，RefundAmount 已退金额，Status 状态（TRADE_FINISHED/TRADE_REFUND/TRADE_CLOSED），BuyerLogonId 买家账号。
@@ -78,8 +77,8 @@ create table PayTrade (TradeNo text primary key, OutTradeNo text, Gateway text, 
 -- Vip 限用会员，FinishDate 有效期止，Used 已使用。
 create table TokenCoil (TokenCoilId text primary key, PaymentId text, PaymentName text, Amount numeric, Remark text, TokenCoilType text,
   ManualId text, PostedDate text, FinishDate text, CustomerId text, CustomerAbbrev text, Vip text, LowerLimit text, IsOverlay integer, Used integer);
--- 会员卡（收银用到的列）：VipID 卡号，VipName 姓名，VipMobile 手机，Password 密码，Locked 锁定。
-create table VipCard (VipID text primary key, VipName text, VipMobile text, Password text, Locked integer, ClientToken text, UseGroup text);
+-- 会员卡（收银用到的列；姓名在 Vip）：VipID 卡号，VipMobile 手机，Password 密码，Locked 锁定。
+create table VipCard (VipID text primary key, VipMobile text, Password text, Locked integer, ClientToken text, UseGroup text);
 -- 积分政策：每 Score 元积 Integral 分（GoodsID 为空为通用）。
 create table IntegralPolicy (GoodsID text, Score numeric, Integral numeric);
 -- 渠道（客户）选项：CustomerID 门店/客户，OptionID 选项，OptionValue 值。
@@ -97,8 +96,8 @@ create table UserDiscount (UserID text primary key, Discount numeric);
 create table PrintSetting (TemplateName text primary key, PaperWidth integer, Copies integer, FontName text, PrinterName text);
 -- 赠送促销券的规则：小票金额达到 MinAmount 送面额 TokenAmount 的券。
 create table PromoTokenCoilRule (CustomerID text, MinAmount numeric, TokenAmount numeric);
--- 会员储值账户：VipID 会员卡，SerialID 账户编号，VipBalance 余额。短信模板：TemplateID 编号，Content 内容。
-create table VipStoredValue (VipID text, SerialID text primary key, VipBalance numeric);
+-- 会员储值账户：VipID 会员卡，SerialID 账户编号（余额在 Vip.Balance）。短信模板：TemplateID 编号，Content 内容。
+create table VipStoredValue (VipID text, SerialID text primary key);
 create table SmsTemplate (TemplateID text primary key, Content text);
 -- 商品图片 (goods picture)：主窗口为选中的销售行显示商品图片（base64 PNG）
 create table GoodsPicture (GoodsID text primary key, Picture text);

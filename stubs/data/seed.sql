@@ -68,9 +68,9 @@ insert into ChannelOption values ('S001', 'IsPrint', '1');
 insert into UserModuleRight values ('0002', 'MaxReprintCheck');
 insert into UserModuleRight values ('0002', 'A0200012');
 -- 发短信：会员卡的手机号。
-insert into VipCard (VipID, VipName, VipMobile, Locked) values ('V0001', '王芳', '13800000001', 0);
-insert into VipCard (VipID, VipName, VipMobile, Locked) values ('V0002', '刘洋', '13800000002', 0);
-insert into VipCard (VipID, VipName, VipMobile, Locked) values ('V0003', '陈静', '13800000003', 0);
+insert into VipCard (VipID, VipMobile, Locked) values ('V0001', '13800000001', 0);
+insert into VipCard (VipID, VipMobile, Locked) values ('V0002', '13800000002', 0);
+insert into VipCard (VipID, VipMobile, Locked) values ('V0003', '13800000003', 0);
 -- 库存 (stock)
 insert into UserModuleRight values ('0001', 'PosCustomerStock');
 insert into UserModuleRight values ('0001', 'PosshopCustom');
@@ -194,11 +194,10 @@ insert into UserRightAdd values ('0002', 'PosDayBalance', 0, 0, 0, 1, 0);
 insert into Language values ('zh-CN', 'PosDayBalanceDel.PosDayBalanceDeleteErroText1', '请选择要删除的日结日期');
 insert into Language values ('zh-CN', 'PosDayBalanceDel.DeleteDateSucceedMessage', '日结日期已删除，系统将重新启动');
 insert into PosDayBalanceLocal values ('S001', '2026-12-12', 0, '2026-12-12 22:00:00');
--- 付款 (payments)：会员卡 V0001 的储值账户与积分（同 Vip 表的余额与积分）、付款类型、已确认入会（ClientToken）；会员卡付款要短信校验（会员中心的账号）；校验码短信模板。
+-- 付款 (payments)：会员卡 V0001 的储值账户（余额在 Vip 表）、付款类型、已确认入会（ClientToken）；会员卡付款要短信校验（会员中心的账号）；校验码短信模板。
 insert into PayType values ('1', '储值卡', 0);
 update VipCard set ClientToken='c0ffee01', PayType='1' where VipID='V0001';
-insert into VipStoredValue values ('V0001', 'SV0001', 500);
-insert into VipIntegral values ('V0001', 1200);
+insert into VipStoredValue values ('V0001', 'SV0001');
 insert into Options values ('PosVipPayment.MSMVERTYVIP', 'Y');
 insert into Options values ('PosVipControlUserId', 'pos');
 insert into Options values ('PosVipControlPwd', 'pos');

@@ -93,6 +93,28 @@ namespace Dorvitec.PosOne.Tests
             return main.SaveSale(posCheck);
         }
 
+        /// <summary>
+        /// 会员卡对话框（主窗口“会员”）的“读卡”会员查询中查出这张卡：返回它在列表中的一行。
+        /// </summary>
+        private static DataRowView VipScreenRow(PosFormMain main, string card)
+        {
+            DataRowView found = null;
+            using (PosVIP posVip = (PosVIP)Ui.Call(main, "CreatePosVip"))
+            {
+                posVip.Show();
+                Answer(() => Ui.Call(posVip, "btnRead_Click", null, EventArgs.Empty), form =>
+                {
+                    if (!(form is Dorvitec.Vip.PosVipInquire)) return false;
+                    Ui.Find<Control>(form, "textFind").Text = card;
+                    Ui.Call(form, "buttonFind_Click", null, EventArgs.Empty);
+                    found = (DataRowView)Ui.Find<DataGridView>(form, "gridVip").Rows[0].DataBoundItem;
+                    form.Close();
+                    return true;
+                });
+            }
+            return found;
+        }
+
         [Fact]
         public void BankCardLineMakesUpTheTotalAndTheSaleIsSavedWithIt()
         {
@@ -152,7 +174,7 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(358m, PaymentOf(posCheck, "03"));
                 string checkID = Confirm(main, posCheck);
 
-                Assert.Equal(142m, Convert.ToDecimal(Store.Scalar("select VipBalance from VipStoredValue where SerialID='SV0001'")));
+                Assert.Equal(142m, Convert.ToDecimal(VipScreenRow(main, "V0001")["Balance"]));
                 Assert.Equal(358m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckVipPayment where CheckID=@p0 and CardNo='V0001'", checkID)));
             }
         }

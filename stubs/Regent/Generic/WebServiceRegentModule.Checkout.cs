@@ -85,12 +85,12 @@ namespace Regent.Generic
     public partial class WebServiceRegentModule
     {
         /// <summary>
-        /// 会员储值账户（表 VipStoredValue：SerialID 账户编号，VipBalance 余额）；ReturnID 为找到的账户数。
+        /// 会员储值账户（表 VipStoredValue：SerialID 账户编号；VipBalance 余额，即账户所属会员的 Vip.Balance）；ReturnID 为找到的账户数。
         /// </summary>
         public System.Data.DataSet GetVipAmount(string vip)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
-            ds.Tables.Add(StandIn.Tables.ByID("VipStoredValue", "SerialID,VipBalance", "VipID", vip));
+            ds.Tables.Add(StandIn.Store.Query("select s.SerialID, v.Balance as VipBalance from VipStoredValue s join Vip v on v.VipID=s.VipID where s.VipID=@p0", vip));
             this.ReturnID = ds.Tables[0].Rows.Count;
             this.ReturnMessage = this.ReturnID > 0 ? "" : "会员没有储值账户: " + vip;
             return ds;

@@ -1,4 +1,4 @@
-// 替身：框架会员库的两个对话框：会员密码验证、积分兑换。会员与积分取自替身库 VipCard、VipIntegral。
+// 替身：框架会员库的两个对话框：会员密码验证、积分兑换。会员与积分取自替身库 VipCard、Vip。
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -47,7 +47,7 @@ namespace Regent.Vip
 
         public FormReduceIntegral(string vip, Regent.Generic.GlobalRegent global, bool isOwner, decimal limit)
         {
-            this.available = Regent.Generic.GenericObject.ConvertToDecimal(Store.Scalar("select Integral from VipIntegral where VipID=@p0", vip));
+            this.available = Regent.Generic.GenericObject.ConvertToDecimal(Store.Scalar("select Points from Vip where VipID=@p0", vip));
             this.Text = "积分兑换 " + vip + " 现有积分 " + this.available.ToString("0");
             this.ClientSize = new Size(300, 90);
             this.StartPosition = FormStartPosition.CenterScreen;

@@ -1,4 +1,4 @@
-// 替身：会员服务代理：会员资料、积分、积分政策。数据取自替身库 VipCard、VipIntegral、IntegralPolicy。
+// 替身：会员服务代理：会员资料、积分、积分政策。数据取自替身库 VipCard、Vip（积分）、IntegralPolicy。
 using System;
 using System.Data;
 using System.Text.RegularExpressions;
@@ -26,7 +26,7 @@ namespace Torvoza.Vip.Agent
 
         public static decimal GetIntegral(string vip)
         {
-            return Regent.Generic.GenericObject.ConvertToDecimal(Store.Scalar("select Integral from VipIntegral where VipID=@p0", vip));
+            return Regent.Generic.GenericObject.ConvertToDecimal(Store.Scalar("select Points from Vip where VipID=@p0", vip));
         }
     }
 
