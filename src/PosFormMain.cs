@@ -32,6 +32,10 @@ namespace Dorvitec.PosOne
         /// 这笔销售用的折扣券所抵扣的金额（收银窗口的折扣）。
         /// </summary>
         private decimal ticketDiscount;
+        /// <summary>
+        /// 积分兑换窗口的销售行（tblPosSalesDetail）：兑换的行由窗口改价。
+        /// </summary>
+        private DataTable exchangeDetail;
         private Label labelVip;
 
         // 本单的会员（PosVIP 确定后放上，新的一单时清空）
@@ -337,7 +341,7 @@ namespace Dorvitec.PosOne
             drCheck["MachineID"] = this.globalDorvitec.Machine;
             drCheck["CheckDate"] = DateTime.Parse(this.globalDorvitec.ShopDate).ToString("yyyy-MM-dd");
             drCheck["ManualID"] = "";
-            drCheck["CounteractIntegral"] = 0m;
+            drCheck["CounteractIntegral"] = this.saleInfo.PromoExchangeIntegral;
             head.Rows.Add(drCheck);
             DataSet dsEx = new DataSet();
             if (this.isMarketVip)
@@ -751,7 +755,7 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 积分兑换：本单有会员时打开；勾选的商品所需积分记入销售（收银窗口显示它）。
+        /// 积分兑换：本单有会员时打开；勾选的商品所需积分记入销售（收银窗口显示它），兑换的商品取窗口给的价格。
         /// </summary>
         private void buttonExchangeGoods_Click(object sender, EventArgs e)
         {
@@ -765,6 +769,13 @@ namespace Dorvitec.PosOne
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     this.saleInfo.PromoExchangeIntegral = form.ExchangeIntegral;
+                    foreach (DataRow row in this.exchangeDetail.Select("", "", DataViewRowState.ModifiedCurrent))
+                    {
+                        DataRow line = this.saleInfo.SaleDetail.Rows[this.exchangeDetail.Rows.IndexOf(row)];
+                        line["Price"] = row["RealPay"];
+                        line["Amount"] = row["Option"];
+                    }
+                    this.ShowTotal();
                     this.labelMessage.Text = "兑换积分 " + form.ExchangeIntegral.ToString("0");
                 }
             }
@@ -775,7 +786,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         internal SelectExchangeGoods NewExchangeGoods()
         {
-            DataTable detail = new DataTable("tblPosSalesDetail");
+            DataTable detail = this.exchangeDetail = new DataTable("tblPosSalesDetail");
             foreach (string name in new string[] { "GoodsCode", "GoodsTxt" })
                 detail.Columns.Add(name, typeof(string));
             detail.Columns.Add("AssistQuantity", typeof(int));
@@ -785,6 +796,7 @@ namespace Dorvitec.PosOne
             {
                 detail.Rows.Add(row["Goods"], row["Goodsname"], Convert.ToInt32(row["Count"]), row["Amount"], row["Amount"], row["RetailPrice"], 1m, row["Amount"], 1m, 1m, row["Amount"]);
             }
+            detail.AcceptChanges();
             DataSet ds = new DataSet();
             ds.Tables.Add(detail);
             DataTable exchange = Torvoza.Fgs.Agent.Generic.GetTableData("tblPosIntegralExchange", "ExchangeGoodsCode,CreditRatio", "").Tables[0].Copy();

@@ -213,6 +213,8 @@ namespace Dorvitec.PosOne
                             Text(drCheck, "CustomerID", ""), Text(drCheck, "VipID", ""), Text(drCheck, "ManualID", ""), Text(drCheck, "SaleStatusID", "0"), paymentStatusID,
                             totalCount, totalAmount, paid - change, change, Has(drCheck, "DiscountAmount") ? GenericObject.ConvertToDecimal(drCheck["DiscountAmount"]) : 0m,
                             Has(drCheck, "CounteractIntegral") ? GenericObject.ConvertToDecimal(drCheck["CounteractIntegral"]) : 0m, Text(drCheck, "ClassName", ""), Text(drCheck, "Remark", "") }).ExecuteNonQuery();
+                    // 抵充积分（积分兑换所用的积分）从会员的积分扣去。
+                    StandIn.Store.Command(cn, "update Vip set Points=Points-@p1 where VipID=@p0", new object[] { Text(drCheck, "VipID", ""), Number(drCheck, "CounteractIntegral") }).ExecuteNonQuery();
                     int rowNo = 0;
                     foreach (DataRow row in dtCheckDetail.Rows)
                     {

@@ -94,6 +94,30 @@ namespace Dorvitec.PosOne.Tests
         }
 
         /// <summary>
+        /// 本单的会员（如主窗口“会员”按钮）：以商品编号框中的卡号打开会员卡对话框，确定后放到本单上。
+        /// </summary>
+        private static void AttachVip(PosFormMain main, string card)
+        {
+            Ui.Find<Control>(main, "textGoodsCode").Text = card;
+            using (PosVIP posVip = (PosVIP)Ui.Call(main, "CreatePosVip"))
+            {
+                posVip.Show();
+                Modal.Answer(() => Ui.Call(posVip, "btnOK_Click", null, EventArgs.Empty));
+                Ui.Call(main, "AttachVip", posVip);
+            }
+        }
+
+        /// <summary>
+        /// 积分兑换窗口中勾选（或取消）一行。
+        /// </summary>
+        private static void Tick(Form form, int row, bool on)
+        {
+            GridView grid = (GridView)Ui.Field(form, "gridViewGoods");
+            Ui.Call(form, "gridViewGoods_CellValueChanging", grid, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(row, grid.Columns["IsSelected"], on));
+            grid.SetRowCellValue(row, "IsSelected", on);
+        }
+
+        /// <summary>
         /// 会员卡对话框（主窗口“会员”）的“读卡”会员查询中查出这张卡：返回它在列表中的一行。
         /// </summary>
         private static DataRowView VipScreenRow(PosFormMain main, string card)
@@ -319,32 +343,20 @@ namespace Dorvitec.PosOne.Tests
             {
                 Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
                 Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
-                // 本单的会员（如主窗口“会员”按钮）：V0001 有 1200 积分。
-                Ui.Find<Control>(main, "textGoodsCode").Text = "V0001";
-                using (PosVIP posVip = (PosVIP)Ui.Call(main, "CreatePosVip"))
-                {
-                    posVip.Show();
-                    Modal.Answer(() => Ui.Call(posVip, "btnOK_Click", null, EventArgs.Empty));
-                    Ui.Call(main, "AttachVip", posVip);
-                }
+                // V0001 有 1200 积分。
+                AttachVip(main, "V0001");
                 decimal both = 0;
                 bool refused = false;
                 List<string> messages = Answer(() => Ui.Call(main, "buttonExchangeGoods_Click", null, EventArgs.Empty), form =>
                 {
                     if (!(form is SelectExchangeGoods)) return false;
-                    GridView grid = (GridView)Ui.Field(form, "gridViewGoods");
-                    Action<int, bool> tick = (row, on) =>
-                    {
-                        Ui.Call(form, "gridViewGoods_CellValueChanging", grid, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(row, grid.Columns["IsSelected"], on));
-                        grid.SetRowCellValue(row, "IsSelected", on);
-                    };
                     // 两件都兑换要 500 + 900 积分，会员只有 1200：拒绝；只兑换牛仔裤（900）可以。
-                    tick(0, true);
-                    tick(1, true);
+                    Tick(form, 0, true);
+                    Tick(form, 1, true);
                     both = ((SelectExchangeGoods)form).ExchangeIntegral;
                     Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
                     refused = form.DialogResult == DialogResult.None;
-                    tick(0, false);
+                    Tick(form, 0, false);
                     Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
                     return true;
                 });
@@ -358,6 +370,39 @@ namespace Dorvitec.PosOne.Tests
                     posCheck.Show();
                     Assert.Equal("900", Ui.Find<Control>(posCheck, "ugIntegral").Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void AnExchangeSaleSavesItsPointsAndThePricesOfTheExchangedGoodsAndTheVipHasThePointsLess()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
+                AttachVip(main, "V0001");
+                // 兑换 T 恤：兑换窗口给它 500 积分，价格 500（tblPosIntegralExchange 的 CreditRatio）。
+                Answer(() => Ui.Call(main, "buttonExchangeGoods_Click", null, EventArgs.Empty), form =>
+                {
+                    if (!(form is SelectExchangeGoods)) return false;
+                    Tick(form, 0, true);
+                    // 如收银员勾选后按回车到下一行
+                    ((GridView)Ui.Field(form, "gridViewGoods")).FocusedRowHandle = 1;
+                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    return true;
+                });
+                using (PosCheck posCheck = main.NewCheck())
+                {
+                    posCheck.Show();
+                    ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", main.Total);
+                    string checkID = Confirm(main, posCheck);
+
+                    Assert.Equal(500m, Convert.ToDecimal(Store.Scalar("select CounteractIntegral from ShopCheck where CheckID=@p0", checkID)));
+                    Assert.Equal(500m, Convert.ToDecimal(Store.Scalar("select Price from ShopCheckDetail where CheckID=@p0 and GoodsID='G1001'", checkID)));
+                    Assert.Equal(259m, Convert.ToDecimal(Store.Scalar("select Price from ShopCheckDetail where CheckID=@p0 and GoodsID='G1002'", checkID)));
+                }
+                Assert.Equal(700m, Convert.ToDecimal(VipScreenRow(main, "V0001")["Points"]));
             }
         }
     }
