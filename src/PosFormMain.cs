@@ -33,6 +33,10 @@ namespace Dorvitec.PosOne
         /// </summary>
         private decimal ticketDiscount;
         /// <summary>
+        /// 这笔销售用的折扣券（折扣券窗口的 DiscountTicketInfo），随销售保存。
+        /// </summary>
+        private DataSet ticketInfo;
+        /// <summary>
         /// 积分兑换窗口的销售行（tblPosSalesDetail）：兑换的行由窗口改价。
         /// </summary>
         private DataTable exchangeDetail;
@@ -147,6 +151,7 @@ namespace Dorvitec.PosOne
             this.saleInfo = new SaleInfo();
             this.saleInfo.SaleDetail = saleDetail;
             this.ticketDiscount = 0m;
+            this.ticketInfo = new DataSet();
             this.gridSale.DataSource = saleDetail;
             this.labelMessage.Text = "";
             this.vipCode = "";
@@ -329,7 +334,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         public string SaveSale(PosCheck posCheck)
         {
-            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存；商场会员的商场信息（PosMarket 的表）放在 dsEx 中一起保存。
+            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存；用过的折扣券与商场会员的商场信息（PosMarket 的表）放在 dsEx 中一起保存。
             DataTable head = ShopSales.NewCheckHead();
             DataRow drCheck = head.NewRow();
             drCheck["CustomerID"] = this.globalDorvitec.ShopID;
@@ -342,8 +347,9 @@ namespace Dorvitec.PosOne
             drCheck["CheckDate"] = DateTime.Parse(this.globalDorvitec.ShopDate).ToString("yyyy-MM-dd");
             drCheck["ManualID"] = "";
             drCheck["CounteractIntegral"] = this.saleInfo.PromoExchangeIntegral;
+            drCheck["DiscountAmount"] = this.ticketDiscount;
             head.Rows.Add(drCheck);
-            DataSet dsEx = new DataSet();
+            DataSet dsEx = this.ticketInfo.Copy();
             if (this.isMarketVip)
             {
                 PosMarket posMarket = new PosMarket();
@@ -750,6 +756,7 @@ namespace Dorvitec.PosOne
                 }
             }
             this.ticketDiscount += discount;
+            this.ticketInfo.Merge(ticket.DsDiscountTIcketInfo);
             this.ShowTotal();
             this.labelMessage.Text = "折扣券 " + ticket.DiscountTicketNo + " 抵扣 " + discount.ToString("0.00");
         }

@@ -274,6 +274,10 @@ namespace Dorvitec.PosOne
                                     row => new object[] { Text(row, "FIELD1", ""), Text(row, "FIELD2", ""), Text(row, "FIELD3", "") });
                             else
                                 SaveExtra(cn, checkID, table);
+                            // 折扣券（折扣券窗口的 DiscountTicketInfo）：记为已使用。
+                            if (table.Columns.Contains("DiscountTicketNo"))
+                                foreach (DataRow row in table.Rows)
+                                    StandIn.Store.Command(cn, "update DiscountTicket set Used=1 where DiscountTicketNo=@p0", new object[] { Text(row, "DiscountTicketNo", "") }).ExecuteNonQuery();
                         }
                     }
                 });

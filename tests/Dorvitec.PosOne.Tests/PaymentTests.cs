@@ -373,6 +373,24 @@ namespace Dorvitec.PosOne.Tests
             }
         }
 
+        /// <summary>
+        /// 主窗口的“折扣券”：输入券号并确定；返回折扣券窗口是否接受了它（不接受时收银员关掉窗口）。
+        /// </summary>
+        private static bool UseTicket(PosFormMain main, string number)
+        {
+            bool accepted = false;
+            Answer(() => Ui.Call(main, "buttonDiscountTicket_Click", null, EventArgs.Empty), form =>
+            {
+                if (!(form is PosDiscountTicket)) return false;
+                Ui.Find<Control>(form, "tbTicketNO").Text = number;
+                Ui.Call(form, "btnOk_Click", null, EventArgs.Empty);
+                accepted = form.DialogResult == DialogResult.OK;
+                if (!accepted) form.Close();
+                return true;
+            });
+            return accepted;
+        }
+
         [Fact]
         public void AnExchangeSaleSavesItsPointsAndThePricesOfTheExchangedGoodsAndTheVipHasThePointsLess()
         {
@@ -403,6 +421,29 @@ namespace Dorvitec.PosOne.Tests
                     Assert.Equal(259m, Convert.ToDecimal(Store.Scalar("select Price from ShopCheckDetail where CheckID=@p0 and GoodsID='G1002'", checkID)));
                 }
                 Assert.Equal(700m, Convert.ToDecimal(VipScreenRow(main, "V0001")["Points"]));
+            }
+        }
+
+        [Fact]
+        public void ASaleWithADiscountTicketSavesItsDiscountAndTheTicketIsRefusedOnTheNextSale()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
+                Assert.True(UseTicket(main, "DT0001"));
+                using (PosCheck posCheck = main.NewCheck())
+                {
+                    posCheck.Show();
+                    ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 308m);
+                    string checkID = Confirm(main, posCheck);
+                    Assert.Equal(50m, Convert.ToDecimal(Store.Scalar("select DiscountAmount from ShopCheck where CheckID=@p0", checkID)));
+                }
+
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                Assert.False(UseTicket(main, "DT0001"));
+                Assert.Equal(99m, main.Total);
             }
         }
     }
