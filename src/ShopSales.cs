@@ -251,7 +251,7 @@ namespace Dorvitec.PosOne
                         }
                     }
                     SaveRows(cn, checkID, dtCheckScale, "insert into ShopCheckScale (CheckID, RowNo, SalesManID, UserID, UserName, PayAmount) values (@p0, @p1, @p2, @p3, @p4, @p5)",
-                        row => new object[] { Text(row, "SalesManID", ""), Text(row, "UserID", ""), Text(row, "UserName", ""), Number(row, "PayAmount") });
+                        row => new object[] { Text(row, "SalesManID", Text(row, "UserID", "")), Text(row, "UserID", ""), Text(row, "UserName", ""), Number(row, "PayAmount") });
                     SaveRows(cn, checkID, dtDepositCardUse, "insert into ShopCheckDepositCard (CheckID, RowNo, CardNo, Amount) values (@p0, @p1, @p2, @p3)",
                         row => new object[] { Text(row, "CardNo", ""), Number(row, "Amount", "UsedAmount") });
                     SaveRows(cn, checkID, dtPromoList, "insert into ShopCheckPromo (CheckID, RowNo, PromoID, Amount) values (@p0, @p1, @p2, @p3)",

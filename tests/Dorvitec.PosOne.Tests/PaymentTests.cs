@@ -80,12 +80,12 @@ namespace Dorvitec.PosOne.Tests
         /// <summary>
         /// 收银确认，关掉收银结果窗口，由主窗口保存。
         /// </summary>
-        private static string Confirm(PosFormMain main, PosCheck posCheck)
+        internal static string Confirm(PosFormMain main, PosCheck posCheck)
         {
             return Confirm(main, posCheck, form => false);
         }
 
-        private static string Confirm(PosFormMain main, PosCheck posCheck, Func<Form, bool> answer)
+        internal static string Confirm(PosFormMain main, PosCheck posCheck, Func<Form, bool> answer)
         {
             Answer(() => Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty), answer);
             Assert.Equal(DialogResult.OK, posCheck.DialogResult);

@@ -282,5 +282,28 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal(259m, Convert.ToDecimal(categories.Rows[0]["Amount"]));
             });
         }
+
+        [Fact]
+        public void SalesPerSalesmanGiveEachSalesmanHisShareOfASaleFromCheckout()
+        {
+            GlobalDorvitec global = TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(global))
+            using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
+            {
+                ScaleTests.Share(posCheck, 0.5m, 0.5m);
+                ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 358m);
+                PaymentTests.Confirm(main, posCheck);
+            }
+            ThroughMenu<PosSalemanAchievement>(global, "buttonAchievement", form =>
+            {
+                Ui.Call(form, "buttonContinue_Click", null, null);
+                GridView view = (GridView)Ui.Field(form, "gridView");
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal("SM01", Cell(view, 0, "SalesManID"));
+                Assert.Equal(179m, Convert.ToDecimal(view.GetRowCellValue(0, "XSJE")));
+                Assert.Equal("SM02", Cell(view, 1, "SalesManID"));
+                Assert.Equal(179m, Convert.ToDecimal(view.GetRowCellValue(1, "XSJE")));
+            });
+        }
     }
 }

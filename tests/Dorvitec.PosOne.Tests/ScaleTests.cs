@@ -14,7 +14,7 @@ namespace Dorvitec.PosOne.Tests
         /// <summary>
         /// 收银窗口的“分成”按钮打开分成窗口：各营业员（门店的在职售货员，按编号）依次填 shares，按“提交”。返回其间的提示。
         /// </summary>
-        private static List<string> Share(PosCheck posCheck, params decimal[] shares)
+        internal static List<string> Share(PosCheck posCheck, params decimal[] shares)
         {
             List<string> said = null;
             bool opened = Dialogs.OnOpen<PosCheckScale>(() => Ui.Find<Button>(posCheck, "btnScale").PerformClick(), scale =>
@@ -45,11 +45,13 @@ namespace Dorvitec.PosOne.Tests
                 CheckoutSteps.ClosePosSale();
                 string checkID = main.SaveSale(posCheck);
 
-                DataTable saved = Store.Query("select UserID, UserName, PayAmount from ShopCheckScale where CheckID=@p0 order by RowNo", checkID);
+                DataTable saved = Store.Query("select SalesManID, UserID, UserName, PayAmount from ShopCheckScale where CheckID=@p0 order by RowNo", checkID);
                 Assert.Equal(2, saved.Rows.Count);
+                Assert.Equal("SM01", saved.Rows[0]["SalesManID"]);
                 Assert.Equal("SM01", saved.Rows[0]["UserID"]);
                 Assert.Equal("王芳", saved.Rows[0]["UserName"]);
                 Assert.Equal(0.6m, Convert.ToDecimal(saved.Rows[0]["PayAmount"]));
+                Assert.Equal("SM02", saved.Rows[1]["SalesManID"]);
                 Assert.Equal("SM02", saved.Rows[1]["UserID"]);
                 Assert.Equal(0.4m, Convert.ToDecimal(saved.Rows[1]["PayAmount"]));
             }

@@ -165,6 +165,7 @@ namespace Torvoza.Fgs.Agent
     {
         /// <summary>
         /// 营业员当日业绩（salesManID 为空时全部营业员）：XSSL/XSJE 销售数量与金额，THSL/THJE 退货数量与金额（负数），HJJE 合计。
+        /// 有分成（ShopCheckScale）的小票，各行按分成比例（PayAmount）记给分成的营业员；没有分成的，记给行的营业员。
         /// </summary>
         public static DataTable GetSalesManPerformance(string shopID, DateTime shopDate, string salesManID)
         {
@@ -172,8 +173,10 @@ namespace Torvoza.Fgs.Agent
                 + " total(case when d.Count>0 then d.Count else 0 end) as XSSL, total(case when d.Count>0 then d.Amount else 0 end) as XSJE,"
                 + " total(case when d.Count<0 then d.Count else 0 end) as THSL, total(case when d.Count<0 then d.Amount else 0 end) as THJE,"
                 + " total(d.Amount) as HJJE"
-                + " from ShopCheck c join ShopCheckDetail d on d.CheckID=c.CheckID left join SalesMan sm on sm.SalesManID=d.SalesManID"
-                + " where c.ShopID=@p0 and c.CheckDate=@p1 and (@p2='' or d.SalesManID=@p2)"
+                + " from (select ifnull(s.SalesManID, d.SalesManID) as SalesManID, d.Count*ifnull(s.PayAmount,1) as Count, d.Amount*ifnull(s.PayAmount,1) as Amount"
+                + " from ShopCheck c join ShopCheckDetail d on d.CheckID=c.CheckID left join ShopCheckScale s on s.CheckID=c.CheckID"
+                + " where c.ShopID=@p0 and c.CheckDate=@p1) d left join SalesMan sm on sm.SalesManID=d.SalesManID"
+                + " where (@p2='' or d.SalesManID=@p2)"
                 + " group by d.SalesManID, sm.SalesManName order by d.SalesManID",
                 shopID, shopDate.ToString("yyyy-MM-dd"), (salesManID ?? "").Trim());
         }
