@@ -32,6 +32,14 @@ namespace Dorvitec.PosOne
         /// 这笔销售用的折扣券所抵扣的金额（收银窗口的折扣）。
         /// </summary>
         private decimal ticketDiscount;
+        /// <summary>
+        /// 这笔销售用的折扣券（折扣券窗口的 DiscountTicketInfo），随销售保存。
+        /// </summary>
+        private DataSet ticketInfo;
+        /// <summary>
+        /// 积分兑换窗口的销售行（tblPosSalesDetail）：兑换的行由窗口改价。
+        /// </summary>
+        private DataTable exchangeDetail;
         private Label labelVip;
 
         // 本单的会员（PosVIP 确定后放上，新的一单时清空）
@@ -143,6 +151,7 @@ namespace Dorvitec.PosOne
             this.saleInfo = new SaleInfo();
             this.saleInfo.SaleDetail = saleDetail;
             this.ticketDiscount = 0m;
+            this.ticketInfo = new DataSet();
             this.gridSale.DataSource = saleDetail;
             this.labelMessage.Text = "";
             this.vipCode = "";
@@ -325,7 +334,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         public string SaveSale(PosCheck posCheck)
         {
-            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存；商场会员的商场信息（PosMarket 的表）放在 dsEx 中一起保存。
+            // 表头同旧式调用（ShopSales.Business2 的第一种写法）；营业员分成（收银窗口的 dtCheckScale）随销售一起保存；用过的折扣券与商场会员的商场信息（PosMarket 的表）放在 dsEx 中一起保存。
             DataTable head = ShopSales.NewCheckHead();
             DataRow drCheck = head.NewRow();
             drCheck["CustomerID"] = this.globalDorvitec.ShopID;
@@ -337,9 +346,10 @@ namespace Dorvitec.PosOne
             drCheck["MachineID"] = this.globalDorvitec.Machine;
             drCheck["CheckDate"] = DateTime.Parse(this.globalDorvitec.ShopDate).ToString("yyyy-MM-dd");
             drCheck["ManualID"] = "";
-            drCheck["CounteractIntegral"] = 0m;
+            drCheck["CounteractIntegral"] = this.saleInfo.PromoExchangeIntegral;
+            drCheck["DiscountAmount"] = this.ticketDiscount;
             head.Rows.Add(drCheck);
-            DataSet dsEx = new DataSet();
+            DataSet dsEx = this.ticketInfo.Copy();
             if (this.isMarketVip)
             {
                 PosMarket posMarket = new PosMarket();
@@ -746,12 +756,13 @@ namespace Dorvitec.PosOne
                 }
             }
             this.ticketDiscount += discount;
+            this.ticketInfo.Merge(ticket.DsDiscountTIcketInfo);
             this.ShowTotal();
             this.labelMessage.Text = "折扣券 " + ticket.DiscountTicketNo + " 抵扣 " + discount.ToString("0.00");
         }
 
         /// <summary>
-        /// 积分兑换：本单有会员时打开；勾选的商品所需积分记入销售（收银窗口显示它）。
+        /// 积分兑换：本单有会员时打开；勾选的商品所需积分记入销售（收银窗口显示它），兑换的商品取窗口给的价格。
         /// </summary>
         private void buttonExchangeGoods_Click(object sender, EventArgs e)
         {
@@ -765,6 +776,13 @@ namespace Dorvitec.PosOne
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     this.saleInfo.PromoExchangeIntegral = form.ExchangeIntegral;
+                    foreach (DataRow row in this.exchangeDetail.Select("", "", DataViewRowState.ModifiedCurrent))
+                    {
+                        DataRow line = this.saleInfo.SaleDetail.Rows[this.exchangeDetail.Rows.IndexOf(row)];
+                        line["Price"] = row["RealPay"];
+                        line["Amount"] = row["Option"];
+                    }
+                    this.ShowTotal();
                     this.labelMessage.Text = "兑换积分 " + form.ExchangeIntegral.ToString("0");
                 }
             }
@@ -775,7 +793,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         internal SelectExchangeGoods NewExchangeGoods()
         {
-            DataTable detail = new DataTable("tblPosSalesDetail");
+            DataTable detail = this.exchangeDetail = new DataTable("tblPosSalesDetail");
             foreach (string name in new string[] { "GoodsCode", "GoodsTxt" })
                 detail.Columns.Add(name, typeof(string));
             detail.Columns.Add("AssistQuantity", typeof(int));
@@ -785,6 +803,7 @@ namespace Dorvitec.PosOne
             {
                 detail.Rows.Add(row["Goods"], row["Goodsname"], Convert.ToInt32(row["Count"]), row["Amount"], row["Amount"], row["RetailPrice"], 1m, row["Amount"], 1m, 1m, row["Amount"]);
             }
+            detail.AcceptChanges();
             DataSet ds = new DataSet();
             ds.Tables.Add(detail);
             DataTable exchange = Torvoza.Fgs.Agent.Generic.GetTableData("tblPosIntegralExchange", "ExchangeGoodsCode,CreditRatio", "").Tables[0].Copy();

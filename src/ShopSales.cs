@@ -213,6 +213,8 @@ namespace Dorvitec.PosOne
                             Text(drCheck, "CustomerID", ""), Text(drCheck, "VipID", ""), Text(drCheck, "ManualID", ""), Text(drCheck, "SaleStatusID", "0"), paymentStatusID,
                             totalCount, totalAmount, paid - change, change, Has(drCheck, "DiscountAmount") ? GenericObject.ConvertToDecimal(drCheck["DiscountAmount"]) : 0m,
                             Has(drCheck, "CounteractIntegral") ? GenericObject.ConvertToDecimal(drCheck["CounteractIntegral"]) : 0m, Text(drCheck, "ClassName", ""), Text(drCheck, "Remark", "") }).ExecuteNonQuery();
+                    // 抵充积分（积分兑换所用的积分）从会员的积分扣去。
+                    StandIn.Store.Command(cn, "update Vip set Points=Points-@p1 where VipID=@p0", new object[] { Text(drCheck, "VipID", ""), Number(drCheck, "CounteractIntegral") }).ExecuteNonQuery();
                     int rowNo = 0;
                     foreach (DataRow row in dtCheckDetail.Rows)
                     {
@@ -226,7 +228,7 @@ namespace Dorvitec.PosOne
                         StandIn.Store.Command(cn, "insert into ShopCheckPayment (CheckID, RowNo, PayWayID, PayWayName, Amount, CardNo) values (@p0, @p1, @p2, @p3, @p4, @p5)",
                             new object[] { checkID, ++rowNo, payment[0], payment[1], payment[2], payment[3] }).ExecuteNonQuery();
                     }
-                    // 会员卡付款（PosVipPayment 的表：UserID 卡号，SerialID 储值账户，PayVip 金额）：记下并从账户余额扣去。
+                    // 会员卡付款（PosVipPayment 的表：UserID 卡号，SerialID 储值账户，PayVip 金额）：记下并从账户所属会员的余额扣去。
                     SaveRows(cn, checkID, dtVipPayment, "insert into ShopCheckVipPayment (CheckID, RowNo, CardNo, PayWayID, Amount) values (@p0, @p1, @p2, @p3, @p4)",
                         row => new object[] { Text(row, "UserID", Text(row, "CardNo", Text(row, "VipID", ""))), Text(row, "PayWayID", Text(row, "PaymentID", "")), Number(row, "PayVip", "Amount", "PayAmount") });
                     if (dtVipPayment != null)
@@ -234,7 +236,7 @@ namespace Dorvitec.PosOne
                         foreach (DataRow row in dtVipPayment.Rows)
                         {
                             if (row.RowState != DataRowState.Deleted && Text(row, "SerialID", "") != "")
-                                StandIn.Store.Command(cn, "update VipStoredValue set VipBalance=VipBalance-@p1 where SerialID=@p0", new object[] { Text(row, "SerialID", ""), Number(row, "PayVip", "Amount", "PayAmount") }).ExecuteNonQuery();
+                                StandIn.Store.Command(cn, "update Vip set Balance=Balance-@p1 where VipID=(select VipID from VipStoredValue where SerialID=@p0)", new object[] { Text(row, "SerialID", ""), Number(row, "PayVip", "Amount", "PayAmount") }).ExecuteNonQuery();
                         }
                     }
                     // 券（退回券窗口的表：TokenCode 券号，TokenCoilAmount 面额）：记下并把券记为已使用。
@@ -249,7 +251,7 @@ namespace Dorvitec.PosOne
                         }
                     }
                     SaveRows(cn, checkID, dtCheckScale, "insert into ShopCheckScale (CheckID, RowNo, SalesManID, UserID, UserName, PayAmount) values (@p0, @p1, @p2, @p3, @p4, @p5)",
-                        row => new object[] { Text(row, "SalesManID", ""), Text(row, "UserID", ""), Text(row, "UserName", ""), Number(row, "PayAmount") });
+                        row => new object[] { Text(row, "SalesManID", Text(row, "UserID", "")), Text(row, "UserID", ""), Text(row, "UserName", ""), Number(row, "PayAmount") });
                     SaveRows(cn, checkID, dtDepositCardUse, "insert into ShopCheckDepositCard (CheckID, RowNo, CardNo, Amount) values (@p0, @p1, @p2, @p3)",
                         row => new object[] { Text(row, "CardNo", ""), Number(row, "Amount", "UsedAmount") });
                     SaveRows(cn, checkID, dtPromoList, "insert into ShopCheckPromo (CheckID, RowNo, PromoID, Amount) values (@p0, @p1, @p2, @p3)",
@@ -272,6 +274,10 @@ namespace Dorvitec.PosOne
                                     row => new object[] { Text(row, "FIELD1", ""), Text(row, "FIELD2", ""), Text(row, "FIELD3", "") });
                             else
                                 SaveExtra(cn, checkID, table);
+                            // 折扣券（折扣券窗口的 DiscountTicketInfo）：记为已使用。
+                            if (table.Columns.Contains("DiscountTicketNo"))
+                                foreach (DataRow row in table.Rows)
+                                    StandIn.Store.Command(cn, "update DiscountTicket set Used=1 where DiscountTicketNo=@p0", new object[] { Text(row, "DiscountTicketNo", "") }).ExecuteNonQuery();
                         }
                     }
                 });
