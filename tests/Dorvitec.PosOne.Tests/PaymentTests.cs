@@ -375,11 +375,12 @@ namespace Dorvitec.PosOne.Tests
 
         /// <summary>
         /// 主窗口的“折扣券”：输入券号并确定；返回折扣券窗口是否接受了它（不接受时收银员关掉窗口）。
+        /// 其间弹出的消息记进 messages（可无）。
         /// </summary>
-        private static bool UseTicket(PosFormMain main, string number)
+        private static bool UseTicket(PosFormMain main, string number, List<string> messages = null)
         {
             bool accepted = false;
-            Answer(() => Ui.Call(main, "buttonDiscountTicket_Click", null, EventArgs.Empty), form =>
+            List<string> shown = Answer(() => Ui.Call(main, "buttonDiscountTicket_Click", null, EventArgs.Empty), form =>
             {
                 if (!(form is PosDiscountTicket)) return false;
                 Ui.Find<Control>(form, "tbTicketNO").Text = number;
@@ -388,6 +389,7 @@ namespace Dorvitec.PosOne.Tests
                 if (!accepted) form.Close();
                 return true;
             });
+            messages?.AddRange(shown);
             return accepted;
         }
 
@@ -454,18 +456,8 @@ namespace Dorvitec.PosOne.Tests
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
             {
                 Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
-                bool refused = false;
-                List<string> messages = Answer(() => Ui.Call(main, "buttonDiscountTicket_Click", null, EventArgs.Empty), form =>
-                {
-                    if (!(form is PosDiscountTicket)) return false;
-                    Ui.Find<Control>(form, "tbTicketNO").Text = "DT9999";
-                    Ui.Call(form, "btnOk_Click", null, EventArgs.Empty);
-                    refused = form.Visible && form.DialogResult == DialogResult.None;
-                    form.DialogResult = DialogResult.Cancel;
-                    return true;
-                });
-
-                Assert.True(refused);
+                List<string> messages = new List<string>();
+                Assert.False(UseTicket(main, "DT9999", messages));
                 Assert.Contains("折扣券不存在、已使用或不能在本店使用: DT9999", messages);
             }
         }
