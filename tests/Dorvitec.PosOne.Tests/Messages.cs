@@ -49,6 +49,39 @@ namespace Dorvitec.PosOne.Tests
         }
 
         /// <summary>
+        /// 点按钮开始画面的后台查询，处理界面消息直到按钮重新可用（查询完成），返回查询线程弹出的消息框的文字。
+        /// 查询线程在它自己的线程上弹出消息框（量字、画字），而 Mono 的 libgdiplus 经不起两个线程同时画字，所以本线程避开它：
+        /// 查询期间表格 grid 藏起（重新绑定后不画）；消息框让本窗体变灰期间本线程不处理界面消息，消息框在它自己的线程上关掉。
+        /// </summary>
+        public static List<string> Query(Button button, Control grid)
+        {
+            Form form = button.FindForm();
+            List<string> seen = new List<string>();
+            HashSet<Form> handled = new HashSet<Form>();
+            grid.Visible = false;
+            Application.DoEvents();
+            button.PerformClick();
+            button.Update();
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!button.Enabled && DateTime.Now < end)
+            {
+                if (form.Enabled)
+                {
+                    Application.DoEvents();
+                }
+                foreach (Form box in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (box == form || !box.GetType().Name.Contains("MessageBox") || !box.IsHandleCreated || !handled.Add(box)) continue;
+                    seen.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)));
+                    box.BeginInvoke(new Action(() => { box.DialogResult = DialogResult.OK; box.Close(); }));
+                }
+                Thread.Sleep(10);
+            }
+            grid.Visible = true;
+            return seen;
+        }
+
+        /// <summary>
         /// 后台工作完成前一直处理界面消息（最多 20 秒）。
         /// </summary>
         public static void WaitUntil(Func<bool> done)

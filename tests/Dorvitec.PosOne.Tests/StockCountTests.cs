@@ -75,8 +75,8 @@ namespace Dorvitec.PosOne.Tests
                 stock.Show();
                 ((QuabeNia.InputGoodsNoBarcode)Ui.Field(stock, "ctlInputGoodsNoBarcode")).txtGoodsID.Text = "G1003";
                 Button ok = Ui.Find<Button>(stock, "btnOK");
-                Messages.During(() => { ok.PerformClick(); Messages.WaitUntil(() => ok.Enabled); }, stock);
                 DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Ui.Field(stock, "grvStock");
+                Messages.Query(ok, view.GridControl);
                 Assert.Equal(1, view.RowCount);
                 Assert.Equal("万达专柜", Convert.ToString(view.GetRowCellValue(0, "FLD_CUSTOMER_ABBREV")));
                 Assert.Equal(2m, Convert.ToDecimal(view.GetRowCellValue(0, "FLD_STOCK_QTY")));

@@ -62,8 +62,8 @@ namespace Dorvitec.PosOne.Tests
                 QuabeNia.InputGoodsNoBarcode input = (QuabeNia.InputGoodsNoBarcode)Ui.Field(form, "ctlInputGoodsNoBarcode");
                 Button ok = Ui.Find<Button>(form, "btnOK");
                 input.txtGoodsID.Text = "G1001";
-                List<string> messages = Messages.During(() => { ok.PerformClick(); Messages.WaitUntil(() => ok.Enabled); }, form);
                 GridView view = View(form, "grvStock");
+                List<string> messages = Messages.Query(ok, view.GridControl);
                 Assert.Empty(messages);
                 Assert.Equal(2, view.RowCount);
                 Assert.Equal("万达专柜", Cell(view, 0, "FLD_CUSTOMER_ABBREV"));
@@ -88,7 +88,7 @@ namespace Dorvitec.PosOne.Tests
                 }
 
                 input.txtGoodsID.Text = "NOSUCH";
-                messages = Messages.During(() => { ok.PerformClick(); Messages.WaitUntil(() => ok.Enabled); }, form);
+                messages = Messages.Query(ok, view.GridControl);
                 Assert.Equal(0, view.RowCount);
                 Assert.Contains("没有找到记录，请检查查询条件！", messages);
             }
@@ -156,15 +156,15 @@ namespace Dorvitec.PosOne.Tests
                     QuabeNia.InputGoodsNoBarcode input = (QuabeNia.InputGoodsNoBarcode)Ui.Field(form, "inputGoodsNoBarcode1");
                     Button query = Ui.Find<Button>(form, "butChaX");
                     input.txtGoodsID.Text = "G1001";
-                    List<string> messages = Messages.During(() => { query.PerformClick(); Messages.WaitUntil(() => query.Enabled); }, form);
                     GridView view = View(form, "gridView1");
+                    List<string> messages = Messages.Query(query, view.GridControl);
                     Assert.Empty(messages);
                     Assert.Equal(2, view.RowCount);
                     Assert.Equal("L", Cell(view, 1, "GoodsSize"));
                     Assert.Equal(38m, Sum(view, "Quantity"));
 
                     input.txtGoodsID.Text = "NOSUCH";
-                    messages = Messages.During(() => { query.PerformClick(); Messages.WaitUntil(() => query.Enabled); }, form);
+                    messages = Messages.Query(query, view.GridControl);
                     Assert.Equal(0, view.RowCount);
                     Assert.Contains("没有库存", messages);
                 }
