@@ -71,6 +71,15 @@ namespace Dorvitec.PosOne.Tests
             return Answer(() => Ui.Call(posCheck, "PaymentKeyUp", grid, new KeyEventArgs(Keys.F4)), answer);
         }
 
+        /// <summary>
+        /// 应收（358）全数放在付款码（支付宝，04）这一行。
+        /// </summary>
+        private static void PayAllByCode(PosCheck posCheck)
+        {
+            GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
+            grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);
+        }
+
         private static decimal PaymentOf(PosCheck posCheck, string payWayID)
         {
             GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
@@ -259,8 +268,7 @@ namespace Dorvitec.PosOne.Tests
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
             using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
-                GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
-                grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);
+                PayAllByCode(posCheck);
                 string checkID = Confirm(main, posCheck, ScanPayCode);
 
                 DataRow trade = Store.Query("select * from PayTrade").Rows[0];
@@ -280,8 +288,7 @@ namespace Dorvitec.PosOne.Tests
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
             using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
-                GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
-                grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);
+                PayAllByCode(posCheck);
                 bool confirmAsked = false;
                 Answer(() => Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty), form =>
                 {
@@ -470,8 +477,7 @@ namespace Dorvitec.PosOne.Tests
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
             using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
-                GridView grid = (GridView)Ui.Field(posCheck, "gridView1");
-                grid.SetRowCellValue(grid.LocateByValue(0, grid.Columns["PayWayID"], "04"), "Amount", 358m);
+                PayAllByCode(posCheck);
                 bool keptOpen = false;
                 string checkID = Confirm(main, posCheck, form =>
                 {
