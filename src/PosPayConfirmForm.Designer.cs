@@ -320,7 +320,6 @@ namespace Dorvitec.PosOne
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(766, 430);
-            this.Controls.Add(this.groupMessage);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.linkWeiXinPhone);
             this.Controls.Add(this.linkAlipay);
@@ -338,6 +337,7 @@ namespace Dorvitec.PosOne
             this.Controls.Add(this.lblTip);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.groupLength);
+            this.Controls.Add(this.groupMessage);
             this.EditFormStyle = Dorvitec.FormEditFormStyle.NoEdit;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
@@ -348,6 +348,7 @@ namespace Dorvitec.PosOne
             this.Padding = new System.Windows.Forms.Padding(8, 1, 8, 7);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Load += new System.EventHandler(this.PosPayConfirmForm_Load);
+            this.Controls.SetChildIndex(this.groupMessage, 0);
             this.Controls.SetChildIndex(this.groupLength, 0);
             this.Controls.SetChildIndex(this.btnCancel, 0);
             this.Controls.SetChildIndex(this.lblTip, 0);
@@ -365,7 +366,6 @@ namespace Dorvitec.PosOne
             this.Controls.SetChildIndex(this.linkAlipay, 0);
             this.Controls.SetChildIndex(this.linkWeiXinPhone, 0);
             this.Controls.SetChildIndex(this.btnOK, 0);
-            this.Controls.SetChildIndex(this.groupMessage, 0);
             ((System.ComponentModel.ISupportInitialize)(this.pictureSample.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureScan.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupLength)).EndInit();

@@ -150,6 +150,7 @@ namespace Dorvitec.PosOne
             // btnprint
             // 
             this.btnprint.Click += new System.EventHandler(this.btnprint_Click);
+            this.btnQuit.Click += new System.EventHandler(this.btnQuit_Click);
             // 
             // PosSale
             // 

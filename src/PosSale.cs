@@ -34,6 +34,14 @@ namespace Dorvitec.PosOne
 		}
 
 		/// <summary>
+		/// 退出：与按 Esc 相同。
+		/// </summary>
+		private void btnQuit_Click(object sender, EventArgs e)
+		{
+			PosSale_KeyDown(sender, new KeyEventArgs(Keys.Escape));
+		}
+
+		/// <summary>
 		/// 将column的内容作为标题头
 		/// </summary>
 		string getLable()

@@ -23,11 +23,11 @@ namespace Dorvitec.PosOne.Tests
         }
 
         /// <summary>
-        /// 等收银确认后在另一线程打开的收银结果窗口，在它自己的线程上先做 before（可无）再关掉它，
+        /// 等收银确认后在另一线程打开的收银结果窗口，在它自己的线程上由 leave 离开它（无 leave 则关掉它），
         /// 并等那个线程结束：Mono 的 libgdiplus（pango）经不起两个线程同时量字、画字，会破坏堆。
         /// 用 BeginInvoke：Mono 尚未记下窗口所属线程时，Invoke 会在调用的线程上直接执行。
         /// </summary>
-        public static void ClosePosSale(Action<PosSale> before = null)
+        public static void ClosePosSale(Action<PosSale> leave = null)
         {
             PosSale posSale = null;
             for (int i = 0; i < 100 && posSale == null; i++)
@@ -43,8 +43,7 @@ namespace Dorvitec.PosOne.Tests
             posSale.EndInvoke(posSale.BeginInvoke(new MethodInvoker(() =>
             {
                 owner = Thread.CurrentThread;
-                before?.Invoke(posSale);
-                posSale.Close();
+                (leave ?? (form => form.Close()))(posSale);
             })));
             if (!owner.Join(10000)) throw new TimeoutException("PosSale's thread did not end");
         }

@@ -36,7 +36,11 @@ namespace Dorvitec.PosOne.Tests
 
                 Ui.Call(posCheck, "cmdOK_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, posCheck.DialogResult);
-                CheckoutSteps.ClosePosSale(posSale => Ui.Call(posSale, "btnprint_Click", null, EventArgs.Empty));
+                CheckoutSteps.ClosePosSale(posSale =>
+                {
+                    Ui.Call(posSale, "btnprint_Click", null, EventArgs.Empty);
+                    ((Button)Ui.Field(posSale, "btnQuit")).PerformClick();
+                });
 
                 string checkID = main.SaveSale(posCheck);
 

@@ -483,7 +483,14 @@ namespace Dorvitec.PosOne.Tests
                 {
                     if (ScanPayCode(form)) return true;
                     if (!(form is PosPayConfirmForm)) return false;
-                    Control tradeNo = Ui.Find<Control>(form, "txtTradeNo");
+                    // 收银员点交易号框所在之处：点到的须是这个框，它得到焦点后才录入。
+                    Control box = Ui.Find<Control>(form, "txtTradeNo");
+                    Control tradeNo = form.GetChildAtPoint(new System.Drawing.Point(box.Left + box.Width / 2, box.Top + box.Height / 2), GetChildAtPointSkip.Invisible);
+                    if (tradeNo != box || !tradeNo.Focus())
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                        return true;
+                    }
                     Button ok = Ui.Find<Button>(form, "btnOK");
                     bool closed = false;
                     form.FormClosed += (s, e) => closed = true;
