@@ -467,7 +467,7 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 把本单挂起为 XML（明细；扩展信息中的会员、备注、收银员），写成后主窗口开始新的一单。
+        /// 把本单挂起为 XML（明细；扩展信息中的会员、备注、收银员、折扣券的抵扣与券行、兑换的积分），写成后主窗口开始新的一单。
         /// </summary>
         private bool ParkSale(string hangNo)
         {
@@ -485,6 +485,11 @@ namespace Dorvitec.PosOne
             extend["VipPoints"] = this.vipPoints.ToString(CultureInfo.InvariantCulture);
             extend["Remark"] = this.vipRemark;
             extend["UserID"] = this.globalDorvitec.UserID;
+            extend["TicketDiscount"] = this.ticketDiscount.ToString(CultureInfo.InvariantCulture);
+            StringWriter tickets = new StringWriter();
+            this.ticketInfo.WriteXml(tickets, XmlWriteMode.WriteSchema);
+            extend["TicketInfo"] = tickets.ToString();
+            extend["ExchangeIntegral"] = this.saleInfo.PromoExchangeIntegral.ToString(CultureInfo.InvariantCulture);
             HangsListXML.HangIn(this.saleInfo.SaleDetail, hangNo, null, null, null, receiveInfo, extend);
             if (!File.Exists(Path.Combine(folder, hangNo + ".XML")))
             {
@@ -497,7 +502,7 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 取回挂单：本单有明细时先挂起；挂单的明细与会员回到主窗口，它的文件删除。
+        /// 取回挂单：本单有明细时先挂起；挂单的明细、会员、折扣券与兑换的积分回到主窗口，它的文件删除。
         /// </summary>
         private void RecallSale(string hangNo)
         {
@@ -558,6 +563,9 @@ namespace Dorvitec.PosOne
                         case "VipDiscount": this.vipDiscount = decimal.Parse(value, CultureInfo.InvariantCulture); break;
                         case "VipPoints": this.vipPoints = decimal.Parse(value, CultureInfo.InvariantCulture); break;
                         case "Remark": this.vipRemark = value; break;
+                        case "TicketDiscount": this.ticketDiscount = decimal.Parse(value, CultureInfo.InvariantCulture); break;
+                        case "TicketInfo": this.ticketInfo.ReadXml(new StringReader(value), XmlReadMode.ReadSchema); break;
+                        case "ExchangeIntegral": this.saleInfo.PromoExchangeIntegral = decimal.Parse(value, CultureInfo.InvariantCulture); break;
                     }
                 }
             }

@@ -35,7 +35,7 @@ namespace Dorvitec.PosOne.Tests
         /// <summary>
         /// 如主窗口“挂单”按钮；返回挂单号（主窗口的提示里）。
         /// </summary>
-        private static string Park(PosFormMain main)
+        internal static string Park(PosFormMain main)
         {
             Ui.Call(main, "buttonPark_Click", null, EventArgs.Empty);
             string message = Ui.Find<Label>(main, "labelMessage").Text;
@@ -46,7 +46,7 @@ namespace Dorvitec.PosOne.Tests
         /// <summary>
         /// 如主窗口“取单”按钮：挂单清单中选“取单”（确认提示），选单号，确定；主窗口处理结果。
         /// </summary>
-        private static PosHangsList Recall(PosFormMain main, string hangNo)
+        internal static PosHangsList Recall(PosFormMain main, string hangNo)
         {
             PosHangsList hangsList = (PosHangsList)Ui.Call(main, "CreateHangsList");
             Modal.Answer(() => Ui.Find<RadioButton>(hangsList, "Frm/othorTabPage").Checked = true, form => form.DialogResult = DialogResult.Yes);

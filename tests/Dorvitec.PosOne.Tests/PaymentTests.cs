@@ -457,6 +457,41 @@ namespace Dorvitec.PosOne.Tests
         }
 
         [Fact]
+        public void AParkedSaleKeepsItsTicketAndPointsAndIsSavedWithThemWhenRecalled()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
+                AttachVip(main, "V0001");
+                // 兑换 T 恤（500 积分，价格 500），再用 DT0001 抵扣 50：应收 709。
+                Answer(() => Ui.Call(main, "buttonExchangeGoods_Click", null, EventArgs.Empty), form =>
+                {
+                    if (!(form is SelectExchangeGoods)) return false;
+                    Tick(form, 0, true);
+                    ((GridView)Ui.Field(form, "gridViewGoods")).FocusedRowHandle = 1;
+                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    return true;
+                });
+                Assert.True(UseTicket(main, "DT0001"));
+                ParkTests.Recall(main, ParkTests.Park(main));
+                using (PosCheck posCheck = main.NewCheck())
+                {
+                    posCheck.Show();
+                    Assert.Equal("50", Ui.Find<Control>(posCheck, "lblDiscountAmount").Text);
+                    ((GridView)Ui.Field(posCheck, "gridView1")).SetRowCellValue(0, "Amount", 709m);
+                    string checkID = Confirm(main, posCheck);
+                    Assert.Equal(50m, Convert.ToDecimal(Store.Scalar("select DiscountAmount from ShopCheck where CheckID=@p0", checkID)));
+                    Assert.Equal(500m, Convert.ToDecimal(Store.Scalar("select CounteractIntegral from ShopCheck where CheckID=@p0", checkID)));
+                    Assert.Equal(1L, Store.Scalar("select count(*) from ShopCheckExtra where CheckID=@p0 and TableName='DiscountTicketInfo'", checkID));
+                    Assert.Equal(1L, Store.Scalar("select Used from DiscountTicket where DiscountTicketNo='DT0001'"));
+                }
+                Assert.Equal(700m, Convert.ToDecimal(VipScreenRow(main, "V0001")["Points"]));
+            }
+        }
+
+        [Fact]
         public void AnUnknownDiscountTicketIsRefusedWithItsReason()
         {
             TestStore.Fresh();
