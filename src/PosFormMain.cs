@@ -739,10 +739,21 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// 券的抵扣额按各行金额的比例分摊（末行取余数），成交价随之改为金额除以数量。
+        /// 券的抵扣额按各行金额的比例分摊（末行取余数），成交价随之改为金额除以数量。本单已用的券（券在保存销售时才记为已使用）不再接受。
         /// </summary>
         internal void ApplyDiscountTicket(IDiscountTicket ticket)
         {
+            if (this.ticketInfo.Tables.Contains("DiscountTicketInfo"))
+            {
+                foreach (DataRow used in this.ticketInfo.Tables["DiscountTicketInfo"].Rows)
+                {
+                    if (Convert.ToString(used["DiscountTicketNo"]) == ticket.DiscountTicketNo)
+                    {
+                        this.labelMessage.Text = "折扣券 " + ticket.DiscountTicketNo + " 已在本单使用";
+                        return;
+                    }
+                }
+            }
             decimal total = this.Total;
             decimal discount = Math.Min(ticket.Discount, total);
             if (discount <= 0)

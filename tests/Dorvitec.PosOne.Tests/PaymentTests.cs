@@ -492,6 +492,26 @@ namespace Dorvitec.PosOne.Tests
         }
 
         [Fact]
+        public void ATicketAlreadyOnTheSaleIsRefusedWhenEnteredAgain()
+        {
+            TestStore.Fresh();
+            using (PosFormMain main = new PosFormMain(Program.CreateSession()))
+            {
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1001");
+                Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
+                UseTicket(main, "DT0001");
+                UseTicket(main, "DT0001");
+                Assert.Equal("308.00", Ui.Find<Label>(main, "labelTotal").Text);
+                Assert.Equal("折扣券 DT0001 已在本单使用", Ui.Find<Label>(main, "labelMessage").Text);
+                using (PosCheck posCheck = main.NewCheck())
+                {
+                    posCheck.Show();
+                    Assert.Equal("50", Ui.Find<Control>(posCheck, "lblDiscountAmount").Text);
+                }
+            }
+        }
+
+        [Fact]
         public void AnUnknownDiscountTicketIsRefusedWithItsReason()
         {
             TestStore.Fresh();
