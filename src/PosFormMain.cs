@@ -41,6 +41,17 @@ namespace Dorvitec.PosOne
         /// </summary>
         private DataTable exchangeDetail;
         private Label labelVip;
+        // 销售明细各列的中文标题（按字段名）
+        private static readonly Dictionary<string, string> SaleDetailHeaders = new Dictionary<string, string>
+        {
+            { "ID", "序号" }, { "Goods", "货号" }, { "Goodsname", "品名" }, { "ColorID", "颜色编号" }, { "ColorName", "颜色" },
+            { "SizeID", "尺码编号" }, { "SizeName", "尺码" }, { "Barcode", "条码" }, { "Count", "数量" }, { "Price", "单价" },
+            { "RetailPrice", "零售价" }, { "Amount", "金额" }, { "Style", "款号" }, { "Discount", "折扣" }, { "IsSamePrice", "同价" },
+            { "IsGiveReturnReasonID", "退货原因编号" }, { "IsGiveReturnReasonName", "退货原因" }, { "RowName", "行名" },
+            { "DealType", "处理方式" }, { "AssistantID", "营业员" }, { "ColumnKey", "唯一键" }, { "RowNO", "行号" },
+            { "ServiceManID", "服务员" }, { "Relationrowguid", "关联行" }, { "Relationbillcode", "关联单号" },
+            { ModelColumnName.SaleDetail.PaymentID, "付款方式" }
+        };
 
         // 本单的会员（PosVIP 确定后放上，新的一单时清空）
         private string vipCode = "";
@@ -225,6 +236,12 @@ namespace Dorvitec.PosOne
             this.labelMessage.Text = "";
             this.ShowTotal();
             return true;
+        }
+
+        private void gridSale_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
+        {
+            string header;
+            if (SaleDetailHeaders.TryGetValue(e.Column.DataPropertyName, out header)) e.Column.HeaderText = header;
         }
 
         private void textGoodsCode_KeyDown(object sender, KeyEventArgs e)
@@ -868,6 +885,7 @@ namespace Dorvitec.PosOne
             this.gridSale.Name = "gridSale";
             this.gridSale.Size = new Size(760, 300);
             this.gridSale.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
+            this.gridSale.ColumnAdded += new DataGridViewColumnEventHandler(this.gridSale_ColumnAdded);
             this.labelTotalCaption.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.labelTotalCaption.Location = new Point(560, 376);
             this.labelTotalCaption.Name = "labelTotalCaption";
