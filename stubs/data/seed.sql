@@ -239,3 +239,128 @@ insert into ScBackstoreApplySize values ('SBA-S001-0001', '1', '01', '-', 2, 2);
 insert into ScBackstoreApplySize values ('SBA-S001-0001', '1', '02', '-', 3, 1);
 insert into StockDate values ('S001', '2026-12-01 00:00:00');
 insert into KeyDefine values ('filter', '模特查询');
+-- 界面文字 (captions)：各画面按键取自语言表的文字（键的拼法按 stubs 中的取法：窗体名.控件名、节.项，或键本身）。
+-- 一个键被代码同时用在两个用途不同的控件上时，文字写出两个用途（如“店铺/数量”）。
+-- 查询 → 销售查询（PosCheckSelect）：标题、两个日期、两个勾选、两个按钮、明细列。
+insert into Language values ('zh-CN', 'PosCheckSelect.PosCheckSelect', '销售查询');
+insert into Language values ('zh-CN', 'PosCheckSelect.label6', '开始日期');
+insert into Language values ('zh-CN', 'PosCheckSelect.lblBillDate', '结束日期');
+insert into Language values ('zh-CN', 'PosCheckSelect.chkCheckDate', '所有班次');
+insert into Language values ('zh-CN', 'PosCheckSelect.chkIsHasAccount', '挂账');
+insert into Language values ('zh-CN', 'PosCheckSelect.btnToday', '查询');
+insert into Language values ('zh-CN', 'PosCheckSelect.btnPrint', '导出');
+insert into Language values ('zh-CN', 'PosCheckSelect.MAIN_ID', '单号');
+insert into Language values ('zh-CN', 'PosCheckSelect.ITEM_NAME', '品名');
+insert into Language values ('zh-CN', 'PosCheckSelect.EXIGENCE_DESCRIBE', '备注');
+insert into Language values ('zh-CN', 'PosCheckSelect.STANDARD_UNIT', '单位');
+insert into Language values ('zh-CN', 'PosCheckSelect.ITEM_ID', '货号');
+insert into Language values ('zh-CN', 'PosCheckSelect.CHECK_ID', '小票号');
+insert into Language values ('zh-CN', 'PosCheckSelect.CHECK_DATE', '日期');
+insert into Language values ('zh-CN', 'PosCheckSelect.ACCOUNT_STATUS', '状态');
+insert into Language values ('zh-CN', 'PosCheckSelect.USER_SHIFT', '班次');
+insert into Language values ('zh-CN', 'PosCheckSelect.PRICE_VIP', '单价');
+insert into Language values ('zh-CN', 'PosCheckSelect.ITEM_COLOR', '颜色');
+insert into Language values ('zh-CN', 'PosCheckSelect.ITEM_SIZE', '尺码');
+insert into Language values ('zh-CN', 'PosCheckSelect.BARCODE', '条码');
+insert into Language values ('zh-CN', 'PosCheckSelect.CHECK_NO', '行号');
+insert into Language values ('zh-CN', 'PosCheckSelect.ITEM_BATCH', '批次');
+insert into Language values ('zh-CN', 'PosCheckSelect.SALE_USER', '挂账营业员');
+insert into Language values ('zh-CN', 'PosCheckSelect.CHECK_ITEM_NUM', '数量');
+insert into Language values ('zh-CN', 'PosCheckSelect.ACCOUNT_COUNT', '结算数量');
+insert into Language values ('zh-CN', 'PosCheckSelect.CHECK_COUNT', '小票数量');
+insert into Language values ('zh-CN', 'PosCheckSelect.client_Money', '实收金额');
+insert into Language values ('zh-CN', 'PosCheckSelect.CHECK_AMT', '金额');
+insert into Language values ('zh-CN', 'PosCheckSelect.PRICE_VIP_AMT', '原价金额');
+insert into Language values ('zh-CN', 'PosCheckSelect.purchase_price', '进价');
+insert into Language values ('zh-CN', 'PosCheckSelect.COST_AMT', '毛利');
+insert into Language values ('zh-CN', 'PosCheckSelect.UNIQUECODE', '唯一码');
+-- 订金单（FormDepositList）：标题；lblVip 旁的框是单号框（带进来的会员号也放在这里）。
+insert into Language values ('zh-CN', 'FormDepositList.FormDepositList', '订金单');
+insert into Language values ('zh-CN', 'FormDepositList.lblVip', '会员');
+-- 收银结果（PosSale）：各按钮（前三个在有付款时显示付款方式名），及“付款方式”按钮。
+insert into Language values ('zh-CN', 'SetButtonText.SwitchVipKey', '切换会员');
+insert into Language values ('zh-CN', 'SetButtonText.InputKey', '会员结账');
+insert into Language values ('zh-CN', 'SetButtonText.InputKeyCopy', '非会员结账');
+insert into Language values ('zh-CN', 'SetButtonText.VipInfo', '会员资料');
+insert into Language values ('zh-CN', 'SetButtonText.SellCoin', '售币');
+insert into Language values ('zh-CN', 'SetButtonText.Quit', '退出');
+insert into Language values ('zh-CN', 'SetButtonText.Consume', '消费');
+insert into Language values ('zh-CN', 'SetButtonText.Exchange', '兑换');
+insert into Language values ('zh-CN', 'SetButtonText.PayOff', '结清');
+insert into Language values ('zh-CN', 'SetButtonText.PrintingConfig', '打印');
+insert into Language values ('zh-CN', 'SetButtonText.CashReturn', '退现');
+insert into Language values ('zh-CN', 'Finance.ModeName', '付款方式');
+-- 查询 → 营业员业绩（PosSalemanAchievement）：编号标签、查询按钮、业绩列、软键盘链接。
+insert into Language values ('zh-CN', 'PosSalemanAchievement.labelRegent1', '营业员编号：');
+insert into Language values ('zh-CN', 'PosSalemanAchievement.buttonContinue', '查询');
+insert into Language values ('zh-CN', 'PosSalemanAchievement.SalesManID', '营业员编号');
+insert into Language values ('zh-CN', 'PosSalemanAchievement.SalesManName', '营业员');
+insert into Language values ('zh-CN', 'PosSalemanAchievement.XSSL', '销售数量');
+insert into Language values ('zh-CN', 'PosSalemanAchievement.XSJE', '销售金额');
+insert into Language values ('zh-CN', 'PosSalemanAchievement.THSL', '退货数量');
+insert into Language values ('zh-CN', 'PosSalemanAchievement.THJE', '退货金额');
+insert into Language values ('zh-CN', 'PosSalemanAchievement.HJJE', '合计金额');
+insert into Language values ('zh-CN', 'PosMsgKeyBoard.linkLabel1', '软键盘');
+-- 会员（PosVIP）。
+insert into Language values ('zh-CN', 'PosVIP.PosVIP', '会员');
+insert into Language values ('zh-CN', 'PosVIP.chkIsMarketVip', '商场会员');
+insert into Language values ('zh-CN', 'GYKS.linkKeyboard', '软键盘');
+-- 修改密码（FormModifyPwd）：三个标签按旁边的框写（原密码、新密码、再输一次新密码），及提示。
+insert into Language values ('zh-CN', 'FormModifyPwd.修改密码窗宰', '修改密码');
+insert into Language values ('zh-CN', 'FormModifyPwd.labelCaption', '您可以修改登录密码：');
+insert into Language values ('zh-CN', 'FormModifyPwd.labelControl7', '原密码：');
+insert into Language values ('zh-CN', 'FormModifyPwd.labelControl6', '新密码：');
+insert into Language values ('zh-CN', 'FormModifyPwd.labelControl5', '确认新密码：');
+insert into Language values ('zh-CN', 'FormModifyPwd.确宰', '确定');
+insert into Language values ('zh-CN', 'FormModifyPwd.btnClose', '取消');
+insert into Language values ('zh-CN', 'FormModifyPwd.璣靳', '提示');
+insert into Language values ('zh-CN', 'FormModifyPwd.ヂ次输入的新登陆密砑一致', '两次输入的新密码不一致。');
+insert into Language values ('zh-CN', 'FormModifyPwd.您没有输入新的登陆密礃定放弃都', '您没有输入新密码，确定放弃吗？');
+insert into Language values ('zh-CN', 'FormModifyPwd.ヂ旧密码不对', '原密码不对。');
+insert into Language values ('zh-CN', 'FormModifyPwd.铴嘲8丌包括历史最近登陆密碓前12个码丌允许输入相同的登陆密马', '新密码不能与最近 12 次用过的密码相同。');
+insert into Language values ('zh-CN', '玑开或关闭键盘.linkLabelKeyBoard', '打开或关闭键盘');
+-- 后场盘点（FormScBackstoreApply）：列表与明细两个表格共用这几个列标题键，文字写出两处的用途；删除、执行的提问。
+insert into Language values ('zh-CN', 'FieldCaption0029', '单号/货号');
+insert into Language values ('zh-CN', 'FieldCaption0028', '店铺/数量');
+insert into Language values ('zh-CN', 'FieldCaption0031', '备注/单价');
+insert into Language values ('zh-CN', 'FieldCaption0081', '已执行/差异数');
+insert into Language values ('zh-CN', 'FieldCaption0027', '品名');
+insert into Language values ('zh-CN', 'FieldCaption0111', '备注');
+insert into Language values ('zh-CN', 'Token0009', '确定删除这张盘点单吗？');
+insert into Language values ('zh-CN', 'Token0010', '确定执行这张盘点单吗？');
+insert into Language values ('zh-CN', 'FormCaption0012.FormCaption0008', '提示');
+insert into Language values ('zh-CN', 'FormCaption0012.FormCaption0001', '这张盘点单已执行，不能再改。');
+-- 后场盘点的颜色尺码表（FormGoodsColor）：确定、取消（不带回数量）、软键盘、列，及录入时的提示。
+insert into Language values ('zh-CN', 'ColorSizeDialog.dorvitecButton2', '确定');
+insert into Language values ('zh-CN', 'ColorSizeDialog.dorvitecButtonDelete', '取消');
+insert into Language values ('zh-CN', 'ColorSizeDialog.labelInput', '软键盘(F9)');
+insert into Language values ('zh-CN', 'ColorSizeDialog.BillID', '单号');
+insert into Language values ('zh-CN', 'ColorSizeDialog.ColorId', '颜色');
+insert into Language values ('zh-CN', 'ColorSizeDialog.ColorName', '颜色名称');
+insert into Language values ('zh-CN', 'ColorSizeDialog.SizeId', '内长');
+insert into Language values ('zh-CN', 'ColorSizeDialog.total', '合计');
+insert into Language values ('zh-CN', 'ColorSizeDialog.error0001', '颜色不对，请输入这个货品的颜色。');
+insert into Language values ('zh-CN', 'ColorSizeDialog.error0002', '内长不对，请输入这个货品的内长。');
+insert into Language values ('zh-CN', 'ColorSizeDialog.error0003', '这个颜色和内长已有一行。');
+insert into Language values ('zh-CN', 'ColorSizeDialog.error0004', '数量最多六位。');
+insert into Language values ('zh-CN', 'ColorSizeDialog.error0016', '确定删除这一行吗？');
+insert into Language values ('zh-CN', 'ColorSizeDialog.messageConfirmTitle', '确认');
+insert into Language values ('zh-CN', 'ColorSizeDialog.messageCheckStock', '库存不足，可用数量：');
+-- 积分兑换（SelectExchangeGoods）。
+insert into Language values ('zh-CN', 'SelectExchangeGoods.osi', '积分兑换');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.Defined', '确定');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.Cancel', '取消');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.Selected', '选择');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.IntegralTxt', '货号');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.GoodsTxt', '品名');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.AssistQuantity', '数量');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.IntegralNotEnough', '会员积分不够，不能兑换。');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.OnlyCheckSingle', '只能选一件商品兑换。');
+insert into Language values ('zh-CN', 'SelectExchangeGoods.IntegralExchangeOverflow', '兑换的金额超过了允许的比例。');
+-- 折扣券（PosDiscountTicket）。
+insert into Language values ('zh-CN', 'posdiscountticket.posdiscountticketnopinfo', '折扣券');
+insert into Language values ('zh-CN', 'posdiscountticket.posdiscountticketno', '折扣券号：');
+insert into Language values ('zh-CN', 'posdiscountticket.posmsg020', '请输入折扣券号。');
+insert into Language values ('zh-CN', 'bs0002.btnOk', '确定');
+insert into Language values ('zh-CN', 'bs0002.btnCancel', '取消');
+insert into Language values ('zh-CN', 'bs0002.linkVK', '软键盘');

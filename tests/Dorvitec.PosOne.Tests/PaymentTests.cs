@@ -329,7 +329,7 @@ namespace Dorvitec.PosOne.Tests
                 });
 
                 Assert.True(emptyRefused);
-                Assert.Contains("posmsg020", messages);
+                Assert.Contains("请输入折扣券号。", messages);
                 using (PosCheck posCheck = main.NewCheck())
                 {
                     posCheck.Show();
@@ -370,7 +370,7 @@ namespace Dorvitec.PosOne.Tests
 
                 Assert.Equal(1400m, both);
                 Assert.True(refused);
-                Assert.Contains("IntegralNotEnough", messages);
+                Assert.Contains("会员积分不够，不能兑换。", messages);
                 Assert.Equal(900m, main.SaleInfo.PromoExchangeIntegral);
                 using (PosCheck posCheck = main.NewCheck())
                 {
