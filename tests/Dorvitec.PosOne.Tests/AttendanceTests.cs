@@ -77,7 +77,7 @@ namespace Dorvitec.PosOne.Tests
                 Sign(form, "SM01", 0);
                 List<string> refused = Sign(form, "SM01", 0);
                 Assert.Single(refused);
-                Assert.Contains("不能从此处签到", refused[0]);
+                Assert.Contains("不能再签到", refused[0]);
 
                 Sign(form, "SM01", 1);
                 refused = Sign(form, "SM01", 0);
