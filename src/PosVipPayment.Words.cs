@@ -1,7 +1,7 @@
 namespace Dorvitec.PosOne
 {
     /// <summary>
-    /// 会员卡付款窗口（PosVipPayment）用到的列名、表名、选项名与提示文字的键。提示文字按键取自语言表，没有时显示键本身。
+    /// 会员卡付款窗口（PosVipPayment）用到的列名、表名、选项名与提示文字的键；窗口直接显示的提示与列标题按键取自语言表，没有时显示键本身。
     /// </summary>
     public static class Words
     {
@@ -13,9 +13,9 @@ namespace Dorvitec.PosOne
         public const string BLINDCARDNO = "BlindCardNo";
         public const string BLINDCARDNOTFOUND = "PosVipPayment.BLINDCARDNOTFOUND";
         public const string CARDNO = "CardNo";
-        public const string CARDNOCAPTION = "PosVipPayment.CARDNOCAPTION";
+        public static string CARDNOCAPTION => Regent.Common.LanguageManager.GetLanguage("PosVipPayment.CARDNOCAPTION");
         public const string CARDNOFIELDS = "UserID,CardNo,VipSerialID";
-        public const string CARDNONOTEXIST = "PosVipPayment.CARDNONOTEXIST";
+        public static string CARDNONOTEXIST => Regent.Common.LanguageManager.GetLanguage("PosVipPayment.CARDNONOTEXIST");
         public const string CHANGEBLINDNO = "PosVipPayment.CHANGEBLINDNO";
         public const string FORBIDALLPAYTYPE = "ForbidAllPayType";
         public const string GetTotalOrigDprice = "GetTotalOrigDprice";
@@ -31,10 +31,10 @@ namespace Dorvitec.PosOne
         public const string PAYTYPE = "PayType";
         public const string PAYVIP = "PayVip";
         public const string POSID = "PosID";
-        public const string PROMPT = "PosVipPayment.PROMPT";
+        public static string PROMPT => Regent.Common.LanguageManager.GetLanguage("PosVipPayment.PROMPT");
         public const string READCARDAUTO = "ReadCardAuto";
         public const string READCARDTITLE = "PosVipPayment.READCARDTITLE";
-        public const string RETURNEXCEEDSAMOUNT = "PosVipPayment.RETURNEXCEEDSAMOUNT";
+        public static string RETURNEXCEEDSAMOUNT => Regent.Common.LanguageManager.GetLanguage("PosVipPayment.RETURNEXCEEDSAMOUNT");
         public const string RestoreTotalOrigDprice = "RestoreTotalOrigDprice";
         public const string SERIALID = "SerialID";
         public const string SMSVERIFYVIPPAY = "PosVipPayment.SMSVERIFYVIPPAY";
@@ -45,11 +45,11 @@ namespace Dorvitec.PosOne
         public const string VERIFYINFOEMPTY = "PosVipPayment.VERIFYINFOEMPTY";
         public const string VIPALREADYEXISTS = "PosVipPayment.VIPALREADYEXISTS";
         public const string VIPBALANCE = "VipBalance";
-        public const string VIPNO = "VipNo";
+        public static string VIPNO => Regent.Common.LanguageManager.GetLanguage("PosVipPayment.VIPNO");
         public const string VIPSERIALID = "VipSerialID";
         public const string VIPUSERID = "VipUserID";
         public const string V_VIP = "V_VIP";
         public const string Y = "Y";
-        public const string YOURVERIFYCODEISSENT = "PosVipPayment.YOURVERIFYCODEISSENT";
+        public static string YOURVERIFYCODEISSENT => Regent.Common.LanguageManager.GetLanguage("PosVipPayment.YOURVERIFYCODEISSENT");
     }
 }

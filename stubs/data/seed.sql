@@ -381,11 +381,17 @@ insert into Language values ('zh-CN', 'PosCheckRemark.PayAmount', '分成比例'
 insert into Language values ('zh-CN', 'Name.CloseWindow', '关闭');
 insert into Language values ('zh-CN', 'Name.Save', '保存');
 insert into Language values ('zh-CN', 'Name.linkLabelKeyboard', '软键盘');
--- 收银 → 会员卡付款（PosVipPayment）：表格列与软键盘。
+-- 收银 → 会员卡付款（PosVipPayment）：表格列、软键盘与提示。
 insert into Language values ('zh-CN', 'PosVipPayment.SerialID', '储值账号');
 insert into Language values ('zh-CN', 'PosVipPayment.VipBalance', '余额');
 insert into Language values ('zh-CN', 'PosVipPayment.PayVip', '本次付款');
 insert into Language values ('zh-CN', 'PosVipPayment.KEYBOARD.linkKeyboard', '软键盘');
+insert into Language values ('zh-CN', 'PosVipPayment.VIPNO', '会员编号');
+insert into Language values ('zh-CN', 'PosVipPayment.CARDNOCAPTION', '会员卡号');
+insert into Language values ('zh-CN', 'PosVipPayment.PROMPT', '提示');
+insert into Language values ('zh-CN', 'PosVipPayment.CARDNONOTEXIST', '会员卡号不存在。');
+insert into Language values ('zh-CN', 'PosVipPayment.RETURNEXCEEDSAMOUNT', '退款金额超过了应退金额。');
+insert into Language values ('zh-CN', 'PosVipPayment.YOURVERIFYCODEISSENT', '付款校验码已用短信发到会员的手机上。');
 -- 锁屏（FormLock）的软键盘链接。
 insert into Language values ('zh-CN', '$UserControlUserLogin_keyboard_BTN_showScreenKeyboard.ScreenkeyboardLabel', '软键盘');
 -- 取单（PosHangsList）的软键盘链接；模特管理（FormEmulant）列表的编号列。
