@@ -274,9 +274,20 @@ insert into Language values ('zh-CN', 'PosCheckSelect.PRICE_VIP_AMT', '原价金
 insert into Language values ('zh-CN', 'PosCheckSelect.purchase_price', '进价');
 insert into Language values ('zh-CN', 'PosCheckSelect.COST_AMT', '毛利');
 insert into Language values ('zh-CN', 'PosCheckSelect.UNIQUECODE', '唯一码');
--- 订金单（FormDepositList）：标题；lblVip 旁的框是单号框（带进来的会员号也放在这里）。
+-- 订金单（FormDepositList）：标题，及以控件名为键的标签、勾选与按钮；lblVip 旁的框是单号框（带进来的会员号也放在这里）。
 insert into Language values ('zh-CN', 'FormDepositList.FormDepositList', '订金单');
 insert into Language values ('zh-CN', 'FormDepositList.lblVip', '会员');
+insert into Language values ('zh-CN', 'FormDepositList.lblSalesMan', '营业员');
+insert into Language values ('zh-CN', 'FormDepositList.lblCustomerName', '顾客姓名');
+insert into Language values ('zh-CN', 'FormDepositList.chkCancelRecordYes', '冲销单');
+insert into Language values ('zh-CN', 'FormDepositList.chkCancelRecordNo', '正销单');
+insert into Language values ('zh-CN', 'FormDepositList.chkCanceled', '已取消');
+insert into Language values ('zh-CN', 'FormDepositList.chkNotCanceled', '未取消');
+insert into Language values ('zh-CN', 'FormDepositList.chkReversalOnly', '仅冲销');
+insert into Language values ('zh-CN', 'FormDepositList.chkForwardOnly', '仅正销');
+insert into Language values ('zh-CN', 'FormDepositList.chkPrint', '打印');
+insert into Language values ('zh-CN', 'FormDepositList.btnCancelRecord', '取消订单');
+insert into Language values ('zh-CN', 'FormDepositList.btnExport', '导出');
 -- 收银结果（PosSale）：各按钮（前三个在有付款时显示付款方式名），及“付款方式”按钮。
 insert into Language values ('zh-CN', 'SetButtonText.SwitchVipKey', '切换会员');
 insert into Language values ('zh-CN', 'SetButtonText.InputKey', '会员结账');

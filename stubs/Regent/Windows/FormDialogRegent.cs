@@ -116,13 +116,17 @@ namespace Regent.Windows
         }
 
         /// <summary>
-        /// 读入一个窗体（节）的全部文字。
+        /// 读入一个窗体（节）的全部文字；以控件名为键的文字成为该控件的标题（设计器里留空的标题由此得到文字）。
         /// </summary>
         public void LoadCaptionsProperty(string formName)
         {
             this.captions = LanguageManager.Section(this.Language, formName);
             List<Regent.Generic.WsRegentGeneric.Property> list = new List<Regent.Generic.WsRegentGeneric.Property>();
-            foreach (KeyValuePair<string, string> pair in this.captions) list.Add(new Regent.Generic.WsRegentGeneric.Property(pair.Key, pair.Value));
+            foreach (KeyValuePair<string, string> pair in this.captions)
+            {
+                list.Add(new Regent.Generic.WsRegentGeneric.Property(pair.Key, pair.Value));
+                foreach (Control control in this.Controls.Find(pair.Key, true)) control.Text = pair.Value;
+            }
             this._FormCaptionsProperty = list.ToArray();
         }
 
