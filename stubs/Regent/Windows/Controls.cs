@@ -19,6 +19,22 @@ namespace Regent.Windows
     {
         public Dorvitec.FormKeyEntryType DataMode { get; set; }
         public string SetKeyTitleName { get; set; }
+
+        /// <summary>
+        /// Mono 的 Label 在框低于一行字时什么也不画（Windows 照样画出，只截去框外的部分）：这时自己按对齐方式画出文字。
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (this.ClientSize.Height >= TextRenderer.MeasureText(this.Text, this.Font).Height)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter;
+            if ((this.TextAlign & (System.Drawing.ContentAlignment.TopRight | System.Drawing.ContentAlignment.MiddleRight | System.Drawing.ContentAlignment.BottomRight)) != 0) flags |= TextFormatFlags.Right;
+            if ((this.TextAlign & (System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleCenter | System.Drawing.ContentAlignment.BottomCenter)) != 0) flags |= TextFormatFlags.HorizontalCenter;
+            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, this.ForeColor, flags);
+        }
     }
 
     public class PanelRegent : PanelControl, ISupportInitialize
