@@ -458,6 +458,11 @@ insert into Language values ('zh-CN', 'FormMessageSend.labelRegent4', '手机号
 insert into Language values ('zh-CN', 'FormMessageSend.buttonRegent2', '添加手机号');
 insert into Language values ('zh-CN', 'FormMessageSend.buttonRegent1', '选会员');
 insert into Language values ('zh-CN', 'FormMessageSend.buttonRegent3', '发送');
+insert into Language values ('zh-CN', 'Regent.PosOne.FormMessageSend', '短信');
+insert into Language values ('zh-CN', 'Regent.PosOne.FormMessageSend.MobileIsNull', '请输入手机号。');
+insert into Language values ('zh-CN', 'Regent.PosOne.FormMessageSend.DetailIsNull', '请输入短信内容。');
+insert into Language values ('zh-CN', 'Regent.PosOne.FormMessageSend.SendOK', '短信已发送。');
+insert into Language values ('zh-CN', 'Regent.Vip.PosVipInputForm.NoFile', '请先添加接收短信的手机号或会员。');
 insert into Language values ('zh-CN', 'T1262.linkLabelScreenKeyboard', '软键盘');
 -- 补打小票（PrintBill）与按单补打（PrintBillByCheckOrder，节 PosOne）。
 insert into Language values ('zh-CN', 'PrintBill.ReprintTicket', '补打小票');

@@ -40,7 +40,7 @@ namespace Dorvitec.PosOne.Tests
                 Ui.Find<Control>(form, "MemoEditRegent_Detail").Text = "新品到店";
                 List<string> said = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "ButtonRegent_Ok").PerformClick());
                 Assert.Single(said);
-                Assert.Contains("SendOK", said[0]);
+                Assert.Contains("短信已发送。", said[0]);
             }
             DataTable sent = Store.Query("select Mobile, Content, VipID, VipName, UserID, SendType from SmsMessage");
             Assert.Equal(1, sent.Rows.Count);
@@ -71,7 +71,7 @@ namespace Dorvitec.PosOne.Tests
                 Ui.Find<Control>(form, "memoEditRegent1").Text = "周末特卖";
                 List<string> said = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "buttonRegent3").PerformClick());
                 Assert.Single(said);
-                Assert.Contains("SendOK", said[0]);
+                Assert.Contains("短信已发送。", said[0]);
             }
             DataTable sent = Store.Query("select Mobile, Content from SmsMessage order by MessageID");
             Assert.Equal(2, sent.Rows.Count);
@@ -88,13 +88,13 @@ namespace Dorvitec.PosOne.Tests
                 Ui.Find<Control>(form, "TextBoxRegent_Mobile").Text = "13900000009";
                 List<string> said = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "ButtonRegent_Ok").PerformClick());
                 Assert.Single(said);
-                Assert.Contains("DetailIsNull", said[0]);
+                Assert.Contains("请输入短信内容。", said[0]);
                 Assert.Equal(0L, Store.Scalar("select count(*) from SmsMessage"));
 
                 Ui.Find<Control>(form, "MemoEditRegent_Detail").Text = "取货通知";
                 said = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "ButtonRegent_Ok").PerformClick());
                 Assert.Single(said);
-                Assert.Contains("SendOK", said[0]);
+                Assert.Contains("短信已发送。", said[0]);
             }
             DataTable sent = Store.Query("select Mobile, Content, VipID from SmsMessage");
             Assert.Equal(1, sent.Rows.Count);

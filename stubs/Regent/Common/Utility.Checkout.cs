@@ -9,11 +9,11 @@ namespace Regent.Common
     public partial class Utility
     {
         /// <summary>
-        /// 提示框。
+        /// 提示框：提示与标题是语言表的键时显示其文字，否则照原样显示。
         /// </summary>
         public static void ShowMessage(string message, string caption)
         {
-            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(LanguageManager.GetLanguage(message), LanguageManager.GetLanguage(caption), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public static void ShowMessage(string message)
