@@ -400,6 +400,22 @@ namespace Dorvitec.PosOne.Tests
             return accepted;
         }
 
+        /// <summary>
+        /// 如主窗口“积分兑换”：勾选第一行，确定。
+        /// </summary>
+        private static void ExchangeFirstGoods(PosFormMain main)
+        {
+            Answer(() => Ui.Call(main, "buttonExchangeGoods_Click", null, EventArgs.Empty), form =>
+            {
+                if (!(form is SelectExchangeGoods)) return false;
+                Tick(form, 0, true);
+                // 如收银员勾选后按回车到下一行
+                ((GridView)Ui.Field(form, "gridViewGoods")).FocusedRowHandle = 1;
+                Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                return true;
+            });
+        }
+
         [Fact]
         public void AnExchangeSaleSavesItsPointsAndThePricesOfTheExchangedGoodsAndTheVipHasThePointsLess()
         {
@@ -410,15 +426,7 @@ namespace Dorvitec.PosOne.Tests
                 Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
                 AttachVip(main, "V0001");
                 // 兑换 T 恤：兑换窗口给它 500 积分，价格 500（tblPosIntegralExchange 的 CreditRatio）。
-                Answer(() => Ui.Call(main, "buttonExchangeGoods_Click", null, EventArgs.Empty), form =>
-                {
-                    if (!(form is SelectExchangeGoods)) return false;
-                    Tick(form, 0, true);
-                    // 如收银员勾选后按回车到下一行
-                    ((GridView)Ui.Field(form, "gridViewGoods")).FocusedRowHandle = 1;
-                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
-                    return true;
-                });
+                ExchangeFirstGoods(main);
                 using (PosCheck posCheck = main.NewCheck())
                 {
                     posCheck.Show();
@@ -466,14 +474,7 @@ namespace Dorvitec.PosOne.Tests
                 Ui.TypeAndEnter(main, "textGoodsCode", "textGoodsCode_KeyDown", "G1002");
                 AttachVip(main, "V0001");
                 // 兑换 T 恤（500 积分，价格 500），再用 DT0001 抵扣 50：应收 709。
-                Answer(() => Ui.Call(main, "buttonExchangeGoods_Click", null, EventArgs.Empty), form =>
-                {
-                    if (!(form is SelectExchangeGoods)) return false;
-                    Tick(form, 0, true);
-                    ((GridView)Ui.Field(form, "gridViewGoods")).FocusedRowHandle = 1;
-                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
-                    return true;
-                });
+                ExchangeFirstGoods(main);
                 Assert.True(UseTicket(main, "DT0001"));
                 ParkTests.Recall(main, ParkTests.Park(main));
                 using (PosCheck posCheck = main.NewCheck())
