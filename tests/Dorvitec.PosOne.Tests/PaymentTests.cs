@@ -409,8 +409,8 @@ namespace Dorvitec.PosOne.Tests
             {
                 if (!(form is SelectExchangeGoods)) return false;
                 Tick(form, 0, true);
-                // 如收银员勾选后按回车到下一行
-                ((GridView)Ui.Field(form, "gridViewGoods")).FocusedRowHandle = 1;
+                // 如收银员勾选后点“确定”：焦点先从表格移到按钮
+                form.ActiveControl = (Control)Ui.Field(form, "btnOK");
                 Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
                 return true;
             });
