@@ -100,7 +100,7 @@ namespace Dorvitec.PosOne
 
             //数据验证
             RepositoryItemTextEdit re = (RepositoryItemTextEdit)gridViewGiftCardPayment.Columns["Amount"].RealColumnEdit;
-            re.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            re.Mask.MaskType = mAmount >= 0 ? DevExpress.XtraEditors.Mask.MaskType.Numeric : DevExpress.XtraEditors.Mask.MaskType.RegEx;
             // Payment mode uses a plain two-decimal mask. Refund mode needs a regex that allows a
             // leading minus sign.
             if (mAmount >= 0)
@@ -203,6 +203,7 @@ namespace Dorvitec.PosOne
                             _DtPayment.Rows.Add(row);
 
                             row["OriginalBankName"] = dr["AuthCode"];
+                            row["CardID"] = dr["ColumnValue"];
 
                             DataRow dr1 = GenericObject.GetDataRowByDataTableSelect(mDataTableBank,
                                 string.Format("TableName='BankName' and ColumnID='RefID' and ColumnValue='{0}'", dr["ColumnValue"]));
@@ -239,7 +240,7 @@ namespace Dorvitec.PosOne
                 DataRow row = null;
                 // With nothing recorded, the new amount goes into the first row. Otherwise it goes
                 // into the first row that has no TicketTypeName, and that may not be the focused
-                // row.
+                // row. When no row has an empty TicketTypeName, the amount is not placed.
                 if (_Amount == 0)//避免补录时
                     row = gridViewGiftCardPayment.GetDataRow(0);
                 else
@@ -247,7 +248,8 @@ namespace Dorvitec.PosOne
                     row = GetFocusedDataRow();
                 }
 
-                row["Amount"] = mAmount;
+                if (row != null)
+                    row["Amount"] = mAmount;
 
                 // mAmount becomes the full target. Example: 30 already recorded plus 70 requested
                 // makes the ceiling 100.
