@@ -204,6 +204,11 @@ namespace Dorvitec.PosTwo
                 isNew = true;
             }
             string tmpHash = _webServiceRegentModule.EmulantSave(_detailData, isNew, txthash.Text, Torvoza.Common.GlobalObject.UserID);
+            if (_webServiceRegentModule.ReturnID < 0)
+            {
+                MessageBox.Show(_webServiceRegentModule.ReturnMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             this.txthash.Text = tmpHash;
             DetailDataRetrieve(txthash.Text.Trim());
             MessageBox.Show("保存成功！", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -234,6 +239,9 @@ namespace Dorvitec.PosTwo
         /// <param name="e">事件</param>
         private void ToolbarManager_Edit_Click(object sender, ItemClickEventArgs e)
         {
+            if (_detailData == null)
+                DetailDataRetrieve("");
+
             CurrentEditStatus = Torvoza.Controls.FormBill.EditStatus.Editing;
             DetailViewEditStatusSet(CurrentEditStatus);
             this.xtraTabControl1.SelectedTabPageIndex = 1;
@@ -321,6 +329,11 @@ namespace Dorvitec.PosTwo
             if (DevExpress.XtraEditors.XtraMessageBox.Show(LanguageManager.GetLanguage("", "確定要刪除嗎？不能恢復！", "系統提示"), LanguageManager.GetLanguage("系統提示", "系統提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 _webServiceRegentModule.EmulantDeleteByID(txthash.Text, Torvoza.Common.GlobalObject.UserID);
+                if (_webServiceRegentModule.ReturnID < 0)
+                {
+                    MessageBox.Show(_webServiceRegentModule.ReturnMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 BusinessCommon.DeleteListRow(devGridView1, "IID", txthash.Text);
                 DetailDataRetrieve(txthash.Text.Trim());
             }
