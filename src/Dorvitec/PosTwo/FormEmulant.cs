@@ -138,7 +138,7 @@ namespace Dorvitec.PosTwo
                 {
 
                 }
-                else if (row[DataColumn.ItemId].ToStrOrEmpty() == Config.WithoutOneSelf.ToStrOrEmpty())
+                else if (row[DataColumn.ItemId].ToStrOrEmpty() != Config.WithoutOneSelf.ToStrOrEmpty())
                 {
                     row[DataColumn.ItemNo] = null;
                     row[DataColumn.ItemId] = null;
@@ -283,7 +283,7 @@ namespace Dorvitec.PosTwo
                 {//按实际日期统计
                     openBalanceDate = Utility.GetSystemDate("00:00:01");
                 }
-                if (openBalanceDate != Utility.GetDate(_parentForm.Controls.Find("lblBalanceDate", true)[0].Text))
+                if (openBalanceDate.Date != Utility.GetDate(_parentForm.Controls.Find("lblBalanceDate", true)[0].Text).Date)
                 {
                     ShowTopic($"账期已变更为：{Utility.GetDateFormat(openBalanceDate, "D")}");
                     _parentForm.Controls.Find("lblBalanceDate", true)[0].Text = $"{Utility.GetDateFormat(openBalanceDate, "D")}";
