@@ -137,6 +137,10 @@ namespace Dorvitec.PosTwo
             m_dsSave.Tables[Table.MarketActivity].Rows[0][Field.ActivityID] = activityID;
             foreach (DataRow row in m_dsSave.Tables[Field.MarketActivityDetail].Rows)
             {
+                if (row.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 row[Field.ActivityID] = activityID;
             }
             // Reloads from the store by the saved ID, which replaces m_dsSave and the detail
@@ -361,6 +365,10 @@ namespace Dorvitec.PosTwo
             for (int i = tableDetail.Rows.Count - 1; i >= 0; i--)
             {
                 DataRow row = tableDetail.Rows[i];
+                if (row.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 string productID = GenericObject.ConvertToString(row[Field.ProductID]);
                 optionID = GenericObject.ConvertToString(row[Field.ProductStatus]);
                 // A row is kept only when both product ID and product status are filled;
