@@ -146,6 +146,11 @@ namespace Dorvitec.PosTwo
             // The returned code replaces the id on screen, so a newly added record takes the id
             // the service assigned, and the reload below fetches that record.
             string code = service.MarketPlaceExplainSave(exDataSet, isReciprocal, textBox_Explain_id.Text, GlobalObject.UserID);
+            if (service.ReturnID < 0)
+            {
+                MessageBox.Show(service.ReturnMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             textBox_Explain_id.Text = code;
 
@@ -167,8 +172,13 @@ namespace Dorvitec.PosTwo
                                                  MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
             {
                 service.MarketPlaceExplainDeleteByID(textBox_Explain_id.Text, GlobalObject.UserID);
-                // The grid row is removed on the client right after the service call, so the list
-                // shrinks without a fresh query. The reload that follows asks again for the
+                if (service.ReturnID < 0)
+                {
+                    MessageBox.Show(service.ReturnMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                // The grid row is removed on the client right after a successful service call, so
+                // the list shrinks without a fresh query. The reload that follows asks again for the
                 // deleted id and normally finds nothing, which clears the fields.
                 BusinessCommon.DeleteListRow((GridView)devGridView1, "Explain_id", textBox_Explain_id.Text);
                 RefreshData(textBox_Explain_id.Text.Trim());
@@ -183,8 +193,11 @@ namespace Dorvitec.PosTwo
                 this.CurrentEditStatus = FormBill.EditStatus.Idle;
                 SwitchToolBarButton(CurrentEditStatus);
                 // Rolls back uncommitted edits in the dataset before reloading the focused row.
-                // This throws if no record has been loaded yet, because exDataSet is still null.
-                this.exDataSet.RejectChanges();
+                // This is skipped if no record has been loaded yet, because exDataSet is still null.
+                if (this.exDataSet != null)
+                {
+                    this.exDataSet.RejectChanges();
+                }
                 RefreshData("");
             }
         }
@@ -193,6 +206,10 @@ namespace Dorvitec.PosTwo
         {
             CurrentEditStatus = FormBill.EditStatus.EditModify;
             SwitchToolBarButton(CurrentEditStatus);
+            if (exDataSet == null)
+            {
+                RefreshData("");
+            }
             xtraTabControl1.SelectedTabPageIndex = 1;
         }
 
@@ -203,9 +220,8 @@ namespace Dorvitec.PosTwo
         private void GetValues(DataSet ds)
         {
             // Every save sends exactly one row: whatever the dataset held (the last loaded record,
-            // or nothing) is discarded and replaced with the current screen values. This needs
-            // exDataSet to be loaded; when no record has been loaded yet it is null and this line
-            // throws.
+            // or nothing) is discarded and replaced with the current screen values. Add and Edit
+            // load exDataSet first when no record has been loaded yet.
             ds.Tables[0].Rows.Clear();
 
             DataRow newRow = ds.Tables[0].NewRow();
