@@ -269,6 +269,10 @@ namespace Dorvitec.PosTwo
         {
             // Posted bills cannot be edited. The check asks the server, not the chkPosted box.
             if (CheckIsPosted() == false) { return; }
+            if (dsSever == null)
+            {
+                ShowBillByID("");
+            }
             this.xtraTabControl1.SelectedTabPageIndex = 1;
             this.CurrentEditStatus = EditStatus.Edit;
             BarManagerSetStatus(this.CurrentEditStatus );
@@ -718,8 +722,8 @@ namespace Dorvitec.PosTwo
             this.txtErrorQty.DataBindings.Add("Text", dt, ScBackstoreApply.SchemaKey.Check_Qty);
 
             this.txtRemark.DataBindings.Add("Text", dt, ScBackstoreApply.SchemaKey.Remark);
-            this.chkPosted.DataBindings.Add("Text", dt, ScBackstoreApply.SchemaKey.Posted);
-            this.chkReviewed.DataBindings.Add("Text", dt, ScBackstoreApply.SchemaKey.Reviewed);
+            this.chkPosted.DataBindings.Add("EditValue", dt, ScBackstoreApply.SchemaKey.Posted);
+            this.chkReviewed.DataBindings.Add("EditValue", dt, ScBackstoreApply.SchemaKey.Reviewed);
         }
         #endregion
 
