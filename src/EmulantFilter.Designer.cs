@@ -55,9 +55,9 @@ namespace Dorvitec.PosOne
             this.tableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 67.29309F));
             this.tableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 3F));
             this.tableLayout.Controls.Add(this.txtNation, 1, 2);
-            this.tableLayout.Controls.Add(this.txtEnd, 1, 0);
+            this.tableLayout.Controls.Add(this.txtEnd, 1, 1);
             this.tableLayout.Controls.Add(this.lblNation, 0, 2);
-            this.tableLayout.Controls.Add(this.txtStart, 1, 1);
+            this.tableLayout.Controls.Add(this.txtStart, 1, 0);
             this.tableLayout.Controls.Add(this.lblEnd, 0, 1);
             this.tableLayout.Controls.Add(this.lblStart, 0, 0);
             this.tableLayout.Location = new System.Drawing.Point(6, 25);
