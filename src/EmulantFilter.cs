@@ -119,7 +119,7 @@ namespace Dorvitec.PosOne
                 filterTable = new DataSet();
             }
             // The three-column table and its single empty row are built only when the set has no
-            // tables; an existing first table is reused as is.
+            // tables; an existing first table is reused, gaining an empty row if it has none.
             if (filterTable.Tables.Count == 0)
             {
                 DataTable dt = new DataTable();
@@ -136,6 +136,10 @@ namespace Dorvitec.PosOne
                 column3.DataType = Type.GetType("System.String");
                 dt.Columns.Add(column3);
                 filterTable.Tables.Add(dt);
+                filterTable.Tables[0].Rows.Add(filterTable.Tables[0].NewRow());
+            }
+            if (filterTable.Tables[0].Rows.Count == 0)
+            {
                 filterTable.Tables[0].Rows.Add(filterTable.Tables[0].NewRow());
             }
             filterTable.Tables[0].Rows[0]["SIN_NATION"] = txtNation.Text;
