@@ -410,13 +410,13 @@ namespace Dorvitec.PosOne
                     GetCaption(ds_copy.Tables["GoodsField"].Columns[curCol - 1].ColumnName);
             }
 
-            range = worksheet.get_Range(worksheet.Cells[curRow, 1], worksheet.Cells[(curRow + totalRow), totalCol]);
+            range = worksheet.get_Range(worksheet.Cells[curRow, 1], worksheet.Cells[(curRow + totalRow + 1), totalCol]);
             range.Borders.Color = ColorTranslator.ToOle(Color.Black);
             range = worksheet.get_Range(worksheet.Cells[curRow, 1],
                 worksheet.Cells[(curRow + totalRow - 1), System.Reflection.Missing.Value]);
             range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
 
-            curRow++;
+            curRow += 2;
 
 
             int countQuantiy = 0;
@@ -507,13 +507,13 @@ namespace Dorvitec.PosOne
             resultData.Columns.Add("ColorID", typeof(string));
 
             // Quantity is a computed column that sums the size columns. With maxSizeCount = 3 the
-            // loop builds "[s1]+[s2]+[s3]+", and Trim('+') drops the trailing plus. With zero
-            // sizes the expression is empty and Quantity is not computed.
+            // loop builds "ISNULL([s1],0)+ISNULL([s2],0)+ISNULL([s3],0)+", and Trim('+') drops the
+            // trailing plus. With zero sizes the expression is empty and Quantity is not computed.
             int maxSizeCount = _RegentGeneric.GetMaxSizeCount();
             string columnExpression = "";
             for (int i = 0; i < maxSizeCount; i++)
             {
-                columnExpression += string.Format("[s{0}]+", i + 1);
+                columnExpression += string.Format("ISNULL([s{0}],0)+", i + 1);
                 resultData.Columns.Add(string.Format("s{0}", i + 1), typeof(int));
             }
             DataColumn _Column = resultData.Columns.Add("Quantity", typeof(int));
