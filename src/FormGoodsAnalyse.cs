@@ -148,7 +148,7 @@ namespace Dorvitec.PosOne
 
                 // Captions are set for the row that is focused right after binding, because
                 // FocusedRowChanged may not fire for it.
-                if (gridView1.FocusedRowHandle != -1)
+                if (gridView1.FocusedRowHandle > -1)
                     SetColumnsCaption(gridView1.GetFocusedRowCellValue("SizeClass").ToString().Trim(), gridView1);
                 // This detaches the copied table after the call, so the DataSet no longer holds
                 // it.
