@@ -294,6 +294,7 @@ namespace Dorvitec.PosOne
                 string strMob = "";
                 
                 string strReturn;
+                bool bFailed = false;
                 
                 foreach (DataRow dr in dtExport.Rows)
                 {
@@ -302,15 +303,20 @@ namespace Dorvitec.PosOne
                                                   GenericObject.ConvertToString(dr["VipId"]),
                                                   GenericObject.ConvertToString(dr["VipName"]),
                                                   Torvoza.Fgs.Agent.Generic.SendType.New, GlobalRegent.GlobalRegentObject.UserID).Tables[0]);
-                    // Here a ReturnID of zero also counts as failure, while the single send above
-                    // fails only on a negative value. Every row gets a Result whatever the
+                    // Here a ReturnID of zero also shows the returned message in Result; as in the
+                    // single send above, only a negative value counts as failure, which keeps the
+                    // dialog open so the results can be read. Every row gets a Result whatever the
                     // outcome, and the loop goes on to the next recipient.
                     strReturn = (m_WmGeneric.ReturnID<=0)?m_WmGeneric.ReturnMessage:"Success";
+                    if (m_WmGeneric.ReturnID < 0)
+                        bFailed = true;
                     // "<br>" in the returned message is turned into a space so the text reads on
                     // one line in the grid cell.
                     dr["Result"] = strReturn.Replace("<br>", " ");
                 
                 }
+                if (bFailed)
+                    return;
                 Utility.ShowMessage("Regent.PosOne.FormMessageSend.SendOK", null);
 				this.DialogResult = DialogResult.OK;
 			}
