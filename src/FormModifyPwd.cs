@@ -115,8 +115,8 @@ namespace Dorvitec.PosOne
             }
             else
             {
-                // Only whitespace counts as blank here. Answering Yes still goes on to verify the
-                // old password and save the untrimmed text.
+                // Only whitespace counts as blank here. Answering Yes gives up the change without
+                // verifying or saving anything.
                 if (this.teNewPassword1.Text.Trim() == "")
                 {
                     if (MessageBox.Show(this.GetCaption("您没有输入新的登陆密礃定放弃都"), this.GetCaption("璣靳"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == DialogResult.No)
@@ -124,6 +124,7 @@ namespace Dorvitec.PosOne
                         this.teNewPassword1.Focus();
                         return;
                     }
+                    return;
                 }
                 // ReturnID is read after VerifyUser, so the call must come first. A value of zero
                 // or less means the check itself failed, and ReturnMessage is shown in place of
