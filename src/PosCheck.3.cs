@@ -190,8 +190,8 @@ namespace Dorvitec.PosOne
                 }
                 DataRow[] dtFILTERROW;
                 // On a return where a line was bought again, and either coupon-consume option is
-                // on, some related coupon table must hold a deleted row. IsFILTERROW keeps only
-                // the result of the last matching table, not any of them.
+                // on, some related coupon table must hold a deleted row. IsFILTERROW is set when
+                // any matching table holds one.
                 if (sale != null && (sale.IsReturnByBill || sale.IsChangeByBill && paidAmount < 0))
                 {
                     dtFILTERROW = dt.Select("isagain = true");
@@ -203,7 +203,7 @@ namespace Dorvitec.PosOne
                             foreach (DataRow row in dtFILTERROW)
                             {
                                 string Guid = GenericObject.ConvertToString(row["relateout"]);
-                                if (yowRtOWi3A.Tables.Contains(Guid)) IsFILTERROW = yowRtOWi3A.Tables[Guid].Select(GlobalRegent.DeleteDataStatus).Length > 0;
+                                if (yowRtOWi3A.Tables.Contains(Guid)) IsFILTERROW |= yowRtOWi3A.Tables[Guid].Select(GlobalRegent.DeleteDataStatus).Length > 0;
                             }
                             if (!IsFILTERROW)
                             {
