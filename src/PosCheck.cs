@@ -459,12 +459,12 @@ namespace Dorvitec.PosOne
                     drv["CauseCode"] = (int)RefundReasonType.TokinCoilReturn;
                 }
             }
-            createVipFee = 0;
+            this.createVipFee = createVipFee;
             DataTable dt = saleBLL.SetDataByBill(vip, saleDate_begin, saleDate_end);
-            createVipFee += decimal.Parse(dt.Rows.Count > 0 ? dt.Rows[0]["POSIntegral"].ToString() : "0");
-            if (dtReturnByBill != null && dtReturnByBill.Rows.Count > 0 && createVipFee == 0 && dtReturnByBill.AsEnumerable().Any(r => r["BillNo"].ToSafeString().IsEquals(Sale.ExchangeBillID)))
+            this.createVipFee += decimal.Parse(dt.Rows.Count > 0 ? dt.Rows[0]["POSIntegral"].ToString() : "0");
+            if (dtReturnByBill != null && dtReturnByBill.Rows.Count > 0 && this.createVipFee == 0 && dtReturnByBill.AsEnumerable().Any(r => r["BillNo"].ToSafeString().IsEquals(Sale.ExchangeBillID)))
             {
-                createVipFee = dtReturnByBill.AsEnumerable().FirstOrDefault(r => r["BillNo"].ToSafeString().IsEquals(Sale.ExchangeBillID))["POSIntegral"].ToSafeDecimal();
+                this.createVipFee = dtReturnByBill.AsEnumerable().FirstOrDefault(r => r["BillNo"].ToSafeString().IsEquals(Sale.ExchangeBillID))["POSIntegral"].ToSafeDecimal();
             }
         }
 
@@ -761,7 +761,7 @@ namespace Dorvitec.PosOne
                                     int y = decimal.Compare(decimal.Parse(drChange["Amount"].ToString()), decimal.Parse(drss[0]["Amount"].ToString()));
                                     if (j >= 0 && z > 0)
                                     {
-                                        drss[0]["Amount"] = (decimal.Parse(drss[0]["PayAmount"].ToString()) - decimal.Parse(drChange["Amount"].ToString() + amount.ToString("0.00"))).ToString("0.00");
+                                        drss[0]["Amount"] = (decimal.Parse(drss[0]["PayAmount"].ToString()) - (decimal.Parse(drChange["Amount"].ToString()) + amount)).ToString("0.00");
                                         drChange["Amount"] = (decimal.Parse(drChange["PayAmount"].ToString()) + amount).ToString("0.00");
                                     }
                                     else if (y > 0)
@@ -846,7 +846,7 @@ namespace Dorvitec.PosOne
                     {
                         if (dt.Rows[i][strName].ToString() == str && i < numberWhere)
                         {
-                            array1.Add(array1.Count);
+                            array1.Add(i);
                         }
                     }
                 }
@@ -859,7 +859,7 @@ namespace Dorvitec.PosOne
                     {
                         if (dt.Rows[i][strName].ToString() != str && i < numberWhere)
                         {
-                            array1.Add(array1.Count);
+                            array1.Add(i);
                         }
                     }
                 }
@@ -1454,8 +1454,8 @@ namespace Dorvitec.PosOne
 
         private void RecalculatePrice()
         {
-            string checkCannotExchange = txtBillIntegralExchange.Text.ToSafeDecimal() > 0 ? EnumPosPaymentTypeID.StoreIntegral : EnumPosPaymentTypeID.IntegralCard + "' and '" + EnumPosPaymentTypeID.IntegralCardDeposit;
-            if (!(this.cannotExchange || this.dataTableBill.Select("PaymentTypeID between '" + checkCannotExchange + "'").Length > 0))
+            string checkCannotExchange = txtBillIntegralExchange.Text.ToSafeDecimal() > 0 ? EnumPosPaymentTypeID.StoreIntegral : EnumPosPaymentTypeID.IntegralCard + "','" + EnumPosPaymentTypeID.IntegralCardDeposit;
+            if (!(this.cannotExchange || this.dataTableBill.Select("PaymentTypeID in ('" + checkCannotExchange + "')").Length > 0))
             {
                 decimal? integralBrand = 0;
                 decimal? brandInteger = 0;
@@ -1694,6 +1694,11 @@ namespace Dorvitec.PosOne
                 {
                     dr["Amount"] = dr["PayAmount"].ToString();
                 }
+            }
+            if (drDeposit.Length == 0)
+            {
+                SetDepositCardInfo(dr);
+                return;
             }
             foreach (DataRow drDepo in drDeposit)
             {
@@ -2266,8 +2271,8 @@ namespace Dorvitec.PosOne
                         if (!payed)
                         {
                             threadOnOff = false;
-                            break;
                         }
+                        break;
                     }
                 }
             }
