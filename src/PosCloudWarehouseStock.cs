@@ -229,6 +229,8 @@ namespace Dorvitec.PosOne
 
         private string _O2OKSCustomerID = string.Empty;
 
+        private bool _ShowDpPrice = false;
+
         private string GetO2OKSCustomerID()
         {
             // The option is read once and cached for the life of the form. A blank value is not
@@ -314,6 +316,14 @@ namespace Dorvitec.PosOne
             if (gridView1.Columns["CurrentBarcode"] != null)
             {
                 gridView1.Columns["CurrentBarcode"].Visible = false;
+            }
+            if (gridView1.Columns["DpPrice"] != null)
+            {
+                gridView1.Columns["DpPrice"].Visible = _ShowDpPrice;
+            }
+            if (gridView1.Columns["DpAmount"] != null)
+            {
+                gridView1.Columns["DpAmount"].Visible = _ShowDpPrice;
             }
 
             //设置栏位自动调整
@@ -418,6 +428,10 @@ namespace Dorvitec.PosOne
         {
             if (e.KeyChar == (char)(13))
             {
+                if (!butChaX.Enabled)
+                {
+                    return;
+                }
                 // Enter in the barcode box goes through the same background path as the query
                 // button.
                 this.butChax_Click(null, null);
@@ -473,6 +487,7 @@ namespace Dorvitec.PosOne
             var optionNotShowDpPrice = dorvitecGeneric.GetOptions("NotShowDpPrice").Trim() != "1";
             gridView1.Columns["DpPrice"].Visible = _GlobalDorvitec.RightListObject.IsHaveModuleRight("BrowseDpPrice") ? optionNotShowDpPrice : false;
             gridView1.Columns["DpAmount"].Visible = gridView1.Columns["DpPrice"].Visible;
+            _ShowDpPrice = gridView1.Columns["DpPrice"].Visible;
             gridView1.GroupPanelText = " ";
             gridView1.GroupFooterShowMode = GroupFooterShowMode.VisibleAlways;
 
@@ -518,7 +533,7 @@ namespace Dorvitec.PosOne
 
         private void popupEditM21_OnEditKeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && butChaX.Enabled)
             {
                 int reval = DoEditTextValidating();
                 if (reval != -1)
@@ -642,11 +657,11 @@ namespace Dorvitec.PosOne
             {
                 lblInquire_Click(null, null);
             }
-            else if (e.KeyCode == Keys.F2)
+            else if (e.KeyCode == Keys.F2 && chkMultiGoods.Enabled)
             {
                 chkMultiGoods.Checked = !chkMultiGoods.Checked;
             }
-            else if (e.KeyCode == Keys.F3)
+            else if (e.KeyCode == Keys.F3 && chkLikeGoodsNo.Enabled)
             {
                 chkLikeGoodsNo.Checked = !chkLikeGoodsNo.Checked;
             }
@@ -793,9 +808,9 @@ namespace Dorvitec.PosOne
             CellIndex.SetCellValue("尺码");
             CellIndex = row.CreateCell(6);
             CellIndex.SetCellValue("数量");
-            // Price columns 7 and 8 are written only when the bound result has a DpPrice column,
-            // whether or not that column is visible.
-            var isHaveDpPrice = gridView1.Columns["DpPrice"] != null;
+            // Price columns 7 and 8 are written only when the bound result has a DpPrice column
+            // and prices may be shown to this user.
+            var isHaveDpPrice = gridView1.Columns["DpPrice"] != null && _ShowDpPrice;
             if (isHaveDpPrice)
             {
                 CellIndex = row.CreateCell(7);
