@@ -163,8 +163,8 @@ namespace Dorvitec.PosOne {
             drRead = webModule.GetCustomerStockByUser2(this.CustomerID, this.UserID, dsQuery);
             // dsQuery is no longer needed once both calls have been made.
             dsQuery.Clear();
-            // Unlike the warehouse call, any non-positive ReturnID from the customer call, zero
-            // included, is reported and ends the search.
+            // A ReturnID of zero from the customer call means no customer rows, and the search goes
+            // on with the warehouse rows. Any other non-positive value is reported and ends the search.
             if ((webModule.ReturnID > 0)) {
                 if ((drRead.Length > 0)) {
                     foreach (GoodsStock dr_loopVariable in drRead) {
@@ -186,7 +186,7 @@ namespace Dorvitec.PosOne {
                     }
                 }
             }
-            else {
+            else if ((webModule.ReturnID != 0)) {
                 XtraMessageBox.Show(webModule.ReturnMessage, this.GetCaption(Word_10), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
