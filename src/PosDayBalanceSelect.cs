@@ -121,7 +121,7 @@ namespace Dorvitec.PosOne
 			gridView1.OptionsBehavior.ReadOnly = true;
 			gridView1.OptionsView.ShowGroupPanel = false;
 			gridView1.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;
-			gridView1.OptionsView.ShowColumnHeaders = false;
+			gridView1.OptionsView.ShowColumnHeaders = true;
 
 			colId.Caption = LangCodeAdd.XXaMZv3wGB("WRT_日结Id");
 			colId.FieldName = "Id";
