@@ -68,10 +68,10 @@ namespace Dorvitec.PosOne
             _ddd = _ddd.Add(serverTime.TimeOfDay);
             // The label shows whatever value the save returns, so it refreshes the day's total
             // without a second lookup.
-            lblInShopCount.Text = InShopCount.Save (grMain.ShopID, _Tickets, chkServiceAdd.Checked, _ddd).ToString ();
-            // Success is judged from wsCommon.ReturnID, not from the value returned by
-            // InShopCount.Save.
-            if (wsCommon.ReturnID >= 0)
+            int saved = InShopCount.Save (grMain.ShopID, _Tickets, chkServiceAdd.Checked, _ddd);
+            lblInShopCount.Text = saved.ToString ();
+            // Success is judged from the value returned by InShopCount.Save.
+            if (saved >= 0)
             {
                 MessageBox.Show("数据已保存！", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtTickets.Text = "";
