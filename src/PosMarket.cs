@@ -62,23 +62,26 @@ namespace Dorvitec.PosOne
                 return;
             }
 
-            // A row is added only when at least one box has non-blank text; if all three are
+            // A row is written only when at least one box has non-blank text; if all three are
             // blank, DataSource is left untouched, and may stay null, yet the dialog still closes
             // with OK.
             if (!string.IsNullOrEmpty(textBoxFIELD1.Text.Trim()) || !string.IsNullOrEmpty(textBoxFIELD2.Text.Trim()) || !string.IsNullOrEmpty(textBoxFIELD3.Text.Trim()))
             {
                 EnsureDataSource();
 
-                DataRow executerow = DataSource.NewRow();
+                DataRow executerow = DataSource.Rows.Count > 0 ? DataSource.Rows[0] : DataSource.NewRow();
                 // Only FIELD1 is stored trimmed; FIELD2 and FIELD3 keep their surrounding spaces,
                 // so " x " is saved as " x " in those two.
                 executerow["FIELD1"] = textBoxFIELD1.Text.Trim();
                 executerow["FIELD2"] = textBoxFIELD2.Text;
                 executerow["FIELD3"] = textBoxFIELD3.Text;
 
-                // Each confirmation appends a row instead of replacing one, while the load handler
-                // only ever reads Rows[0], so the caller sees earlier entries first.
-                DataSource.Rows.Add(executerow);
+                // The first row is updated in place; a row is appended only when the table is
+                // empty, matching the load handler, which only ever reads Rows[0].
+                if (executerow.RowState == DataRowState.Detached)
+                {
+                    DataSource.Rows.Add(executerow);
+                }
             }
 
 
