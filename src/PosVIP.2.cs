@@ -257,9 +257,9 @@ namespace Dorvitec.PosOne
                     return false;
                 }
 
-                authorizer = UserForm.UserNo;
                 PosVipDiscount frm = new PosVipDiscount(languageId);
-                frm.ShowDialog();
+                if (frm.ShowDialog() != DialogResult.OK) { return false; }
+                authorizer = UserForm.UserNo;
                 // The authorized rate stacks on top of the card rate, for example 0.9 × 0.95 =
                 // 0.855. The authorized rate alone is also kept for DiscountInDiscount.
                 IDiscount = IDiscount * frm.IDiscount;
