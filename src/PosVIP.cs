@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Regent.Generic.WsRegentGeneric;
 using Regent.Windows;
@@ -201,10 +202,9 @@ namespace Dorvitec.PosOne
                                 if (childPage.AccessibleDescription == null)
                                 {
 
-                                    // The foreach casts each page child to GridControl, so a page
-                                    // holding any other control type throws an
-                                    // InvalidCastException here.
-                                    foreach (DevExpress.XtraGrid.GridControl childgC in childPage.Controls)
+                                    // Only the page's direct GridControl children are collected;
+                                    // other controls on the page are skipped.
+                                    foreach (DevExpress.XtraGrid.GridControl childgC in childPage.Controls.OfType<DevExpress.XtraGrid.GridControl>())
                                     {
                                         DevExpress.XtraGrid.Views.Grid.GridView view;
                                         view = childgC.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
@@ -286,7 +286,7 @@ namespace Dorvitec.PosOne
                                     if (item.ToolTip != null && item.ToolTip.Length > 0)
                                         _resultSys_FormName_Item.Add(this.Name + ".Controls." + lc.Name + ".Controls." + item.Name + ".ToolTipText", item.ToolTip);
                                     #endregion
-                                    foreach (Control childControl in emptyItem.Owner.OwnerOfControl.Controls)
+                                    foreach (Control childControl in new Control[] { item.Control })
                                     {
                                         #region 添加窗体控件集合
                                         showText = childControl.AccessibleDescription;
@@ -436,7 +436,7 @@ namespace Dorvitec.PosOne
                                             if (item.ToolTip != null && item.ToolTip.Length > 0)
                                                 _resultSys_FormName_Item.Add(ctl.Name + ".Controls." + childControl.Name + ".Controls." + item.Name + ".ToolTipText", item.ToolTip);
                                             #endregion
-                                            foreach (Control itemControl in emptyItem.Owner.OwnerOfControl.Controls)
+                                            foreach (Control itemControl in new Control[] { item.Control })
                                             {
                                                 #region 添加窗体控件集合
                                                 showText = itemControl.AccessibleDescription;
@@ -546,9 +546,8 @@ namespace Dorvitec.PosOne
                     #region 存值
                     if (ctl.ContextMenuStrip != null)
                     {
-                        // Enumerating as ToolStripMenuItem throws on a separator or any other item
-                        // type in the menu.
-                        foreach (ToolStripMenuItem item in ctl.ContextMenuStrip.Items)
+                        // Separators and other non-menu items are skipped.
+                        foreach (ToolStripMenuItem item in ctl.ContextMenuStrip.Items.OfType<ToolStripMenuItem>())
                         {
                             // Empty menu captions get no key, so they stay as they are after the
                             // lookup.
@@ -788,7 +787,7 @@ namespace Dorvitec.PosOne
                                             item.AccessibleName = _resultSys_FormName_Item[this.Name + ".Controls." + lc.Name + ".Controls." + item.Name + ".AccessibleName"];
                                         }
                                         #endregion
-                                        foreach (Control childControl in emptyItem.Owner.OwnerOfControl.Controls)
+                                        foreach (Control childControl in item.Owner.OwnerOfControl.Controls)
                                         {
                                             #region 添加窗体控件集合
                                             showText = childControl.AccessibleDescription;
@@ -945,7 +944,7 @@ namespace Dorvitec.PosOne
                                                     item.ToolTip = _resultSys_FormName_Item[ctl.Name + ".Controls." + childControl.Name + ".Controls." + item.Name + ".ToolTipText"];
                                                 }
                                                 #endregion
-                                                foreach (Control itemControl in emptyItem.Owner.OwnerOfControl.Controls)
+                                                foreach (Control itemControl in item.Owner.OwnerOfControl.Controls)
                                                 {
                                                     #region 添加窗体控件集合
                                                     showText = itemControl.AccessibleDescription;
@@ -1066,7 +1065,7 @@ namespace Dorvitec.PosOne
                         if (ctl.ContextMenuStrip != null)
                         {
                             #region 值
-                            foreach (ToolStripMenuItem item in ctl.ContextMenuStrip.Items)
+                            foreach (ToolStripMenuItem item in ctl.ContextMenuStrip.Items.OfType<ToolStripMenuItem>())
                             {
                                 if (_resultSys_FormName_Item.ContainsKey(this.Name + ".Tip." + item.Name))
                                 {
@@ -1126,24 +1125,23 @@ namespace Dorvitec.PosOne
             InitializeComponent();
             #region 语言转换
             // Null and "" are treated the same: the current tables are saved into gr and then
-            // cleared in place.
+            // replaced with empty ones.
             if (LanguageID == "" || LanguageID == null)
             {
-                // gr gets references to the same table objects that are cleared just below, so
-                // what the close handler copies back depends on whether Clear empties those shared
-                // objects.
+                // gr keeps the original table objects and Global gets fresh empty tables of the
+                // same types, so the close handler copies back the tables as they were.
                 gr.CurControlLanguage = Global.CurControlLanguage;
                 gr.CurExceptionLanguage = Global.CurExceptionLanguage;
                 gr.CurMessageLanguage = Global.CurMessageLanguage;
                 gr.CurOtherLanguage = Global.CurOtherLanguage;
                 gr.CurSystemLanguage = Global.CurSystemLanguage;
-                Global.CurSystemLanguage.Clear();
-                Global.CurOtherLanguage.Clear();
-                Global.CurMessageLanguage.Clear();
-                Global.CurExceptionLanguage.Clear();
-                // With the control table cleared but not null, VipChangeLanguage still runs and
+                Global.CurSystemLanguage = NewEmptyTable(Global.CurSystemLanguage);
+                Global.CurOtherLanguage = NewEmptyTable(Global.CurOtherLanguage);
+                Global.CurMessageLanguage = NewEmptyTable(Global.CurMessageLanguage);
+                Global.CurExceptionLanguage = NewEmptyTable(Global.CurExceptionLanguage);
+                // With the control table empty but not null, VipChangeLanguage still runs and
                 // looks up the keys against empty language tables.
-                Global.CurControlLanguage.Clear();
+                Global.CurControlLanguage = NewEmptyTable(Global.CurControlLanguage);
             }
             else
                 LanguageAgent.GetConvertLanguage(this.Name, LanguageID, out Global.CurSystemLanguage, out Global.CurOtherLanguage, out Global.CurMessageLanguage,
@@ -1191,15 +1189,22 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// Checks the transfer amount is entered, non-zero and no higher than the stored-value
+        /// Creates a new empty table of the same runtime type as the given one.
+        /// </summary>
+        private static T NewEmptyTable<T>(T current)
+        {
+            return (T)Activator.CreateInstance(current.GetType());
+        }
+
+        /// <summary>
+        /// Checks the transfer amount is entered, positive and no higher than the stored-value
         /// balance; focus goes back to the amount box only for a bad entry.
         /// </summary>
         private bool CheckVipBalance()
         {
             decimal amount = 0;
-            // Blank, non-numeric and zero all count as missing; a negative amount passes this
-            // check and then the balance check.
-            if (this.txtRemitAmount.Text.Trim() == "" || !decimal.TryParse(this.txtRemitAmount.Text.Trim(), out amount) || amount == 0)
+            // Blank, non-numeric, zero and negative all count as missing.
+            if (this.txtRemitAmount.Text.Trim() == "" || !decimal.TryParse(this.txtRemitAmount.Text.Trim(), out amount) || amount <= 0)
             {
                 Regent.Windows.UIManager.ShowMsgBox("请输入汇款金额!");
                 this.txtRemitAmount.Focus();
