@@ -55,8 +55,8 @@ namespace Dorvitec.PosOne
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in this.gridViewVip.Columns)
             {
                 blnVisible = true;
-                // AllowEdit is set to true for every column here, overriding the false above.
-                blnAllowEdit = true;
+                // AllowEdit is reset to false for every column here.
+                blnAllowEdit = false;
                 blnAllowIncrementalSearch = false;
                 switch (column.FieldName)
                 {
