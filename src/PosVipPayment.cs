@@ -616,7 +616,7 @@ namespace Dorvitec.PosOne
                 decimal verityPaid;
                 if (Decimal.TryParse(e.Value.ToString(),out verityPaid))
                 {
-                    decimal paid = Convert.ToDecimal(gridView1.GetFocusedRowCellValue(Words.VIPBALANCE));
+                    decimal paid = GenericObject.ConvertToDecimal(gridView1.GetFocusedRowCellValue(Words.VIPBALANCE));
                     if (_IsPayReturn)
                     {
                         // The refund limit is the whole amount due, compared by absolute value,
