@@ -250,7 +250,7 @@ namespace Dorvitec.PosOne
             this.lbBarcode.Name = "lbBarcode";
             this.lbBarcode.Size = new System.Drawing.Size(90, 14);
             this.lbBarcode.TabIndex = 0;
-            this.lbBarcode.Text = "货品编号或条码:";
+            this.lbBarcode.Text = "[仓库]:";
             this.lbBarcode.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // lbCustomer
@@ -260,7 +260,7 @@ namespace Dorvitec.PosOne
             this.lbCustomer.Name = "lbCustomer";
             this.lbCustomer.Size = new System.Drawing.Size(90, 14);
             this.lbCustomer.TabIndex = 0;
-            this.lbCustomer.Text = "[仓库]:";
+            this.lbCustomer.Text = "货品编号或条码:";
             this.lbCustomer.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // inputGoodsNoBarcodeMenu
