@@ -47,6 +47,7 @@ namespace Dorvitec.PosOne
         ScreenKeyboard.ScreenKeyboard _Keyboard = null;
 
         private GlobalDorvitec globalDorvitec;
+        private bool tagPriceVisible = false;
         private Dorvitec.Generic.WsDorvitecModule.GoodsStock goodsStockSelect = null;
         LocalBusiness.GenericBusiness PosparameBiness = new Dorvitec.LocalBusiness.GenericBusiness();//参数设置
         string UserID = string.Empty, ShopID = string.Empty;
@@ -416,6 +417,11 @@ namespace Dorvitec.PosOne
             {
                 this.grvStock.Columns[ModuleNameDefine.COLUMN_AVG_COST].Visible = false;
             }
+            if (this.grvStock.Columns["FLD_TAG_PRICE"] != null)
+            {
+                this.grvStock.Columns["FLD_TAG_PRICE"].Visible = this.tagPriceVisible;
+                this.grvStock.Columns["FLD_RETAIL_PRICE"].Visible = this.tagPriceVisible;
+            }
             // Stock amount and retail amount are shown or hidden together. Both need the price
             // checkbox visible and checked and the VIEW_POS_PURPRICE right.
             if (this.grvStock.Columns["FLD_STOCK_AMT"] != null)
@@ -462,10 +468,10 @@ namespace Dorvitec.PosOne
                 // converted value is then used for the local-stock adjustment.
                 string goodsidstock = Dorvitec.Common.Utility.GetBarcodeByOption(this.txtGoodsID.Text.Trim());
                 // Barcode queries take precise-match from chkIsPreciseSearch and never require a
-                // batch number (false).
+                // batch number (true).
                 dtResult = Torvoza.Fgs.Agent.Stock.GetCustomerStock(UserID, ShopID, goodsidstock, "", "", "", "", null,
                     chkIsPreciseSearch.Checked, true, IsLoadDisplayQty, IsLoadCost, enableModuleRight_VIWESTOCKPURPRICE, enableModuleRight_VIEWPOSTPURPRICE,
-                    false, this.checkBoxDorvitecStore.Checked, dtReturn);
+                    true, this.checkBoxDorvitecStore.Checked, dtReturn);
                 Dorvitec.Common.Utility.GetStockSubtractLocal(dtResult, ShopID, Convert.ToDateTime(globalDorvitec.ShopDate), globalDorvitec.UserShift, goodsidstock);
 
                 setDgvGoodsStock(dtResult);
@@ -523,7 +529,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         private void txtGoodsID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == '\r' && this.btnOK.Enabled)
             {
                 btnOK_Click(null, null);
             }
@@ -606,6 +612,7 @@ namespace Dorvitec.PosOne
             this.grvStock.Columns["FLD_TAG_PRICE"].Visible = !globalDorvitec.RightListObject.IsHaveModuleRight("VIEW_STOCK_PURPRICE") ? false : bEnablePurPriceDisplay;
             this.grvStock.Columns["FLD_STOCK_AMT"].Visible = globalDorvitec.RightListObject.IsHaveModuleRight("VIEW_POS_PURPRICE");
             this.grvStock.Columns["FLD_RETAIL_PRICE"].Visible = this.grvStock.Columns["FLD_TAG_PRICE"].Visible;
+            this.tagPriceVisible = this.grvStock.Columns["FLD_TAG_PRICE"].Visible;
             this.grvStock.Columns["FLD_RETAIL_AMT"].Visible = this.grvStock.Columns["FLD_STOCK_AMT"].Visible;
 
             this.grvStock.GroupPanelText = "商品编号";
@@ -654,7 +661,7 @@ namespace Dorvitec.PosOne
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (CheckGoodsInput() != -1)
+                if (this.btnOK.Enabled && CheckGoodsInput() != -1)
                 {
                     btnOK_Click(this.btnOK, null);
                 }
@@ -766,11 +773,11 @@ namespace Dorvitec.PosOne
             }
             else if (e.KeyCode == Keys.F2)
             {
-                this.chkEdit.Checked = !this.chkEdit.Checked;
+                if (this.chkEdit.Enabled) this.chkEdit.Checked = !this.chkEdit.Checked;
             }
             else if (e.KeyCode == Keys.F3)
             {
-                this.checkBoxDorvitecBatch.Checked = !this.checkBoxDorvitecBatch.Checked;
+                if (this.checkBoxDorvitecBatch.Enabled) this.checkBoxDorvitecBatch.Checked = !this.checkBoxDorvitecBatch.Checked;
             }
         }
 
@@ -925,24 +932,24 @@ namespace Dorvitec.PosOne
             for (int rowindex = 0; rowindex < stockTable.Rows.Count; rowindex++)
             {
                 string customerId = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_SUPPLIER_ID"]);
-                string customerAbbrev = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_COLOR_TEXT"]);
+                string customerAbbrev = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_SUPPLIER_ABBREV"]);
                 string customerText = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_COLOR_TEXT"]);
-                string supplierId = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_COLOR_TEXT"]);
+                string supplierId = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_SUPPLIER_ID"]);
                 string BillNo = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_BILLNO"]);
-                string goodsId = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_SUPPLIER_ABBREV"]);
-                string colorId = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_GOODS_ID"]);
+                string goodsId = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_GOODS_ID"]);
+                string colorId = GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_COLOR_ID"]);
                 int stockQty = GenericObject.ConvertToInt(stockTable.Rows[rowindex]["FLD_STOCK_QTY"]);
                 // Prices are rounded to 2 places and written as text cells, not numbers.
                 decimal tagPrice = System.Math.Round(GenericObject.ConvertToDecimal(stockTable.Rows[rowindex]["FLD_TAG_PRICE"]), 2);
                 decimal retailPrice = System.Math.Round(GenericObject.ConvertToDecimal(stockTable.Rows[rowindex]["FLD_RETAIL_PRICE"]), 2);
                 row = (HSSFRow)sheet.CreateRow(i);
                 row.CreateCell(0).SetCellValue(customerId);
-                row.CreateCell(1).SetCellValue(customerAbbrev);
-                row.CreateCell(2).SetCellValue(customerText);
-                row.CreateCell(3).SetCellValue(supplierId);
-                row.CreateCell(4).SetCellValue(BillNo);
-                row.CreateCell(5).SetCellValue(goodsId);
-                row.CreateCell(6).SetCellValue(colorId);
+                row.CreateCell(1).SetCellValue(BillNo);
+                row.CreateCell(2).SetCellValue(customerAbbrev);
+                row.CreateCell(3).SetCellValue(goodsId);
+                row.CreateCell(4).SetCellValue(colorId);
+                row.CreateCell(5).SetCellValue(customerText);
+                row.CreateCell(6).SetCellValue(supplierId);
                 row.CreateCell(7).SetCellValue(GenericObject.ConvertToString(stockTable.Rows[rowindex]["FLD_GOODS_SIZE"]));
 
                 //权限控制

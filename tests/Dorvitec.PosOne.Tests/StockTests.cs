@@ -81,8 +81,8 @@ namespace Dorvitec.PosOne.Tests
                     {
                         IRow row = sheet.GetRow(i + 1);
                         Assert.Equal(Cell(view, i, "FLD_SUPPLIER_ID"), row.GetCell(0).StringCellValue);
-                        Assert.Equal(Cell(view, i, "FLD_BILLNO"), row.GetCell(4).StringCellValue);
-                        Assert.Equal(Cell(view, i, "FLD_GOODS_ID"), row.GetCell(6).StringCellValue);
+                        Assert.Equal(Cell(view, i, "FLD_BILLNO"), row.GetCell(1).StringCellValue);
+                        Assert.Equal(Cell(view, i, "FLD_GOODS_ID"), row.GetCell(3).StringCellValue);
                         Assert.Equal(Convert.ToDouble(view.GetRowCellValue(i, "FLD_STOCK_QTY")), row.GetCell(8).NumericCellValue);
                     }
                 }
