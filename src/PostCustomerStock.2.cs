@@ -153,6 +153,14 @@ namespace Dorvitec.PosOne
             if (f.ShowDialog() == DialogResult.OK)
             {
                 newr = f.DataRowReturn;
+                if (newr != null)
+                {
+                    inputGoodsNoBarcode.txtGoodsID.Text = GenericObject.ConvertToString(newr["GoodsId"]);
+                    if (inputGoodsNoBarcode.Visible)
+                    {
+                        showCustomerStock();
+                    }
+                }
             }
             f.Close();
         }
@@ -295,6 +303,11 @@ namespace Dorvitec.PosOne
             {
                 gvComputerPageCurrent.Columns["MainId"].Visible = false;
             }
+            if (gvComputerPageCurrent.Columns["CostPrice"] != null)
+            {
+                gvComputerPageCurrent.Columns["CostPrice"].Visible = myGlobalDorvitec.RightListObject.IsHaveModuleRight("MISQUERY_416");
+                gvComputerPageCurrent.Columns["SalePrice"].Visible = gvComputerPageCurrent.Columns["CostPrice"].Visible;
+            }
             // Only CostSalePrice is checked, but OriCostSalePrice is also assumed present. The two
             // columns are treated as always arriving together.
             if (gvComputerPageCurrent.Columns["CostSalePrice"] != null)
@@ -368,6 +381,11 @@ namespace Dorvitec.PosOne
                 if (gvComputerPageCurrent.Columns["MainId"] != null)
                 {
                     gvComputerPageCurrent.Columns["MainId"].Visible = false;
+                }
+                if (gvComputerPageCurrent.Columns["CostPrice"] != null)
+                {
+                    gvComputerPageCurrent.Columns["CostPrice"].Visible = myGlobalDorvitec.RightListObject.IsHaveModuleRight("MISQUERY_416");
+                    gvComputerPageCurrent.Columns["SalePrice"].Visible = gvComputerPageCurrent.Columns["CostPrice"].Visible;
                 }
                 if (gvComputerPageCurrent.Columns["CostSalePrice"] != null)
                 {
@@ -744,12 +762,12 @@ namespace Dorvitec.PosOne
             {
                 GoodsSn_Label_Click(null, null);
             }
-            else if (e.KeyCode == Keys.F2)
+            else if (e.KeyCode == Keys.F2 && cbkBaCode.Enabled)
             {
                 // F2 flips store mode, and the CheckedChanged handler then swaps the inputs.
                 cbkBaCode.Checked = !cbkBaCode.Checked;  
             }
-            else if (e.KeyCode == Keys.F3)
+            else if (e.KeyCode == Keys.F3 && cbkIsComplexGoods.Enabled)
             {
                 cbkIsComplexGoods.Checked = !cbkIsComplexGoods.Checked;
             }
@@ -834,8 +852,8 @@ namespace Dorvitec.PosOne
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            // The export reads the bound table, so columns such as BrandName, SeasonName and
-            // TypeName must exist there or the row indexer throws.
+            // The export reads the bound table; brand, season, year, series and type are left
+            // empty when it lacks them (the offline table).
             DataTable dt = (DataTable)computerPageTable.DataSource;
             SaveFileDialog fdlg = new SaveFileDialog();
             fdlg.FileName = "顾客库存输出";
@@ -882,13 +900,13 @@ namespace Dorvitec.PosOne
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                string _brandName = GenericObject.ConvertToString(dt.Rows[i]["BrandName"]);
+                string _brandName = GetColumnString(dt.Rows[i], "BrandName");
                 string _goodsId = GenericObject.ConvertToString(dt.Rows[i]["GoodsId"]);
                 string _goodsName = GenericObject.ConvertToString(dt.Rows[i]["GoodsName"]);
-                string _seasonName = GenericObject.ConvertToString(dt.Rows[i]["SeasonName"]);
-                string _yearName = GenericObject.ConvertToString(dt.Rows[i]["YearName"]);
-                string _linesName = GenericObject.ConvertToString(dt.Rows[i]["LinesName"]);
-                string _TypeName = GenericObject.ConvertToString(dt.Rows[i]["TypeName"]);
+                string _seasonName = GetColumnString(dt.Rows[i], "SeasonName");
+                string _yearName = GetColumnString(dt.Rows[i], "YearName");
+                string _linesName = GetColumnString(dt.Rows[i], "LinesName");
+                string _TypeName = GetColumnString(dt.Rows[i], "TypeName");
                 int _GoodsQty = GenericObject.ConvertToInt(dt.Rows[i]["GoodsQty"]);
                 // Math.Round on a decimal rounds midpoints to even. For example, 12.345 becomes
                 // 12.34 and 12.355 becomes 12.36.
@@ -909,7 +927,7 @@ namespace Dorvitec.PosOne
                 if (caGeneric.GetOptions("录成本的条码是否可调") == "1")
                 {
                     string strSql = "select baPriceAdjustDate from POSDB..TGoodsStock with (NOLOCK) where goodsId='{0}' and sizeId={1}";
-                    DataSet ds = Torvoza.Fgs.Agent.Generic.GetTableData(strSql, "", string.Format(strSql, _GoodsQty, _GoodsQty));
+                    DataSet ds = Torvoza.Fgs.Agent.Generic.GetTableData(strSql, "", string.Format(strSql, _goodsId, GetColumnString(dt.Rows[i], "SizeId")));
                     if (ds.Tables[0].Rows.Count > 0)
                     {
                         oldrow.CreateCell(8).SetCellValue(GenericObject.ConvertToString(ds.Tables[0].Rows[0]["baPriceAdjustDate"]));
@@ -941,6 +959,11 @@ namespace Dorvitec.PosOne
             }
         }
 
+        private static string GetColumnString(DataRow row, string columnName)
+        {
+            return row.Table.Columns.Contains(columnName) ? GenericObject.ConvertToString(row[columnName]) : "";
+        }
+
         private void gvComputerPageCurrent_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
             // Only the quantity column's display text is replaced. The underlying value and the
@@ -951,10 +974,11 @@ namespace Dorvitec.PosOne
                 // and a server query each time it is painted.
                 if (caGeneric.GetOptions("录成本的条码是否可调") == "1")
                 {
-                    int _sizeId = GenericObject.ConvertToInt(e.Value);
+                    string _goodsId = GenericObject.ConvertToString(gvComputerPageCurrent.GetListSourceRowCellValue(e.ListSourceRowIndex, "GoodsId"));
+                    string _sizeId = GenericObject.ConvertToString(gvComputerPageCurrent.GetListSourceRowCellValue(e.ListSourceRowIndex, "SizeId"));
                     DataSet ds;
                     string strSql = "select baPriceAdjustDate from POSDB..TGoodsStock with (NOLOCK) where goodsId='{0}' and sizeId={1}";
-                    ds  = Torvoza.Fgs.Agent.Generic.GetTableData(strSql, "", string.Format(strSql, _sizeId, _sizeId)); 
+                    ds  = Torvoza.Fgs.Agent.Generic.GetTableData(strSql, "", string.Format(strSql, _goodsId, _sizeId)); 
                     if (ds.Tables[0].Rows.Count > 0)
                     {
                         e.DisplayText = GenericObject.ConvertToString((ds.Tables[0].Rows[0]["baPriceAdjustDate"]));

@@ -438,6 +438,11 @@ namespace DevExpress.XtraGrid.Views.Base
             return column == null ? null : this.GetRowCellValue(rowHandle, column.FieldName);
         }
 
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
+        {
+            return this.GetRowCellValue(this.GetRowHandle(listSourceRowIndex), fieldName);
+        }
+
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null) return "";
