@@ -363,7 +363,7 @@ namespace Dorvitec.PosOne
                     ReportHelper.WebPassword = "<web-password>";
 
                     // When offline, the print-service path is assumed. The reprint is recorded on
-                    // the server with BillPrint only after a preview while online, so that count
+                    // the server with BillPrint after printing while online, so that count
                     // does not grow offline.
                     string printServiceYn = Regent.Generic.GenericObject.IsOffline ? "1" : this.wsRegentGeneric.GetOptions("PrintService");
                     if (printServiceYn.Trim() == "1")
@@ -392,6 +392,8 @@ namespace Dorvitec.PosOne
                             }
                             Regent.Print.ModulePrint.DirectPrint(Regent.Print.Module.QuabeNia, "SaleBill", ds);
                         }
+                        if (!Regent.Generic.GenericObject.IsOffline)
+                            this.wsRegentGeneric.BillPrint(ShopID, mnaualId);
 
                     }
                 }
