@@ -177,7 +177,7 @@ namespace Dorvitec.PosOne
                             isTrue = wsModule.IsExistsShopSalesByManualId(id, ShopID, isShowStock);
                             if (isTrue)
                             {
-                                ds = Torvoza.Fgs.Agent.CheckOrder.GetDataForSizeVertical(txtCheckID.Text, Torvoza.Fgs.Agent.FgsService.OrderType.SalesCheck);
+                                ds = Torvoza.Fgs.Agent.CheckOrder.GetDataForSizeVertical(wsModule.GetCheckIDByManualID(id), Torvoza.Fgs.Agent.FgsService.OrderType.SalesCheck);
                             }
                             else
                             {
@@ -319,8 +319,8 @@ namespace Dorvitec.PosOne
                     if (flag.Trim() == "Y")
                     {
                         ModulePrint.ShowPrintPreview("HOTICKY_REPORT", "", ds, "PosOne");
-                        // Only the preview path records the print with the service. Offline,
-                        // nothing is recorded.
+                        // The print is recorded with the service; offline, nothing is
+                        // recorded.
                         if (!GenericObject.IsOffline)
                             webService.BillPrint("torvoza", checkId);
                         return;
@@ -343,6 +343,7 @@ namespace Dorvitec.PosOne
 
                         ModulePrint.DirectPrint(Module.PosOne, "SM_HOTICKY_REPORT", ds);
                     }
+                    webService.BillPrint("torvoza", checkId);
                 }
             }
         }
