@@ -114,8 +114,8 @@ namespace Dorvitec.PosOne
                         int num11 = Regent.Generic.GenericObject.ConvertToInt(row["amount"]);
                         if (num6 == (rowArray.Length - 1))
                         {
-                            row["unitPrice"] = this.roundPos((num2 + num5) / ((decimal)System.Math.Abs(num11)));
-                            row["totalAmount"] = num2 + num5;
+                            row["unitPrice"] = this.roundPos((num2 - num5) / ((decimal)System.Math.Abs(num11)));
+                            row["totalAmount"] = num2 - num5;
                         }
                         else
                         {
@@ -167,7 +167,7 @@ namespace Dorvitec.PosOne
                 DataTable tableData = Torvoza.Fgs.Agent.Generic.GetTableData("select sum(integral) as integral,sum(memberPrice) as memberPrice from orderItem where isGift=0");
                 if ((tableData != null) && (tableData.Rows.Count > 0))
                 {
-                    num = Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["totalAmount"]) / Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["memberPrice"]);
+                    num = Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["integral"]) / Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["memberPrice"]);
                 }
                 decimal num2 = Torvoza.Vip.Agent.CustomerVip.GetIntegral(this.vipCode);
                 decimal num3 = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", ""));
