@@ -339,9 +339,7 @@ namespace Dorvitec.PosOne
                         {
                             foreach (DataRow dr in dt.Rows)
                             {
-                                Torvoza.Fgs.Agent.InShopCount.Save(GlobalRegent.GlobalRegentObject.ShopID, 1, false, (DateTime)dr["Date"]);
-
-                                if(WebServiceRegentGeneric.ReturnID >= 0)
+                                if (Torvoza.Fgs.Agent.InShopCount.Save(GlobalRegent.GlobalRegentObject.ShopID, 1, false, (DateTime)dr["Date"]) >= 0)
                                 {
                                     // Each visit row is flagged as uploaded by its ID, so it is
                                     // not sent again at the next closing.
