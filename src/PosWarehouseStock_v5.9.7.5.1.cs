@@ -861,9 +861,8 @@ namespace Dorvitec.PosOne
                     this.chkBarcode_CheckedChanged(null, null);
                 }
             }
-            else if (e.KeyCode == Keys.F3)
+            else if (e.KeyCode == Keys.F3 && this.chkOneS.Enabled)
             {
-                // F3 flips chkOneS even when the box is disabled.
                 this.chkOneS.Checked = !this.chkOneS.Checked;
             }
         }
