@@ -467,7 +467,7 @@ namespace Dorvitec.PosOne
 
         private void TextBoxControl_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == '\r' && btnStockSearchTwo.Enabled)
             {
                 btnStockSearchTwo_Click(null, null);
             }
