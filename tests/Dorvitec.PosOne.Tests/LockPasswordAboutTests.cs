@@ -44,6 +44,13 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Single(Dialogs.Answer(DialogResult.OK, () => Ui.Call(form, "btnOK_Click", null, null)));
                 Assert.Equal("123", Store.Scalar("select Password from Users where UserID='0001'"));
 
+                // Both new boxes left blank and Yes to giving up: nothing is verified or saved.
+                Ui.Find<TextEdit>(form, "teNewPassword1").Text = "";
+                Ui.Find<TextEdit>(form, "teNewPassword2").Text = "";
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => Ui.Call(form, "btnOK_Click", null, null)));
+                Assert.Equal("123", Store.Scalar("select Password from Users where UserID='0001'"));
+                Ui.Find<TextEdit>(form, "teNewPassword1").Text = "abc789";
+
                 // The right old password saves; the code then ends the message loop and starts the program again.
                 Ui.Find<TextEdit>(form, "teNewPassword2").Text = "abc789";
                 try { Ui.Call(form, "btnOK_Click", null, null); }

@@ -109,6 +109,15 @@ namespace Dorvitec.PosOne.Tests
                 BusinessCommonFocus(list, "ActivityID", "MA0002");
                 Assert.Equal("元旦促销", Ui.Find<Control>(form, "edtActivityName").Text);
                 Assert.Equal(2, detail.RowCount);
+
+                // 修改：删去一行已保存的货品再保存
+                Click(form, "Edit");
+                detail.FocusedRowHandle = 0;
+                Ui.Call(form, "devGridView2_KeyDown", detail, new KeyEventArgs(Keys.Delete));
+                boxes.Shown.Clear();
+                Click(form, "Save");
+                Assert.Contains("已经保存成功", boxes.Shown);
+                Assert.Equal("G1003", Store.Scalar("select group_concat(ProductID) from MarketActivityDetail where ActivityID='MA0002'"));
             }
         }
 

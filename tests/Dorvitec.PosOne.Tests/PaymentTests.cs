@@ -583,6 +583,15 @@ namespace Dorvitec.PosOne.Tests
                 });
 
                 Assert.Equal(300m, PaymentOf(posCheck, "02"));
+
+                // 再按 F4：已记下的刷卡行仍在，确定后金额不变
+                PressF4(posCheck, "02", form =>
+                {
+                    if (!(form is CardPaymentForm)) return false;
+                    Ui.Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    return true;
+                });
+                Assert.Equal(300m, PaymentOf(posCheck, "02"));
                 string checkID = Confirm(main, posCheck);
                 Assert.Equal(300m, Convert.ToDecimal(Store.Scalar("select Amount from ShopCheckPayment where CheckID=@p0 and PayWayID='02'", checkID)));
             }

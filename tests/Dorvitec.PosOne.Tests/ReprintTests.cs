@@ -99,6 +99,25 @@ namespace Dorvitec.PosOne.Tests
             Assert.Equal(2, Printed("SaleBill").Length);
         }
 
+        [Fact]
+        public void ADirectReprintCountsTowardsTheLimitOnBothScreens()
+        {
+            GlobalDorvitec session = TestStore.Fresh();
+            string checkID = SavedSale();
+            Store.Execute("update Options set OptionValue='0' where OptionName='PrintService'");
+            using (PrintBill form = OpenPrintBill(session))
+            {
+                Assert.Empty(Reprint(form, checkID));
+                Assert.Contains("NonNumberPrint", Assert.Single(Reprint(form, checkID)));
+            }
+
+            TestStore.Fresh();
+            SavedSale();
+            Store.Execute("update Options set OptionValue='N' where OptionName='PREVIEW_HOTICKY_REPORT'");
+            Assert.Empty(PrintBySerial(session, "0001"));
+            Assert.Contains("noAudithaveReachedMaximumAllowedPrintNumber", Assert.Single(PrintBySerial(session, "0001")));
+        }
+
         /// <summary>
         /// 按单补打窗口，如主窗口的“按单补打”按钮所开；手工号框输入当天的四位流水号。
         /// </summary>

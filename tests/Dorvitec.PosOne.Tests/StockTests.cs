@@ -59,6 +59,11 @@ namespace Dorvitec.PosOne.Tests
             using (PosshopCustom form = new PosshopCustom(TestStore.Fresh()))
             {
                 form.Show();
+                // 没有批次、颜色权限的收银员：F2、F3 不动被锁住的选项
+                Ui.Call(form, "POSStockSelect_KeyDown", form, new KeyEventArgs(Keys.F2));
+                Ui.Call(form, "POSStockSelect_KeyDown", form, new KeyEventArgs(Keys.F3));
+                Assert.False(((CheckBox)Ui.Field(form, "chkEdit")).Checked);
+                Assert.True(((CheckBox)Ui.Field(form, "checkBoxDorvitecBatch")).Checked);
                 QuabeNia.InputGoodsNoBarcode input = (QuabeNia.InputGoodsNoBarcode)Ui.Field(form, "ctlInputGoodsNoBarcode");
                 Button ok = Ui.Find<Button>(form, "btnOK");
                 input.txtGoodsID.Text = "G1001";
@@ -135,6 +140,16 @@ namespace Dorvitec.PosOne.Tests
                 Ui.Find<Control>(form, "textBoxPopEditSellID").Text = "NOSUCH";
                 messages = Messages.During(() => Ui.Find<Button>(form, "btnOk").PerformClick(), form);
                 Assert.Contains("仓库中没有该商品", messages);
+            }
+            // 本店柜台没有、仓库有的货品：列出仓库的库存
+            using (PosCompanyStock form = new PosCompanyStock("0001", "S002", "zh-CN"))
+            {
+                form.Show();
+                Ui.Find<Control>(form, "textBoxPopEditSellID").Text = "G1002";
+                Assert.Empty(Messages.During(() => Ui.Find<Button>(form, "btnOk").PerformClick(), form));
+                GridView view = View(form, "gvMain");
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal(21m, Sum(view, "数量"));
             }
         }
 

@@ -114,7 +114,7 @@ namespace Dorvitec.PosOne.Tests
             {
                 PosVIP posVip = OpenVip(main, "V0001");
                 CheckAuthorize(posVip);
-                DialogResult result = Confirm(posVip, new List<string>(), form =>
+                Action<Form> authorize = form =>
                 {
                     if (form is QuabeNia.PosConfirmUserDiscount)
                     {
@@ -122,7 +122,15 @@ namespace Dorvitec.PosOne.Tests
                         Ui.Find<TextBox>(form, "textPassword").Text = "456";
                         Ui.Call(form, "buttonOK_Click", null, EventArgs.Empty);
                     }
-                    else if (form is PosVipDiscount)
+                };
+                // 授权后关掉折扣窗口、不给折扣：会员卡不确认，也不记授权人
+                Assert.NotEqual(DialogResult.OK, Confirm(posVip, new List<string>(), authorize));
+                Assert.Equal("", posVip.ShouQuanRen);
+
+                DialogResult result = Confirm(posVip, new List<string>(), form =>
+                {
+                    authorize(form);
+                    if (form is PosVipDiscount)
                     {
                         Ui.Find<TextBox>(form, "textDiscount").Text = "0.9";
                         Ui.Call(form, "buttonOK_Click", null, EventArgs.Empty);
