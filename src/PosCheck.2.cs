@@ -58,9 +58,9 @@ namespace Dorvitec.PosOne
                 decimal depositamount = GenericObject.ConvertToDecimal(saleInfo.DepositPay.Compute("Sum(Amount)", ""));
                 if (depositamount > 0)
                 {
-                    this.iX3E5WLKxo.Text = GenericObject.ConvertToString(depositamount);
-                    this.iX3E5WLKxo.Visible = true;
-                    this.HdcECN9ZeH.Visible = true;
+                    this.lblDepositAmount.Text = GenericObject.ConvertToString(depositamount);
+                    this.lblDepositAmount.Visible = true;
+                    this.lbDeposit.Visible = true;
                 }
             }
            
@@ -99,9 +99,9 @@ namespace Dorvitec.PosOne
                 depositamount = GenericObject.ConvertToDecimal(sale.DepositPay.Compute("Sum(Amount)", ""))- GenericObject.ConvertToDecimal(sale.DepositPay.Compute("Sum(UsedAmount)", ""));
                 if (depositamount > 0)
                 {
-                    this.iX3E5WLKxo.Text = GenericObject.ConvertToString(depositamount);
-                    this.iX3E5WLKxo.Visible = true;
-                    this.HdcECN9ZeH.Visible = true;
+                    this.lblDepositAmount.Text = GenericObject.ConvertToString(depositamount);
+                    this.lblDepositAmount.Visible = true;
+                    this.lbDeposit.Visible = true;
                 }
             }
             dt = dictionary.GetDictPaywayDt();
@@ -321,9 +321,9 @@ namespace Dorvitec.PosOne
             if (retAmount == 0)
             {
                 this.gridView1.OptionsBehavior.Editable = false;
-                this.xxTERqJPV0.Enabled = false;
-                this.sWGEvC3nVW.Enabled = false;
-                this.WEkRGNrNQD.Enabled = false;
+                this.btnReduceIntegral.Enabled = false;
+                this.btnBankCard.Enabled = false;
+                this.btnWebPayment.Enabled = false;
             }
             return retAmount;
         }

@@ -70,18 +70,18 @@ namespace Dorvitec.PosOne
                 bool.TryParse(_RegentGeneric.GetOptions("PABC"), out iscashDiscount);
                 bool isdebit = (web.GetOptions("TM05").Trim() == "1");
 
-                // Only a non-zero amount changes WEkRGNrNQD; otherwise it keeps its designer
+                // Only a non-zero amount changes btnWebPayment; otherwise it keeps its designer
                 // state.
                 if (this.paidAmount != 0)
                 {
-                    this.WEkRGNrNQD.Enabled = !OffLine && !this.hideWebpayment;
-                    this.WEkRGNrNQD.Visible = !this.hideWebpayment;
+                    this.btnWebPayment.Enabled = !OffLine && !this.hideWebpayment;
+                    this.btnWebPayment.Visible = !this.hideWebpayment;
                 }
 
                 //银行卡刷卡 
-                this.sWGEvC3nVW.Visible = (!OffLine && this.isReturnTot && !this.hideWebpayment);
+                this.btnBankCard.Visible = (!OffLine && this.isReturnTot && !this.hideWebpayment);
 
-                if (this.sWGEvC3nVW.Visible)
+                if (this.btnBankCard.Visible)
                 {
                     int isStored = 0;
                     string paymentID = string.Empty;
@@ -101,16 +101,16 @@ namespace Dorvitec.PosOne
                         }
                     }
                     if (isStored == 1)
-                        this.sWGEvC3nVW.Visible = false;
+                        this.btnBankCard.Visible = false;
                 }
 
                 // 是否显示券付款
-                this.xxTERqJPV0.Visible = Regent.Common.Utility.IsUserVipIntetral(vipCode);
+                this.btnReduceIntegral.Visible = Regent.Common.Utility.IsUserVipIntetral(vipCode);
 
                 if (this.sale != null && (this.sale.IsReturnByBill || this.sale.IsChangeByBill))
                 {
-                    this.WEkRGNrNQD.Enabled = false;
-                    this.xxTERqJPV0.Enabled = false;
+                    this.btnWebPayment.Enabled = false;
+                    this.btnReduceIntegral.Enabled = false;
                 }
 
                 // 插件对于退货整单积分问题
@@ -120,7 +120,7 @@ namespace Dorvitec.PosOne
                 {
                     // The plugin can only keep or remove the voucher button's enabled state. It
                     // never re-enables a button disabled above.
-                    xxTERqJPV0.Enabled = xxTERqJPV0.Enabled && reduceIntegral.CanReduceIntegral(null);
+                    btnReduceIntegral.Enabled = btnReduceIntegral.Enabled && reduceIntegral.CanReduceIntegral(null);
                 }
 
                 //判断该单是否有会员支付，如果有，则清除，不让再显示会员支付
@@ -176,9 +176,9 @@ namespace Dorvitec.PosOne
                 // dialog read-only.
                 if (this.isReadonly)
                 {
-                    this.WEkRGNrNQD.Enabled = false;
-                    this.xxTERqJPV0.Enabled = false;
-                    this.sWGEvC3nVW.Enabled = false;
+                    this.btnWebPayment.Enabled = false;
+                    this.btnReduceIntegral.Enabled = false;
+                    this.btnBankCard.Enabled = false;
                     this.btnCurrency.Enabled = false;
                     this.gridView1.OptionsBehavior.Editable = false;
                 }
@@ -189,21 +189,21 @@ namespace Dorvitec.PosOne
                 {
                     if (cashDrawerType == "0")
                     {
-                        this.sc7E7nIptX.Visible = false;
+                        this.btnReadCard.Visible = false;
                         this.textBoxDorvitec1.Properties.ReadOnly = false;
-                        this.kD7EftuEbF.Visible = true;
+                        this.btnToken.Visible = true;
                     }
                     else if (cashDrawerType == "1")
                     {
-                        this.sc7E7nIptX.Visible = true;
+                        this.btnReadCard.Visible = true;
                         this.textBoxDorvitec1.Properties.ReadOnly = true;
-                        this.kD7EftuEbF.Visible = false;
+                        this.btnToken.Visible = false;
                     }
                     else if (cashDrawerType == CodeOption.XIRE)
                     {
-                        this.sc7E7nIptX.Visible = true;
+                        this.btnReadCard.Visible = true;
                         this.textBoxDorvitec1.Properties.ReadOnly = false;
-                        this.kD7EftuEbF.Visible = true;
+                        this.btnToken.Visible = true;
                     }
                 }
 
@@ -235,9 +235,9 @@ namespace Dorvitec.PosOne
                     this.SetGrid();
                 }
 
-                // Runs after the cash drawer block, so this option alone decides kD7EftuEbF's
+                // Runs after the cash drawer block, so this option alone decides btnToken's
                 // visibility.
-                this.kD7EftuEbF.Visible = !(GetOptionValue(CodeOption.DisableCashDrawer) == "1");
+                this.btnToken.Visible = !(GetOptionValue(CodeOption.DisableCashDrawer) == "1");
 
                 // && binds tighter than ||, so this reads as NotModifyPayPriceByReturnBill == "1"
                 // OR (ModifyByPlanC == "1" AND IsPlanC()). A bill return under either rule locks
@@ -255,7 +255,7 @@ namespace Dorvitec.PosOne
                     // This assignment replaces any existing row filter. It must stay before the
                     // filter below, which appends to whatever is already set.
                     this.dt.DefaultView.RowFilter = "PaymentID<>'CASH'";
-                    this.xxTERqJPV0.Visible = false;
+                    this.btnReduceIntegral.Visible = false;
                 }
 
                 if (HXWRcV4Wwe)
@@ -272,17 +272,17 @@ namespace Dorvitec.PosOne
                 {
                     this.ugPaid.Enabled = false;
                     this.oNMRzZUuMZ.Visible = false;
-                    this.G2WEjGcKop.Visible = false;
+                    this.lbUID.Visible = false;
                     this.ugTotal.Visible = false;
-                    this.IwUEKDntkL.Visible = false;
+                    this.lbVipCard.Visible = false;
                     this.ugChange.Visible = false;
                     this.lbDiscAmt.Visible = false;
                     this.lblDiscountAmount.Visible = false;
-                    this.WEkRGNrNQD.Visible = false;
+                    this.btnWebPayment.Visible = false;
                     // The virtual-shop layout hides the extra controls and shrinks the dialog,
-                    // moving M3MR9yW7ho up to fit.
+                    // moving panelButtons up to fit.
                     this.Height = 170;
-                    this.M3MR9yW7ho.Location = new System.Drawing.Point(2, 92);
+                    this.panelButtons.Location = new System.Drawing.Point(2, 92);
                 }
                 #endregion
 
@@ -410,7 +410,7 @@ namespace Dorvitec.PosOne
             }
 
             // Rows already tied to a check are locked regardless of the branch above.
-            if (this.HdcECN9ZeH.Visible && Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CheckID)))
+            if (this.lbDeposit.Visible && Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CheckID)))
             {
                 rieb.Buttons[0].Visible = false;
                 rieb.TextEditStyle = TextEditStyles.HideTextEditor;

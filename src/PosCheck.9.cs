@@ -158,7 +158,7 @@ namespace Dorvitec.PosOne
         {
             if (Utility.HasTokencoilPlugin())
             {
-                this.WEkRGNrNQD.Enabled = false;
+                this.btnWebPayment.Enabled = false;
             }
 
             // Vouchers already attached to the sale are reloaded read-only. The scan input and its
@@ -168,7 +168,7 @@ namespace Dorvitec.PosOne
                 return;
             this.BntAdd_Click(null, null);
             this.textBoxDorvitec1.Enabled = false;
-            this.kD7EftuEbF.Enabled = false;
+            this.btnToken.Enabled = false;
             string strSaleDetailPKID = "";
             foreach (DataRow dr in this.sale.DsTokenCoil.Tables["TokenCoil"].Rows)
             {

@@ -7,20 +7,20 @@ namespace Dorvitec.PosOne
     public partial class PosCheck : Regent.Windows.FormDialogRegent
     {
         // 各部分用到、PosCheck.10.cs 的控件区没有声明的控件
-        private ButtonDorvitec WEkRGNrNQD;
-        private ButtonDorvitec xxTERqJPV0;
-        private ButtonDorvitec sWGEvC3nVW;
-        private ButtonDorvitec kD7EftuEbF;
-        private ButtonDorvitec sc7E7nIptX;
-        private LabelDorvitec iX3E5WLKxo;
-        private LabelDorvitec HdcECN9ZeH;
-        private LabelDorvitec G2WEjGcKop;
-        private LabelDorvitec I41E6weROf;
-        private LabelDorvitec IwUEKDntkL;
-        private LabelDorvitec ouYEAObrXl;
+        private ButtonDorvitec btnWebPayment;
+        private ButtonDorvitec btnReduceIntegral;
+        private ButtonDorvitec btnBankCard;
+        private ButtonDorvitec btnToken;
+        private ButtonDorvitec btnReadCard;
+        private LabelDorvitec lblDepositAmount;
+        private LabelDorvitec lbDeposit;
+        private LabelDorvitec lbUID;
+        private LabelDorvitec lbTokenCoil;
+        private LabelDorvitec lbVipCard;
+        private LabelDorvitec lbDetection;
         private LabelDorvitec oNMRzZUuMZ;
         private LabelDorvitec a7pEigIqw7;
-        private PanelDorvitec M3MR9yW7ho;
+        private PanelDorvitec panelButtons;
         private ButtonDorvitec btnScale;
 
         /// <summary>
@@ -41,27 +41,27 @@ namespace Dorvitec.PosOne
             this.lblReturnTokinAmount = new LabelDorvitec();
             this.label11 = new LabelDorvitec();
             this.ugIntegral = new LabelDorvitec();
-            this.HdcECN9ZeH = new LabelDorvitec();
-            this.iX3E5WLKxo = new LabelDorvitec();
+            this.lbDeposit = new LabelDorvitec();
+            this.lblDepositAmount = new LabelDorvitec();
             this.dgvList = new DataGridViewDorvitec();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.M3MR9yW7ho = new PanelDorvitec();
+            this.panelButtons = new PanelDorvitec();
             this.btnCurrency = new ButtonDorvitec();
             this.btnCancel = new ButtonDorvitec();
-            this.WEkRGNrNQD = new ButtonDorvitec();
-            this.xxTERqJPV0 = new ButtonDorvitec();
-            this.sWGEvC3nVW = new ButtonDorvitec();
+            this.btnWebPayment = new ButtonDorvitec();
+            this.btnReduceIntegral = new ButtonDorvitec();
+            this.btnBankCard = new ButtonDorvitec();
             this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
             this.linkLabel1 = new LinkLabel();
             this.btnScale = new ButtonDorvitec();
-            this.I41E6weROf = new LabelDorvitec();
+            this.lbTokenCoil = new LabelDorvitec();
             this.textBoxDorvitec1 = new TextBoxDorvitec();
-            this.kD7EftuEbF = new ButtonDorvitec();
-            this.sc7E7nIptX = new ButtonDorvitec();
-            this.IwUEKDntkL = new LabelDorvitec();
-            this.G2WEjGcKop = new LabelDorvitec();
-            this.ouYEAObrXl = new LabelDorvitec();
+            this.btnToken = new ButtonDorvitec();
+            this.btnReadCard = new ButtonDorvitec();
+            this.lbVipCard = new LabelDorvitec();
+            this.lbUID = new LabelDorvitec();
+            this.lbDetection = new LabelDorvitec();
             this.oNMRzZUuMZ = new LabelDorvitec();
             this.a7pEigIqw7 = new LabelDorvitec();
             this.dataGridViewDorvitec1 = new DataGridViewDorvitec();
@@ -117,15 +117,15 @@ namespace Dorvitec.PosOne
             this.ugIntegral.Location = new Point(72, 68);
             this.ugIntegral.Size = new Size(100, 20);
             this.ugIntegral.Visible = false;
-            this.HdcECN9ZeH.Name = "HdcECN9ZeH";
-            this.HdcECN9ZeH.Text = "已收定金";
-            this.HdcECN9ZeH.Location = new Point(196, 68);
-            this.HdcECN9ZeH.AutoSize = true;
-            this.HdcECN9ZeH.Visible = false;
-            this.iX3E5WLKxo.Name = "iX3E5WLKxo";
-            this.iX3E5WLKxo.Location = new Point(260, 68);
-            this.iX3E5WLKxo.Size = new Size(100, 20);
-            this.iX3E5WLKxo.Visible = false;
+            this.lbDeposit.Name = "lbDeposit";
+            this.lbDeposit.Text = "已收定金";
+            this.lbDeposit.Location = new Point(196, 68);
+            this.lbDeposit.AutoSize = true;
+            this.lbDeposit.Visible = false;
+            this.lblDepositAmount.Name = "lblDepositAmount";
+            this.lblDepositAmount.Location = new Point(260, 68);
+            this.lblDepositAmount.Size = new Size(100, 20);
+            this.lblDepositAmount.Visible = false;
             //
             // 付款方式表
             //
@@ -147,9 +147,9 @@ namespace Dorvitec.PosOne
             //
             // 按钮：确定、取消与各付款功能
             //
-            this.M3MR9yW7ho.Name = "M3MR9yW7ho";
-            this.M3MR9yW7ho.Location = new Point(8, 298);
-            this.M3MR9yW7ho.Size = new Size(576, 40);
+            this.panelButtons.Name = "panelButtons";
+            this.panelButtons.Location = new Point(8, 298);
+            this.panelButtons.Size = new Size(576, 40);
             this.btnCurrency.Name = "btnCurrency";
             this.btnCurrency.Text = "确定";
             this.btnCurrency.SetBounds(0, 4, 80, 32);
@@ -158,16 +158,16 @@ namespace Dorvitec.PosOne
             this.btnCancel.Text = "取消";
             this.btnCancel.SetBounds(84, 4, 80, 32);
             this.btnCancel.Click += this.CancelCheck;
-            this.WEkRGNrNQD.Name = "WEkRGNrNQD";
-            this.WEkRGNrNQD.Text = "在线支付";
-            this.WEkRGNrNQD.SetBounds(168, 4, 80, 32);
-            this.xxTERqJPV0.Name = "xxTERqJPV0";
-            this.xxTERqJPV0.Text = "积分";
-            this.xxTERqJPV0.SetBounds(252, 4, 64, 32);
-            this.xxTERqJPV0.Click += this.PointDec_Click;
-            this.sWGEvC3nVW.Name = "sWGEvC3nVW";
-            this.sWGEvC3nVW.Text = "刷卡";
-            this.sWGEvC3nVW.SetBounds(320, 4, 64, 32);
+            this.btnWebPayment.Name = "btnWebPayment";
+            this.btnWebPayment.Text = "在线支付";
+            this.btnWebPayment.SetBounds(168, 4, 80, 32);
+            this.btnReduceIntegral.Name = "btnReduceIntegral";
+            this.btnReduceIntegral.Text = "积分";
+            this.btnReduceIntegral.SetBounds(252, 4, 64, 32);
+            this.btnReduceIntegral.Click += this.PointDec_Click;
+            this.btnBankCard.Name = "btnBankCard";
+            this.btnBankCard.Text = "刷卡";
+            this.btnBankCard.SetBounds(320, 4, 64, 32);
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.Text = "礼券";
             this.simpleButton1.SetBounds(388, 4, 64, 32);
@@ -180,38 +180,38 @@ namespace Dorvitec.PosOne
             this.linkLabel1.Text = "屏幕键盘";
             this.linkLabel1.SetBounds(516, 12, 60, 20);
             this.linkLabel1.LinkClicked += this.linkScreenKey;
-            this.M3MR9yW7ho.Controls.AddRange(new Control[] { this.btnCurrency, this.btnCancel, this.WEkRGNrNQD, this.xxTERqJPV0, this.sWGEvC3nVW, this.simpleButton1, this.btnScale, this.linkLabel1 });
+            this.panelButtons.Controls.AddRange(new Control[] { this.btnCurrency, this.btnCancel, this.btnWebPayment, this.btnReduceIntegral, this.btnBankCard, this.simpleButton1, this.btnScale, this.linkLabel1 });
             //
             // 礼券与代币券（展开窗体时可见）
             //
-            this.I41E6weROf.Name = "I41E6weROf";
-            this.I41E6weROf.Text = "代币券";
-            this.I41E6weROf.Location = new Point(8, 352);
-            this.I41E6weROf.AutoSize = true;
+            this.lbTokenCoil.Name = "lbTokenCoil";
+            this.lbTokenCoil.Text = "代币券";
+            this.lbTokenCoil.Location = new Point(8, 352);
+            this.lbTokenCoil.AutoSize = true;
             this.textBoxDorvitec1.Name = "textBoxDorvitec1";
             this.textBoxDorvitec1.Location = new Point(60, 348);
             this.textBoxDorvitec1.Size = new Size(150, 24);
             this.textBoxDorvitec1.KeyDown += this.TokenCoilIdTextBox_KeyDown;
             this.textBoxDorvitec1.MouseDown += this.mouEnter;
-            this.kD7EftuEbF.Name = "kD7EftuEbF";
-            this.kD7EftuEbF.Text = "退回券";
-            this.kD7EftuEbF.SetBounds(216, 346, 64, 28);
-            this.kD7EftuEbF.Click += this.btnToken_Click;
-            this.sc7E7nIptX.Name = "sc7E7nIptX";
-            this.sc7E7nIptX.Text = "读卡";
-            this.sc7E7nIptX.SetBounds(284, 346, 64, 28);
-            this.sc7E7nIptX.Visible = false;
-            this.sc7E7nIptX.Click += this.ReadCardButton_Click;
-            this.IwUEKDntkL.Name = "IwUEKDntkL";
-            this.IwUEKDntkL.Text = "会员卡";
-            this.IwUEKDntkL.Location = new Point(356, 352);
-            this.IwUEKDntkL.AutoSize = true;
-            this.G2WEjGcKop.Name = "G2WEjGcKop";
-            this.G2WEjGcKop.Location = new Point(410, 352);
-            this.G2WEjGcKop.AutoSize = true;
-            this.ouYEAObrXl.Name = "ouYEAObrXl";
-            this.ouYEAObrXl.Location = new Point(460, 352);
-            this.ouYEAObrXl.AutoSize = true;
+            this.btnToken.Name = "btnToken";
+            this.btnToken.Text = "退回券";
+            this.btnToken.SetBounds(216, 346, 64, 28);
+            this.btnToken.Click += this.btnToken_Click;
+            this.btnReadCard.Name = "btnReadCard";
+            this.btnReadCard.Text = "读卡";
+            this.btnReadCard.SetBounds(284, 346, 64, 28);
+            this.btnReadCard.Visible = false;
+            this.btnReadCard.Click += this.ReadCardButton_Click;
+            this.lbVipCard.Name = "lbVipCard";
+            this.lbVipCard.Text = "会员卡";
+            this.lbVipCard.Location = new Point(356, 352);
+            this.lbVipCard.AutoSize = true;
+            this.lbUID.Name = "lbUID";
+            this.lbUID.Location = new Point(410, 352);
+            this.lbUID.AutoSize = true;
+            this.lbDetection.Name = "lbDetection";
+            this.lbDetection.Location = new Point(460, 352);
+            this.lbDetection.AutoSize = true;
             this.oNMRzZUuMZ.Name = "oNMRzZUuMZ";
             this.oNMRzZUuMZ.Location = new Point(500, 352);
             this.oNMRzZUuMZ.AutoSize = true;
@@ -235,8 +235,8 @@ namespace Dorvitec.PosOne
             this.CancelButton = this.btnCancel;
             this.Controls.AddRange(new Control[] { this.label3, this.ugPaid, this.label5, this.ugTotal, this.label6, this.ugChange,
                 this.lbDiscAmt, this.lblDiscountAmount, this.lbRtnTknAmt, this.lblReturnTokinAmount, this.label11, this.ugIntegral,
-                this.HdcECN9ZeH, this.iX3E5WLKxo, this.dgvList, this.M3MR9yW7ho, this.I41E6weROf, this.textBoxDorvitec1,
-                this.kD7EftuEbF, this.sc7E7nIptX, this.IwUEKDntkL, this.G2WEjGcKop, this.ouYEAObrXl, this.oNMRzZUuMZ, this.a7pEigIqw7,
+                this.lbDeposit, this.lblDepositAmount, this.dgvList, this.panelButtons, this.lbTokenCoil, this.textBoxDorvitec1,
+                this.btnToken, this.btnReadCard, this.lbVipCard, this.lbUID, this.lbDetection, this.oNMRzZUuMZ, this.a7pEigIqw7,
                 this.dataGridViewDorvitec1 });
             this.Load += this.PosCheck_Load;
             this.Load += this.accountsPosCheck_Load;
