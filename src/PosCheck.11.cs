@@ -127,8 +127,8 @@ namespace Dorvitec.PosOne
                     dtBackTokin.Clear();
 
                     // These counters restart because the payment lines are rebuilt below.
-                    Jp0RugNcgo = 0;
-                    jM2RiPeJPo = 0;
+                    integralExchangeInput = 0;
+                    integralExchangeGift = 0;
                     DataTable dtSaleDetail = this.dgvList.DataSource as DataTable;
 
                     // All payment lines are cleared and the whole amount is placed on the first
@@ -352,7 +352,7 @@ namespace Dorvitec.PosOne
                 {
                     // The flag is checked only before each query, so a stop takes effect within
                     // one 5-second sleep.
-                    if (yJORqcTr2j)
+                    if (payWaitCancelled)
                     {
                         break;
                     }
@@ -382,9 +382,9 @@ namespace Dorvitec.PosOne
                     }
 
                 }
-                bool bIsTaskStop = yJORqcTr2j;
+                bool bIsTaskStop = payWaitCancelled;
                 // The flag is cleared so the next payment starts polling normally.
-                yJORqcTr2j = false;
+                payWaitCancelled = false;
                 // Errors and timeouts are only reported here. Execution falls through to the
                 // manual confirmation below, because bIsSuccess is still false.
                 if (objQueryResponse.IsError || objQueryResponse.TradeStatus.Equals("TRADE_IN_PROCESS", StringComparison.OrdinalIgnoreCase))

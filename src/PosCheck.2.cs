@@ -35,7 +35,7 @@ namespace Dorvitec.PosOne
         public PosCheck(string slblAmount, string CustomerID, string LanguageID,decimal discountAmount, bool isReturnTolin, string vip, GlobalRegent global,SaleInfo saleInfo,string ShopID)
         {
             InitializeComponent();
-            this.WaJRK3pX06 = ShopID;
+            this.shopID = ShopID;
             this.sale = saleInfo;
             this.global = global;
             web = new WebServiceRegentGeneric();

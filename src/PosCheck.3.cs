@@ -83,8 +83,8 @@ namespace Dorvitec.PosOne
                     }
                 }
                 #endregion
-                // When s09R5jYhdi is set, the payability check is skipped entirely.
-                if (!s09R5jYhdi && !IsPayAmountEnough())
+                // When integralOnly is set, the payability check is skipped entirely.
+                if (!integralOnly && !IsPayAmountEnough())
                 {
                     MessageBox.Show(CommonService.WebService.GetLanguageInfoString("Message", "CK-11"), "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -203,7 +203,7 @@ namespace Dorvitec.PosOne
                             foreach (DataRow row in dtFILTERROW)
                             {
                                 string Guid = GenericObject.ConvertToString(row["relateout"]);
-                                if (yowRtOWi3A.Tables.Contains(Guid)) IsFILTERROW |= yowRtOWi3A.Tables[Guid].Select(GlobalRegent.DeleteDataStatus).Length > 0;
+                                if (cardPaymentDetails.Tables.Contains(Guid)) IsFILTERROW |= cardPaymentDetails.Tables[Guid].Select(GlobalRegent.DeleteDataStatus).Length > 0;
                             }
                             if (!IsFILTERROW)
                             {
@@ -224,9 +224,9 @@ namespace Dorvitec.PosOne
                 }
                 // This is the share of the payment that is not tag-price amount. It is computed
                 // again after a payment plug-in runs, because the plug-in may change the amounts.
-                L4TRJtv1QB = Percent(priceTagValue);
+                nonTagPriceRatio = Percent(priceTagValue);
                 #region 对付款金额重新计算
-                if (!s09R5jYhdi)
+                if (!integralOnly)
                 {
                     // An empty branch means the overpayment check is skipped for block returns
                     // when the option is on, or when the training-machine option is on and this is
@@ -312,11 +312,11 @@ namespace Dorvitec.PosOne
                     return;
                 }
                 decimal originalIntegralTotal, changIntegraltotal;
-                // ImnRHVl04e is set before the work starts, so this block of prices and points
+                // pricesRecalculated is set before the work starts, so this block of prices and points
                 // runs at most once per dialog, even when the dialog stays open.
-                if (LyxRL7EtBo && !ImnRHVl04e)
+                if (hasStoredValuePayment && !pricesRecalculated)
                 {
-                    ImnRHVl04e = true;
+                    pricesRecalculated = true;
                     if (vipCode != "")
                     {
                         PrintByP2SkusPrior(sale.SaleDetail);
@@ -358,17 +358,17 @@ namespace Dorvitec.PosOne
                     }
 
                 }
-                // If the payment minus CK3RrtEQp7 is still positive, that amount is taken once off
+                // If the payment minus doubleFestivalDiscount is still positive, that amount is taken once off
                 // the first non-return line large enough to absorb it. When no line can absorb it,
                 // checkout stops.
-                if (paidAmount - CK3RrtEQp7 > 0 && !Checkhavebuyagain() && CheckDataInPresentationupdate() == false)//判断输入的金额+双节促销优惠金额是否比付款金额大，总金额有误时不让交易
+                if (paidAmount - doubleFestivalDiscount > 0 && !Checkhavebuyagain() && CheckDataInPresentationupdate() == false)//判断输入的金额+双节促销优惠金额是否比付款金额大，总金额有误时不让交易
                 {
                     bool issame = false;
                     foreach (DataRow dr in dt.Rows)
                     {
-                        if (!GenericObject.ConvertToBoolean(dr["isreturn"]) && GenericObject.ConvertToDecimal(dr["Amount"]) >= CK3RrtEQp7)
+                        if (!GenericObject.ConvertToBoolean(dr["isreturn"]) && GenericObject.ConvertToDecimal(dr["Amount"]) >= doubleFestivalDiscount)
                         {
-                            dr["Amount"] = GenericObject.ConvertToDecimal(dr["Amount"]) - CK3RrtEQp7;
+                            dr["Amount"] = GenericObject.ConvertToDecimal(dr["Amount"]) - doubleFestivalDiscount;
                             issame = true;
                             break;
                         }
@@ -455,7 +455,7 @@ namespace Dorvitec.PosOne
                         AllowSaveTemp = false;
                         plug = (IPaymentPlugin)obj;
                         if (!plug.Paymentplugin(gridView1, _Guid, sale, _ExtendedProperties)) return;
-                        L4TRJtv1QB = Percent(priceTagValue);
+                        nonTagPriceRatio = Percent(priceTagValue);
                     }
                     #endregion
                 }
@@ -477,7 +477,7 @@ namespace Dorvitec.PosOne
                 {
                     GenericObject.WriteTextLog("交易保存时付款金额计算之前的二维码支付金额：");
                 }
-                if (!s09R5jYhdi)
+                if (!integralOnly)
                 {
                     // This only logs when the paid amount differs from ip total minus the
                     // shortfall. It never blocks the sale.

@@ -207,8 +207,8 @@ namespace Dorvitec.PosOne
                     {
                         DateTime dt1 = web.GetServerDate();
                         //结账收银日期原来的
-                        if (c4MRnsbkxN.Tables["Posquery"].IsHasRow() == true &&
-                        Convert.ToDateTime(c4MRnsbkxN.Tables["Posquery"].Rows[0]["CashierDate"]).Date !=
+                        if (originalBillParameters.Tables["Posquery"].IsHasRow() == true &&
+                        Convert.ToDateTime(originalBillParameters.Tables["Posquery"].Rows[0]["CashierDate"]).Date !=
                         dt1.Date)
                         {
                             return true;
@@ -312,7 +312,7 @@ namespace Dorvitec.PosOne
 
                 // ShowDialog blocks until the sale form closes. Errors are shown to the user and
                 // are not passed on to the caller.
-                PosSale formPosSale = new PosSale(formPosCheck.Amount, formPosCheck.PayAmount, dsSaleInfo, CK3RrtEQp7);
+                PosSale formPosSale = new PosSale(formPosCheck.Amount, formPosCheck.PayAmount, dsSaleInfo, doubleFestivalDiscount);
                 formPosSale.ShowDialog();
             }
             catch (Exception ex)

@@ -22,18 +22,18 @@ namespace Dorvitec.PosOne
         {
             get
             {
-                if (gSVRpkOgOh == null)
+                if (giftCardTable == null)
                 {
                     // The field is set before SetUpGenericReceive runs, because that method reads
                     // Tokdt again; without this the getter would call itself endlessly.
-                    gSVRpkOgOh = new DataTable();
+                    giftCardTable = new DataTable();
                     SetUpGenericReceive();
                 }
-                return gSVRpkOgOh;
+                return giftCardTable;
             }
             set
             {
-                gSVRpkOgOh = value;
+                giftCardTable = value;
             }
         }
 
@@ -147,8 +147,8 @@ namespace Dorvitec.PosOne
                             }
                         }
                     }
-                    vmDRITs6qx = GenericObject.ConvertToString(gridView1.GetRowCellValue(e.RowHandle, ReceiveFieldName.Id));
-                    var propValue = SPromoEx.GetPropValue(vmDRITs6qx, "SETAMOUNTTODISVAL");
+                    cashDiscountPaymentID = GenericObject.ConvertToString(gridView1.GetRowCellValue(e.RowHandle, ReceiveFieldName.Id));
+                    var propValue = SPromoEx.GetPropValue(cashDiscountPaymentID, "SETAMOUNTTODISVAL");
                     //the type has been set
                     if (propValue == "1")
                     {
@@ -163,7 +163,7 @@ namespace Dorvitec.PosOne
                     }
 
 
-                    var numbercount = SPromoEx.GetPropValue(vmDRITs6qx, "NUMBERCOUNT");
+                    var numbercount = SPromoEx.GetPropValue(cashDiscountPaymentID, "NUMBERCOUNT");
                     // The result is formatted to the NUMBERCOUNT decimals set for this payment
                     // type.
                     paidAmount = Utility.ForamtDecimal(paidAmount, GenericObject.ConvertToInt(numbercount));
@@ -196,7 +196,7 @@ namespace Dorvitec.PosOne
                     paidAmount = oldAmount;
                     ugPaid.Text = paidAmount.ToString();
                 }
-                vmDRITs6qx = "";
+                cashDiscountPaymentID = "";
                 bool ifPayed = false;
                 var rows = dt.Select(Constants.ReceivePayFilter);
                 foreach (DataRow tokenRow in rows)
@@ -220,8 +220,8 @@ namespace Dorvitec.PosOne
                         }
                     }
                 }
-                // The full amount is restored only when nothing is paid and oliRwj2oEg is false.
-                if (!ifPayed && !ifPayedByResetMoney && !oliRwj2oEg)
+                // The full amount is restored only when nothing is paid and amountSetByDeposit is false.
+                if (!ifPayed && !ifPayedByResetMoney && !amountSetByDeposit)
                 {
                     paidAmount = oldAmount;
                     ugPaid.Text = paidAmount.ToString();

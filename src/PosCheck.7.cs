@@ -26,7 +26,7 @@ namespace Dorvitec.PosOne
                 if (sale != null)
                 {
                     //储值付款
-                    this.LyxRL7EtBo = GenericObject.GetDataRowByDataTableSelect(sale.SaleDetail, ModelColumnName.SaleDetail.PaymentID + "='" + PaymentIDCode.CZFK + "'") != null;
+                    this.hasStoredValuePayment = GenericObject.GetDataRowByDataTableSelect(sale.SaleDetail, ModelColumnName.SaleDetail.PaymentID + "='" + PaymentIDCode.CZFK + "'") != null;
                 }
                 LoadPayways();
 
@@ -61,7 +61,7 @@ namespace Dorvitec.PosOne
                     if (gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentID && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentName && gridColumn.FieldName != ModelColumnName.SaleDetail.AccDiscount && gridColumn.FieldName != ModelColumnName.SaleDetail.PayValue && gridColumn.FieldName != ModelColumnName.SaleDetail.PaymentNameEx && gridColumn.FieldName != ReceiveFieldName.IncomeMoney) gridColumn.Visible = false;
                 }
 
-                this.k0IRbRV7W6 = web.GetOptions("SOA2");
+                this.optionSOA2 = web.GetOptions("SOA2");
 
                 bool OffLine = Regent.Generic.GenericObject.IsOffline;
 
@@ -85,9 +85,9 @@ namespace Dorvitec.PosOne
                 {
                     int isStored = 0;
                     string paymentID = string.Empty;
-                    if (gpoRYNxcAm != null)
+                    if (shopCardPayments != null)
                     {
-                        foreach (System.Data.DataRow row in gpoRYNxcAm.Rows)
+                        foreach (System.Data.DataRow row in shopCardPayments.Rows)
                         {
                             paymentID = row["PaymentID"].ToString().Trim();
                             isStored = Torvoza.Core.ConvertService.ConvertToInt(Regent.LocalBusiness.SPromoEx.GetPropValue(paymentID, "isstored"));
@@ -124,7 +124,7 @@ namespace Dorvitec.PosOne
                 }
 
                 //判断该单是否有会员支付，如果有，则清除，不让再显示会员支付
-                if (this.LyxRL7EtBo == true && this.sale != null && this.sale.CheckID == "")
+                if (this.hasStoredValuePayment == true && this.sale != null && this.sale.CheckID == "")
                 {
                     // Removes member-discount rows only when a stored-value payment exists and
                     // CheckID is exactly empty; a null CheckID does not match. Select returns a
@@ -152,10 +152,10 @@ namespace Dorvitec.PosOne
                     if (accDiscount > 0)
                     {
                         // Cash discount: the amount becomes oldAmount times the rate, e.g. 200 ×
-                        // 0.95 = 190. vmDRITs6qx records which payment the discount belongs to.
+                        // 0.95 = 190. cashDiscountPaymentID records which payment the discount belongs to.
                         this.paidAmount = this.oldAmount * accDiscount;
                         this.ugPaid.Text = this.paidAmount.ToString();
-                        this.vmDRITs6qx = Regent.Generic.GenericObject.ConvertToString(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.PaymentID));
+                        this.cashDiscountPaymentID = Regent.Generic.GenericObject.ConvertToString(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.PaymentID));
                         this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, "PayValue", this.paidAmount);
                     }
                     else if (Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.SaleDetail.CashPayment)))
@@ -225,13 +225,13 @@ namespace Dorvitec.PosOne
 
                 this.gridView1.FocusedColumn = this.gridView1.Columns[ModelColumnName.SaleDetail.PayValue];
 
-                // Special prices load only in single-store mode. Elsewhere CJ1RgEO9Y6 stays as it
+                // Special prices load only in single-store mode. Elsewhere paymentSpecialPrices stays as it
                 // was, and IsResetRetailPrice returns false while it is null. ShopDate is parsed
                 // with the current culture.
                 if (Regent.Generic.GlobalRegent.VersionMode == Generic.VersionMode.Single)
                 {
                     // 支付方式特价
-                    this.CJ1RgEO9Y6 = Regent.LocalBusiness.SPromoEx18.GetSPromoExSpType18(DateTime.Parse(Generic.GlobalRegent.GlobalRegentObject.ShopDate), Generic.GlobalRegent.GlobalRegentObject.ShopID).Tables[0];
+                    this.paymentSpecialPrices = Regent.LocalBusiness.SPromoEx18.GetSPromoExSpType18(DateTime.Parse(Generic.GlobalRegent.GlobalRegentObject.ShopDate), Generic.GlobalRegent.GlobalRegentObject.ShopID).Tables[0];
                     this.SetGrid();
                 }
 
@@ -250,7 +250,7 @@ namespace Dorvitec.PosOne
                     btnClearCash_Click(null, null);
                 }
                 //和权限同步一下，如果不允许修改，则此按钮无效
-                if (this.s09R5jYhdi)
+                if (this.integralOnly)
                 {
                     // This assignment replaces any existing row filter. It must stay before the
                     // filter below, which appends to whatever is already set.
@@ -258,7 +258,7 @@ namespace Dorvitec.PosOne
                     this.btnReduceIntegral.Visible = false;
                 }
 
-                if (HXWRcV4Wwe)
+                if (noCash)
                 {
                     // Joins with " and " only when a filter exists. With both flags set, the
                     // result is "PaymentID<>'CASH' and  CashPayment <>1".
@@ -266,7 +266,7 @@ namespace Dorvitec.PosOne
                 }
 
                 #region 门店会员积分自营部虚拟门店积分二级维护
-                if (this.s09R5jYhdi
+                if (this.integralOnly
                     && Regent.LocalBusiness.ChannelOptions.GetCustomerValue(Regent.Generic.GlobalRegent.GlobalRegentObject.ShopID, ModelColumnName.Shop.IsVirtualShop) == "1"
                     )
                 {
@@ -322,14 +322,14 @@ namespace Dorvitec.PosOne
         {
             bool res = false;
 
-            if (CJ1RgEO9Y6 != null)
+            if (paymentSpecialPrices != null)
             {
-                if (CJ1RgEO9Y6.Rows.Count > 0)
+                if (paymentSpecialPrices.Rows.Count > 0)
                 {
                     // True only for an 'official' row of this payment with spType 6 and zero or
                     // null Points. Quotes are doubled for the Select filter, and null is treated
                     // as empty.
-                    if (GenericObject.GetDataRowByDataTableSelect(CJ1RgEO9Y6, "spid='official' and (PaymentID='" + (paymentID ?? string.Empty).Replace("'", "''") + "') and spType=6 and isnull(Points,0)=0 ") != null)
+                    if (GenericObject.GetDataRowByDataTableSelect(paymentSpecialPrices, "spid='official' and (PaymentID='" + (paymentID ?? string.Empty).Replace("'", "''") + "') and spType=6 and isnull(Points,0)=0 ") != null)
                     {
                         res = true;
                     }
@@ -356,7 +356,7 @@ namespace Dorvitec.PosOne
             // row matching several flags takes the first.
             if (Regent.Generic.GenericObject.ConvertToBoolean(this.gridView1.GetFocusedRowCellValue(ModelColumnName.Payment.IsIntegralPay)))
             {
-                if (!Regent.Generic.GenericObject.IsOffline && this.posService.IsExistTCheckVipAmount() && !this.DUWRaEpQfX && Torvoza.Common.GlobalObject.IsHaveStoreValue)
+                if (!Regent.Generic.GenericObject.IsOffline && this.posService.IsExistTCheckVipAmount() && !this.offlineStoredValue && Torvoza.Common.GlobalObject.IsHaveStoreValue)
                 {
                     rieb.Buttons[0].Visible = true;
                     // HideTextEditor leaves only the button, so integral amounts cannot be typed

@@ -15,8 +15,8 @@ namespace Dorvitec.PosOne
         {
             if (gridView1.GetFocusedRowCellValue(PaymentColumns.Enable).ConvertToBoolean())
             {
-                // When sale is null, the dialog opens only if WaJRK3pX06 is empty.
-                if (sale == null && WaJRK3pX06 != "") return;
+                // When sale is null, the dialog opens only if shopID is empty.
+                if (sale == null && shopID != "") return;
 
                 var dPaymentMoney = gridView1.GetFocusedRowCellValue(PaymentColumns.PaymentMoney).ConvertToDecimal();
                 // The focused row is set to the amount due (paidAmount) while the stored-value
@@ -51,7 +51,7 @@ namespace Dorvitec.PosOne
                 {
                     // The focused row handle is recorded before the returned amount is written
                     // into the row and ShowPayMoney recalculates.
-                    yHxR6UBumk = gridView1.FocusedRowHandle;
+                    vipPaymentRowHandle = gridView1.FocusedRowHandle;
                     gridView1.SetFocusedRowCellValue(gridView1.Columns[PaymentColumns.PaymentMoney], frmCardPayment.GetType().GetProperty("ReturnAmount").GetValue(frmCardPayment, null));
                     ShowPayMoney();
                     btnCurrency.Select();
@@ -60,14 +60,14 @@ namespace Dorvitec.PosOne
                 {
                     gridView1.SetFocusedRowCellValue(PaymentColumns.PaymentMoney, dPaymentMoney);
                     // When the dialog asks for the input to be cleared, the amount due is reset
-                    // from oldAmount as well as the row, and oliRwj2oEg is cleared. This matches
+                    // from oldAmount as well as the row, and amountSetByDeposit is cleared. This matches
                     // the non-deposit branch of the discount handler.
                     if ((bool)frmCardPayment.GetType().GetProperty("IsClearInput").GetValue(frmCardPayment, null))
                     {
                         ReverseInterface();
                         paidAmount = oldAmount;
                         ugPaid.Text = paidAmount.ToString();
-                        oliRwj2oEg = false;
+                        amountSetByDeposit = false;
                     }
                 }
             }
@@ -103,16 +103,16 @@ namespace Dorvitec.PosOne
 
                 CardPaymentForm frm = new CardPaymentForm(PaymentMoney, strPaymentItemID, gridView1.GetFocusedRowCellValue(PaymentColumns.PaymentItemName).ConvertToString(), gridView1.GetFocusedRowCellValue("PaymentItemType").ConvertToString(), sale, dsD);
 
-                if (yowRtOWi3A.Tables.Contains(strPaymentItemID))
-                    frm.DtPayment = yowRtOWi3A.Tables[strPaymentItemID];
+                if (cardPaymentDetails.Tables.Contains(strPaymentItemID))
+                    frm.DtPayment = cardPaymentDetails.Tables[strPaymentItemID];
 
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // The dataset keeps one table per payment item ID. The old table is removed
                     // first because adding a second table with the same name would throw.
-                    if (yowRtOWi3A.Tables.Contains(strPaymentItemID))
-                        yowRtOWi3A.Tables.Remove(strPaymentItemID);
-                    yowRtOWi3A.Tables.Add(frm.DtPayment);
+                    if (cardPaymentDetails.Tables.Contains(strPaymentItemID))
+                        cardPaymentDetails.Tables.Remove(strPaymentItemID);
+                    cardPaymentDetails.Tables.Add(frm.DtPayment);
 
                     dsD = frm.DataTableBankCard;
                     if (frm.Payment != 0)
@@ -134,7 +134,7 @@ namespace Dorvitec.PosOne
         //积分赠送
         void frmCardPayment_DiscountEvent(object sender, Regent.Generic.ObjectEventArgs e)
         {
-             // For "PosCurr", the amount due comes from QueryDisplayMessageAmount and oliRwj2oEg is set. Any
+             // For "PosCurr", the amount due comes from QueryDisplayMessageAmount and amountSetByDeposit is set. Any
              // other value restores the amount from oldAmount. In both cases the new amount is
              // written back into the event args for the sender to read.
              if (e.ObjectRegent.Equals("PosCurr"))   //账户押金
@@ -142,7 +142,7 @@ namespace Dorvitec.PosOne
                  paidAmount = QueryDisplayMessageAmount("PosCurr");
                  e.ObjectRegent = paidAmount;
                  ugPaid.Text = paidAmount.ToString();
-                 oliRwj2oEg = true;
+                 amountSetByDeposit = true;
              }
              else
              {
@@ -150,7 +150,7 @@ namespace Dorvitec.PosOne
                  paidAmount = oldAmount;
                  ugPaid.Text = paidAmount.ToString();
                  e.ObjectRegent = paidAmount;
-                 oliRwj2oEg = false;
+                 amountSetByDeposit = false;
              }
         }
 
@@ -212,19 +212,19 @@ namespace Dorvitec.PosOne
         /// </summary>
         void linkScreenKey(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            // The keyboard is created again only after it has been disposed. S99R3vIbPv is the
+            // The keyboard is created again only after it has been disposed. keyboardTarget is the
             // control that was last active, recorded by mouEnter, so key presses go back to that
             // control.
-            if (K7vRs4RmAB == null || K7vRs4RmAB.IsDisposed) K7vRs4RmAB = new ScreenKeyboard.ScreenKeyboard(this, S99R3vIbPv);
-            K7vRs4RmAB.TopMost = true;
-            K7vRs4RmAB.Show();
+            if (screenKeyboard == null || screenKeyboard.IsDisposed) screenKeyboard = new ScreenKeyboard.ScreenKeyboard(this, keyboardTarget);
+            screenKeyboard.TopMost = true;
+            screenKeyboard.Show();
         }
         /// <summary>
         /// 取上次光标位置
         /// </summary>
         void mouEnter(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            S99R3vIbPv = this.ActiveControl;
+            keyboardTarget = this.ActiveControl;
         }
         /// <summary>
         /// 输入退回券
@@ -279,8 +279,8 @@ namespace Dorvitec.PosOne
         /// </summary>
         void PointDec_Click(object sender, EventArgs e)
         {
-            // When option PosSex is "5", points can only be redeemed if OToRUu2c7P is set.
-            if (_RegentGeneric.GetOptions("PosSex").ConvertToString() == "5" && !OToRUu2c7P)
+            // When option PosSex is "5", points can only be redeemed if vipPresent is set.
+            if (_RegentGeneric.GetOptions("PosSex").ConvertToString() == "5" && !vipPresent)
             {
                 System.Windows.Forms.MessageBox.Show("只有会员本人才能进行烧劬", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
@@ -309,7 +309,7 @@ namespace Dorvitec.PosOne
             var instance = pluginManager.GetInstanceByReplaceModule(typeof(Regent.Vip.FormReduceIntegral), new Type[] { typeof(string), typeof(GlobalRegent) }, new object[] { vipCode, global });
             if (instance == null)
             {
-                frm = new Regent.Vip.FormReduceIntegral(vipCode, global, OToRUu2c7P, D0nRXVV8on);
+                frm = new Regent.Vip.FormReduceIntegral(vipCode, global, vipPresent, integralExchangeLimit);
             }
             else
             {
@@ -377,16 +377,16 @@ namespace Dorvitec.PosOne
                     {
                         gridView1.FocusedRowHandle = i;
                         gridView1.SetRowCellValue(i, PaymentColumns.PaymentMoney, userinput);//付款为兑换的积分
-                        // Jp0RugNcgo records the amount only when the row is not a member-points
-                        // row. jM2RiPeJPo is reset to 0 before Gift is read, so a form without
+                        // integralExchangeInput records the amount only when the row is not a member-points
+                        // row. integralExchangeGift is reset to 0 before Gift is read, so a form without
                         // Gift leaves it at 0.
                         if (!gridView1.GetRowCellValue(i, PaymentColumns.MemeberPoint).ConvertToBoolean())
-                            Jp0RugNcgo = userinput;
-                        jM2RiPeJPo = 0;
+                            integralExchangeInput = userinput;
+                        integralExchangeGift = 0;
                         prop = frm.GetType().GetProperty("Gift");
                         if (prop != null)
                         {
-                            jM2RiPeJPo = prop.GetValue(frm, null).ConvertToDecimal();
+                            integralExchangeGift = prop.GetValue(frm, null).ConvertToDecimal();
                         }
                         return;
                     }

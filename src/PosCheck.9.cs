@@ -248,7 +248,7 @@ namespace Dorvitec.PosOne
             decimal discount = 0;
             if (GlobalRegent.VersionMode == VersionMode.公司模式)
             {
-                DataTable dataTable = Customer.SelectData(this.WaJRK3pX06, "NoWeightedOffRatio");
+                DataTable dataTable = Customer.SelectData(this.shopID, "NoWeightedOffRatio");
                 discount = (dataTable.Rows[0]["NoWeightedOffRatio"]).ConvertToDecimal();
             }
             else
@@ -333,7 +333,7 @@ namespace Dorvitec.PosOne
         {
             // The handler is copied to a local before the null check, so it cannot change between
             // the check and the call. Subscribers return the amount by writing into ObjectRegent.
-            EventHandler<ObjectEventArgs> handler = dqmR7Qr5XO;
+            EventHandler<ObjectEventArgs> handler = DisplayMessage;
             ObjectEventArgs objectEventArgs = new ObjectEventArgs();
             objectEventArgs.ObjectRegent = key;
             decimal amount = 0m;
@@ -347,7 +347,7 @@ namespace Dorvitec.PosOne
 
         private decimal RaiseDisplayMessage()
         {
-            EventHandler<ObjectEventArgs> handler = dqmR7Qr5XO;
+            EventHandler<ObjectEventArgs> handler = DisplayMessage;
             ObjectEventArgs objectEventArgs = new ObjectEventArgs();
             objectEventArgs.ObjectRegent = "MESSAGE_KEY";
             decimal amount = 0m;
@@ -372,7 +372,7 @@ namespace Dorvitec.PosOne
             }
             string op = (GenericObject.GetRegeditValue(
                 MessageTerm.CASHLESSINTEGRALNORECONPUTEXCHANGE, MessageTerm.NO)).ToString();
-            if (LyxRL7EtBo && Regent.Common.Utility.IsUserVipIntetralAllowSaveTemp(vipCode) && !NotInte &&
+            if (hasStoredValuePayment && Regent.Common.Utility.IsUserVipIntetralAllowSaveTemp(vipCode) && !NotInte &&
                 !(op == MessageTerm.YES) &&
                 !(nonecash && !this.sale.IsChangeByBill && !this.sale.IsReturnByBill))
             {
@@ -399,7 +399,7 @@ namespace Dorvitec.PosOne
                     {
                         // The source row is looked up by this row's position in the table, so both
                         // tables must hold the same items in the same order.
-                        var sourceRow = c4MRnsbkxN.Tables[0].Rows[table.Rows.IndexOf(dataRow)];
+                        var sourceRow = originalBillParameters.Tables[0].Rows[table.Rows.IndexOf(dataRow)];
                         int TotalQuantity = Math.Abs(sourceRow["Quantity"].ConvertToInt());
                         int LocalQuantity = Math.Abs(dataRow["Quantity"].ConvertToInt());
                         // On an exchange or return by bill, a voucher line gets back its share of
@@ -462,7 +462,7 @@ namespace Dorvitec.PosOne
                             // with rate 1 gives 10 points.
                             decimal num2 = decimal.Multiply(decimal.Divide(salesPresentsAmount, convertTotal),
                                 decimal.Multiply(decReceiveAmount, decimal.Multiply(this.IntegralRate, identifyChange)));
-                            if (BQiRePityV)
+                            if (useRegionVipIntegral)
                             {
                                 string value = _RegentGeneric.GetOptions(OptionRegent.Type.RegionVipIntegral);
                                 // An unset regional option reads as 0, and a zero multiple leaves

@@ -15,112 +15,112 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 门店（按门店的构造函数给出）
         /// </summary>
-        private string WaJRK3pX06 = "";
+        private string shopID = "";
         /// <summary>
         /// 各付款方式的刷卡明细，每个付款方式编号一张表
         /// </summary>
-        private DataSet yowRtOWi3A = new DataSet();
+        private DataSet cardPaymentDetails = new DataSet();
         /// <summary>
         /// 原单的参数（POSParameter、Posquery），退换货时由调用者给出
         /// </summary>
-        private DataSet c4MRnsbkxN = null;
+        private DataSet originalBillParameters = null;
         /// <summary>
         /// 收银员在等待付款时按了取消
         /// </summary>
-        private bool yJORqcTr2j = false;
+        private bool payWaitCancelled = false;
         /// <summary>
         /// 现金优惠所属的付款方式
         /// </summary>
-        private string vmDRITs6qx = "";
+        private string cashDiscountPaymentID = "";
         /// <summary>
         /// 只收积分（不收现金）
         /// </summary>
-        private bool s09R5jYhdi = false;
+        private bool integralOnly = false;
         /// <summary>
         /// 屏幕键盘
         /// </summary>
-        private ScreenKeyboard.ScreenKeyboard K7vRs4RmAB = null;
+        private ScreenKeyboard.ScreenKeyboard screenKeyboard = null;
         /// <summary>
         /// 应收已按账户押金改过
         /// </summary>
-        private bool oliRwj2oEg = false;
+        private bool amountSetByDeposit = false;
         /// <summary>
         /// 礼券表（Tokdt）
         /// </summary>
-        private DataTable gSVRpkOgOh = null;
+        private DataTable giftCardTable = null;
         /// <summary>
         /// 双节促销优惠金额
         /// </summary>
-        private decimal CK3RrtEQp7 = 0;
+        private decimal doubleFestivalDiscount = 0;
         /// <summary>
         /// 支付方式特价
         /// </summary>
-        private DataTable CJ1RgEO9Y6 = null;
+        private DataTable paymentSpecialPrices = null;
         /// <summary>
         /// 积分兑换的赠送与兑换金额
         /// </summary>
-        private decimal jM2RiPeJPo = 0;
-        private decimal Jp0RugNcgo = 0;
+        private decimal integralExchangeGift = 0;
+        private decimal integralExchangeInput = 0;
         /// <summary>
         /// 销售中有储值付款
         /// </summary>
-        private bool LyxRL7EtBo = false;
+        private bool hasStoredValuePayment = false;
         /// <summary>
         /// 屏幕键盘输入的目标控件
         /// </summary>
-        private Control S99R3vIbPv = null;
+        private Control keyboardTarget = null;
         /// <summary>
         /// 向调用者询问金额（账户押金等）
         /// </summary>
-        public event EventHandler<Regent.Generic.ObjectEventArgs> dqmR7Qr5XO;
+        public event EventHandler<Regent.Generic.ObjectEventArgs> DisplayMessage;
         /// <summary>
         /// 界面文字
         /// </summary>
-        private Dorvitec.Generic.WsDorvitecGeneric.Property[] SeRvzuk38F = null;
+        private Dorvitec.Generic.WsDorvitecGeneric.Property[] localeStrings = null;
         /// <summary>
         /// 门店的刷卡付款方式
         /// </summary>
-        private DataTable gpoRYNxcAm = null;
+        private DataTable shopCardPayments = null;
         /// <summary>
         /// 非吊牌价金额所占比例
         /// </summary>
-        private decimal L4TRJtv1QB = 1;
+        private decimal nonTagPriceRatio = 1;
         /// <summary>
         /// 价格与积分只再计算一次
         /// </summary>
-        private bool ImnRHVl04e = false;
+        private bool pricesRecalculated = false;
         /// <summary>
         /// 会员本人在场
         /// </summary>
-        private bool OToRUu2c7P = false;
+        private bool vipPresent = false;
         /// <summary>
         /// 积分兑换的上限
         /// </summary>
-        private decimal D0nRXVV8on = 0;
+        private decimal integralExchangeLimit = 0;
         /// <summary>
         /// 会员付款所在的行
         /// </summary>
-        private int yHxR6UBumk = -1;
+        private int vipPaymentRowHandle = -1;
         /// <summary>
         /// 选项 SOA2
         /// </summary>
-        private string k0IRbRV7W6 = "";
+        private string optionSOA2 = "";
         /// <summary>
         /// 使用信物券
         /// </summary>
-        private bool W7WREbRwOZ = false;
+        private bool useTokenCoilDiscount = false;
         /// <summary>
         /// 不收现金
         /// </summary>
-        private bool HXWRcV4Wwe = false;
+        private bool noCash = false;
         /// <summary>
         /// 脱网储值
         /// </summary>
-        private bool DUWRaEpQfX = false;
+        private bool offlineStoredValue = false;
         /// <summary>
         /// 区域会员积分倍数
         /// </summary>
-        private bool BQiRePityV = false;
+        private bool useRegionVipIntegral = false;
         #endregion
 
         #region 选项
@@ -365,9 +365,9 @@ namespace Dorvitec.PosOne
         /// </summary>
         private void fragmentsUsedBeforePayment()
         {
-            if (this.gSVRpkOgOh == null || !this.gSVRpkOgOh.Columns.Contains("TokenCoilId"))
+            if (this.giftCardTable == null || !this.giftCardTable.Columns.Contains("TokenCoilId"))
                 return;
-            foreach (DataRow row in this.gSVRpkOgOh.Rows)
+            foreach (DataRow row in this.giftCardTable.Rows)
                 this.posService.UseTokenCoil(GenericObject.ConvertToString(row["TokenCoilId"]));
         }
         #endregion

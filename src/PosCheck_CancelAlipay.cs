@@ -167,10 +167,10 @@ namespace Dorvitec.PosOne
         {
             // The flag is reset before the dialog opens, so a stale cancel from an earlier scan
             // cannot carry over.
-            yJORqcTr2j = false;
+            payWaitCancelled = false;
             waitForm = new TabaoBarcodeWaitForm();
             waitForm.ShowDialog();
-            yJORqcTr2j = waitForm.IsCancel;
+            payWaitCancelled = waitForm.IsCancel;
             waitForm.Close();
         }
 

@@ -15,7 +15,7 @@ namespace Dorvitec.PosOne
         public void RecaIntegralWhenBack(DataTable dtDetail)
         {
             // Rows[0] requires POSParameter to hold at least one row.
-            if ((this.c4MRnsbkxN != null) && (Regent.Generic.GenericObject.ConvertToInt(this.c4MRnsbkxN.Tables["POSParameter"].Rows[0]["ckIsIntegralWouldBack"]) != 0))
+            if ((this.originalBillParameters != null) && (Regent.Generic.GenericObject.ConvertToInt(this.originalBillParameters.Tables["POSParameter"].Rows[0]["ckIsIntegralWouldBack"]) != 0))
             {
                 // memberPrice is optional. Without it, member-price shares are neither read nor
                 // written.
@@ -92,7 +92,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         public void RecalculatePrice(DataTable dtDetail)
         {
-            if ((this.c4MRnsbkxN != null) && (Regent.Generic.GenericObject.ConvertToInt(this.c4MRnsbkxN.Tables["POSParameter"].Rows[0]["ckIsIntegralWouldBack"]) != 0))
+            if ((this.originalBillParameters != null) && (Regent.Generic.GenericObject.ConvertToInt(this.originalBillParameters.Tables["POSParameter"].Rows[0]["ckIsIntegralWouldBack"]) != 0))
             {
                 bool flag = dtDetail.Columns.Contains("memberPrice");
                 decimal num = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift=1"));
