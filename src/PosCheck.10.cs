@@ -257,7 +257,7 @@ namespace Dorvitec.PosOne
 
             // This runs only after the paid, total and change labels are filled, and it is given
             // the adjusted starting amount.
-            filldata((paidAmount.ToString()));
+            FillPaymentData((paidAmount.ToString()));
 
             // 设置付款方式按钮表格选择时定位到第一行
             dgvList.Select();

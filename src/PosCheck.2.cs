@@ -67,7 +67,7 @@ namespace Dorvitec.PosOne
             this.lblDiscountAmount.Text = discountAmount.ToString();
             LangID = LanguageID;
             this.btnCurrency.Focus();
-            this.filldata(paidAmount.ToString());
+            this.FillPaymentData(paidAmount.ToString());
             this.dgvList.Select();
             this.gridView1.FocusedRowHandle = 0;
             this.gridView1.FocusedColumn = this.gridView1.Columns["Amount"];
@@ -87,14 +87,14 @@ namespace Dorvitec.PosOne
 
 
 
-        private void filldata
-            (string e)
+        private void FillPaymentData
+            (string paidAmountText)
         {
             decimal depositamount = 0;
             if (sale != null && sale.DepositPay != null && sale.DepositPay.Rows.Count > 0)
             {
                 // Here the deposit is the unused remainder (Amount minus UsedAmount), whereas the
-                // constructor shows the gross Amount sum; filldata runs later and overwrites that
+                // constructor shows the gross Amount sum; FillPaymentData runs later and overwrites that
                 // label.
                 depositamount = GenericObject.ConvertToDecimal(sale.DepositPay.Compute("Sum(Amount)", ""))- GenericObject.ConvertToDecimal(sale.DepositPay.Compute("Sum(UsedAmount)", ""));
                 if (depositamount > 0)
@@ -122,7 +122,7 @@ namespace Dorvitec.PosOne
             {
                 IPosCheckDataGridBind posCheckDataGridBind;
                 posCheckDataGridBind = (IPosCheckDataGridBind)objDataGridBind;
-                posCheckDataGridBind.DataGridBind(sale, dt, gridView1, GenericObject.ConvertToDecimal(e), depositamount,null);
+                posCheckDataGridBind.DataGridBind(sale, dt, gridView1, GenericObject.ConvertToDecimal(paidAmountText), depositamount,null);
             }
             else
             {
@@ -130,7 +130,7 @@ namespace Dorvitec.PosOne
                 {
                     if (depositamount > 0)
                     {
-                        decimal currentamount= GenericObject.ConvertToDecimal(e);
+                        decimal currentamount= GenericObject.ConvertToDecimal(paidAmountText);
                         DataRow drpz = GenericObject.GetDataRowByDataTableSelect(dt, "PayWayID='" + PromoDef.PromoZK + "'");
                         // The whole remaining deposit goes to the PromoZK row only if that row
                         // exists and is not the top-sorted row; otherwise each deposit pay way
@@ -169,7 +169,7 @@ namespace Dorvitec.PosOne
                             //不做修改
                         }
                         else
-                            dv[0]["Amount"] = e;
+                            dv[0]["Amount"] = paidAmountText;
                     }
                 }
                 DataTable dtpz = dv.Table;
@@ -203,7 +203,7 @@ namespace Dorvitec.PosOne
                         // With only one refund pay way left, it takes the whole carried amount,
                         // which may already be 0, rather than the original payment figure.
                         if (dtpz.Rows.Count == 1)
-                            dtpz.Rows[0]["Amount"] = e;
+                            dtpz.Rows[0]["Amount"] = paidAmountText;
                     }
                 }
                 dgvList.DataSource = dtpz;

@@ -344,7 +344,7 @@ namespace Dorvitec.PosOne
                             ugTotal.Text = this.ugPaid.Text;
                             ugChange.Text = "0";
                             remarks = string.Format(CommonService.WebService.GetLanguageInfoString("Message", "lTxfLkIopw"), originalIntegralTotal, changIntegraltotal);
-                            filldata(paidAmount.ToString());
+                            FillPaymentData(paidAmount.ToString());
                             dtBackTokin.Clear();
                             vipPayModeData.Clear();
                             Tokdt.Clear();

@@ -57,7 +57,7 @@ namespace Dorvitec.PosOne
             base.SetGridViewCaptions(gridView2);
         }
 
-        private void cardPASSWORDINPUT_TextChanged(object sender, CellValueChangedEventArgs e)
+        private void PaymentGridView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
             // This handler runs on each payment-cell change and recomputes the amount due
             // (paidAmount), this row's capped value, the income row and the totals shown.
@@ -72,7 +72,7 @@ namespace Dorvitec.PosOne
                 {
                     if (set)
                     {
-                        paidAmount = Spuv7cjydh("SETAMOUNTTODISVAL");
+                        paidAmount = SumAmountOfFlaggedLines("SETAMOUNTTODISVAL");
                     }
 
                     //当设置了需要自动凑数的时候
@@ -80,7 +80,7 @@ namespace Dorvitec.PosOne
                     {
                         // When both flags are set, this RESETRETAILPRICE result replaces the
                         // SETAMOUNTTODISVAL one, because it is assigned second.
-                        paidAmount = Spuv7cjydh("RESETRETAILPRICE");
+                        paidAmount = SumAmountOfFlaggedLines("RESETRETAILPRICE");
                     }
 
                     ugPaid.Text = paidAmount.ToString();
@@ -122,7 +122,7 @@ namespace Dorvitec.PosOne
                         {
                             paidAmount = oldAmount;
                             ugPaid.Text = paidAmount.ToString();
-                            nICvgt94d6();
+                            RestorePaidAmount();
                         }
                     }
                 }
@@ -143,7 +143,7 @@ namespace Dorvitec.PosOne
                             //a plan
                             if (GenericObject.ConvertToBoolean(r["SETAMOUNTTODISVAL"]) || IsResetRetailPrice(GenericObject.ConvertToString(r[ReceiveFieldName.PosNo2])))
                             {
-                                nICvgt94d6();
+                                RestorePaidAmount();
                             }
                         }
                     }
@@ -152,7 +152,7 @@ namespace Dorvitec.PosOne
                     //the type has been set
                     if (propValue == "1")
                     {
-                        decimal sum = Spuv7cjydh("SETAMOUNTTODISVAL");
+                        decimal sum = SumAmountOfFlaggedLines("SETAMOUNTTODISVAL");
                         // When the type has SETAMOUNTTODISVAL, the rate applies to that subtotal
                         // rather than to oldAmount.
                         paidAmount = sum * percent;

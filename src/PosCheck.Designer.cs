@@ -135,7 +135,7 @@ namespace Dorvitec.PosOne
             this.dgvList.MainView = this.gridView1;
             this.gridView1.GridControl = this.dgvList;
             this.gridView1.Name = "gridView1";
-            this.gridView1.CellValueChanged += this.cardPASSWORDINPUT_TextChanged;
+            this.gridView1.CellValueChanged += this.PaymentGridView_CellValueChanged;
             this.gridView1.KeyDown += this.gridView1_KeyDown;
             this.gridView1.KeyUp += this.PaymentKeyUp;
             this.gridView1.FocusedRowChanged += this.FocusedRowChanged;

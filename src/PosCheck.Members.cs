@@ -249,7 +249,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 应收恢复为原应收
         /// </summary>
-        private void nICvgt94d6()
+        private void RestorePaidAmount()
         {
             this.paidAmount = this.oldAmount;
             this.ugPaid.Text = this.paidAmount.ToString();
@@ -258,7 +258,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 按 F2 刷新付款金额
         /// </summary>
-        private void N5nayPjZQe(object sender, EventArgs e)
+        private void RefreshPayMoney(object sender, EventArgs e)
         {
             ShowPayMoney();
         }
@@ -266,7 +266,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 有该标志（SETAMOUNTTODISVAL、RESETRETAILPRICE）的销售明细的金额合计；明细没有该列时为原应收
         /// </summary>
-        private decimal Spuv7cjydh(string flag)
+        private decimal SumAmountOfFlaggedLines(string flag)
         {
             if (this.sale == null || this.sale.SaleDetail == null || !this.sale.SaleDetail.Columns.Contains(flag))
                 return this.oldAmount;
