@@ -397,7 +397,7 @@ namespace Dorvitec.PosOne
        
         private bool CheckReturnPayAmountExceeded()
         {
-            bool flag = false;
+            bool exceeded = false;
             DataTable dt = (DataTable)dgvList.DataSource;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -422,13 +422,13 @@ namespace Dorvitec.PosOne
                     if (OldAmount < OriginalAmount||OldAmount>0)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(_RegentGeneric["LBL_strArr_T20120319145720"], name), _RegentGeneric["LBL_MESSAGE_T20111110164559"], System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                        flag = true;
-                        return flag;
+                        exceeded = true;
+                        return exceeded;
                     }
                 }
             }
          
-            return flag;
+            return exceeded;
         }
 
         //优惠券短信验证

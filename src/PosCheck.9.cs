@@ -412,10 +412,10 @@ namespace Dorvitec.PosOne
 
                     // Portion is the divisor for the per-portion price sent to the points policy.
                     // A zero portion sends 0 instead of dividing.
-                    decimal num = (dataRow["Portion"]).ConvertToDecimal() == 0 ? 0 :
+                    decimal portionPrice = (dataRow["Portion"]).ConvertToDecimal() == 0 ? 0 :
                         (decimal.Divide((dataRow["Amount"]).ConvertToDecimal(), (dataRow["Portion"]).ConvertToDecimal()));
                     DataTable dtConvert = Torvoza.Vip.Agent.Generic.GetIntegralPolicy(this.vipCode,
-                        (dataRow["GoodsID"]).ConvertToString(), num);
+                        (dataRow["GoodsID"]).ConvertToString(), portionPrice);
                     if (dtConvert != null && dtConvert.Rows.Count > 0)
                     {
                         // convertTotal is the money needed per point, Score divided by Integral. A
@@ -460,7 +460,7 @@ namespace Dorvitec.PosOne
                             // Points are the counted amount divided by the money per point, times
                             // IntegralRate and the sign. For example, 100 counted at 10 per point
                             // with rate 1 gives 10 points.
-                            decimal num2 = decimal.Multiply(decimal.Divide(salesPresentsAmount, convertTotal),
+                            decimal points = decimal.Multiply(decimal.Divide(salesPresentsAmount, convertTotal),
                                 decimal.Multiply(decReceiveAmount, decimal.Multiply(this.IntegralRate, identifyChange)));
                             if (useRegionVipIntegral)
                             {
@@ -471,12 +471,12 @@ namespace Dorvitec.PosOne
                                 Decimal multiple = value.ConvertToDecimal();
                                 if (multiple != 0)
                                 {
-                                    num2 = num2 * multiple;
+                                    points = points * multiple;
                                 }
                             }
 
                             // Points are kept to two decimal places.
-                            dataRow["Integral"] = Math.Round((decimal)num2, 2);
+                            dataRow["Integral"] = Math.Round((decimal)points, 2);
                         }
 
                         // Once a row produces a non-zero balance, the exchange amount counts as

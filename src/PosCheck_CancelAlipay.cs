@@ -410,12 +410,12 @@ namespace Dorvitec.PosOne
             // a query.
             if (GenericObject.IsOffline == false)
             {
-                bool flag = false;
+                bool tradeFound = false;
                 using (DevExpress.Utils.WaitDialogForm waitDialog = new DevExpress.Utils.WaitDialogForm())
                 {
                     waitDialog.Caption = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35242);
 
-                    var out_Dt = Weixin.AliPayApi.Query(weixindt, ref flag);
+                    var out_Dt = Weixin.AliPayApi.Query(weixindt, ref tradeFound);
 
                     waitDialog.Caption = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35270);
 
@@ -425,7 +425,7 @@ namespace Dorvitec.PosOne
                     // Confirmation is refused unless the query succeeded and the returned trade
                     // number matches the one the cashier entered. The match ignores case. Setting
                     // Cancel keeps the confirmation form open.
-                    if (!flag || !tradeno.Equals(GenericObject.ConvertToString(e.Value), StringComparison.OrdinalIgnoreCase))
+                    if (!tradeFound || !tradeno.Equals(GenericObject.ConvertToString(e.Value), StringComparison.OrdinalIgnoreCase))
                     {
                         Utility.ShowMessage(string.Format(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(33426), e.Value), "");
                         e.Cancel = true;

@@ -19,67 +19,67 @@ namespace Dorvitec.PosOne
             {
                 // memberPrice is optional. Without it, member-price shares are neither read nor
                 // written.
-                bool flag = dtDetail.Columns.Contains("memberPrice");
-                decimal num = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift=1"));
-                decimal num2 = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift<>1"));
-                decimal num3 = flag ? Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", "isGift=1")) : 0M;
+                bool hasMemberPrice = dtDetail.Columns.Contains("memberPrice");
+                decimal giftTotal = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift=1"));
+                decimal nonGiftTotal = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift<>1"));
+                decimal giftMemberPrice = hasMemberPrice ? Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", "isGift=1")) : 0M;
                 // Only runs when the non-gift total does not exceed the absolute gift total. A
                 // zero non-gift total is excluded because it is the divisor in the share ratio.
-                if ((num2 <= System.Math.Abs(num)) && (num2 != 0M))
+                if ((nonGiftTotal <= System.Math.Abs(giftTotal)) && (nonGiftTotal != 0M))
                 {
                     // This temporary column must be removed before returning. If it is still on
                     // the table, the next Add throws DuplicateNameException.
                     dtDetail.Columns.Add("totalIntegralChange", typeof(decimal), "sum(subTotalIntegral)");
-                    decimal num4 = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalIntegralChange)", "isGift=1"));
-                    DataRow[] rowArray = dtDetail.Select("isGift<>1");
-                    decimal num5 = 0M;
-                    decimal num6 = 0M;
-                    decimal num7 = 0M;
-                    for (int i = 0; i < rowArray.Length; i++)
+                    decimal giftIntegralChange = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalIntegralChange)", "isGift=1"));
+                    DataRow[] nonGiftRows = dtDetail.Select("isGift<>1");
+                    decimal assignedTotal = 0M;
+                    decimal assignedMemberPrice = 0M;
+                    decimal assignedIntegralChange = 0M;
+                    for (int i = 0; i < nonGiftRows.Length; i++)
                     {
-                        DataRow row = rowArray[i];
-                        decimal num9 = Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
-                        decimal num10 = Regent.Generic.GenericObject.ConvertToDecimal(row["basicConversion"]);
-                        decimal num11 = Regent.Generic.GenericObject.ConvertToDecimal(row["unitRelation"]);
-                        int num12 = Regent.Generic.GenericObject.ConvertToInt(row["amount"]);
-                        if (i == (rowArray.Length - 1))
+                        DataRow row = nonGiftRows[i];
+                        decimal rowTotal = Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
+                        decimal basicConversion = Regent.Generic.GenericObject.ConvertToDecimal(row["basicConversion"]);
+                        decimal unitRelation = Regent.Generic.GenericObject.ConvertToDecimal(row["unitRelation"]);
+                        int quantity = Regent.Generic.GenericObject.ConvertToInt(row["amount"]);
+                        if (i == (nonGiftRows.Length - 1))
                         {
                             // The last row takes whatever the earlier rounded rows left over, so
                             // the row totals add up to exactly |gift total|. For example, 10.00
                             // over three equal one-unit rows gives 3.33, 3.33 and then 3.34.
-                            row["unitPrice"] = this.roundPos((System.Math.Abs(num) - num5) / ((decimal)num12));
-                            row["totalAmount"] = System.Math.Abs(num) - num5;
-                            if (flag)
+                            row["unitPrice"] = this.roundPos((System.Math.Abs(giftTotal) - assignedTotal) / ((decimal)quantity));
+                            row["totalAmount"] = System.Math.Abs(giftTotal) - assignedTotal;
+                            if (hasMemberPrice)
                             {
-                                row["memberPrice"] = System.Math.Abs(num3) - num6;
+                                row["memberPrice"] = System.Math.Abs(giftMemberPrice) - assignedMemberPrice;
                             }
-                            row["priceUnitPrimary"] = System.Math.Round((System.Math.Abs(num4) - num7) / ((decimal)num12), 4);
+                            row["priceUnitPrimary"] = System.Math.Round((System.Math.Abs(giftIntegralChange) - assignedIntegralChange) / ((decimal)quantity), 4);
                         }
                         else
                         {
-                            row["unitPrice"] = this.roundPos((num9 / num2) * System.Math.Abs(num) / ((decimal)num12));
+                            row["unitPrice"] = this.roundPos((rowTotal / nonGiftTotal) * System.Math.Abs(giftTotal) / ((decimal)quantity));
                             // The row total is rebuilt from the rounded unit price so that total =
                             // amount × unitPrice holds on every row except the last.
-                            row["totalAmount"] = System.Math.Round((decimal)(num12 * Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"])), 2);
-                            num5 += Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
-                            if (flag)
+                            row["totalAmount"] = System.Math.Round((decimal)(quantity * Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"])), 2);
+                            assignedTotal += Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
+                            if (hasMemberPrice)
                             {
-                                row["memberPrice"] = System.Math.Round(((num9 / num2) * System.Math.Abs(num3)), 2);
-                                num6 += Regent.Generic.GenericObject.ConvertToDecimal(row["memberPrice"]);
+                                row["memberPrice"] = System.Math.Round(((rowTotal / nonGiftTotal) * System.Math.Abs(giftMemberPrice)), 2);
+                                assignedMemberPrice += Regent.Generic.GenericObject.ConvertToDecimal(row["memberPrice"]);
                             }
-                            row["priceUnitPrimary"] = System.Math.Round(((num9 / num2) * System.Math.Abs(num4)) / ((decimal)num12), 4);
+                            row["priceUnitPrimary"] = System.Math.Round(((rowTotal / nonGiftTotal) * System.Math.Abs(giftIntegralChange)) / ((decimal)quantity), 4);
                             // Adds the unrounded share, so the last row's priceUnitPrimary is the
                             // exact remainder and does not carry the 4-place rounding of earlier
                             // rows.
-                            num7 += (num9 / num2) * System.Math.Abs(num4);
+                            assignedIntegralChange += (rowTotal / nonGiftTotal) * System.Math.Abs(giftIntegralChange);
                         }
-                        if (num10 != 0M)
+                        if (basicConversion != 0M)
                         {
                             // When basicConversion is zero, unitPriceBigUnit is left as it was
                             // rather than divided by zero.
-                            row["unitPriceBigUnit"] = this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]) / num10));
+                            row["unitPriceBigUnit"] = this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]) / basicConversion));
                         }
-                        row["unitPriceActual"] = this.getBalancePrice(row["unitPrice"], num11);
+                        row["unitPriceActual"] = this.getBalancePrice(row["unitPrice"], unitRelation);
                     }
                     dtDetail.Columns.Remove("totalIntegralChange");
                 }
@@ -94,61 +94,61 @@ namespace Dorvitec.PosOne
         {
             if ((this.originalBillParameters != null) && (Regent.Generic.GenericObject.ConvertToInt(this.originalBillParameters.Tables["POSParameter"].Rows[0]["ckIsIntegralWouldBack"]) != 0))
             {
-                bool flag = dtDetail.Columns.Contains("memberPrice");
-                decimal num = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift=1"));
-                decimal num2 = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift<>1"));
-                decimal num3 = flag ? Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", "isGift=1")) : 0M;
-                if ((num2 <= System.Math.Abs(num)) && (num2 != 0M))
+                bool hasMemberPrice = dtDetail.Columns.Contains("memberPrice");
+                decimal giftTotal = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift=1"));
+                decimal nonGiftTotal = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(totalAmount)", "isGift<>1"));
+                decimal giftMemberPrice = hasMemberPrice ? Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", "isGift=1")) : 0M;
+                if ((nonGiftTotal <= System.Math.Abs(giftTotal)) && (nonGiftTotal != 0M))
                 {
-                    int num6;
+                    int i;
                     DataRow row;
                     dtDetail.Columns.Add("totalIntegralChange", typeof(decimal), "sum(subTotalIntegral)");
-                    DataRow[] rowArray = dtDetail.Select("isGift=1");
-                    decimal num5 = 0M;
-                    for (num6 = 0; num6 < rowArray.Length; num6++)
+                    DataRow[] rows = dtDetail.Select("isGift=1");
+                    decimal assignedTotal = 0M;
+                    for (i = 0; i < rows.Length; i++)
                     {
-                        row = rowArray[num6];
-                        decimal num8 = Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
-                        decimal num9 = Regent.Generic.GenericObject.ConvertToDecimal(row["basicConversion"]);
-                        decimal num10 = Regent.Generic.GenericObject.ConvertToDecimal(row["unitRelation"]);
-                        int num11 = Regent.Generic.GenericObject.ConvertToInt(row["amount"]);
-                        if (num6 == (rowArray.Length - 1))
+                        row = rows[i];
+                        decimal rowTotal = Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
+                        decimal basicConversion = Regent.Generic.GenericObject.ConvertToDecimal(row["basicConversion"]);
+                        decimal unitRelation = Regent.Generic.GenericObject.ConvertToDecimal(row["unitRelation"]);
+                        int quantity = Regent.Generic.GenericObject.ConvertToInt(row["amount"]);
+                        if (i == (rows.Length - 1))
                         {
-                            row["unitPrice"] = this.roundPos((num2 - num5) / ((decimal)System.Math.Abs(num11)));
-                            row["totalAmount"] = num2 - num5;
+                            row["unitPrice"] = this.roundPos((nonGiftTotal - assignedTotal) / ((decimal)System.Math.Abs(quantity)));
+                            row["totalAmount"] = nonGiftTotal - assignedTotal;
                         }
                         else
                         {
-                            row["unitPrice"] = this.roundPos((num8 / num) * num2 / ((decimal)System.Math.Abs(num11)));
-                            row["totalAmount"] = System.Math.Round((decimal)(num11 * Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"])), 2);
-                            num5 += Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
+                            row["unitPrice"] = this.roundPos((rowTotal / giftTotal) * nonGiftTotal / ((decimal)System.Math.Abs(quantity)));
+                            row["totalAmount"] = System.Math.Round((decimal)(quantity * Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"])), 2);
+                            assignedTotal += Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
                         }
-                        if (num9 != 0M)
+                        if (basicConversion != 0M)
                         {
-                            row["unitPriceBigUnit"] = this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]) / num9));
+                            row["unitPriceBigUnit"] = this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]) / basicConversion));
                         }
-                        row["unitPriceActual"] = this.getBalancePrice(row["unitPrice"], num10);
+                        row["unitPriceActual"] = this.getBalancePrice(row["unitPrice"], unitRelation);
                     }
                     dtDetail.Columns.Remove("totalIntegralChange");
-                    rowArray = dtDetail.Select("isGift<>1");
-                    decimal num7 = 0M;
-                    for (num6 = 0; num6 < rowArray.Length; num6++)
+                    rows = dtDetail.Select("isGift<>1");
+                    decimal assignedMemberPrice = 0M;
+                    for (i = 0; i < rows.Length; i++)
                     {
-                        row = rowArray[num6];
-                        decimal num12 = Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
-                        if (num6 == (rowArray.Length - 1))
+                        row = rows[i];
+                        decimal rowTotal = Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
+                        if (i == (rows.Length - 1))
                         {
-                            if (flag)
+                            if (hasMemberPrice)
                             {
                                 // The last non-gift row absorbs the rounding left by earlier rows,
                                 // so memberPrice adds up to |gift memberPrice|.
-                                row["memberPrice"] = System.Math.Abs(num3) - num7;
+                                row["memberPrice"] = System.Math.Abs(giftMemberPrice) - assignedMemberPrice;
                             }
                         }
-                        else if (flag)
+                        else if (hasMemberPrice)
                         {
-                            row["memberPrice"] = System.Math.Round((decimal)((num12 / num2) * System.Math.Abs(num3)), 2);
-                            num7 += Regent.Generic.GenericObject.ConvertToDecimal(row["memberPrice"]);
+                            row["memberPrice"] = System.Math.Round((decimal)((rowTotal / nonGiftTotal) * System.Math.Abs(giftMemberPrice)), 2);
+                            assignedMemberPrice += Regent.Generic.GenericObject.ConvertToDecimal(row["memberPrice"]);
                         }
                     }
                 }
@@ -163,54 +163,54 @@ namespace Dorvitec.PosOne
         {
             if ((this.vipCode != string.Empty) && dtDetail.Columns.Contains("memberPrice"))
             {
-                decimal num = 0M;
+                decimal integralPerMemberPrice = 0M;
                 DataTable tableData = Torvoza.Fgs.Agent.Generic.GetTableData("select sum(integral) as integral,sum(memberPrice) as memberPrice from orderItem where isGift=0");
                 if ((tableData != null) && (tableData.Rows.Count > 0))
                 {
-                    num = Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["integral"]) / Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["memberPrice"]);
+                    integralPerMemberPrice = Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["integral"]) / Regent.Generic.GenericObject.ConvertToDecimal(tableData.Rows[0]["memberPrice"]);
                 }
-                decimal num2 = Torvoza.Vip.Agent.CustomerVip.GetIntegral(this.vipCode);
-                decimal num3 = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", ""));
+                decimal vipIntegral = Torvoza.Vip.Agent.CustomerVip.GetIntegral(this.vipCode);
+                decimal memberPriceTotal = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", ""));
                 // Acts only when the order uses points overall (negative memberPrice sum) and the
                 // member holds fewer than it needs.
-                if ((num3 < 0M) && (num2 < System.Math.Abs(num3)))
+                if ((memberPriceTotal < 0M) && (vipIntegral < System.Math.Abs(memberPriceTotal)))
                 {
-                    difIntegral = System.Math.Abs(num3) - num2;
-                    DataRow[] rowArray = dtDetail.Select("isGift=1");
-                    decimal num4 = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", "isGift=1"));
-                    decimal num5 = 0M;
-                    for (int i = 0; i < rowArray.Length; i++)
+                    difIntegral = System.Math.Abs(memberPriceTotal) - vipIntegral;
+                    DataRow[] giftRows = dtDetail.Select("isGift=1");
+                    decimal giftMemberPrice = Regent.Generic.GenericObject.ConvertToDecimal(dtDetail.Compute("sum(memberPrice)", "isGift=1"));
+                    decimal assignedShortfall = 0M;
+                    for (int i = 0; i < giftRows.Length; i++)
                     {
-                        decimal num7 = Regent.Generic.GenericObject.ConvertToDecimal(rowArray[i]["memberPrice"]);
-                        decimal num8 = 0M;
-                        if (i != (rowArray.Length - 1))
+                        decimal rowMemberPrice = Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["memberPrice"]);
+                        decimal rowShortfall = 0M;
+                        if (i != (giftRows.Length - 1))
                         {
                             // Each gift row takes a share of the shortfall in proportion to its
                             // memberPrice. For example, a need of -100, 60 points held and rows of
                             // -75 and -25 give shares 30 and 10, leaving -45 and -15.
-                            num8 = System.Math.Round((decimal)((num7 / num4) * difIntegral), 2);
-                            num5 += num8;
+                            rowShortfall = System.Math.Round((decimal)((rowMemberPrice / giftMemberPrice) * difIntegral), 2);
+                            assignedShortfall += rowShortfall;
                         }
                         else
                         {
-                            num8 = difIntegral - num5;
+                            rowShortfall = difIntegral - assignedShortfall;
                         }
-                        rowArray[i]["memberPrice"] = num7 + num8;
-                        rowArray[i]["totalAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(rowArray[i]["totalAmount"]) + System.Math.Round((decimal)(num * num8), 2);
-                        rowArray[i]["unitPrice"] = this.roundPos(Regent.Generic.GenericObject.ConvertToDecimal(rowArray[i]["totalAmount"]) / Regent.Generic.GenericObject.ConvertToDecimal(rowArray[i]["amount"]));
-                        rowArray[i]["unitPriceActual"] = rowArray[i]["unitPrice"];
-                        decimal num9 = 0M;
-                        if (Regent.Generic.GenericObject.ConvertToDecimal(rowArray[i]["basicConversion"]) != 0M)
+                        giftRows[i]["memberPrice"] = rowMemberPrice + rowShortfall;
+                        giftRows[i]["totalAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["totalAmount"]) + System.Math.Round((decimal)(integralPerMemberPrice * rowShortfall), 2);
+                        giftRows[i]["unitPrice"] = this.roundPos(Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["totalAmount"]) / Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["amount"]));
+                        giftRows[i]["unitPriceActual"] = giftRows[i]["unitPrice"];
+                        decimal unitPriceBigUnit = 0M;
+                        if (Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["basicConversion"]) != 0M)
                         {
-                            num9 = Regent.Generic.GenericObject.ConvertToDecimal(this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(rowArray[i]["unitPrice"]) / Regent.Generic.GenericObject.ConvertToDecimal(rowArray[i]["basicConversion"]))));
+                            unitPriceBigUnit = Regent.Generic.GenericObject.ConvertToDecimal(this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["unitPrice"]) / Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["basicConversion"]))));
                         }
-                        rowArray[i]["unitPriceBigUnit"] = num9;
+                        giftRows[i]["unitPriceBigUnit"] = unitPriceBigUnit;
                         // Adds the same rounded cash that went into this row's totalAmount, so the
                         // ref total stays in step with the rows.
-                        amount += System.Math.Round((decimal)(num * num8), 2);
-                        decimal balancePrice = Utility.GetBalancePrice(rowArray[i], GlobalRegent.GlobalRegentObject.ShopID, Regent.Generic.GenericObject.ConvertToString(rowArray[i]["itemID"]));
-                        rowArray[i]["priceUnitPrimary"] = System.Math.Round(balancePrice, 4);
-                        rowArray[i]["unitPriceActual"] = this.getBalancePrice(rowArray[i]["unitPrice"], rowArray[i]["unitRelation"]);
+                        amount += System.Math.Round((decimal)(integralPerMemberPrice * rowShortfall), 2);
+                        decimal balancePrice = Utility.GetBalancePrice(giftRows[i], GlobalRegent.GlobalRegentObject.ShopID, Regent.Generic.GenericObject.ConvertToString(giftRows[i]["itemID"]));
+                        giftRows[i]["priceUnitPrimary"] = System.Math.Round(balancePrice, 4);
+                        giftRows[i]["unitPriceActual"] = this.getBalancePrice(giftRows[i]["unitPrice"], giftRows[i]["unitRelation"]);
                     }
                 }
             }
@@ -244,22 +244,22 @@ namespace Dorvitec.PosOne
         {
             string options = "";
             options = this.getPriceRate();
-            decimal num = 0M;
-            string str2 = options.Trim();
-            string[] strArray = new string[] { "", "1", "2", "3", "4", "5", "6", "7" };
+            decimal result = 0M;
+            string rate = options.Trim();
+            string[] rates = new string[] { "", "1", "2", "3", "4", "5", "6", "7" };
             // A rate not in the list gives index -1, matches no case, and the price comes back as
             // 0.
-            switch (Array.IndexOf<string>(strArray, str2))
+            switch (Array.IndexOf<string>(rates, rate))
             {
                 case 0:
                 case 1:
                 case 2:
-                    num = System.Math.Round(unitPrice, 2, MidpointRounding.AwayFromZero);
+                    result = System.Math.Round(unitPrice, 2, MidpointRounding.AwayFromZero);
                     break;
 
                 case 3:
                     // Floor moves negative prices further from zero: -2.3 becomes -3.
-                    num = System.Math.Floor(unitPrice);
+                    result = System.Math.Floor(unitPrice);
                     break;
 
                 case 4:
@@ -268,42 +268,42 @@ namespace Dorvitec.PosOne
                         // An int cast truncates toward zero, so ±0.5 first rounds halves away from
                         // zero: 2.5 gives 3 and -2.5 gives -3. Values outside the Int32 range
                         // throw OverflowException.
-                        num = (decimal)((int)(unitPrice + Convert.ToDecimal(-0.5)));
+                        result = (decimal)((int)(unitPrice + Convert.ToDecimal(-0.5)));
                         break;
                     }
-                    num = (decimal)((int)(unitPrice + Convert.ToDecimal(0.5)));
+                    result = (decimal)((int)(unitPrice + Convert.ToDecimal(0.5)));
                     break;
 
                 case 5:
-                    num = System.Math.Ceiling(unitPrice);
+                    result = System.Math.Ceiling(unitPrice);
                     break;
 
                 case 6:
                     // Ceiling to one decimal place: 12.31 becomes 12.4. Case 7 floors instead:
                     // 12.39 becomes 12.3.
-                    num = System.Math.Ceiling((decimal)(unitPrice * Convert.ToDecimal(10))) / ((decimal)10);
+                    result = System.Math.Ceiling((decimal)(unitPrice * Convert.ToDecimal(10))) / ((decimal)10);
                     break;
 
                 case 7:
-                    num = System.Math.Floor((decimal)(unitPrice * Convert.ToDecimal(10))) / ((decimal)10);
+                    result = System.Math.Floor((decimal)(unitPrice * Convert.ToDecimal(10))) / ((decimal)10);
                     break;
             }
-            return num;
+            return result;
         }
 
         private decimal getBalancePrice(object totalAmount, object quantity)
         {
-            decimal num = 0M;
+            decimal price = 0M;
             // A zero quantity returns 0 instead of dividing.
             if (Regent.Generic.GenericObject.ConvertToDecimal(quantity) != 0M)
             {
-                num = Regent.Generic.GenericObject.ConvertToDecimal(totalAmount) / Regent.Generic.GenericObject.ConvertToDecimal(quantity);
+                price = Regent.Generic.GenericObject.ConvertToDecimal(totalAmount) / Regent.Generic.GenericObject.ConvertToDecimal(quantity);
             }
             else
             {
                 return 0M;
             }
-            return Regent.Generic.GenericObject.ConvertToDecimal(this.Round2(num));
+            return Regent.Generic.GenericObject.ConvertToDecimal(this.Round2(price));
         }
     }
 }
