@@ -124,20 +124,20 @@ namespace Dorvitec.PosOne
                 if (weixindt == null)
                 {
                     weixindt = new System.Data.DataTable();
-                    weixindt.Columns.Add("VPOSPARTNERID", System.Type.GetType("System.String"));
-                    weixindt.Columns.Add("VPOSWEIPAYKEY", System.Type.GetType("System.String"));
-                    weixindt.Columns.Add("VPOSALIPAYKEY", System.Type.GetType("System.String"));
-                    weixindt.Columns.Add("EALIPARTNERIDSTATUS", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VPOSPARTNERID", typeof(string));
+                    weixindt.Columns.Add("VPOSWEIPAYKEY", typeof(string));
+                    weixindt.Columns.Add("VPOSALIPAYKEY", typeof(string));
+                    weixindt.Columns.Add("EALIPARTNERIDSTATUS", typeof(string));
                     weixindt.Columns.Add("IPOSTIME", typeof(int));
-                    weixindt.Columns.Add("VOUTTRADENO", System.Type.GetType("System.String"));
-                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002), System.Type.GetType("System.String"));
-                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024), System.Type.GetType("System.String"));
-                    weixindt.Columns.Add("VMCHSERVERKEY", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VOUTTRADENO", typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35002), typeof(string));
+                    weixindt.Columns.Add(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35024), typeof(string));
+                    weixindt.Columns.Add("VMCHSERVERKEY", typeof(string));
                     weixindt.Columns.Add("DINVOICEDATE", typeof(DateTime));
-                    weixindt.Columns.Add("VINVOICENO", System.Type.GetType("System.String"));
-                    weixindt.Columns.Add("VTRADENO", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("VINVOICENO", typeof(string));
+                    weixindt.Columns.Add("VTRADENO", typeof(string));
                     weixindt.Columns.Add("IMONEY", typeof(int));
-                    weixindt.Columns.Add("ISHOPID", System.Type.GetType("System.String"));
+                    weixindt.Columns.Add("ISHOPID", typeof(string));
                 }
                 else
                 {

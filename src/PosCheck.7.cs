@@ -207,14 +207,14 @@ namespace Dorvitec.PosOne
                     }
                 }
 
-                string deviceType = ((object)Regent.Generic.GenericObject.GetRegeditValue("DeviceType", "0")).ToString().Trim();//读取客户显示器类型
+                string deviceType = Regent.Generic.GenericObject.GetRegeditValue("DeviceType", "0").ToString().Trim();//读取客户显示器类型
                 if (deviceType != "" && deviceType != "0")
                 {
                     if (deviceType == CodeOption.BCEL) { pio = new PosIO.BS_D808(); }
                     else if (deviceType == "1") { pio = new PosIO.ZT314(); }
                     else if (deviceType == CodeOption.XIRE) { pio = new PosIO.PDVFD8C(); }
                     else if (deviceType == CodeOption.SQI) { pio = new PosIO.PD1800(); }
-                    string comPort = ((object)Regent.Generic.GenericObject.GetRegeditValue("DisplayPort", "0")).ToString().Trim();//读取客户显示器端口号
+                    string comPort = Regent.Generic.GenericObject.GetRegeditValue("DisplayPort", "0").ToString().Trim();//读取客户显示器端口号
                     // A blank port falls back to COM1, e.g. "3" gives "COM3".
                     if (comPort == "") { comPort = "1"; }
                     pio.CommPort = "COM" + comPort.Trim();

@@ -476,7 +476,7 @@ namespace Dorvitec.PosOne
                             }
 
                             // Points are kept to two decimal places.
-                            dataRow["Integral"] = Math.Round((decimal)points, 2);
+                            dataRow["Integral"] = Math.Round(points, 2);
                         }
 
                         // Once a row produces a non-zero balance, the exchange amount counts as

@@ -121,7 +121,7 @@ namespace Dorvitec.PosOne
                 responseReturn.BuyerLogonId = refundResult.response.buyer_logon_id;
                 requestReturn = new Taobao.AlipayAcquireRefundRequest();
                 requestReturn.OutTradeNo = content.out_trade_no;
-                requestReturn.RefundAmount = (decimal)GenericObject.ConvertToDecimal(content.refund_amount);
+                requestReturn.RefundAmount = GenericObject.ConvertToDecimal(content.refund_amount);
                 //已经成功清算 
                 waitDialog.Caption = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(33106);
                 waitDialog.Close();
@@ -362,7 +362,7 @@ namespace Dorvitec.PosOne
                     if (string.IsNullOrEmpty(GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)])) || string.IsNullOrEmpty(GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056)])))
                     {
                         var confirmtimestr = _RegentGeneric.GetOptions(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35190));
-                        int confirmtime = (int)GenericObject.ConvertToInt(confirmtimestr);
+                        int confirmtime = GenericObject.ConvertToInt(confirmtimestr);
                         // Defaults to 28 seconds when the option is missing, zero or negative.
                         if (confirmtime <= 0) confirmtime = 28;
 

@@ -47,27 +47,27 @@ namespace Dorvitec.PosOne
                             // The last row takes whatever the earlier rounded rows left over, so
                             // the row totals add up to exactly |gift total|. For example, 10.00
                             // over three equal one-unit rows gives 3.33, 3.33 and then 3.34.
-                            row["unitPrice"] = this.roundPos((System.Math.Abs(giftTotal) - assignedTotal) / ((decimal)quantity));
+                            row["unitPrice"] = this.roundPos((System.Math.Abs(giftTotal) - assignedTotal) / quantity);
                             row["totalAmount"] = System.Math.Abs(giftTotal) - assignedTotal;
                             if (hasMemberPrice)
                             {
                                 row["memberPrice"] = System.Math.Abs(giftMemberPrice) - assignedMemberPrice;
                             }
-                            row["priceUnitPrimary"] = System.Math.Round((System.Math.Abs(giftIntegralChange) - assignedIntegralChange) / ((decimal)quantity), 4);
+                            row["priceUnitPrimary"] = System.Math.Round((System.Math.Abs(giftIntegralChange) - assignedIntegralChange) / quantity, 4);
                         }
                         else
                         {
-                            row["unitPrice"] = this.roundPos((rowTotal / nonGiftTotal) * System.Math.Abs(giftTotal) / ((decimal)quantity));
+                            row["unitPrice"] = this.roundPos((rowTotal / nonGiftTotal) * System.Math.Abs(giftTotal) / quantity);
                             // The row total is rebuilt from the rounded unit price so that total =
                             // amount × unitPrice holds on every row except the last.
-                            row["totalAmount"] = System.Math.Round((decimal)(quantity * Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"])), 2);
+                            row["totalAmount"] = System.Math.Round(quantity * Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]), 2);
                             assignedTotal += Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
                             if (hasMemberPrice)
                             {
                                 row["memberPrice"] = System.Math.Round(((rowTotal / nonGiftTotal) * System.Math.Abs(giftMemberPrice)), 2);
                                 assignedMemberPrice += Regent.Generic.GenericObject.ConvertToDecimal(row["memberPrice"]);
                             }
-                            row["priceUnitPrimary"] = System.Math.Round(((rowTotal / nonGiftTotal) * System.Math.Abs(giftIntegralChange)) / ((decimal)quantity), 4);
+                            row["priceUnitPrimary"] = System.Math.Round(((rowTotal / nonGiftTotal) * System.Math.Abs(giftIntegralChange)) / quantity, 4);
                             // Adds the unrounded share, so the last row's priceUnitPrimary is the
                             // exact remainder and does not carry the 4-place rounding of earlier
                             // rows.
@@ -77,7 +77,7 @@ namespace Dorvitec.PosOne
                         {
                             // When basicConversion is zero, unitPriceBigUnit is left as it was
                             // rather than divided by zero.
-                            row["unitPriceBigUnit"] = this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]) / basicConversion));
+                            row["unitPriceBigUnit"] = this.Round2(Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]) / basicConversion);
                         }
                         row["unitPriceActual"] = this.getBalancePrice(row["unitPrice"], unitRelation);
                     }
@@ -114,18 +114,18 @@ namespace Dorvitec.PosOne
                         int quantity = Regent.Generic.GenericObject.ConvertToInt(row["amount"]);
                         if (i == (rows.Length - 1))
                         {
-                            row["unitPrice"] = this.roundPos((nonGiftTotal - assignedTotal) / ((decimal)System.Math.Abs(quantity)));
+                            row["unitPrice"] = this.roundPos((nonGiftTotal - assignedTotal) / System.Math.Abs(quantity));
                             row["totalAmount"] = nonGiftTotal - assignedTotal;
                         }
                         else
                         {
-                            row["unitPrice"] = this.roundPos((rowTotal / giftTotal) * nonGiftTotal / ((decimal)System.Math.Abs(quantity)));
-                            row["totalAmount"] = System.Math.Round((decimal)(quantity * Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"])), 2);
+                            row["unitPrice"] = this.roundPos((rowTotal / giftTotal) * nonGiftTotal / System.Math.Abs(quantity));
+                            row["totalAmount"] = System.Math.Round(quantity * Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]), 2);
                             assignedTotal += Regent.Generic.GenericObject.ConvertToDecimal(row["totalAmount"]);
                         }
                         if (basicConversion != 0M)
                         {
-                            row["unitPriceBigUnit"] = this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]) / basicConversion));
+                            row["unitPriceBigUnit"] = this.Round2(Regent.Generic.GenericObject.ConvertToDecimal(row["unitPrice"]) / basicConversion);
                         }
                         row["unitPriceActual"] = this.getBalancePrice(row["unitPrice"], unitRelation);
                     }
@@ -147,7 +147,7 @@ namespace Dorvitec.PosOne
                         }
                         else if (hasMemberPrice)
                         {
-                            row["memberPrice"] = System.Math.Round((decimal)((rowTotal / nonGiftTotal) * System.Math.Abs(giftMemberPrice)), 2);
+                            row["memberPrice"] = System.Math.Round((rowTotal / nonGiftTotal) * System.Math.Abs(giftMemberPrice), 2);
                             assignedMemberPrice += Regent.Generic.GenericObject.ConvertToDecimal(row["memberPrice"]);
                         }
                     }
@@ -188,7 +188,7 @@ namespace Dorvitec.PosOne
                             // Each gift row takes a share of the shortfall in proportion to its
                             // memberPrice. For example, a need of -100, 60 points held and rows of
                             // -75 and -25 give shares 30 and 10, leaving -45 and -15.
-                            rowShortfall = System.Math.Round((decimal)((rowMemberPrice / giftMemberPrice) * difIntegral), 2);
+                            rowShortfall = System.Math.Round((rowMemberPrice / giftMemberPrice) * difIntegral, 2);
                             assignedShortfall += rowShortfall;
                         }
                         else
@@ -196,18 +196,18 @@ namespace Dorvitec.PosOne
                             rowShortfall = difIntegral - assignedShortfall;
                         }
                         giftRows[i]["memberPrice"] = rowMemberPrice + rowShortfall;
-                        giftRows[i]["totalAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["totalAmount"]) + System.Math.Round((decimal)(integralPerMemberPrice * rowShortfall), 2);
+                        giftRows[i]["totalAmount"] = Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["totalAmount"]) + System.Math.Round(integralPerMemberPrice * rowShortfall, 2);
                         giftRows[i]["unitPrice"] = this.roundPos(Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["totalAmount"]) / Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["amount"]));
                         giftRows[i]["unitPriceActual"] = giftRows[i]["unitPrice"];
                         decimal unitPriceBigUnit = 0M;
                         if (Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["basicConversion"]) != 0M)
                         {
-                            unitPriceBigUnit = Regent.Generic.GenericObject.ConvertToDecimal(this.Round2((decimal)(Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["unitPrice"]) / Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["basicConversion"]))));
+                            unitPriceBigUnit = Regent.Generic.GenericObject.ConvertToDecimal(this.Round2(Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["unitPrice"]) / Regent.Generic.GenericObject.ConvertToDecimal(giftRows[i]["basicConversion"])));
                         }
                         giftRows[i]["unitPriceBigUnit"] = unitPriceBigUnit;
                         // Adds the same rounded cash that went into this row's totalAmount, so the
                         // ref total stays in step with the rows.
-                        amount += System.Math.Round((decimal)(integralPerMemberPrice * rowShortfall), 2);
+                        amount += System.Math.Round(integralPerMemberPrice * rowShortfall, 2);
                         decimal balancePrice = Utility.GetBalancePrice(giftRows[i], GlobalRegent.GlobalRegentObject.ShopID, Regent.Generic.GenericObject.ConvertToString(giftRows[i]["itemID"]));
                         giftRows[i]["priceUnitPrimary"] = System.Math.Round(balancePrice, 4);
                         giftRows[i]["unitPriceActual"] = this.getBalancePrice(giftRows[i]["unitPrice"], giftRows[i]["unitRelation"]);
@@ -268,10 +268,10 @@ namespace Dorvitec.PosOne
                         // An int cast truncates toward zero, so ±0.5 first rounds halves away from
                         // zero: 2.5 gives 3 and -2.5 gives -3. Values outside the Int32 range
                         // throw OverflowException.
-                        result = (decimal)((int)(unitPrice + Convert.ToDecimal(-0.5)));
+                        result = (int)(unitPrice + Convert.ToDecimal(-0.5));
                         break;
                     }
-                    result = (decimal)((int)(unitPrice + Convert.ToDecimal(0.5)));
+                    result = (int)(unitPrice + Convert.ToDecimal(0.5));
                     break;
 
                 case 5:
@@ -281,11 +281,11 @@ namespace Dorvitec.PosOne
                 case 6:
                     // Ceiling to one decimal place: 12.31 becomes 12.4. Case 7 floors instead:
                     // 12.39 becomes 12.3.
-                    result = System.Math.Ceiling((decimal)(unitPrice * Convert.ToDecimal(10))) / ((decimal)10);
+                    result = System.Math.Ceiling(unitPrice * Convert.ToDecimal(10)) / 10M;
                     break;
 
                 case 7:
-                    result = System.Math.Floor((decimal)(unitPrice * Convert.ToDecimal(10))) / ((decimal)10);
+                    result = System.Math.Floor(unitPrice * Convert.ToDecimal(10)) / 10M;
                     break;
             }
             return result;
