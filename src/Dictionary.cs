@@ -353,7 +353,7 @@ namespace Dorvitec.PosOne
                
             }
 
-            // 收银窗口（PosCheck.filldata）按 PayWayID、PayWayName 与各付款标志读这张表。
+            // 收银窗口（PosCheck.FillPaymentData）按 PayWayID、PayWayName 与各付款标志读这张表。
             PayWayColumns.Add(dt);
 
             return dt;

@@ -1,6 +1,6 @@
 namespace Dorvitec.PosOne
 {
-    // 收银窗口付款方式表（Dictionary.GetDictPaywayDt 给出、PosCheck.filldata 绑定到表格）的列名与收银用到的代码。
+    // 收银窗口付款方式表（Dictionary.GetDictPaywayDt 给出、PosCheck.FillPaymentData 绑定到表格）的列名与收银用到的代码。
     // 各部分在不同名字下读同一张表，这里把它们指向同一列。
 
     /// <summary>
