@@ -6,7 +6,7 @@ namespace Dorvitec.PosOne
 {
     public partial class PosCheck : Regent.Windows.FormDialogRegent
     {
-        // 各部分用到、PosCheck.10.cs 的控件区没有声明的控件
+        // 各部分用到、PosCheck.Fields.cs 的控件区没有声明的控件
         private ButtonDorvitec btnWebPayment;
         private ButtonDorvitec btnReduceIntegral;
         private ButtonDorvitec btnBankCard;

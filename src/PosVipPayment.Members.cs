@@ -5,7 +5,7 @@ using Regent.Generic;
 namespace Dorvitec.PosOne
 {
     /// <summary>
-    /// 收银窗口（PosCheck.8.cs 的 PaymentForm）按名字经反射读写的会员卡付款窗口成员：付款明细表、原单的会员付款、
+    /// 收银窗口（PosCheck.PaymentDialogs.cs 的 PaymentForm）按名字经反射读写的会员卡付款窗口成员：付款明细表、原单的会员付款、
     /// 付款金额、是否清除输入，以及积分赠送事件。
     /// </summary>
     public partial class PosVipPayment
