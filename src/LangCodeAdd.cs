@@ -7,7 +7,7 @@ namespace Dorvitec.PosOne.Resource
     /// </summary>
     public static class LangCodeAdd
     {
-        public static string XXaMZv3wGB(string key)
+        public static string GetText(string key)
         {
             return LanguageManager.GetLanguage(key);
         }

@@ -123,115 +123,115 @@ namespace Dorvitec.PosOne
 			gridView1.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;
 			gridView1.OptionsView.ShowColumnHeaders = true;
 
-			colId.Caption = LangCodeAdd.XXaMZv3wGB("WRT_日结Id");
+			colId.Caption = LangCodeAdd.GetText("WRT_日结Id");
 			colId.FieldName = "Id";
 			colId.VisibleIndex = 0;
 
-			colStorageId.Caption = LangCodeAdd.XXaMZv3wGB("WRT_仓库Id");
+			colStorageId.Caption = LangCodeAdd.GetText("WRT_仓库Id");
 			colStorageId.FieldName = "StorageId";
 			colStorageId.VisibleIndex = 1;
 
-			colFillerId.Caption = LangCodeAdd.XXaMZv3wGB("WRT_制单人Id");
+			colFillerId.Caption = LangCodeAdd.GetText("WRT_制单人Id");
 			colFillerId.FieldName = "FillerId";
 			colFillerId.VisibleIndex = 2;
 
-			colStartTime.Caption = LangCodeAdd.XXaMZv3wGB("WRT_开始时间");
+			colStartTime.Caption = LangCodeAdd.GetText("WRT_开始时间");
 			colStartTime.FieldName = "StartTime";
 			colStartTime.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			colStartTime.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			colStartTime.GroupFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			colStartTime.GroupFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-			colStartTime.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colStartTime.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colStartTime.VisibleIndex = 3;
 
-			colEndTime.Caption = LangCodeAdd.XXaMZv3wGB("WRT_结束时间");
+			colEndTime.Caption = LangCodeAdd.GetText("WRT_结束时间");
 			colEndTime.FieldName = "EndTime";
 			colEndTime.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			colEndTime.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			colEndTime.GroupFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			colEndTime.GroupFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-			colEndTime.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colEndTime.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colEndTime.VisibleIndex = 4;
 
-			colSurplusTotalQuantity.Caption = LangCodeAdd.XXaMZv3wGB("WRT_上期结存数量");
+			colSurplusTotalQuantity.Caption = LangCodeAdd.GetText("WRT_上期结存数量");
 			colSurplusTotalQuantity.FieldName = "SurplusTotalQuantity";
 			colSurplusTotalQuantity.DisplayFormat.FormatString = "n6";
 			colSurplusTotalQuantity.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colSurplusTotalQuantity.GroupFormat.FormatString = "n6";
 			colSurplusTotalQuantity.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colSurplusTotalQuantity.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colSurplusTotalQuantity.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colSurplusTotalQuantity.VisibleIndex = 5;
 
-			colSurplusTotalAmount.Caption = LangCodeAdd.XXaMZv3wGB("WRT_上期结存余额");
+			colSurplusTotalAmount.Caption = LangCodeAdd.GetText("WRT_上期结存余额");
 			colSurplusTotalAmount.FieldName = "SurplusTotalAmount";
 			colSurplusTotalAmount.DisplayFormat.FormatString = "n2";
 			colSurplusTotalAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colSurplusTotalAmount.GroupFormat.FormatString = "n2";
 			colSurplusTotalAmount.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colSurplusTotalAmount.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colSurplusTotalAmount.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colSurplusTotalAmount.VisibleIndex = 6;
 
-			colPurchasePayAmount.Caption = LangCodeAdd.XXaMZv3wGB("WRT_采购付款金额");
+			colPurchasePayAmount.Caption = LangCodeAdd.GetText("WRT_采购付款金额");
 			colPurchasePayAmount.FieldName = "PurchasePayAmount";
 			colPurchasePayAmount.DisplayFormat.FormatString = "n2";
 			colPurchasePayAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colPurchasePayAmount.GroupFormat.FormatString = "n2";
 			colPurchasePayAmount.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colPurchasePayAmount.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colPurchasePayAmount.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colPurchasePayAmount.VisibleIndex = 7;
 
-			colRetailOrderAmount.Caption = LangCodeAdd.XXaMZv3wGB("WRT_零售接单金额");
+			colRetailOrderAmount.Caption = LangCodeAdd.GetText("WRT_零售接单金额");
 			colRetailOrderAmount.FieldName = "RetailOrderAmount";
 			colRetailOrderAmount.DisplayFormat.FormatString = "n2";
 			colRetailOrderAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colRetailOrderAmount.GroupFormat.FormatString = "n2";
 			colRetailOrderAmount.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colRetailOrderAmount.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colRetailOrderAmount.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colRetailOrderAmount.VisibleIndex = 8;
 
-			colStoreSalesAmount.Caption = LangCodeAdd.XXaMZv3wGB("WRT_门店销售金额");
+			colStoreSalesAmount.Caption = LangCodeAdd.GetText("WRT_门店销售金额");
 			colStoreSalesAmount.FieldName = "StoreSalesAmount";
 			colStoreSalesAmount.DisplayFormat.FormatString = "n2";
 			colStoreSalesAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colStoreSalesAmount.GroupFormat.FormatString = "n2";
 			colStoreSalesAmount.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colStoreSalesAmount.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colStoreSalesAmount.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colStoreSalesAmount.VisibleIndex = 9;
 
-			colRequisitionTotalAmount.Caption = LangCodeAdd.XXaMZv3wGB("WRT_领用金额合计");
+			colRequisitionTotalAmount.Caption = LangCodeAdd.GetText("WRT_领用金额合计");
 			colRequisitionTotalAmount.FieldName = "RequisitionTotalAmount";
 			colRequisitionTotalAmount.DisplayFormat.FormatString = "n2";
 			colRequisitionTotalAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colRequisitionTotalAmount.GroupFormat.FormatString = "n2";
 			colRequisitionTotalAmount.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colRequisitionTotalAmount.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colRequisitionTotalAmount.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colRequisitionTotalAmount.VisibleIndex = 10;
 
-			colDecomposeTotalAmount.Caption = LangCodeAdd.XXaMZv3wGB("WRT_报损金额合计");
+			colDecomposeTotalAmount.Caption = LangCodeAdd.GetText("WRT_报损金额合计");
 			colDecomposeTotalAmount.FieldName = "DecomposeTotalAmount";
 			colDecomposeTotalAmount.DisplayFormat.FormatString = "n2";
 			colDecomposeTotalAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colDecomposeTotalAmount.GroupFormat.FormatString = "n2";
 			colDecomposeTotalAmount.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colDecomposeTotalAmount.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colDecomposeTotalAmount.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colDecomposeTotalAmount.VisibleIndex = 11;
 
-			colSettlementTotalQuantity.Caption = LangCodeAdd.XXaMZv3wGB("WRT_本期结存数量");
+			colSettlementTotalQuantity.Caption = LangCodeAdd.GetText("WRT_本期结存数量");
 			colSettlementTotalQuantity.FieldName = "SettlementTotalQuantity";
 			colSettlementTotalQuantity.DisplayFormat.FormatString = "n6";
 			colSettlementTotalQuantity.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colSettlementTotalQuantity.GroupFormat.FormatString = "n6";
 			colSettlementTotalQuantity.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colSettlementTotalQuantity.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colSettlementTotalQuantity.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colSettlementTotalQuantity.VisibleIndex = 12;
 
-			colSettlementTotalAmount.Caption = LangCodeAdd.XXaMZv3wGB("WRT_本期结存余额");
+			colSettlementTotalAmount.Caption = LangCodeAdd.GetText("WRT_本期结存余额");
 			colSettlementTotalAmount.FieldName = "SettlementTotalAmount";
 			colSettlementTotalAmount.DisplayFormat.FormatString = "n2";
 			colSettlementTotalAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			colSettlementTotalAmount.GroupFormat.FormatString = "n2";
 			colSettlementTotalAmount.GroupFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-			colSettlementTotalAmount.SummaryItem.DisplayFormat = LangCodeAdd.XXaMZv3wGB("baaks3FW5WND8gJLAhRA");
+			colSettlementTotalAmount.SummaryItem.DisplayFormat = LangCodeAdd.GetText("baaks3FW5WND8gJLAhRA");
 			colSettlementTotalAmount.VisibleIndex = 13;
 
 			this.ClientSize = new System.Drawing.Size(800, 400);
