@@ -44,8 +44,8 @@ namespace Dorvitec.PosOne
         private void btnOK_Click(object sender, EventArgs e)
         {
             DataTable dataSource = this.dataGridGoods.DataSource as DataTable;
-            DataRow[] rowArray = dataSource.Select("IsSelected = true");
-            if (rowArray.Length > 0)
+            DataRow[] selectedRows = dataSource.Select("IsSelected = true");
+            if (selectedRows.Length > 0)
             {
                 // The single-item rule counts ticked rows, not units, so one row with a quantity
                 // of 3 still passes.
@@ -63,41 +63,41 @@ namespace Dorvitec.PosOne
                     {
                         // The share test compares the selected lines' current RealPay against the
                         // whole sale's RealPay, both read before any line is repriced below.
-                        decimal sumCreditRatio = GenericObject.ConvertToDecimal(this.dsSource.Tables["tblPosSalesDetail"].Compute("sum(RealPay)", ""));
-                        decimal savingValue = GenericObject.ConvertToDecimal(dataSource.Compute("sum(RealPay)", "IsSelected = true"));
-                        decimal num3 = 0M;
+                        decimal saleRealPayTotal = GenericObject.ConvertToDecimal(this.dsSource.Tables["tblPosSalesDetail"].Compute("sum(RealPay)", ""));
+                        decimal selectedRealPayTotal = GenericObject.ConvertToDecimal(dataSource.Compute("sum(RealPay)", "IsSelected = true"));
+                        decimal selectedShare = 0M;
                         // A sale whose lines sum to zero leaves the share at 0, so the share limit
                         // never blocks it.
-                        if (sumCreditRatio != 0M)
+                        if (saleRealPayTotal != 0M)
                         {
                             // Example: selected lines paying 30 out of a sale of 120 give a share
                             // of 0.25, which passes only when PerExchange is at least 0.25.
-                            num3 = savingValue / sumCreditRatio;
+                            selectedShare = selectedRealPayTotal / saleRealPayTotal;
                         }
-                        if (num3 > this.perExchange)
+                        if (selectedShare > this.perExchange)
                         {
                             Regent.Common.Utility.ShowMessage(base.GetCaption("IntegralExchangeOverflow"), base.GetCaption("osi"));
                             return;
                         }
                     }
-                    foreach (DataRow row in rowArray)
+                    foreach (DataRow selectedRow in selectedRows)
                     {
                         // Index holds the row's position in tblPosSalesDetail from GetSourceData,
                         // so the detail table must not be reordered or have rows removed while the
                         // dialog is open.
-                        int num4 = GenericObject.ConvertToInt(row["Index"]);
-                        DataRow row2 = this.dsSource.Tables["tblPosSalesDetail"].Rows[num4];
-                        row2["RealPay"] = Utility.GetDiscountPriceByOptions(GenericObject.ConvertToDecimal(row["CreditRatio"]));
-                        row2["SalesMoney"] = row2["RealPay"];
-                        decimal num5 = GenericObject.ConvertToDecimal(row2["UnitCoefficientTxt"]);
+                        int detailIndex = GenericObject.ConvertToInt(selectedRow["Index"]);
+                        DataRow detailRow = this.dsSource.Tables["tblPosSalesDetail"].Rows[detailIndex];
+                        detailRow["RealPay"] = Utility.GetDiscountPriceByOptions(GenericObject.ConvertToDecimal(selectedRow["CreditRatio"]));
+                        detailRow["SalesMoney"] = detailRow["RealPay"];
+                        decimal unitCoefficient = GenericObject.ConvertToDecimal(detailRow["UnitCoefficientTxt"]);
                         // A zero UnitCoefficientTxt gives a discount of 0 instead of dividing by
                         // zero.
-                        row2["Discount"] = Utility.GetDiscountDigitByOptions((num5 == 0M) ? 0M : (GenericObject.ConvertToDecimal(row2["RealPay"]) / num5));
+                        detailRow["Discount"] = Utility.GetDiscountDigitByOptions((unitCoefficient == 0M) ? 0M : (GenericObject.ConvertToDecimal(detailRow["RealPay"]) / unitCoefficient));
                         // Option is the quantity times the new points price, so 2 units at 50
                         // store 100.
-                        row2["Option"] = GenericObject.ConvertToInt(row2["AssistQuantity"]) * GenericObject.ConvertToDecimal(row2["RealPay"]);
-                        row2["BalanceMoney"] = Utility.GetDpDiscount(row2["RealPay"], row2["DpRate"]);
-                        row2["BasicMoney"] = row2["RealPay"];
+                        detailRow["Option"] = GenericObject.ConvertToInt(detailRow["AssistQuantity"]) * GenericObject.ConvertToDecimal(detailRow["RealPay"]);
+                        detailRow["BalanceMoney"] = Utility.GetDpDiscount(detailRow["RealPay"], detailRow["DpRate"]);
+                        detailRow["BasicMoney"] = detailRow["RealPay"];
                     }
                     base.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
@@ -118,20 +118,20 @@ namespace Dorvitec.PosOne
         {
             if (this.gridViewGoods.RowCount > 0)
             {
-                bool flag = GenericObject.ConvertToBoolean(e.Value);
-                string str = GenericObject.ConvertToString(this.gridViewGoods.GetRowCellValue(e.RowHandle, "IntegralTxt")).Trim();
+                bool isSelected = GenericObject.ConvertToBoolean(e.Value);
+                string goodsCode = GenericObject.ConvertToString(this.gridViewGoods.GetRowCellValue(e.RowHandle, "IntegralTxt")).Trim();
                 // Quotes in the code are doubled so the filter expression stays valid; a code with
                 // no match yields 0 and leaves the total unchanged.
-                decimal num = GenericObject.ConvertToDecimal(this.dsSource.Tables["tblPosIntegralExchange"].Compute("max(CreditRatio)", string.Format("ExchangeGoodsCode = '{0}'", str.Replace("'", "''"))));
+                decimal maxCreditRatio = GenericObject.ConvertToDecimal(this.dsSource.Tables["tblPosIntegralExchange"].Compute("max(CreditRatio)", string.Format("ExchangeGoodsCode = '{0}'", goodsCode.Replace("'", "''"))));
                 // Example: 3 units at a CreditRatio of 20 add or remove 60 points.
-                decimal num2 = GenericObject.ConvertToInt(this.gridViewGoods.GetRowCellValue(e.RowHandle, "AssistQuantity")) * num;
-                if (flag)
+                decimal rowIntegral = GenericObject.ConvertToInt(this.gridViewGoods.GetRowCellValue(e.RowHandle, "AssistQuantity")) * maxCreditRatio;
+                if (isSelected)
                 {
-                    this.exchangeIntegral += num2;
+                    this.exchangeIntegral += rowIntegral;
                 }
                 else
                 {
-                    this.exchangeIntegral -= num2;
+                    this.exchangeIntegral -= rowIntegral;
                 }
             }
         }
@@ -162,24 +162,24 @@ namespace Dorvitec.PosOne
             table.Columns.Add("Option", typeof(decimal)).Expression = "RealPay/AssistQuantity";
             table.Columns.Add("Index", typeof(int));
             table.Columns.Add("CreditRatio", typeof(decimal));
-            DataTable table2 = this.dsSource.Tables["tblPosSalesDetail"];
-            for (int i = 0; i < table2.Rows.Count; i++)
+            DataTable salesDetail = this.dsSource.Tables["tblPosSalesDetail"];
+            for (int i = 0; i < salesDetail.Rows.Count; i++)
             {
-                DataRow row = table2.Rows[i];
-                string str = GenericObject.ConvertToString(row["GoodsCode"]).Trim();
+                DataRow detailRow = salesDetail.Rows[i];
+                string goodsCode = GenericObject.ConvertToString(detailRow["GoodsCode"]).Trim();
                 // Only the first matching exchange row supplies CreditRatio here, while the tick
                 // handler uses the maximum, so duplicate codes can give different figures.
-                DataRow dataRowByDataTableSelect = GenericObject.GetDataRowByDataTableSelect(this.dsSource.Tables["tblPosIntegralExchange"], "ExchangeGoodsCode = '" + str.Replace("'", "''") + "'");
-                if (dataRowByDataTableSelect != null)
+                DataRow exchangeRow = GenericObject.GetDataRowByDataTableSelect(this.dsSource.Tables["tblPosIntegralExchange"], "ExchangeGoodsCode = '" + goodsCode.Replace("'", "''") + "'");
+                if (exchangeRow != null)
                 {
-                    DataRow row3 = table.NewRow();
-                    row3["GoodsTxt"] = row["GoodsTxt"];
-                    row3["IntegralTxt"] = row["GoodsCode"];
-                    row3["RealPay"] = row["RealPay"];
-                    row3["AssistQuantity"] = row["AssistQuantity"];
-                    row3["CreditRatio"] = dataRowByDataTableSelect["CreditRatio"];
-                    row3["Index"] = i;
-                    table.Rows.Add(row3);
+                    DataRow gridRow = table.NewRow();
+                    gridRow["GoodsTxt"] = detailRow["GoodsTxt"];
+                    gridRow["IntegralTxt"] = detailRow["GoodsCode"];
+                    gridRow["RealPay"] = detailRow["RealPay"];
+                    gridRow["AssistQuantity"] = detailRow["AssistQuantity"];
+                    gridRow["CreditRatio"] = exchangeRow["CreditRatio"];
+                    gridRow["Index"] = i;
+                    table.Rows.Add(gridRow);
                 }
             }
             return table;
