@@ -29,7 +29,7 @@ namespace Dorvitec.PosTwo
     {
         private int _editingRowHandle;
         private GridColumn _focusedColumn;
-        private DataRow _focusedRowDataRowView;
+        private DataRow _focusedDataRow;
         private int _focusedRowTotalCount;
         private DataGridViewDorvitec _goodsColorSizeGrid;
         private GridView _goodsColorSizeGridView;
@@ -319,10 +319,10 @@ namespace Dorvitec.PosTwo
         private void BindComboBoxDataSource(object sender, EventArgs e)
         {
             this._editingRowHandle = this._goodsColorSizeGridView.FocusedRowHandle;
-            string str = this._goodsColorSizeGridView.EditingValue.ToString().Trim();
-            string[] strArray = str.Split(new char[] { ' ' });
-            string str2 = strArray[0];
-            this._goodsColorSizeGridView.EditingValue = str2;
+            string editingText = this._goodsColorSizeGridView.EditingValue.ToString().Trim();
+            string[] parts = editingText.Split(new char[] { ' ' });
+            string colorId = parts[0];
+            this._goodsColorSizeGridView.EditingValue = colorId;
         }
 
         private void Detail_Load(object sender, EventArgs e)
@@ -406,29 +406,29 @@ namespace Dorvitec.PosTwo
                     return;
                 }
             }
-            string str2;
-            string str3;
+            string colorId;
+            string sizeId;
             // Colour edits take only the id before the first space, then look for another live row
             // with the same colour and size. The current row is excluded, so re-entering its own
             // value is not a duplicate.
             if (this._focusedColumn.FieldName == "ColorId")
             {
-                string str = this._goodsColorSizeGridView.EditingValue.ToString().Trim();
-                string[] strArray = str.Split(new char[] { ' ' });
-                str2 = strArray[0];
-                str3 = this._goodsColorSizeGridView.GetRowCellValue(this._editingRowHandle, "SizeId").ToString().Trim();
-                int rowhandle = this.FindGridRow(this._goodsColorSizeGridView, new string[] { "ColorId", "SizeId" }, new object[] { str2, str3 }, this._editingRowHandle);
+                string editingText = this._goodsColorSizeGridView.EditingValue.ToString().Trim();
+                string[] parts = editingText.Split(new char[] { ' ' });
+                colorId = parts[0];
+                sizeId = this._goodsColorSizeGridView.GetRowCellValue(this._editingRowHandle, "SizeId").ToString().Trim();
+                int duplicateRowHandle = this.FindGridRow(this._goodsColorSizeGridView, new string[] { "ColorId", "SizeId" }, new object[] { colorId, sizeId }, this._editingRowHandle);
                 // int.MinValue is the not-found result of FindGridRow, so this branch means the
                 // colour and size pair is unique.
-                if (rowhandle == -2147483648)
+                if (duplicateRowHandle == GridControl.InvalidRowHandle)
                 {
-                    string colorName = this.GetGoodsColorName(str2);
+                    string colorName = this.GetGoodsColorName(colorId);
                     // GetGoodsColorName returns this marker when the id is not in the list loaded
                     // by SetGoodsColorEditor.
                     if (colorName == "不存在")
                     {
                         e.ErrorText = base.GetCaption("error0001");
-                        e.Value = str2;
+                        e.Value = colorId;
                         e.Valid = false;
                     }
                     else
@@ -436,7 +436,7 @@ namespace Dorvitec.PosTwo
                         // The name column is filled here because it is read-only in the grid and
                         // has no editor of its own.
                         this._goodsColorSizeGridView.SetRowCellValue(this._editingRowHandle, "ColorName", colorName);
-                        e.Value = str2;
+                        e.Value = colorId;
                         e.Valid = true;
                     }
                 }
@@ -455,19 +455,19 @@ namespace Dorvitec.PosTwo
             // null until that call, so it has to run before size editing is enabled.
             if (this._focusedColumn.FieldName == "SizeId")
             {
-                str3 = e.Value.ToString();
-                if (Array.IndexOf<string>(this.goodsLongArray, str3) < 0)
+                sizeId = e.Value.ToString();
+                if (Array.IndexOf<string>(this.goodsLongArray, sizeId) < 0)
                 {
                     e.ErrorText = base.GetCaption("error0002");
                     e.Valid = false;
                 }
                 else
                 {
-                    str2 = this._goodsColorSizeGridView.GetRowCellValue(this._editingRowHandle, "ColorId").ToString().Trim();
+                    colorId = this._goodsColorSizeGridView.GetRowCellValue(this._editingRowHandle, "ColorId").ToString().Trim();
                     // The same duplicate rule is checked from the size side, using the colour
                     // already stored in the row.
-                    int num2 = this.FindGridRow(this._goodsColorSizeGridView, new string[] { "ColorId", "SizeId" }, new object[] { str2, str3 }, this._editingRowHandle);
-                    if (num2 != -2147483648)
+                    int duplicateRowHandle = this.FindGridRow(this._goodsColorSizeGridView, new string[] { "ColorId", "SizeId" }, new object[] { colorId, sizeId }, this._editingRowHandle);
+                    if (duplicateRowHandle != GridControl.InvalidRowHandle)
                     {
                         e.ErrorText = base.GetCaption("error0003");
                         e.Valid = false;
@@ -485,7 +485,7 @@ namespace Dorvitec.PosTwo
                 }
                 else
                 {
-                    int num3;
+                    int enteredQuantity;
                     string filename;
                     // When negative input is forced, any number typed becomes negative. For
                     // example, 5 and -5 both become -5.
@@ -493,8 +493,8 @@ namespace Dorvitec.PosTwo
                     {
                         e.Value = -Math.Abs(GenericObject.ConvertToInt(e.Value));
                     }
-                    str3 = GenericObject.ConvertToString(this._goodsColorSizeGridView.GetFocusedRowCellValue("ColorId"));
-                    string str4 = GenericObject.ConvertToString(this._goodsColorSizeGridView.GetFocusedRowCellValue("SizeId"));
+                    colorId = GenericObject.ConvertToString(this._goodsColorSizeGridView.GetFocusedRowCellValue("ColorId"));
+                    sizeId = GenericObject.ConvertToString(this._goodsColorSizeGridView.GetFocusedRowCellValue("SizeId"));
                     // For this work type the stock check against order records comes from
                     // PosInterface.dll, loaded from the start-up folder at run time. If the file
                     // or the type is missing, this check is skipped and validation goes on.
@@ -506,18 +506,18 @@ namespace Dorvitec.PosTwo
                             Assembly assembly = Assembly.LoadFile(filename);
                             if (assembly != null)
                             {
-                                object[] args = new object[] { "", this.GoodsID, str3, str4, this._goodsColorSizeGridView.FocusedColumn.FieldName, GenericObject.ConvertToInt(e.Value) };
-                                object obj2 = assembly.CreateInstance("PosInterface.CheckStockByOrder", false, BindingFlags.ExactBinding, null, args, null, null);
-                                if (obj2 != null)
+                                object[] args = new object[] { "", this.GoodsID, colorId, sizeId, this._goodsColorSizeGridView.FocusedColumn.FieldName, GenericObject.ConvertToInt(e.Value) };
+                                object stockCheckObject = assembly.CreateInstance("PosInterface.CheckStockByOrder", false, BindingFlags.ExactBinding, null, args, null, null);
+                                if (stockCheckObject != null)
                                 {
-                                    PosInterface.ICheckStockOfOrder iinterface = obj2 as PosInterface.ICheckStockOfOrder;
+                                    PosInterface.ICheckStockOfOrder stockCheck = stockCheckObject as PosInterface.ICheckStockOfOrder;
                                     // The wait cursor covers the external check, which may be
                                     // slow.
                                     base.Cursor = Cursors.WaitCursor;
-                                    bool flag = iinterface.CheckStockOfOrder();
+                                    bool isStockOfOrderValid = stockCheck.CheckStockOfOrder();
                                     base.Cursor = Cursors.Default;
-                                    e.Valid = flag;
-                                    if (!flag)
+                                    e.Valid = isStockOfOrderValid;
+                                    if (!isStockOfOrderValid)
                                     {
                                         e.ErrorText = "没有进货单记录！";
                                         // Returning here skips the total and stock checks, so the
@@ -528,11 +528,11 @@ namespace Dorvitec.PosTwo
                             }
                         }
                     }
-                    // whetherGoodsLack is the available amount the entry is compared against, and
-                    // num3 is the amount entered. For ordinary sales the available amount is set
+                    // availableQuantity is the available amount the entry is compared against, and
+                    // enteredQuantity is the amount entered. For ordinary sales the available amount is set
                     // equal to the entry, so the shortage message below cannot fire for them.
-                    int whetherGoodsLack = 0;
-                    num3 = 0;
+                    int availableQuantity = 0;
+                    enteredQuantity = 0;
                     // Returns, exports and work type 0x2b ask the module web service for the
                     // customer's stock. The option setting chooses between the Ex lookup and the
                     // plain one. Columns 0 and 2 of the focused row are passed as its keys.
@@ -540,47 +540,47 @@ namespace Dorvitec.PosTwo
                     {
                         if (this.dorvitecWebService.GetOptions("订单尺码量不能超过数据库中可用量（防止单据保存不了）").Trim() == "是")
                         {
-                            whetherGoodsLack = this.dorvitecModuleWebService.GetCustomerStockByGoodsEx(this.CustomerID, this.GoodsID, ((DataRowView) this._goodsColorSizeGridView.GetFocusedRow())[0].ToString(), ((DataRowView) this._goodsColorSizeGridView.GetFocusedRow())[2].ToString(), this._focusedColumn.FieldName);
+                            availableQuantity = this.dorvitecModuleWebService.GetCustomerStockByGoodsEx(this.CustomerID, this.GoodsID, ((DataRowView) this._goodsColorSizeGridView.GetFocusedRow())[0].ToString(), ((DataRowView) this._goodsColorSizeGridView.GetFocusedRow())[2].ToString(), this._focusedColumn.FieldName);
                         }
                         else
                         {
-                            whetherGoodsLack = this.dorvitecModuleWebService.GetCustomerStockByGoods(this.CustomerID, this.GoodsID, ((DataRowView) this._goodsColorSizeGridView.GetFocusedRow())[0].ToString(), ((DataRowView) this._goodsColorSizeGridView.GetFocusedRow())[2].ToString(), this._focusedColumn.FieldName);
+                            availableQuantity = this.dorvitecModuleWebService.GetCustomerStockByGoods(this.CustomerID, this.GoodsID, ((DataRowView) this._goodsColorSizeGridView.GetFocusedRow())[0].ToString(), ((DataRowView) this._goodsColorSizeGridView.GetFocusedRow())[2].ToString(), this._focusedColumn.FieldName);
                         }
                     }
                     else if (e.Value.ToString().Trim() != "")
                     {
-                        whetherGoodsLack = Convert.ToInt32(e.Value);
+                        availableQuantity = Convert.ToInt32(e.Value);
                     }
                     if (e.Value.ToString().Trim() != "")
                     {
-                        num3 = Convert.ToInt32(e.Value);
+                        enteredQuantity = Convert.ToInt32(e.Value);
                     }
                     // The row total is rebuilt from all size columns. The focused column uses the
                     // new value, because the row still holds the old one while validating. For
                     // example, cells 2 and 3 with the 3 edited to 5 give a total of 7.
-                    int num8 = 0;
+                    int rowTotal = 0;
                     foreach (GridColumn column in this._goodsColorSizeGridView.Columns)
                     {
                         if (this.IsSizeCol(column.FieldName))
                         {
                             if (column.Equals(this._goodsColorSizeGridView.FocusedColumn))
                             {
-                                num8 += GenericObject.ConvertToInt(e.Value);
+                                rowTotal += GenericObject.ConvertToInt(e.Value);
                             }
                             else
                             {
-                                num8 += GenericObject.ConvertToInt(this._goodsColorSizeGridView.GetFocusedRowCellValue(column));
+                                rowTotal += GenericObject.ConvertToInt(this._goodsColorSizeGridView.GetFocusedRowCellValue(column));
                             }
                         }
                     }
-                    this._goodsColorSizeGridView.SetFocusedRowCellValue(this._goodsColorSizeGridView.Columns.ColumnByFieldName("total"), num8);
+                    this._goodsColorSizeGridView.SetFocusedRowCellValue(this._goodsColorSizeGridView.Columns.ColumnByFieldName("total"), rowTotal);
                     // A zero entry is never reported as short, even when the available amount is
                     // negative. The message only informs the user and leaves e.Valid unchanged, so
                     // the value is still accepted.
-                    if ((whetherGoodsLack < num3) && (Convert.ToInt32(num3) != 0))
+                    if ((availableQuantity < enteredQuantity) && (Convert.ToInt32(enteredQuantity) != 0))
                     {
                         GenericObject.ScreenKeyboardHide();
-                        MessageBox.Show(base.GetCaption("messageCheckStock") + whetherGoodsLack, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(base.GetCaption("messageCheckStock") + availableQuantity, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         GenericObject.ScreenKeyboardShow();
                     }
                     else
@@ -593,16 +593,16 @@ namespace Dorvitec.PosTwo
                             filename = Application.StartupPath + @"\" + @"PosInterface.dll";
                             if (File.Exists(filename))
                             {
-                                Assembly assembly4 = Assembly.LoadFile(filename);
-                                if (assembly4 != null)
+                                Assembly assembly = Assembly.LoadFile(filename);
+                                if (assembly != null)
                                 {
-                                    object[] objArray2 = new object[] { this.patternValue, GenericObject.ConvertToInt(e.Value) };
-                                    object obj4 = assembly4.CreateInstance("PosInterface.CheckQuantityOfOrder", false, BindingFlags.ExactBinding, null, objArray2, null, null);
-                                    if (obj4 != null)
+                                    object[] args = new object[] { this.patternValue, GenericObject.ConvertToInt(e.Value) };
+                                    object quantityCheckObject = assembly.CreateInstance("PosInterface.CheckQuantityOfOrder", false, BindingFlags.ExactBinding, null, args, null, null);
+                                    if (quantityCheckObject != null)
                                     {
-                                        PosInterface.ICheckQuantityOfOrder iinterface2 = obj4 as PosInterface.ICheckQuantityOfOrder;
-                                        bool flag3 = iinterface2.CheckQuantityOfOrder();
-                                        e.Valid = flag3;
+                                        PosInterface.ICheckQuantityOfOrder quantityCheck = quantityCheckObject as PosInterface.ICheckQuantityOfOrder;
+                                        bool isQuantityOfOrderValid = quantityCheck.CheckQuantityOfOrder();
+                                        e.Valid = isQuantityOfOrderValid;
                                         e.ErrorText = "订单数量大于进货单数量！";
                                     }
                                 }
@@ -612,8 +612,8 @@ namespace Dorvitec.PosTwo
                         // colour, size and column must come to zero before the value is accepted.
                         if ((this.shopWorkType == ((ShopWorkType) 11)) && (this.dorvitecWebService.GetOptions("销售调换必须将调出色码数量和调入色码数量相等（True or False）") == "是"))
                         {
-                            int colorIDExistInDB = CustomerExchange.GetColorSizeQuantity(GlobalDorvitec.GlobalDorvitecObject.ShopID, this.GoodsID, str3, str4, this._focusedColumn.FieldName);
-                            if (colorIDExistInDB != 0)
+                            int storedQuantity = CustomerExchange.GetColorSizeQuantity(GlobalDorvitec.GlobalDorvitecObject.ShopID, this.GoodsID, colorId, sizeId, this._focusedColumn.FieldName);
+                            if (storedQuantity != 0)
                             {
                                 e.Valid = false;
                                 e.ErrorText = "调出和调入的色码数量相加不能为0";
@@ -630,36 +630,36 @@ namespace Dorvitec.PosTwo
         /// lookup values must have the same type as the cell values; a string "1" does not match an
         /// int 1. Key and value arrays of different lengths always give not-found.
         /// </summary>
-        private int FindGridRow(GridView gridview, string[] fieldLookUp, object[] valueLookUp, int rowhandle)
+        private int FindGridRow(GridView gridview, string[] fieldLookUp, object[] valueLookUp, int excludedRowHandle)
         {
             if (fieldLookUp.Length != valueLookUp.Length)
             {
-                return -2147483648;
+                return GridControl.InvalidRowHandle;
             }
             for (int i = 0; i < gridview.DataRowCount; i++)
             {
                 // Rows deleted from the DataTable stay in the view until refresh, so they are
                 // skipped to let a deleted pair be entered again.
-                if ((i == rowhandle) || (gridview.GetDataRow(i).RowState == DataRowState.Deleted))
+                if ((i == excludedRowHandle) || (gridview.GetDataRow(i).RowState == DataRowState.Deleted))
                 {
                     continue;
                 }
-                bool flag = true;
+                bool isMatch = true;
                 for (int j = 0; j < fieldLookUp.Length; j++)
                 {
                     object rowCellValue = gridview.GetRowCellValue(i, fieldLookUp[j]);
                     if (!rowCellValue.Equals(valueLookUp[j]))
                     {
-                        flag = false;
+                        isMatch = false;
                         break;
                     }
                 }
-                if (flag)
+                if (isMatch)
                 {
                     return i;
                 }
             }
-            return -2147483648;
+            return GridControl.InvalidRowHandle;
         }
 
         private string GetGoodsColorName(string colorId)
@@ -692,23 +692,23 @@ namespace Dorvitec.PosTwo
         }
 
         /// <summary>
-        /// int.MinValue (no row) is ignored. The new-item row (-2147483647) has no data row, so its
+        /// int.MinValue (no row) is ignored. The new-item row (GridControl.NewItemRowHandle) has no data row, so its
         /// TotalCount is taken as 0 instead of being read.
         /// </summary>
         private void gridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            if (e.FocusedRowHandle != -2147483648)
+            if (e.FocusedRowHandle != GridControl.InvalidRowHandle)
             {
                 this._editingRowHandle = e.FocusedRowHandle;
                 this._focusedColumn = this._goodsColorSizeGridView.FocusedColumn;
-                this._focusedRowDataRowView = this._goodsColorSizeGridView.GetDataRow(this._editingRowHandle);
-                if (e.FocusedRowHandle == -2147483647)
+                this._focusedDataRow = this._goodsColorSizeGridView.GetDataRow(this._editingRowHandle);
+                if (e.FocusedRowHandle == GridControl.NewItemRowHandle)
                 {
                     this._focusedRowTotalCount = 0;
                 }
                 else if (this._goodsColorSizeGridView.Columns.Count > 0)
                 {
-                    this._focusedRowTotalCount = Convert.ToInt32(this._focusedRowDataRowView["TotalCount"]);
+                    this._focusedRowTotalCount = Convert.ToInt32(this._focusedDataRow["TotalCount"]);
                 }
             }
         }
@@ -755,7 +755,7 @@ namespace Dorvitec.PosTwo
                     base.GetCaption("messageConfirmTitle"), MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    this._focusedRowDataRowView.Delete();
+                    this._focusedDataRow.Delete();
                     this._goodsColorSizeGridView.RefreshData();
                     this.TableToDisplay = (DataTable)this._goodsColorSizeGrid.DataSource;
                 }
@@ -949,11 +949,11 @@ namespace Dorvitec.PosTwo
         public void SetGoodsColorEditor(GoodsColor[] goodsColorList)
         {
             this.goodsColorArray = new GoodsColor[goodsColorList.Length];
-            int num = 0;
+            int index = 0;
             this.repositoryItemComboBoxColor.Items.Clear();
             foreach (GoodsColor color in goodsColorList)
             {
-                this.goodsColorArray[num++] = color;
+                this.goodsColorArray[index++] = color;
                 this.repositoryItemComboBoxColor.Items.Add(color.ColorId + "　" + color.ColorName);
             }
         }
