@@ -41,12 +41,12 @@ namespace Dorvitec.PosOne
         }
 
         /// <summary>
-        /// Escape (key value 27) hides the hosting panel only when the direct parent is an
+        /// Escape hides the hosting panel only when the direct parent is an
         /// XtraUserControl; under any other parent the key does nothing here.
         /// </summary>
         void EmulantFilter_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27 && this.Parent is DevExpress.XtraEditors.XtraUserControl)
+            if (e.KeyCode == Keys.Escape && this.Parent is DevExpress.XtraEditors.XtraUserControl)
             {
                 DevExpress.XtraEditors.XtraUserControl xtraParent = this.Parent as DevExpress.XtraEditors.XtraUserControl;
                 xtraParent.Hide();
@@ -57,7 +57,7 @@ namespace Dorvitec.PosOne
         void txt_KeyDown(object sender, KeyEventArgs e)
         {
             // Unlike the control-level handler, this hides whatever the parent is.
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 if (this.Parent != null)
                 {

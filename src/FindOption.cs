@@ -846,8 +846,8 @@ namespace Dorvitec.PosOne
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FindOption_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// 27 is the Escape key, so Esc closes the dialog without saving.
-			if (e.KeyChar == 27)
+			// Esc closes the dialog without saving.
+			if (e.KeyChar == (char)Keys.Escape)
 				Close();
 		}
 

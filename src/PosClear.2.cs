@@ -68,8 +68,8 @@ namespace Dorvitec.PosOne
         //快捷键
         private void Set_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 27 is Escape; closing here leaves DialogResult unset rather than No.
-            if ((char)27 == e.KeyChar)
+            // Closing on Escape leaves DialogResult unset rather than No.
+            if ((char)Keys.Escape == e.KeyChar)
             {
                 this.Close();
             }

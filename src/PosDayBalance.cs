@@ -596,8 +596,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         private void PosDayBalance_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character code 27 is Escape.
-            if ((int)e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 this.Close();
             }
