@@ -334,9 +334,8 @@ namespace Dorvitec.PosOne {
         }
         
         protected override void WndProc(ref Message m) {
-            const int WM_HOTKEY = 0x0312;
             switch (m.Msg) {
-                case WM_HOTKEY:
+                case ApiHotKey.WM_HOTKEY:
                     // Only the hotkey registered with id 1000 toggles the mode. Every message,
                     // handled or not, still reaches base.WndProc.
                     if ((m.WParam.ToString().Trim() == (1000).ToString())) {

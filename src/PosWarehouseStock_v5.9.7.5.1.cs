@@ -570,10 +570,9 @@ namespace Dorvitec.PosOne
 
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            const int WM_HOTKEY = 0x0312;
             // WM_HOTKEY carries the registered id in WParam, so it is compared with HOTKEY_ID as
             // text.
-            if (m.Msg == WM_HOTKEY && m.WParam.ToString().Trim() == HOTKEY_ID.ToString())
+            if (m.Msg == ApiHotKey.WM_HOTKEY && m.WParam.ToString().Trim() == HOTKEY_ID.ToString())
             {
                 // F11 swaps the goods input between the barcode box and the goods-code editors,
                 // which share one position on the form.

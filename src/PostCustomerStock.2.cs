@@ -30,8 +30,6 @@ namespace Dorvitec.PosOne
     /// </summary>
     public partial class PostCustomerStock : FormDialogDorvitec
     {
-        private const int WM_HOTKEY = 0x0312;
-
         DataTable gridTable = new DataTable();
         private Control selControl = null;
         private ScreenKeyboard.ScreenKeyboard screenKeyboard = null;//软键盘功能
@@ -462,7 +460,7 @@ namespace Dorvitec.PosOne
         {
             switch (m.Msg)
             {
-                case WM_HOTKEY:
+                case ApiHotKey.WM_HOTKEY:
                     // The WParam of a hotkey message carries the registered id, so "1000" matches
                     // the registration above.
                     if (m.WParam.ToString().Trim() == "1000")
