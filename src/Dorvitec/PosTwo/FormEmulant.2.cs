@@ -197,13 +197,13 @@ namespace Dorvitec.PosTwo
 
             SetNewRow(_detailData);
 
-            bool isNew = false;
+            bool isExisting = false;
 
             if (txthash.Text.Trim() != "")
             {
-                isNew = true;
+                isExisting = true;
             }
-            string tmpHash = _webServiceRegentModule.EmulantSave(_detailData, isNew, txthash.Text, Torvoza.Common.GlobalObject.UserID);
+            string tmpHash = _webServiceRegentModule.EmulantSave(_detailData, isExisting, txthash.Text, Torvoza.Common.GlobalObject.UserID);
             if (_webServiceRegentModule.ReturnID < 0)
             {
                 MessageBox.Show(_webServiceRegentModule.ReturnMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
