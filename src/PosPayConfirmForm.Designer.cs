@@ -150,7 +150,7 @@ namespace Dorvitec.PosOne
             // 
             // pictureSample
             // 
-            this.pictureSample.EditValue = ((object)(resources.GetObject("aVtGhiPWs0.EditValue")));
+            this.pictureSample.EditValue = ((object)(resources.GetObject("pictureSample.EditValue")));
             this.pictureSample.Location = new System.Drawing.Point(608, 41);
             this.pictureSample.Name = "pictureSample";
             this.pictureSample.Properties.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Stretch;
@@ -172,7 +172,7 @@ namespace Dorvitec.PosOne
             // 
             // pictureScan
             // 
-            this.pictureScan.EditValue = ((object)(resources.GetObject("Mp2GAJCfPn.EditValue")));
+            this.pictureScan.EditValue = ((object)(resources.GetObject("pictureScan.EditValue")));
             this.pictureScan.Location = new System.Drawing.Point(437, 41);
             this.pictureScan.Name = "pictureScan";
             this.pictureScan.Properties.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Stretch;
