@@ -58,7 +58,7 @@ namespace Dorvitec.PosOne
             this.btnSearch.ButtonName = "";
             this.btnSearch.Image = global::Dorvitec.PosOne.Properties.Resources._011;
             this.btnSearch.Location = new System.Drawing.Point(612, 5);
-            this.btnSearch.Name = "wsqk12Button";
+            this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(83, 28);
             this.btnSearch.TabIndex = 5;
             this.btnSearch.Text = "Search";
@@ -72,7 +72,7 @@ namespace Dorvitec.PosOne
             this.linkKeyboard.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.linkKeyboard.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
             this.linkKeyboard.Location = new System.Drawing.Point(715, 12);
-            this.linkKeyboard.Name = "Jf9Qe2ZF05PBiF15m8";
+            this.linkKeyboard.Name = "linkKeyboard";
             this.linkKeyboard.Size = new System.Drawing.Size(55, 14);
             this.linkKeyboard.TabIndex = 37;
             this.linkKeyboard.TabStop = true;
@@ -85,7 +85,7 @@ namespace Dorvitec.PosOne
             this.txtVipNo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtVipNo.EnterMoveNextControl = true;
             this.txtVipNo.Location = new System.Drawing.Point(71, 3);
-            this.txtVipNo.Name = "yp3ZhzIzqoyefKK7pk8";
+            this.txtVipNo.Name = "txtVipNo";
             this.txtVipNo.Size = new System.Drawing.Size(123, 21);
             this.txtVipNo.TabIndex = 0;
             // 
@@ -106,7 +106,7 @@ namespace Dorvitec.PosOne
             this.txtName.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtName.EnterMoveNextControl = true;
             this.txtName.Location = new System.Drawing.Point(249, 3);
-            this.txtName.Name = "CSpPWsnQP2wzemj4Ux3";
+            this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(123, 21);
             this.txtName.TabIndex = 1;
             // 
@@ -116,7 +116,7 @@ namespace Dorvitec.PosOne
             this.lbToken.BackColor = System.Drawing.Color.Transparent;
             this.lbToken.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lbToken.Location = new System.Drawing.Point(378, 0);
-            this.lbToken.Name = "lbDate";
+            this.lbToken.Name = "lbToken";
             this.lbToken.Size = new System.Drawing.Size(67, 28);
             this.lbToken.TabIndex = 40;
             this.lbToken.Text = "Fty Appl No.";
@@ -127,7 +127,7 @@ namespace Dorvitec.PosOne
             this.txtToken.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtToken.EnterMoveNextControl = true;
             this.txtToken.Location = new System.Drawing.Point(451, 3);
-            this.txtToken.Name = "Jj3JnE8mbNsjyKfxXn5";
+            this.txtToken.Name = "txtToken";
             this.txtToken.Size = new System.Drawing.Size(125, 21);
             this.txtToken.TabIndex = 2;
             // 
@@ -141,7 +141,7 @@ namespace Dorvitec.PosOne
             this.panelTop.Controls.Add(this.btnSearch);
             this.panelTop.Location = new System.Drawing.Point(1, 1);
             this.panelTop.Margin = new System.Windows.Forms.Padding(1);
-            this.panelTop.Name = "i2jooLetWvpSDe4f7H3";
+            this.panelTop.Name = "panelTop";
             this.panelTop.Size = new System.Drawing.Size(795, 45);
             this.panelTop.TabIndex = 4;
             // 
@@ -161,7 +161,7 @@ namespace Dorvitec.PosOne
             this.tableLayoutFilter.Controls.Add(this.lbName, 2, 0);
             this.tableLayoutFilter.Controls.Add(this.txtName, 3, 0);
             this.tableLayoutFilter.Location = new System.Drawing.Point(5, 6);
-            this.tableLayoutFilter.Name = "m1WsFeuvb1nm2PyfuG";
+            this.tableLayoutFilter.Name = "tableLayoutFilter";
             this.tableLayoutFilter.RowCount = 1;
             this.tableLayoutFilter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutFilter.Size = new System.Drawing.Size(579, 28);
@@ -175,7 +175,7 @@ namespace Dorvitec.PosOne
             this.gridVip.EmbeddedNavigator.Name = "";
             this.gridVip.Location = new System.Drawing.Point(1, 40);
             this.gridVip.MainView = this.gridViewVip;
-            this.gridVip.Name = "p4VGg2WJFtvJbO1WTR6";
+            this.gridVip.Name = "gridVip";
             this.gridVip.Size = new System.Drawing.Size(775, 400);
             this.gridVip.TabIndex = 5;
             this.gridVip.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -187,7 +187,7 @@ namespace Dorvitec.PosOne
             this.gridViewVip.Appearance.FooterPanel.ForeColor = System.Drawing.Color.Red;
             this.gridViewVip.Appearance.FooterPanel.Options.UseForeColor = true;
             this.gridViewVip.GridControl = this.gridVip;
-            this.gridViewVip.Name = "OPFHVtvh8KXek1Mguh";
+            this.gridViewVip.Name = "gridViewVip";
             this.gridViewVip.OptionsBehavior.Editable = false;
             this.gridViewVip.OptionsView.ShowFooter = true;
             this.gridViewVip.OptionsView.ShowGroupPanel = false;
@@ -200,7 +200,7 @@ namespace Dorvitec.PosOne
             this.btnCancel.ButtonName = "";
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(159, 417);
-            this.btnCancel.Name = "KITW2wK08AFA7csooe";
+            this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 10);
             this.btnCancel.TabIndex = 7;
             this.btnCancel.Visible = false;
@@ -216,7 +216,7 @@ namespace Dorvitec.PosOne
             this.Controls.Add(this.gridVip);
             this.Controls.Add(this.panelTop);
             this.LookAndFeel.UseDefaultLookAndFeel = false;
-            this.Name = "rayjzq4t0GqJVGjqijl";
+            this.Name = "PosVipAlternative";
             this.Text = "Search Token Coil";
             this.Load += new System.EventHandler(this.PosVipAlternative_Load);
             ((System.ComponentModel.ISupportInitialize)(this.txtVipNo.Properties)).EndInit();
