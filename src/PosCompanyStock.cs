@@ -338,7 +338,7 @@ namespace Dorvitec.PosOne {
                 case ApiHotKey.WM_HOTKEY:
                     // Only the hotkey registered with id 1000 toggles the mode. Every message,
                     // handled or not, still reaches base.WndProc.
-                    if ((m.WParam.ToString().Trim() == (1000).ToString())) {
+                    if (m.WParam.ToString().Trim() == "1000") {
                         // This toggle swaps the product-code editor and its mirror textbox with
                         // the barcode box, and the label follows the active mode.
                         // PosCompanyStock_KeyDown performs the same toggle.

@@ -319,9 +319,7 @@ namespace Dorvitec.PosTwo
         private void BindComboBoxDataSource(object sender, EventArgs e)
         {
             this._editingRowHandle = this._goodsColorSizeGridView.FocusedRowHandle;
-            string editingText = this._goodsColorSizeGridView.EditingValue.ToString().Trim();
-            string[] parts = editingText.Split(new char[] { ' ' });
-            string colorId = parts[0];
+            string colorId = this._goodsColorSizeGridView.EditingValue.ToString().Trim().Split(new char[] { ' ' })[0];
             this._goodsColorSizeGridView.EditingValue = colorId;
         }
 
@@ -413,9 +411,7 @@ namespace Dorvitec.PosTwo
             // value is not a duplicate.
             if (this._focusedColumn.FieldName == "ColorId")
             {
-                string editingText = this._goodsColorSizeGridView.EditingValue.ToString().Trim();
-                string[] parts = editingText.Split(new char[] { ' ' });
-                colorId = parts[0];
+                colorId = this._goodsColorSizeGridView.EditingValue.ToString().Trim().Split(new char[] { ' ' })[0];
                 sizeId = this._goodsColorSizeGridView.GetRowCellValue(this._editingRowHandle, "SizeId").ToString().Trim();
                 int duplicateRowHandle = this.FindGridRow(this._goodsColorSizeGridView, new string[] { "ColorId", "SizeId" }, new object[] { colorId, sizeId }, this._editingRowHandle);
                 // int.MinValue is the not-found result of FindGridRow, so this branch means the
@@ -577,7 +573,7 @@ namespace Dorvitec.PosTwo
                     // A zero entry is never reported as short, even when the available amount is
                     // negative. The message only informs the user and leaves e.Valid unchanged, so
                     // the value is still accepted.
-                    if ((availableQuantity < enteredQuantity) && (Convert.ToInt32(enteredQuantity) != 0))
+                    if ((availableQuantity < enteredQuantity) && (enteredQuantity != 0))
                     {
                         GenericObject.ScreenKeyboardHide();
                         MessageBox.Show(base.GetCaption("messageCheckStock") + availableQuantity, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
