@@ -31,7 +31,7 @@ namespace Dorvitec.PosOne
 
             _global = global;
         }
-        private void btnSearch_Click(object e, EventArgs m)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             try
             {
@@ -88,7 +88,7 @@ namespace Dorvitec.PosOne
             }
             gridViewVip.BestFitColumns();
         }
-        private void linkKeyboard_LinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        private void linkKeyboard_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The keyboard form is created again only when it was never made or has been closed,
             // so repeated clicks reuse one window.
@@ -96,7 +96,7 @@ namespace Dorvitec.PosOne
             _screenKeyboard.TopMost = true;
             _screenKeyboard.Show();
         }
-        private void linkKeyboard_MouseMove(object e, MouseEventArgs m)
+        private void linkKeyboard_MouseMove(object sender, MouseEventArgs e)
         {
             // Clicking the link moves focus to it, so the target control is captured on mouse
             // move, while the filter box still holds focus.
@@ -155,7 +155,7 @@ namespace Dorvitec.PosOne
 
             return td;
         }
-        private void btnCancel_Click(object e, EventArgs m)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -167,7 +167,7 @@ namespace Dorvitec.PosOne
             this.lbShopID.Text = base.GetCaption("shop_id");
         }
 
-        private void PosVipAlternative_Load(object e, EventArgs m)
+        private void PosVipAlternative_Load(object sender, EventArgs e)
         {
             // The language must be set before the caption tables load, so that GetCaption returns
             // translated text.
@@ -181,7 +181,7 @@ namespace Dorvitec.PosOne
             this.gridViewVip.GroupSummary.Clear();
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
         }
-        private void gridVip_DoubleClick(object e, EventArgs m)
+        private void gridVip_DoubleClick(object sender, EventArgs e)
         {
             
             // With an empty grid there is no focused row to read, so the handler returns early.
@@ -195,8 +195,8 @@ namespace Dorvitec.PosOne
                 // detail form.
                 string token = gridViewVip.GetFocusedRowCellValue("vip_no").ToString();
 
-                FormVipAlternativeDetailed m1 = new FormVipAlternativeDetailed(token);
-                m1.ShowDialog();
+                FormVipAlternativeDetailed detailForm = new FormVipAlternativeDetailed(token);
+                detailForm.ShowDialog();
             }
             
         }
