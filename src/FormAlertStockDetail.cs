@@ -41,11 +41,10 @@ namespace Dorvitec.PosOne
             // how many size columns exist.
             int maxSizeCount = this.webService.GetMaxSizeCount();
             string sizeField = "";
-            int num3 = maxSizeCount;
             // Size columns are numbered from 1 up to the count from the web service, inclusive; a
             // count of zero or less skips the loop, and a table lacking any of these fields makes
             // the indexer fail.
-            for (int i = 1; i <= num3; i++)
+            for (int i = 1; i <= maxSizeCount; i++)
             {
                 sizeField = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(0x1b02) + i.ToString();
                 this.dgDataList.Columns[sizeField].Caption = this.GetSizeNameBySizeCode(dsSource, sizeField);
