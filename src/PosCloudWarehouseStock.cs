@@ -418,7 +418,7 @@ namespace Dorvitec.PosOne
         {
             // Enter here calls TokGoods directly on the UI thread, bypassing the background worker
             // and the disabled-button guard.
-            if (e.KeyChar == (char)(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 TokGoods();
             }
@@ -426,7 +426,7 @@ namespace Dorvitec.PosOne
 
         private void txtBarcode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!butChaX.Enabled)
                 {
