@@ -217,9 +217,9 @@ namespace Dorvitec.PosOne
             _Property = _regentGeneric.GetLocaleString("PosVipPayment",_Language);
             foreach (WsRegentGeneric.Property p in _Property)
             {
-                if (((string)p.key).ToString()==Words.TITLE) this.Text = p.value.ToString();
-                if (((string)p.key).ToString() == "btnOK") btnOK.Text = p.value.ToString();
-                if (((string)p.key).ToString() == "btnClose") btnClose.Text = p.value.ToString();
+                if (p.key.ToString()==Words.TITLE) this.Text = p.value.ToString();
+                if (p.key.ToString() == "btnOK") btnOK.Text = p.value.ToString();
+                if (p.key.ToString() == "btnClose") btnClose.Text = p.value.ToString();
             }
             linkKeyboard.Text =LanguageManager.GetLanguage(Words.KEYBOARD,"linkKeyboard");
         }
