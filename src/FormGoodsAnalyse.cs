@@ -291,11 +291,11 @@ namespace Dorvitec.PosOne
             this.btnCancel.Text = GetCaption("退出");
         }
 
-        private void lokDateId_Popup(object sender, object sl, object item)
+        private void popupEditS1_ValueChangedEvents(object sender, object oldValue, object newValue)
         {
-            Customer customer = wsDorvitecGeneric.GetCustomer(item.ToString());
+            Customer customer = wsDorvitecGeneric.GetCustomer(newValue.ToString());
             lokCustomerName.Text = customer.CustomerAbbrev;
-            string[] strDate = me.GetShopStocktakeDateList(item.ToString());
+            string[] strDate = me.GetShopStocktakeDateList(newValue.ToString());
 
             // The date list and the chosen date are reset on every store pick, even when the
             // service returns null.
@@ -709,7 +709,7 @@ namespace Dorvitec.PosOne
             this.popupEditS1.TabIndex = 5;
             this.popupEditS1.Tag = "";
             this.popupEditS1.Visible = false;
-            this.popupEditS1.ValueChangedEvents += new Dorvitec.Report.Define.ReportEvents.ValueChangedEventHandler(this.lokDateId_Popup);
+            this.popupEditS1.ValueChangedEvents += new Dorvitec.Report.Define.ReportEvents.ValueChangedEventHandler(this.popupEditS1_ValueChangedEvents);
             // 
             // lookUp1
             // 

@@ -427,8 +427,8 @@ namespace Dorvitec.PosOne {
             else { this.containDiffShop = this.popEditSellID.EditText; }
         }
         
-        private void textBoxPopEditSellID_TextChanged(object sender, object value, object oldValue) {
-            // The equality check stops an endless echo with textBoxPopEditSellID_Validated, which
+        private void popEditSellID_ValueChangedEvents(object sender, object oldValue, object newValue) {
+            // The equality check stops an endless echo with textBoxPopEditSellID_EditValueChanged, which
             // writes back the other way.
             if ((!(this.textBoxPopEditSellID.Text.Equals(this.popEditSellID.EditText)))) {
                 this.textBoxPopEditSellID.Text = this.popEditSellID.EditText;
@@ -439,7 +439,7 @@ namespace Dorvitec.PosOne {
         /// Wired to EditValueChanged, so every edit in the mirror textbox is pushed straight into
         /// popEditSellID.
         /// </summary>
-        private void textBoxPopEditSellID_Validated(object sender, System.EventArgs e) {
+        private void textBoxPopEditSellID_EditValueChanged(object sender, System.EventArgs e) {
             this.popEditSellID.EditText = this.textBoxPopEditSellID.Text;
         }
         
@@ -620,7 +620,7 @@ namespace Dorvitec.PosOne {
             this.textBoxPopEditSellID.Size = new System.Drawing.Size(120, 21);
             this.textBoxPopEditSellID.TabIndex = 40;
             this.textBoxPopEditSellID.Validating += new System.ComponentModel.CancelEventHandler(this.textBoxPopEditSellID_Validating);
-            this.textBoxPopEditSellID.EditValueChanged += new System.EventHandler(this.textBoxPopEditSellID_Validated);
+            this.textBoxPopEditSellID.EditValueChanged += new System.EventHandler(this.textBoxPopEditSellID_EditValueChanged);
             this.textBoxPopEditSellID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxPopEditSellID_KeyDown);
             // 
             // popEditSellID
@@ -638,7 +638,7 @@ namespace Dorvitec.PosOne {
             this.popEditSellID.Size = new System.Drawing.Size(139, 21);
             this.popEditSellID.TabIndex = 0;
             this.popEditSellID.OnEditTextValidating += new Dorvitec.Report.Component.PopupEditM2.EditTextValidating(this.popEditSellID_Validating);
-            this.popEditSellID.ValueChangedEvents += new Dorvitec.Report.Define.ReportEvents.ValueChangedEventHandler(this.textBoxPopEditSellID_TextChanged);
+            this.popEditSellID.ValueChangedEvents += new Dorvitec.Report.Define.ReportEvents.ValueChangedEventHandler(this.popEditSellID_ValueChangedEvents);
             this.popEditSellID.OnEditKeyDown += new Dorvitec.Report.Component.PopupEditM2.EditKeyDown(this.txt_KeyDown);
             this.popEditSellID.IsExcludeShutout = true;
             this.popEditSellID.IsUseEditRight = true;
