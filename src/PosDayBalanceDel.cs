@@ -130,20 +130,20 @@ namespace Dorvitec.PosOne
         #endregion
 
         //回调函数
-        private void f7Group_EditValueChanged(object sender, object m, object obj)
+        private void f7Group_EditValueChanged(object sender, object oldValue, object newValue)
         {
             // A null value means nothing was picked; the list and abbreviation are left unchanged.
-            if (obj != null)
+            if (newValue != null)
             {
                 //清空查询条件
                 lvwItems.Items.Clear();
                 ///返回的是仓储对应的结算日
-                WsRegentGeneric.Customer cus = ws.GetCustomer(obj.ToString().Trim());
+                WsRegentGeneric.Customer cus = ws.GetCustomer(newValue.ToString().Trim());
                 // The result of GetCustomer is used without a null check.
                 this.txtCustomerAbbrev.Text = cus.CustomerAbbrev;
                 // Each returned string is parsed with Convert.ToDateTime, so an unparsable entry
                 // throws and stops filling the list. A null result leaves the list empty.
-                string[] strDate = ws.GetPosDayBalanceDateList(obj.ToString());
+                string[] strDate = ws.GetPosDayBalanceDateList(newValue.ToString());
                 if (strDate != null)
                 {
                     foreach (string date in strDate)

@@ -90,7 +90,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 窗口加载事件
         /// </summary>
-        private void PosInputReturnToken_Load(object sender, EventArgs m)
+        private void PosInputReturnToken_Load(object sender, EventArgs e)
         {
             // A caller may pass an empty table; columns are only added when there are none, so a
             // table that already has columns must use these names, because the grid columns below
@@ -121,7 +121,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 取消退回代金券事件
         /// </summary>
-        private void btnCancel_Click(object sender, EventArgs m)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
@@ -130,7 +130,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 确定退回代金券事件
         /// </summary>
-        private void btnInput_Click(object sender, EventArgs m)
+        private void btnInput_Click(object sender, EventArgs e)
         {
             if (this.txtTokenCode.Text.Trim() == "")
             {
@@ -171,7 +171,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 验证可以输入的代金券
         /// </summary>
-        private void txtTokenCode_Validating(object sender, CancelEventArgs m)
+        private void txtTokenCode_Validating(object sender, CancelEventArgs e)
         {
             // An empty code skips the service call and lets focus move on; the confirm handler
             // reports the missing code instead.
@@ -189,7 +189,7 @@ namespace Dorvitec.PosOne
             if (this.m_decReturnTokenAmount < 0)
             {
                 MessageBox.Show(strMessage, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                m.Cancel = true;
+                e.Cancel = true;
                 return;
             }
 
@@ -200,7 +200,7 @@ namespace Dorvitec.PosOne
             if (this.m_decReturnTokenAmount > decBalance)
             {
                 MessageBox.Show("CanCouponNOInsuf", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                m.Cancel = true;
+                e.Cancel = true;
                 return;
             }
         }

@@ -676,7 +676,7 @@ namespace Dorvitec.PosOne
                 this.ParaChrText = this.cboGoodsName.EditText;
         }
 
-        private void cboGoodsName_ValueChangedEvents(object sender, object eventargs, object args)
+        private void cboGoodsName_ValueChangedEvents(object sender, object oldValue, object newValue)
         {
             if (!this.txtGoodsName.Text.Equals(cboGoodsName.EditText)) this.txtGoodsName.Text = cboGoodsName.EditText;
         }

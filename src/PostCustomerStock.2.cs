@@ -617,7 +617,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// 函数功能：弹出组件值变化后同步文本框
         /// </summary>
-        private void PopupEditM21_ValueChangedEvents(object sender, object newValue, object oldValue)
+        private void PopupEditM21_ValueChangedEvents(object sender, object oldValue, object newValue)
         {
             // The comparison stops the two controls from endlessly re-triggering each other's
             // change events.
@@ -635,9 +635,9 @@ namespace Dorvitec.PosOne
             popupEditM21.EditText = textBoxDorvitec1.Text;
         }
 
-        private void textBoxDorvitec1_KeyDown(object sender, KeyEventArgs value)
+        private void textBoxDorvitec1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (value.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 if (GetSelectIndex() != -1)
                 {
