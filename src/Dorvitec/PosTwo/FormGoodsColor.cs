@@ -53,8 +53,8 @@ namespace Dorvitec.PosTwo
         private int maxSizeCount;
         private AreaWorkBase parentForm;
         private string patternValue;
+        private ButtonDorvitec dorvitecButtonOK;
         private ButtonDorvitec dorvitecButtonCancel;
-        private ButtonDorvitec dorvitecButtonDelete;
         private WebServiceDorvitecModule dorvitecModuleWebService;
         private WebServiceDorvitecGeneric dorvitecWebService;
         private RepositoryItemComboBox repositoryItemComboBoxColor;
@@ -326,11 +326,11 @@ namespace Dorvitec.PosTwo
         private void Detail_Load(object sender, EventArgs e)
         {
             this._goodsColorSizeGridView.FocusedColumn = this._goodsColorSizeGridView.Columns["SizeValue#1"];
-            this.dorvitecButtonDelete.Visible = this.viewState > 0;
+            this.dorvitecButtonCancel.Visible = this.viewState > 0;
             base.LoadCaptionsProperty("ColorSizeDialog");
             base.SetGridViewCaptions(this._goodsColorSizeGridView);
-            this.dorvitecButtonCancel.Text = base.GetCaption("dorvitecButton2");
-            this.dorvitecButtonDelete.Text = base.GetCaption("dorvitecButtonDelete");
+            this.dorvitecButtonOK.Text = base.GetCaption("dorvitecButton2");
+            this.dorvitecButtonCancel.Text = base.GetCaption("dorvitecButtonDelete");
             this.linkLabelInput.Text = base.GetCaption("labelInput");
         }
 
@@ -769,7 +769,7 @@ namespace Dorvitec.PosTwo
                 if ((this._goodsColorSizeGridView.FocusedRowHandle == (this._goodsColorSizeGridView.RowCount - 1)) &&
                     (this._goodsColorSizeGridView.FocusedColumn.FieldName == "total"))
                 {
-                    this.dorvitecButtonCancel.Focus();
+                    this.dorvitecButtonOK.Focus();
                 }
                 else
                 {
@@ -794,8 +794,8 @@ namespace Dorvitec.PosTwo
             this._goodsColorSizeGrid = new Dorvitec.Windows.DataGridViewDorvitec();
             this._goodsColorSizeGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
+            this.dorvitecButtonOK = new Dorvitec.Windows.ButtonDorvitec();
             this.dorvitecButtonCancel = new Dorvitec.Windows.ButtonDorvitec();
-            this.dorvitecButtonDelete = new Dorvitec.Windows.ButtonDorvitec();
             this.linkLabelInput = new System.Windows.Forms.LinkLabel();
             ((System.ComponentModel.ISupportInitialize)(this._goodsColorSizeGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._goodsColorSizeGridView)).BeginInit();
@@ -830,36 +830,36 @@ namespace Dorvitec.PosTwo
             this.imageList.Images.SetKeyName(0, "dorvitecButton2.Button.BackgroundImage.bmp");
             this.imageList.Images.SetKeyName(1, "dorvitecButtonAdd.Button.BackgroundImage.bmp");
             this.imageList.Images.SetKeyName(2, "dorvitecButtonDelete.Button.BackgroundImage.bmp");
+            // dorvitecButtonOK
+            this.dorvitecButtonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.dorvitecButtonOK.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
+            this.dorvitecButtonOK.Appearance.Options.UseForeColor = true;
+            this.dorvitecButtonOK.ButtonName = "";
+            this.dorvitecButtonOK.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.dorvitecButtonOK.ImageIndex = 0;
+            this.dorvitecButtonOK.ImageList = this.imageList;
+            this.dorvitecButtonOK.Location = new System.Drawing.Point(532, 353);
+            this.dorvitecButtonOK.Name = "dorvitecButtonOK";
+            this.dorvitecButtonOK.Size = new System.Drawing.Size(90, 30);
+            this.dorvitecButtonOK.TabIndex = 3;
+            this.dorvitecButtonOK.Tag = "";
+            this.dorvitecButtonOK.Text = "确认";
+            this.dorvitecButtonOK.Click += new System.EventHandler(this.btnOK_Click);
             // dorvitecButtonCancel
             this.dorvitecButtonCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dorvitecButtonCancel.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
             this.dorvitecButtonCancel.Appearance.Options.UseForeColor = true;
             this.dorvitecButtonCancel.ButtonName = "";
             this.dorvitecButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.dorvitecButtonCancel.ImageIndex = 0;
+            this.dorvitecButtonCancel.ImageIndex = 2;
             this.dorvitecButtonCancel.ImageList = this.imageList;
-            this.dorvitecButtonCancel.Location = new System.Drawing.Point(532, 353);
+            this.dorvitecButtonCancel.Location = new System.Drawing.Point(638, 353);
             this.dorvitecButtonCancel.Name = "dorvitecButtonCancel";
             this.dorvitecButtonCancel.Size = new System.Drawing.Size(90, 30);
-            this.dorvitecButtonCancel.TabIndex = 3;
+            this.dorvitecButtonCancel.TabIndex = 4;
             this.dorvitecButtonCancel.Tag = "";
-            this.dorvitecButtonCancel.Text = "确认";
-            this.dorvitecButtonCancel.Click += new System.EventHandler(this.btnOK_Click);
-            // dorvitecButtonDelete
-            this.dorvitecButtonDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.dorvitecButtonDelete.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
-            this.dorvitecButtonDelete.Appearance.Options.UseForeColor = true;
-            this.dorvitecButtonDelete.ButtonName = "";
-            this.dorvitecButtonDelete.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.dorvitecButtonDelete.ImageIndex = 2;
-            this.dorvitecButtonDelete.ImageList = this.imageList;
-            this.dorvitecButtonDelete.Location = new System.Drawing.Point(638, 353);
-            this.dorvitecButtonDelete.Name = "dorvitecButtonDelete";
-            this.dorvitecButtonDelete.Size = new System.Drawing.Size(90, 30);
-            this.dorvitecButtonDelete.TabIndex = 4;
-            this.dorvitecButtonDelete.Tag = "";
-            this.dorvitecButtonDelete.Text = "删除";
-            this.dorvitecButtonDelete.Click += new System.EventHandler(this.btnCancel_Click);
+            this.dorvitecButtonCancel.Text = "删除";
+            this.dorvitecButtonCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // linkLabelInput
             this.linkLabelInput.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.linkLabelInput.AutoSize = true;
@@ -878,8 +878,8 @@ namespace Dorvitec.PosTwo
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.ClientSize = new System.Drawing.Size(749, 391);
             this.Controls.Add(this.linkLabelInput);
-            this.Controls.Add(this.dorvitecButtonDelete);
             this.Controls.Add(this.dorvitecButtonCancel);
+            this.Controls.Add(this.dorvitecButtonOK);
             this.Controls.Add(this._goodsColorSizeGrid);
             this.LookAndFeel.UseDefaultLookAndFeel = false;
             this.MaximizeBox = false;
@@ -903,7 +903,7 @@ namespace Dorvitec.PosTwo
         {
             if (e.KeyCode == Keys.F2)
             {
-                this.dorvitecButtonCancel.Focus();
+                this.dorvitecButtonOK.Focus();
                 this.btnOK_Click(null, null);
             }
         }
