@@ -30,7 +30,7 @@ namespace Dorvitec.PosOne
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void the_method(object sender, EventArgs e)
+        private void FormAbout_Load(object sender, EventArgs e)
         {
             // Shows the entry assembly's product version at run time instead of the designer text.
             this.ver.Text = Application.ProductVersion;
@@ -46,7 +46,7 @@ namespace Dorvitec.PosOne
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void the_event(object sender, KeyEventArgs e)
+        private void FormAbout_KeyDown(object sender, KeyEventArgs e)
         {
             // Escape closes the dialog; KeyDown is wired to this handler in InitializeComponent.
             if (e.KeyCode == Keys.Escape)
@@ -120,8 +120,8 @@ namespace Dorvitec.PosOne
             base.Name = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(0x1aa0);
             base.ShowInTaskbar = false;
             this.Text = xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(0x1ab6);
-            base.Load += new EventHandler(this.the_method);
-            base.KeyDown += new KeyEventHandler(this.the_event);
+            base.Load += new EventHandler(this.FormAbout_Load);
+            base.KeyDown += new KeyEventHandler(this.FormAbout_KeyDown);
             ((ISupportInitialize)this.pictureBox1).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
