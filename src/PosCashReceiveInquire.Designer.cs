@@ -78,7 +78,7 @@ namespace Dorvitec.PosOne
             this.buttonDorvitec2.Name = "buttonDorvitec2";
             this.buttonDorvitec2.Size = new System.Drawing.Size(47, 0);
             this.buttonDorvitec2.TabIndex = 1;
-            this.buttonDorvitec2.Click += new System.EventHandler(this.ButtonDorvitec1_Click);
+            this.buttonDorvitec2.Click += new System.EventHandler(this.buttonDorvitec2_Click);
             // 
             // panelDorvitec1
             // 
@@ -118,7 +118,7 @@ namespace Dorvitec.PosOne
             this.buttonDorvitec1.Size = new System.Drawing.Size(90, 26);
             this.buttonDorvitec1.TabIndex = 5;
             this.buttonDorvitec1.Text = "刷新";
-            this.buttonDorvitec1.Click += new System.EventHandler(this.ButtonDorvitec4_Click);
+            this.buttonDorvitec1.Click += new System.EventHandler(this.buttonDorvitec1_Click);
             // 
             // buttonDorvitec3
             // 

@@ -215,7 +215,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ButtonDorvitec1_Click(object sender, EventArgs e)
+        private void buttonDorvitec2_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -226,7 +226,7 @@ namespace Dorvitec.PosOne
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ButtonDorvitec4_Click(object sender, EventArgs e)
+        private void buttonDorvitec1_Click(object sender, EventArgs e)
         {
             GetPayment(localShopID);
         }
