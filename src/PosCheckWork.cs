@@ -351,7 +351,7 @@ namespace Dorvitec.PosOne
         /// <summary>
         /// Reuses one keyboard window and recreates it only after it has been disposed.
         /// </summary>
-        private void btnShortcut_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if ((_svkb == null) || (_svkb.IsDisposed))
                 _svkb = new ScreenKeyboard.ScreenKeyboard(this, _focusControl);
@@ -361,7 +361,7 @@ namespace Dorvitec.PosOne
         #endregion
 
         #region 快捷签到输入框获得公共聚点
-        private void tbxCustomerID_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void linkLabel1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             _focusControl = this.ActiveControl;
         }
@@ -387,7 +387,7 @@ namespace Dorvitec.PosOne
         #endregion
 
         #region 查询签到签出信息
-        private void btnInquire_Click(object sender, EventArgs e)
+        private void btnShortcut_Click(object sender, EventArgs e)
         {
             PosCheckWorkInquire form = new PosCheckWorkInquire(_global);
             // A form shown with ShowDialog is not disposed on close, so it is disposed here.
@@ -608,8 +608,8 @@ namespace Dorvitec.PosOne
             this.linkLabel1.TabStop = true;
             this.linkLabel1.Text = "快捷签到..";
             this.linkLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.btnShortcut_Click);
-            this.linkLabel1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.tbxCustomerID_MouseMove);
+            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkLabel1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.linkLabel1_MouseMove);
             // 
             // tableLayoutPanel3
             // 
@@ -850,7 +850,7 @@ namespace Dorvitec.PosOne
             this.btnShortcut.Size = new System.Drawing.Size(104, 38);
             this.btnShortcut.TabIndex = 9;
             this.btnShortcut.Text = "快以捷签到J";
-            this.btnShortcut.Click += new System.EventHandler(this.btnInquire_Click);
+            this.btnShortcut.Click += new System.EventHandler(this.btnShortcut_Click);
             // 
             // btnAccept
             // 
