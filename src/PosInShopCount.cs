@@ -62,13 +62,13 @@ namespace Dorvitec.PosOne
             // When the box is unticked, each save counts as one visitor and whatever was typed is
             // ignored; only the ticked mode sends the typed number.
             int _Tickets = (chkServiceAdd.Checked) ? GenericObject.ConvertToInt(txtTickets.Text) : 1;
-            DateTime _ddd = dtInShopCount.DateTime;
+            DateTime _recordTime = dtInShopCount.DateTime;
             // The picked date carries no time of day, so the ticking clock's time is added to
             // stamp the record, e.g. a chosen day plus 14:05:30 gives that day at 14:05:30.
-            _ddd = _ddd.Add(serverTime.TimeOfDay);
+            _recordTime = _recordTime.Add(serverTime.TimeOfDay);
             // The label shows whatever value the save returns, so it refreshes the day's total
             // without a second lookup.
-            int saved = InShopCount.Save (grMain.ShopID, _Tickets, chkServiceAdd.Checked, _ddd);
+            int saved = InShopCount.Save (grMain.ShopID, _Tickets, chkServiceAdd.Checked, _recordTime);
             lblInShopCount.Text = saved.ToString ();
             // Success is judged from the value returned by InShopCount.Save.
             if (saved >= 0)
