@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -88,8 +89,8 @@ namespace Dorvitec.PosOne
                     bool isShowStock = GenericObject.IsCheck(GlobalDorvitec.CustomerMathod);//判断当销方式是否为库存
 
                     ReportHelper.Operator = UserID;
-                    ReportHelper.WebUser = "torvoza";
-                    ReportHelper.WebPassword = "torvoza";
+                    ReportHelper.WebUser = ConfigurationManager.AppSettings["ReportWebUser"];
+                    ReportHelper.WebPassword = ConfigurationManager.AppSettings["ReportWebPassword"];
                     DataSet ds = null;
                     string id = getCheckID();
 
@@ -311,8 +312,8 @@ namespace Dorvitec.PosOne
                 if (printVisibleCheck && isPrint)
                 {
                     ReportHelper.Operator = gr.UserID;
-                    ReportHelper.WebUser = "torvoza";
-                    ReportHelper.WebPassword = "torvoza";
+                    ReportHelper.WebUser = ConfigurationManager.AppSettings["ReportWebUser"];
+                    ReportHelper.WebPassword = ConfigurationManager.AppSettings["ReportWebPassword"];
 
                     // Offline always previews instead of printing directly.
                     string flag = (GenericObject.IsOffline) ? "Y" : webService.GetOptions("PREVIEW_HOTICKY_REPORT");
