@@ -294,7 +294,7 @@ namespace Dorvitec.PosOne
 
                 //写回原来的XML文件   
 
-                DataSet ds1 = new DataSet("POSXML");
+                DataSet ds1 = ds;
                 ds1.Tables.Add(table);
 
 

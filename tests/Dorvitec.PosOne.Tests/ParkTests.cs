@@ -77,6 +77,9 @@ namespace Dorvitec.PosOne.Tests
                 Assert.Equal("", main.Vip);
                 Assert.True(File.Exists(Path.Combine(HangFolder, hangNo + ".XML")));
                 Assert.True(File.Exists(Path.Combine(HangFolder, hangNo + "COF002.XML")));
+                // 挂单的表头（单号、默认备注）与商品一起存下，挂单清单找得到它
+                DataRow header = Assert.Single(HangsListXML.SelectSeve().Select("OrderID='" + hangNo + "'"));
+                Assert.Equal("挂单", header["Remarks"]);
 
                 RingUp(main, "G1003");
                 PosHangsList hangsList = Recall(main, hangNo);
