@@ -136,11 +136,11 @@ namespace Dorvitec.PosOne
                                                                 AddFilters(GlobalRegent.GlobalRegentObject.UserID, m_wrCustomerVip.VipId, m_wrCustomerVip.VipName, Torvoza.Fgs.Agent.Generic.SendType.New, GlobalRegent.GlobalRegentObject.UserID).Tables[0]);
                 }
 
-                // The outcome is read from m_WmGeneric's ReturnID after the send. A negative value
+                // The outcome is read from the agent's ReturnID after the send. A negative value
                 // shows the returned message and leaves the dialog open, so the clerk can retry.
-                if (m_WmGeneric.ReturnID < 0)
+                if (Torvoza.Fgs.Agent.Generic.ReturnID < 0)
                 {
-                    Utility.ShowMessageError(m_WmGeneric.ReturnMessage, null);
+                    Utility.ShowMessageError(Torvoza.Fgs.Agent.Generic.ReturnMessage, null);
                     return;
                 }
                 Utility.ShowMessage("Regent.PosOne.FormMessageSend.SendOK", null);
@@ -307,8 +307,8 @@ namespace Dorvitec.PosOne
                     // single send above, only a negative value counts as failure, which keeps the
                     // dialog open so the results can be read. Every row gets a Result whatever the
                     // outcome, and the loop goes on to the next recipient.
-                    strReturn = (m_WmGeneric.ReturnID<=0)?m_WmGeneric.ReturnMessage:"Success";
-                    if (m_WmGeneric.ReturnID < 0)
+                    strReturn = (Torvoza.Fgs.Agent.Generic.ReturnID<=0)?Torvoza.Fgs.Agent.Generic.ReturnMessage:"Success";
+                    if (Torvoza.Fgs.Agent.Generic.ReturnID < 0)
                         bFailed = true;
                     // "<br>" in the returned message is turned into a space so the text reads on
                     // one line in the grid cell.

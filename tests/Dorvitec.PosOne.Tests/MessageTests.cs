@@ -81,6 +81,42 @@ namespace Dorvitec.PosOne.Tests
         }
 
         [Fact]
+        public void EachSendShowsItsOwnOutcome()
+        {
+            TestStore.Fresh();
+            // 存会员加密卡号的设置下，按卡号找不到会员，但短信照样发出：报告发送成功
+            Store.Execute("insert into Options (OptionName, OptionValue) values ('Garmentset', '1')");
+            using (FormMessageSend form = Open(Program.CreateSession()))
+            {
+                Assert.True(Dialogs.OnOpen<Regent.Vip.PosVipInquire>(() => Ui.Find<Button>(form, "ButtonRegent_Vip").PerformClick(), inquire => ChooseVip(inquire, "V0001")));
+                Ui.Find<Control>(form, "MemoEditRegent_Detail").Text = "新品到店";
+                List<string> said = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "ButtonRegent_Ok").PerformClick());
+                Assert.Contains("短信已发送。", Assert.Single(said));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            // 群发：空号码那一行发不出，只它记下失败，窗口留着
+            using (FormMessageSend form = Open(Program.CreateSession()))
+            {
+                DevExpress.XtraTab.XtraTabControl tabs = Ui.Find<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Ui.Field(form, "xtraTabPage2");
+                Control number = Ui.Find<Control>(form, "textBoxRegent2");
+                foreach (string mobile in new[] { "13900000009", "" })
+                {
+                    number.Text = mobile;
+                    Ui.Find<Button>(form, "buttonRegent2").PerformClick();
+                }
+                Ui.Find<Control>(form, "memoEditRegent1").Text = "周末特卖";
+                List<string> said = Dialogs.Answer(DialogResult.OK, () => Ui.Find<Button>(form, "buttonRegent3").PerformClick());
+                Assert.Empty(said);
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                DataTable listed = (DataTable)Ui.Find<DevExpress.XtraGrid.GridControl>(form, "dataGridViewRegent1").DataSource;
+                Assert.Equal("Success", listed.Rows[0]["Result"]);
+                Assert.Equal("没有手机号码，短信未发送。", listed.Rows[1]["Result"]);
+            }
+            Assert.Equal(2L, Store.Scalar("select count(*) from SmsMessage"));
+        }
+
+        [Fact]
         public void AnEmptyMessageIsRefusedThenAMessageToATypedNumberGoesWithoutAVip()
         {
             using (FormMessageSend form = Open(TestStore.Fresh()))
