@@ -166,6 +166,7 @@ namespace Dorvitec.PosOne
                 return;
             }
             gvToken.DeleteRow(gvToken.FocusedRowHandle);
+            this.txtAmountCoilBalance.Text = Convert.ToString(decAmountMax - Convert.ToDecimal(this.gvToken.Columns["TokenCoilAmount"].SummaryItem.SummaryValue));
         }
 
         /// <summary>

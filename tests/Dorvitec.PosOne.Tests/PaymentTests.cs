@@ -219,12 +219,18 @@ namespace Dorvitec.PosOne.Tests
             using (PosFormMain main = new PosFormMain(Program.CreateSession()))
             using (PosCheck posCheck = CheckoutSteps.OpenCheckout(main))
             {
-                string balance = null;
+                string balance = null, afterDelete = null;
                 bool unknownRefused = false;
                 List<string> messages = Answer(() => Ui.Call(posCheck, "btnToken_Click", null, EventArgs.Empty), form =>
                 {
                     if (!(form is PosInputReturnToken)) return false;
                     Control code = Ui.Find<Control>(form, "txtTokenCode");
+                    code.Text = "T0001";
+                    Ui.Call(form, "txtTokenCode_Validating", code, new System.ComponentModel.CancelEventArgs());
+                    Ui.Call(form, "btnInput_Click", null, EventArgs.Empty);
+                    // 删去录入的券，余额回到可退的全额；再录入它
+                    Ui.Call(form, "btnDelete_Click", null, EventArgs.Empty);
+                    afterDelete = Ui.Find<Control>(form, "txtAmountCoilBalance").Text;
                     code.Text = "T0001";
                     Ui.Call(form, "txtTokenCode_Validating", code, new System.ComponentModel.CancelEventArgs());
                     Ui.Call(form, "btnInput_Click", null, EventArgs.Empty);
@@ -238,6 +244,7 @@ namespace Dorvitec.PosOne.Tests
                 });
 
                 // 满 300 送 50 的券可退 50，退回 30 的券后余 20；不存在的券被拒。
+                Assert.Equal("50", afterDelete);
                 Assert.Equal("20", balance);
                 Assert.True(unknownRefused);
                 Assert.Contains(messages, m => m.Contains("T9999"));
