@@ -36,6 +36,8 @@ namespace Dorvitec.PosOne.Tests
             {
                 FormEmulant form = Open<FormEmulant>(main, "buttonEmulant_Click");
                 GridView list = (GridView)Ui.Field(form, "devGridView1");
+                // 过滤条件一栏整个在表里，看得见、可以录入
+                Assert.True(Ui.Find<Control>(form, "txtNation").Bottom <= Ui.Find<Control>(form, "tableLayout").ClientSize.Height);
 
                 Ui.Call(form, "BtnQuery_Click", null, EventArgs.Empty);
                 Assert.Equal(2, list.RowCount);
