@@ -61,7 +61,7 @@ namespace Dorvitec.PosOne
                 // total, divided by the 销售价 total. For example, 95 entered against 100 and 100
                 // gives 0.05. When the 销售价 total is zero, the check is skipped and the spread
                 // runs.
-                if (decTotlaDiscount != 0 && Math.Abs((decimal.Parse(ugPaid.Text) - decTotalSale) / decTotlaDiscount) < dec实际让价百分比)
+                if (decTotlaDiscount != 0 && Math.Abs((decimal.Parse(ugPaid.Text) - decTotalSale) / decTotlaDiscount) > dec实际让价百分比)
                 {
                     Common.Utility.ShowMessage("忽略尾数金额超出权限,该笔销售将不调整价格.", "");
                     e.Cancel = true;
@@ -83,19 +83,19 @@ namespace Dorvitec.PosOne
                     {
                         if (i != dr.Length - 1)
                         {
-                            // Each line's share is proportional to its SaleValue and rounded to
-                            // two decimals. A zero SaleValue total makes this division throw
-                            // DivideByZeroException.
-                            dr[i]["SaleValue"] = Math.Round(GenericObject.ConvertToDecimal(dr[i]["SaleValue"]) / decTotalPrice * decDiffrentAmount, 2);
+                            // Each line gains its share of the difference, proportional to its
+                            // SaleValue and rounded to two decimals. A zero SaleValue total makes
+                            // this division throw DivideByZeroException.
+                            dr[i]["SaleValue"] = GenericObject.ConvertToDecimal(dr[i]["SaleValue"]) + Math.Round(GenericObject.ConvertToDecimal(dr[i]["SaleValue"]) / decTotalPrice * decDiffrentAmount, 2);
                             decSum = decSum + GenericObject.ConvertToDecimal(dr[i]["SaleValue"]);
                         }
                         else
                         {
-                            // The last line takes the remainder instead of its own rounded share,
-                            // so the line values always add up to the exact difference. For
-                            // example, -1.00 spread over three equal lines gives -0.33, -0.33 and
-                            // -0.34.
-                            dr[i]["SaleValue"] = decDiffrentAmount - decSum;
+                            // The last line takes the rest of the entered amount instead of its own
+                            // rounded share, so the line values always add up to it exactly. For
+                            // example, 99.00 entered against three lines of 33.33, 33.33 and 33.34
+                            // gives 33.00, 33.00 and 33.00.
+                            dr[i]["SaleValue"] = decTotalSale + decDiffrentAmount - decSum;
                         }
 
                         dr[i]["销售价"] = roundPos(GenericObject.ConvertToDecimal(dr[i]["SaleValue"]) / GenericObject.ConvertToDecimal(dr[i]["SaleNum"]));
