@@ -46,7 +46,8 @@ namespace Dorvitec.PosOne
             dt.Columns.Add(new System.Data.DataColumn("VIP", typeof(System.String)));
             dt.Columns.Add(new System.Data.DataColumn("LOWERLIMIT", typeof(System.String)));
             dt.Columns.Add(new System.Data.DataColumn("ISOVERLAY", typeof(System.Boolean)));
-            dt.Columns.Add("Status", typeof(System.String), "IIF(FINISHDATE >= GETDATE() OR FINISHDATE IS NULL,'有效','無效')");
+            dt.Columns.Add(new System.Data.DataColumn("FINISHDATE", typeof(System.DateTime)));
+            dt.Columns.Add("Status", typeof(System.String), "IIF(FINISHDATE >= #" + DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# OR FINISHDATE IS NULL,'有效','無效')");
             WebServiceDorvitecGeneric webWindows = new WebServiceDorvitecGeneric();
             //資料來源
             Torvoza.Fgs.Agent.FgsService.TokenCoil[] tic = Torvoza.Fgs.Agent.TokenCoil.GetValidTokenCoilList2(ToCustomerID, "", vipCode);
@@ -90,7 +91,7 @@ namespace Dorvitec.PosOne
                     // isAdd is reset for each selected row, so one rejection does not carry over
                     // to the next.
                     isAdd = true;
-                    gdr = GenericObject.GetDataRowByDataTableSelect((DataTable)gridView1.GridControl.DataSource, string.Format("TOKENCOILID='{0}'", GenericObject.ConvertToString(row["PAYMENTID"])));
+                    gdr = GenericObject.GetDataRowByDataTableSelect((DataTable)gridView1.GridControl.DataSource, string.Format("PaymentID='{0}'", GenericObject.ConvertToString(row["PAYMENTID"])));
                     // Both this check and the one below only mark the row. Every rejection reason
                     // is still collected before the row is skipped.
                     if (gdr != null)
