@@ -295,7 +295,7 @@ namespace Dorvitec.PosOne
                     Dictionary<string, object> pluginParameters = new Dictionary<string, object>();
                     pluginParameters[ModelColumnName.SaleDetail.PayValue] = this.paidAmount;
                     pluginParameters["saleInfo"] = this.sale;
-                    payment.PaymentFormLoad(this, null);
+                    payment.PaymentFormLoad(this, pluginParameters);
                 }
             }
             catch (Exception ex)
