@@ -198,7 +198,8 @@ namespace Dorvitec.PosOne
                 tokenIndex++;
             }
 
-            decimal dSalesum = sale.SaleDetail.Compute("Sum(Amount)", strSaleDetailPks).ConvertToDecimal();
+            // Only the detail lines the vouchers were used on are summed; with none listed, none is.
+            decimal dSalesum = sale.SaleDetail.Compute("Sum(Amount)", string.Format("SaleDetailPKID IN ({0})", tokenIndex > 0 ? strSaleDetailPks : "''")).ConvertToDecimal();
             decimal dTokSum = Tokdt.Compute("Sum(Amount)", "").ConvertToDecimal();
             // dAmount is the smaller of the voucher total and the sale-detail total. The excess
             // becomes change. For example, vouchers of 120 against 100 set the amount to 120 and
