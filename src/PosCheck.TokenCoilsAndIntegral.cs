@@ -261,16 +261,17 @@ namespace Dorvitec.PosOne
             decimal totolAmount = 0;
             if (GlobalRegent.VersionMode == VersionMode.公司模式)
             {
-                var dataTable = Torvoza.Fgs.Agent.Generic.SelectTableDataByID(TableNameConsts.RetailPayment, "NoSPromo", "PaymentID",
-                    salesPayTable.Columns["PaymentID"].ConvertToString());
-                // The row count is read before the null check, so dataTable must not be null here.
-                if ((dataTable.Rows.Count > 0) && (dataTable != null))
+                // As in the other mode, only payment lines whose method is marked no-promo add to
+                // the total.
+                foreach (DataRow row in salesPayTable.Rows)
                 {
-                    totolAmount = (dataTable.Rows[0]["NoSPromo"]).ConvertToDecimal();
-                }
-                else
-                {
-                    totolAmount = 0;
+                    var dataTable = Torvoza.Fgs.Agent.Generic.SelectTableDataByID(TableNameConsts.RetailPayment, "NoSPromo", "PaymentID",
+                        (row["PaymentID"]).ConvertToString());
+                    // The row count is read before the null check, so dataTable must not be null here.
+                    if ((dataTable.Rows.Count > 0) && (dataTable != null) && (dataTable.Rows[0]["NoSPromo"]).ConvertToBoolean())
+                    {
+                        totolAmount += (row["Amount"]).ConvertToDecimal();
+                    }
                 }
             }
             else
