@@ -359,7 +359,7 @@ namespace Dorvitec.PosOne
                     // If the response lacks a trade number or carries a status value, the outcome
                     // is unknown. The cashier must then confirm it, and the confirmation is
                     // checked by the handler below.
-                    if (string.IsNullOrEmpty(GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)])) || string.IsNullOrEmpty(GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056)])))
+                    if (string.IsNullOrEmpty(GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(28986)])) || !string.IsNullOrEmpty(GenericObject.ConvertToString(weixindt.Rows[0][xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35056)])))
                     {
                         var confirmtimestr = _RegentGeneric.GetOptions(xEO3mDMJP6LYSELWg7.wom0G6BiuMjfLU5lDL.mVPlRt9QCb(35190));
                         int confirmtime = GenericObject.ConvertToInt(confirmtimestr);
