@@ -140,12 +140,13 @@ namespace QuabeNia
 				AddCondition("StartReturnDate", this.dteReturnDateFrom.DateTime.ToShortDateString(), table);
 			if(this.chkReturnDateTo.Checked)
 				AddCondition("EndReturnDate", this.dteReturnDateTo.DateTime.ToShortDateString(), table);
-			// Index 0 sends IsReturnAll 1 and index 1 sends 0. Any other index, including the
-			// third "all" item, adds no IsReturnAll row, so status is not filtered.
+			// Index 0 (not closed) sends IsReturnAll 0 and index 1 (closed) sends 1, as the items'
+			// values. Any other index, including the third "all" item, adds no IsReturnAll row, so
+			// status is not filtered.
 			if(this.rdoStatus.SelectedIndex == 0)
-				AddCondition("IsReturnAll", 1, table);
-			else if (this.rdoStatus.SelectedIndex == 1)
 				AddCondition("IsReturnAll", 0, table);
+			else if (this.rdoStatus.SelectedIndex == 1)
+				AddCondition("IsReturnAll", 1, table);
 			if(this.txtBrand.Text.Trim() != "")
 				AddCondition("Brand", this.txtBrand.Text, table);
 			if(this.txtCommCode1.Text.Trim() != "")
