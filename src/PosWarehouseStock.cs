@@ -219,7 +219,8 @@ namespace Dorvitec.PosOne
 
                 sourceTableStockOut.Clear();
                 // The table was just cleared, so the else branch always runs and adds one summary
-                // row holding the converted total.
+                // row holding the converted total. The function returns no stock-out key, so the
+                // row's key is left empty.
                 if (sourceTableStockOut.Rows.Count > 0)
                 {
                     int i = 0;
@@ -228,7 +229,7 @@ namespace Dorvitec.PosOne
                         if (int.Parse(drRow[3].ToString()) == 0 && drRow[7].ToString() == "")
                         {
                             drRow[2] = Stock_Quantity;
-                            drRow[7] = dr["SKey_StockOut"].ToString();
+                            drRow[7] = "";
                             i++;
                             break;
                         }
@@ -237,7 +238,7 @@ namespace Dorvitec.PosOne
                     {
                         sourceTableStockOut.Rows.Add(
                             new object[] {
-                                    "", "", Stock_Quantity, 1, "", "", textBoxGoods_No.Text, dr["SKey_StockOut"].ToString(),
+                                    "", "", Stock_Quantity, 1, "", "", textBoxGoods_No.Text, "",
                         });
                     }
                 }
@@ -245,7 +246,7 @@ namespace Dorvitec.PosOne
                 {
                     sourceTableStockOut.Rows.Add(
                         new object[] {
-                                "", "", Stock_Quantity, 1, "", "", textBoxGoods_No.Text, dr["SKey_StockOut"].ToString(),
+                                "", "", Stock_Quantity, 1, "", "", textBoxGoods_No.Text, "",
                     });
                 }
                 sourceTableStockOut.AcceptChanges();
