@@ -45,13 +45,9 @@ namespace Dorvitec.PosOne
             //拿到XML中已经有的数据，目的是联合两个商品表，在添加到XML中
             try
             {
-                // The sale's own file is removed before the folder is read back, so the header
-                // list below is built from the other parked files only.
+                // The sale's own file stays until the new one is written, so a failure below
+                // keeps it; its old header rows are dropped further down.
                 String filepath = path + "\\" + OrderID + ".XML";
-                if (File.Exists(filepath))
-                {
-                    File.Delete(filepath);
-                }
                 // SelectSeve deletes the plain COF002.XML and reads the tables of every XML in the
                 // folder; any failure there makes this method return false.
                 ds2 = SelectSeve();
@@ -298,6 +294,10 @@ namespace Dorvitec.PosOne
                 ds1.Tables.Add(table);
 
 
+                if (File.Exists(filepath))
+                {
+                    File.Delete(filepath);
+                }
                 // Written without a schema, so values come back as strings when the file is read
                 // again.
                 ds1.WriteXml(path + "\\" + OrderID + ".XML");
@@ -361,8 +361,9 @@ namespace Dorvitec.PosOne
         /// <param name="ds"></param>
         public static void WriteXmlFile(DataSet ds)
         {
-            // The passed DataSet is not used: every XML in the folder is deleted, including the
-            // extra files of other parked sales.
+            // The sale number is the first column of the first row, as in WriteXmlFileoff; only
+            // that sale's file and its extra files are deleted, other parked sales stay.
+            string orderID = System.Convert.ToString(ds.Tables[0].Rows[0].ItemArray[0]);
             DirectoryInfo di = new DirectoryInfo(path);
             string sdbTableName = "";
             if (di.Exists)
@@ -371,7 +372,8 @@ namespace Dorvitec.PosOne
                 for (int i = 0; i <= fi.Length - 1; i++)
                 {
                     sdbTableName = fi[i].ToString().Replace(".XML", "");
-                    File.Delete(path + "\\" + sdbTableName + ".XML");
+                    if (sdbTableName.StartsWith(orderID) && Array.IndexOf(new string[] { "", "COF002", "BACK001", "LABEL01", "TEMPLABEL01" }, sdbTableName.Substring(orderID.Length)) >= 0)
+                        File.Delete(path + "\\" + sdbTableName + ".XML");
                 }
             }
         }
@@ -399,7 +401,7 @@ namespace Dorvitec.PosOne
             {
                 DataTable dtID = new DataTable();
                 DirectoryInfo di = new DirectoryInfo(path);
-                // Both branches do the same thing: one list row per file, taken from the first two
+                // Both branches do the same thing: one list row per sale file, taken from the first two
                 // columns of the first row of that file's first table.
                 if (GenericCommon.Version.ProductVersion == DorvitecLibWindows.Version.SctTypeEnum.RETAIL || DorvitecLibWindows.Config.PlatformType == "WS")
                 {
@@ -411,11 +413,13 @@ namespace Dorvitec.PosOne
                         for (int i = 0; i <= fi.Length - 1; i++)
                         {
                             DataSet ds2 = new DataSet();
-                            // Every XML is read, including the COF002, BACK001 and label files, so
-                            // those also add entries to the list; one unreadable file stops the
-                            // loop, and the combo box then keeps its old items.
+                            // Only sale files, whose first table is the header list, add an
+                            // entry; the COF002, BACK001 and label files are skipped. One
+                            // unreadable file stops the loop, and the combo box then keeps its
+                            // old items.
                             ds2.ReadXml(di + "\\" + fi[i]);
                             DataTable dtt = ds2.Tables[0];
+                            if (dtt.TableName != "QuabeNiaList") continue;
                             dtID.Rows.Add(Convert.ToString(dtt.Rows[0].ItemArray[0]), Convert.ToString(dtt.Rows[0].ItemArray[1]));
                         }
                     }
@@ -432,6 +436,7 @@ namespace Dorvitec.PosOne
                             DataSet ds2 = new DataSet();
                             ds2.ReadXml(di + "\\" + fi[i]);
                             DataTable dtt = ds2.Tables[0];
+                            if (dtt.TableName != "QuabeNiaList") continue;
                             dtID.Rows.Add(Convert.ToString(dtt.Rows[0].ItemArray[0]), Convert.ToString(dtt.Rows[0].ItemArray[1]));
                         }
                     }
