@@ -47,6 +47,7 @@ namespace QuabeNia
 			this.cboStoreId.dictSel = false;
 			this.cboStoreId.Enabled = false;
 			this.txtStoreName.Enabled = false;
+			this.customer = this.webServ.GetCustomerListByUser(this.globalRegent.UserID);
 			f3Clicked();
 		}
 		
