@@ -71,15 +71,14 @@ namespace Dorvitec.PosOne
                 return;
             }
 
-            // The form is disposed before DialogResult is set.
-            Dispose();
             DialogResult = DialogResult.OK;
+            Dispose();
         }
 
         void btCancel_Click(object c, EventArgs e)
         {
-            Dispose();
             DialogResult = DialogResult.Cancel;
+            Dispose();
         }
 
         protected override void Dispose(bool disposing)
