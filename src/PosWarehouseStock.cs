@@ -161,7 +161,7 @@ namespace Dorvitec.PosOne
                 this.m_globalRegent.sdbdOP.ExecuteNonQuery(paras);
 
                 // Each stock-out key is attached to the first row that has quantity 0 in column 3
-                // and an empty key in column 7. When no such row exists, a placeholder row with
+                // (the loaded batch rows hold none there yet) and an empty key in column 7. When no such row exists, a placeholder row with
                 // month "-9999" and term "1" is added to carry the key.
                 dr = this.m_globalRegent.sdbdOP.ExecuteReader(CommandType.Text, "Select SKey_StockOut From Warehouse_StockOut Where Goods_No='" + EscapeSqlText(textBoxGoods_No.Text) + "' and Warehouse_ID='" + EscapeSqlText(sourceTableWarehouse.Rows[gvWarehouse.FocusedRowHandle][0].ToString()) + "'");
                 while (dr.Read())
@@ -173,7 +173,7 @@ namespace Dorvitec.PosOne
                         {
                             // Column 7 must already exist in sourceTableStockOut, although the
                             // rows added above supply only seven values.
-                            if (int.Parse(drRow[3].ToString()) == 0 && drRow[7].ToString() == "")
+                            if (drRow[3].ToString() != "" && int.Parse(drRow[3].ToString()) == 0 && drRow[7].ToString() == "")
                             {
                                 drRow[7] = dr["SKey_StockOut"].ToString();
                                 i++;
@@ -310,9 +310,9 @@ namespace Dorvitec.PosOne
                     string sMemo = dr["Memo"].ToString();
                     string sStockLogType = dr["StockLogType"].ToString();
                     // These movement types are shown as outgoing, so a positive quantity is given
-                    // a leading minus. The quantity must be integer text for int.Parse to succeed.
+                    // a leading minus. The quantity may hold decimals.
                     if (( dr["In_Type_ID"].ToString() == "20" || dr["In_Type_ID"].ToString() == "21" || dr["In_Type_ID"].ToString() == "22" || dr["In_Type_ID"].ToString() == "23" || dr["In_Type_ID"].ToString() == "30" )
-                    && int.Parse(sQuantity) >0)
+                    && double.Parse(sQuantity) >0)
                     {
                         sQuantity = "-"+sQuantity;
                     }
@@ -538,9 +538,9 @@ namespace Dorvitec.PosOne
                     {
                         // Cost is scaled in proportion to the new quantity. Example: buyamt 100
                         // for a stock quantity of 4 becomes 100 / 4 * 6 = 150 when the quantity is
-                        // changed to 6. If the stock quantity is 0 the division gives infinity or
-                        // NaN, because these are doubles.
-                        drRow["buyamt"] = drRow["StockQuantity"].ToString() == drRow["Quantity"].ToString() ? 
+                        // changed to 6. With a stock quantity of 0 there is nothing to scale by, so
+                        // the cost stays as loaded.
+                        drRow["buyamt"] = drRow["StockQuantity"].ToString() == drRow["Quantity"].ToString() || double.Parse(drRow["StockQuantity"].ToString()) == 0 ? 
                             drRow["buyamt"].ToString()   // 没有修改数量，保持值不变
                             : double.Parse(drRow["buyamt"].ToString()) / double.Parse(drRow["StockQuantity"].ToString()) * double.Parse(drRow["Quantity"].ToString());
 
