@@ -386,8 +386,9 @@ namespace Dorvitec.PosOne
                 // The flag is cleared so the next payment starts polling normally.
                 payWaitCancelled = false;
                 // Errors and timeouts are only reported here. Execution falls through to the
-                // manual confirmation below, because bIsSuccess is still false.
-                if (objQueryResponse.IsError || objQueryResponse.TradeStatus.Equals("TRADE_IN_PROCESS", StringComparison.OrdinalIgnoreCase))
+                // manual confirmation below, because bIsSuccess is still false. A stop by the
+                // user, even before the first query, cancels the trade instead.
+                if (!bIsTaskStop && (objQueryResponse.IsError || objQueryResponse.TradeStatus.Equals("TRADE_IN_PROCESS", StringComparison.OrdinalIgnoreCase)))
                 {
                     string msg = string.Format("交易失败.错误码:{0},详细错误码:{1},详细错误码描述:{2},结果码:{3},订单状态:{4}",
                                                 objQueryResponse.ErrCode,
