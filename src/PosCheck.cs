@@ -2482,6 +2482,7 @@ namespace Dorvitec.PosOne
                             }
                         }
                     }
+                }
 
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
@@ -2547,7 +2548,6 @@ namespace Dorvitec.PosOne
                         IList<OrderInfo> orderInfos = alipayBll.CancelResult(saleInfo.OrderNumber, alipayBll.UserID == "" ? MainGlobal.WorkArea : alipayBll.UserID);
                     }
 
-                }
                 payed = true;
             }
 
