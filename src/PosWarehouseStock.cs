@@ -161,8 +161,9 @@ namespace Dorvitec.PosOne
                 this.m_globalRegent.sdbdOP.ExecuteNonQuery(paras);
 
                 // Each stock-out key is attached to the first row that has quantity 0 in column 3
-                // (the loaded batch rows hold none there yet) and an empty key in column 7. When no such row exists, a placeholder row with
-                // month "-9999" and term "1" is added to carry the key.
+                // (the loaded batch rows hold none there yet) and an empty key in column 7. When
+                // no such row exists, a placeholder row with month "-9999" and term "1" is added
+                // to carry the key.
                 dr = this.m_globalRegent.sdbdOP.ExecuteReader(CommandType.Text, "Select SKey_StockOut From Warehouse_StockOut Where Goods_No='" + EscapeSqlText(textBoxGoods_No.Text) + "' and Warehouse_ID='" + EscapeSqlText(sourceTableWarehouse.Rows[gvWarehouse.FocusedRowHandle][0].ToString()) + "'");
                 while (dr.Read())
                 {
